@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class DlgInstantShop : Dialog {
+    private UISprite mSpBg;
+    private Transform mTrBottom;
+
+    public DlgInstantShop() {
+    }
+
+    public static string Path = "UI/Lobby/Shop/DlgInstantShop";
+    /// <summary>
+    /// Defaults to CREDIT if the setter is never called.
+    /// </summary>
+    Protocol.MsgShopItem.ItemType mShopItem = Protocol.MsgShopItem.ItemType.CREDIT;
+    public Protocol.MsgShopItem.ItemType ShopItem { set { mShopItem = value; } }
+
+    public static DlgInstantShop Create(Protocol.MsgShopItem.ItemType shopItem) {
+        var dlg = Dialog.Create<DlgInstantShop>(false);
+        dlg.ShopItem = shopItem;
+        return dlg;
+    }
+
+    protected override void OnDialogInit() {
+        SetDialogBtnHandler("BtnClose", "OnBtnClose");
+        SetDialogBtnHandler("Bottom/Kr/BtnRetrieve", "OnBtnRetrieve");
+        mSpBg = GetDialogChild("Bg").GetComponent<UISprite>();
+        mTrBottom = GetDialogChild("Bottom");
+        // The bar starts hidden until OnDialogShow decides on it.
+        NGUITools.SetActive(mTrBottom.gameObject, false);
+
+
+        UIHelper.SetLabelText(GetDialogRoot(), "Title/Txt", TelnezoRpg.StringTable.Get("ustr.shop.tab.cash"));
+    }
+
+    protected override void OnDialogShow() {
+        // The item list is reloaded on every show, so changing ShopItem between shows changes what
+        // is listed.
+        List<uint> list = TelnezoRpg.GameDataManager.instance.GetShopItemByItemType(mShopItem);
+        // The bottom bar with the cancellation button shows only for CASH items when the string
+        // table is Korean; every other type or language hides it.
+        bool traning = (mShopItem == Protocol.MsgShopItem.ItemType.CASH && TelnezoRpg.StringTable.IsKorean());
+        // The background grows from 630 to 670 so the 40 extra units fit the bottom bar.
+        mSpBg.height = traning?670:630;
+        NGUITools.SetActive(mTrBottom.gameObject, traning);
+        var panel = GetDialogChild("Panel").GetComponent<DlgInstantShop_Panel>();
+        // The panel needs its data and parent dialog set before Refresh draws the items.
+        panel.SetData(list);
+        panel.ParentDlg = this;
+        panel.Refresh();
+    }
+
+    public void OnMoveToCashItem() {
+    }
+
+
+    public void SetDesc(string desc) {
+        UIHelper.SetLabelText(GetDialogRoot(), "Desc", desc);
+    }
+
+    private void OnBtnRetrieve()
+    {
+        Application.OpenURL(TelnezoRpg.MonoBehaviourSingleton<TelnezoRpg.UDWManager>.instance.CancelUrl);
+    }
+};
+
+internal class DlgInstantShop_Panel : DlgShop_BasePanel {
+    protected override void Awake() {
+        base.Awake();
+        mGoItem = TelnezoRpg.MonoBehaviourSingleton<TelnezoRpg.ResourceManager>.instance.Load("UI/Lobby/Shop/DlgShop_CashItem") as GameObject;
+    }
+    public void SetData(List<uint> items) {
+        mShopItems = items;
+    }
+
+    public override bool OnBtnBuy(Protocol.MsgShopItem item) {
+        return base.OnBtnBuy(item);
+    }
+}

@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public class ItemIcon : MonoBehaviour {
+	UISprite			mIconReward;
+	UILabel				mIconTxt;
+
+	void Awake( ) {
+		mIconReward			= transform.Find("Reward").GetComponent<UISprite>();
+		mIconTxt			= transform.Find("Txt").GetComponent<UILabel>();
+	}
+
+	/// <summary>
+	/// An empty iconText keeps whatever text the label already shows.
+	/// </summary>
+	public void SetData(string atlasName, string spriteName, string iconText, Vector3 localScale) {
+		if (mIconReward != null && mIconTxt != null) {
+			if (string.IsNullOrEmpty(iconText) == false) {
+				mIconTxt.text = iconText;
+			}
+
+			mIconReward.atlas = TelnezoRpg.MonoBehaviourSingleton<TelnezoRpg.ResourceManager>.instance.LoadUIAtlas(atlasName);
+			mIconReward.spriteName = spriteName;
+			// The pixel-perfect resize is overwritten by the given scale, so this order matters.
+			mIconReward.MakePixelPerfect();
+
+			mIconReward.transform.localScale = localScale;
+		}
+	}
+
+	public void ShowIcon(bool bShow) {
+		// SetActive is only called when the state changes.
+		if (bShow != this.gameObject.activeSelf) {
+			this.gameObject.SetActive(bShow);
+		}
+	}
+}

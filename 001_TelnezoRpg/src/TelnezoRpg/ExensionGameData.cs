@@ -1,0 +1,19 @@
+using Protocol;
+using UnityEngine;
+
+namespace TelnezoRpg
+{
+	public static class ExensionGameData
+	{
+		public static bool IsDungeon(this BattleType bt)
+		{
+			// Counts every dungeon variant, including ancient, dragon and friend, as a dungeon.
+			return GameDataManager.IsDungeon(bt) || GameDataManager.IsAncientDungeon(bt) || GameDataManager.IsDragonDungeon(bt) || GameDataManager.IsFriendDungeon(bt);
+		}
+
+		public static bool IsClan(this BattleType bt)
+		{
+			return GameDataManager.IsClan(bt);
+		}
+	}
+}
