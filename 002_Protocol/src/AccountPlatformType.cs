@@ -1,0 +1,9 @@
+namespace Protocol
+{
+  [global::ProtoBuf.ProtoContract(Name=@"AccountPlatformType")]
+  public enum AccountPlatformType
+  {
+    [global::ProtoBuf.ProtoEnum(Name=@"APT_None", Value=1)]
+    APT_None = 1
+  }
+}

@@ -1,0 +1,9 @@
+namespace Protocol
+{
+  [global::ProtoBuf.ProtoContract(Name=@"ClanMemberGrade")]
+  public enum ClanMemberGrade
+  {
+    [global::ProtoBuf.ProtoEnum(Name=@"CMG_Apprentice", Value=1)]
+    CMG_Apprentice = 1
+  }
+}

@@ -1,0 +1,9 @@
+namespace Protocol
+{
+  [global::ProtoBuf.ProtoContract(Name=@"UserCharType")]
+  public enum UserCharType
+  {
+    [global::ProtoBuf.ProtoEnum(Name=@"UC_Male", Value=1)]
+    UC_Male = 1
+  }
+}

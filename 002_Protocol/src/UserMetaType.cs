@@ -1,0 +1,9 @@
+namespace Protocol
+{
+  [global::ProtoBuf.ProtoContract(Name=@"UserMetaType")]
+  public enum UserMetaType
+  {
+    [global::ProtoBuf.ProtoEnum(Name=@"UMT_All", Value=1)]
+    UMT_All = 1
+  }
+}
