@@ -1,10 +1,9 @@
 using AngleSharp;
-using AngleSharp.Dom.Html;
-using AngleSharp.Parser.Css;
-using AngleSharp.Parser.Html;
+using AngleSharp.Html.Dom;
+using AngleSharp.Css.Parser;
+using AngleSharp.Html.Parser;
 using AngleSharp.Dom;
-using AngleSharp.Dom.Css;
-using AngleSharp.Extensions;
+using AngleSharp.Css.Dom;
 using TelnezoRpg;
 
 public class HtmlToBBCodeText
@@ -33,9 +32,9 @@ public class HtmlToBBCodeText
         if (_parser != null)
         {
             _rawCode = htmlCode;
-            _document = _parser.Parse(_rawCode);
+            _document = _parser.ParseDocument(_rawCode);
             // The same raw text is given to both the HTML and the CSS parser.
-            _csStyle = _css.ParseStylesheet(_rawCode);
+            _csStyle = _css.ParseStyleSheet(_rawCode);
         }
     }
 

@@ -61,8 +61,9 @@ public class MyMarkupFormatter : IMarkupFormatter
     }
 
     //일반 태그 안에 들어있는 문자열 텍스트
-    string IMarkupFormatter.Text(string text)
+    string IMarkupFormatter.Text(ICharacterData textData)
     {
+        string text = textData.Data;
         int findIdx = text.IndexOfAny(delim);
         string tmpStr = text;
 
@@ -238,7 +239,12 @@ public class MyMarkupFormatter : IMarkupFormatter
         return string.Empty;
     }
 
-    string IMarkupFormatter.Attribute(IAttr attr)
+    string IMarkupFormatter.LiteralText(ICharacterData text)
+    {
+        return ((IMarkupFormatter)this).Text(text);
+    }
+
+    private string Attribute(IAttr attr)
     {
         // Attributes are never written; only tags handled in OpenTag use them.
         return string.Empty;
