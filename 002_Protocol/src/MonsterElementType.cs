@@ -4,6 +4,18 @@ namespace Protocol
   public enum MonsterElementType
   {
     [global::ProtoBuf.ProtoEnum(Name=@"ME_None", Value=1)]
-    ME_None = 1
+    ME_None = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_TYPE_FIRE", Value=2)]
+    ELEMENT_TYPE_FIRE = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_TYPE_WATER", Value=3)]
+    ELEMENT_TYPE_WATER = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_TYPE_TREE", Value=4)]
+    ELEMENT_TYPE_TREE = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_TYPE_LIGHT", Value=5)]
+    ELEMENT_TYPE_LIGHT = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_TYPE_DARK", Value=6)]
+    ELEMENT_TYPE_DARK = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_TYPE_MAGIC", Value=7)]
+    ELEMENT_TYPE_MAGIC = 7
   }
 }

@@ -1,0 +1,87 @@
+using System;
+using System.Globalization;
+
+/// <summary>
+/// Clock of the game: times are Unix seconds (UTC). The server stand-in runs on this machine, so
+/// the server's clock is the device's.
+/// </summary>
+public static class GameTime
+{
+    public static readonly DateTime EpochDate = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+
+    /// <summary>The device's UTC time in Unix seconds.</summary>
+    public static long UtcNow
+    {
+        get { return DateTimeOffset.UtcNow.ToUnixTimeSeconds(); }
+    }
+
+    /// <summary>The server's UTC time in Unix seconds.</summary>
+    public static long ServerUtcNow
+    {
+        get { return UtcNow; }
+    }
+
+    /// <summary>The server's local time in Unix seconds; the server keeps UTC.</summary>
+    public static long ServerNow
+    {
+        get { return ServerUtcNow; }
+    }
+
+    public static DateTime DTServerUtcNow
+    {
+        get { return GetDateTimeFromUnixTime(ServerUtcNow); }
+    }
+
+    public static DateTime DTServerNow
+    {
+        get { return GetDateTimeFromUnixTime(ServerNow); }
+    }
+
+    /// <summary>The player's local time.</summary>
+    public static DateTime DTUserNow
+    {
+        get { return DateTime.Now; }
+    }
+
+    public static DateTime GetDateTimeFromUnixTime(long unixTime)
+    {
+        return EpochDate.AddSeconds(unixTime);
+    }
+
+    public static DateTime GetDateTimeFromUnixTime(ulong unixTime)
+    {
+        return EpochDate.AddSeconds(unixTime);
+    }
+
+    public static long GetUnixTimeFromDateTime(DateTime dateTime)
+    {
+        return (long)(dateTime.ToUniversalTime() - EpochDate).TotalSeconds;
+    }
+
+    /// <summary>Whether the Unix time falls on today's server (UTC) date.</summary>
+    public static bool IsToday(long unixTime)
+    {
+        return GetDateTimeFromUnixTime(unixTime).Date == DTServerUtcNow.Date;
+    }
+
+    /// <summary>Whether the Unix time falls on today's date in the player's local time.</summary>
+    public static bool IsLocalTimeToday(long unixTime)
+    {
+        return GetDateTimeFromUnixTime(unixTime).ToLocalTime().Date == DTUserNow.Date;
+    }
+
+    public static bool IsLocalTimeToday(ulong unixTime)
+    {
+        return IsLocalTimeToday((long)unixTime);
+    }
+
+    public static int GetIso8601WeekOfYear(DateTime dateTime)
+    {
+        return ISOWeek.GetWeekOfYear(dateTime);
+    }
+
+    public static DateTime GetFirstdayOfNextMonth(DateTime dateTime)
+    {
+        return new DateTime(dateTime.Year, dateTime.Month, 1).AddMonths(1);
+    }
+}

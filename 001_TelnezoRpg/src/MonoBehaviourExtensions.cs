@@ -1,0 +1,124 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// Hooks a component's methods, by name, to the buttons and sliders under it (as a prefab's
+/// button events would).
+/// </summary>
+public static class MonoBehaviourExtensions
+{
+    /// <summary>Makes the button at path under target's object call target's method of that name.</summary>
+    public static void SetBtnHandler(this MonoBehaviour target, string path, string methodName)
+    {
+        SetBtnHandler(target, target.transform.Find(path), methodName);
+    }
+
+    /// <summary>
+    /// The button's clicks call the method; a method taking one GameObject gets the button's
+    /// object.
+    /// </summary>
+    public static void SetBtnHandler(this MonoBehaviour target, Transform button, string methodName)
+    {
+        if (button == null)
+        {
+            CloverLog.LogError("no button for " + methodName);
+            return;
+        }
+        UIButton btn = button.GetComponent<UIButton>();
+        GameObject go = button.gameObject;
+        btn.onClick.Clear();
+        btn.onClick.Add(new EventDelegate(() => CallHandler(target, methodName, go, true)));
+    }
+
+    public static void SetBtnHandlerForSelf(this MonoBehaviour target, string methodName)
+    {
+        SetBtnHandler(target, target.transform, methodName);
+    }
+
+    /// <summary>A click is a press and a release: the method gets (object, true) then (object, false).</summary>
+    public static void SetBtnPressHandler(this MonoBehaviour target, string path, string methodName)
+    {
+        SetBtnPressHandler(target, target.transform.Find(path), methodName);
+    }
+
+    public static void SetBtnPressHandler(this MonoBehaviour target, Transform button, string methodName)
+    {
+        UIButton btn = button.GetComponent<UIButton>();
+        GameObject go = button.gameObject;
+        btn.onClick.Clear();
+        btn.onClick.Add(new EventDelegate(() =>
+        {
+            CallHandler(target, methodName, go, true);
+            CallHandler(target, methodName, go, false);
+        }));
+    }
+
+    public static void SetSliderValueChangeHandler(this MonoBehaviour target, string path, string methodName)
+    {
+        SetSliderValueChangeHandler(target, target.transform.Find(path), methodName);
+    }
+
+    /// <summary>The method is called after each change of the slider's value.</summary>
+    public static void SetSliderValueChangeHandler(this MonoBehaviour target, Transform slider, string methodName)
+    {
+        SliderWatcher watcher = slider.gameObject.AddComponent<SliderWatcher>();
+        watcher.slider = slider.GetComponent<UISlider>();
+        watcher.last = watcher.slider.value;
+        watcher.target = target;
+        watcher.methodName = methodName;
+    }
+
+    /// <summary>Watches a slider's value each frame and calls the handler when it has changed.</summary>
+    private class SliderWatcher : MonoBehaviour
+    {
+        public UISlider slider;
+        public float last;
+        public MonoBehaviour target;
+        public string methodName;
+
+        private void Update()
+        {
+            if (slider != null && slider.value != last)
+            {
+                last = slider.value;
+                CallHandler(target, methodName, gameObject, true);
+            }
+        }
+    }
+
+    /// <summary>Calls target's method (of any access, declared on its class or a base) with what it takes.</summary>
+    private static void CallHandler(MonoBehaviour target, string methodName, GameObject go, bool pressed)
+    {
+        if (target == null)
+        {
+            return;
+        }
+        for (Type t = target.GetType(); t != null; t = t.BaseType)
+        {
+            foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                if (m.Name != methodName)
+                {
+                    continue;
+                }
+                ParameterInfo[] ps = m.GetParameters();
+                object[] args = new object[ps.Length];
+                for (int i = 0; i < ps.Length; i++)
+                {
+                    if (ps[i].ParameterType == typeof(GameObject))
+                    {
+                        args[i] = go;
+                    }
+                    else if (ps[i].ParameterType == typeof(bool))
+                    {
+                        args[i] = pressed;
+                    }
+                }
+                m.Invoke(target, args);
+                return;
+            }
+        }
+        CloverLog.LogError(target.GetType().Name + " has no handler " + methodName);
+    }
+}

@@ -1,0 +1,21 @@
+using Protocol;
+using TelnezoRpg;
+
+/// <summary>
+/// A summon that can be done now, with the table monsters it makes and takes.
+/// </summary>
+public class SummonableListItem
+{
+	public MsgSummon Summon { get; private set; }
+	public MsgMonster ResultMonster { get; private set; }
+	public MsgMonster LeftMonster { get; private set; }
+	public MsgMonster RightMonster { get; private set; }
+
+	public SummonableListItem(MsgSummon summon)
+	{
+		Summon = summon;
+		ResultMonster = GameDataManager.instance.GetMonster(summon.result_monster, true);
+		LeftMonster = GameDataManager.instance.GetMonster(summon.left_monster, true);
+		RightMonster = GameDataManager.instance.GetMonster(summon.right_monster, true);
+	}
+}

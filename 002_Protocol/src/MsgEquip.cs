@@ -1,0 +1,49 @@
+namespace Protocol
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MsgEquip")]
+  public partial class MsgEquip : global::ProtoBuf.IExtensible
+  {
+    public MsgEquip() {}
+
+
+    private uint _uid;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"uid", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint uid
+    {
+      get { return _uid; }
+      set { _uid = value; }
+    }
+
+    private uint _name;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint name
+    {
+      get { return _name; }
+      set { _name = value; }
+    }
+
+    private uint _grade;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"grade", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint grade
+    {
+      get { return _grade; }
+      set { _grade = value; }
+    }
+
+    private uint _rare;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"rare", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint rare
+    {
+      get { return _rare; }
+      set { _rare = value; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,49 @@
+namespace Protocol
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MsgEquipSetting")]
+  public partial class MsgEquipSetting : global::ProtoBuf.IExtensible
+  {
+    public MsgEquipSetting() {}
+
+
+    private uint _grade;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"grade", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint grade
+    {
+      get { return _grade; }
+      set { _grade = value; }
+    }
+
+    private uint _rare;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rare", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint rare
+    {
+      get { return _rare; }
+      set { _rare = value; }
+    }
+
+    private uint _tier;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"tier", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint tier
+    {
+      get { return _tier; }
+      set { _tier = value; }
+    }
+
+    private uint _exp_stone_grade;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"exp_stone_grade", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint exp_stone_grade
+    {
+      get { return _exp_stone_grade; }
+      set { _exp_stone_grade = value; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,42 @@
+namespace Protocol
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MsgGeneralDungeonStageInfo")]
+  public partial class MsgGeneralDungeonStageInfo : global::ProtoBuf.IExtensible
+  {
+    public MsgGeneralDungeonStageInfo() {}
+
+
+    [global::ProtoBuf.ProtoContract(Name=@"OpenDay")]
+    public enum OpenDay
+    {
+      [global::ProtoBuf.ProtoEnum(Name=@"OPEN_DAY_ANYTIME", Value=1)]
+      OPEN_DAY_ANYTIME = 1,
+      [global::ProtoBuf.ProtoEnum(Name=@"OPEN_DAY_SAT", Value=2)]
+      OPEN_DAY_SAT = 2,
+      [global::ProtoBuf.ProtoEnum(Name=@"OPEN_DAY_SUN", Value=3)]
+      OPEN_DAY_SUN = 3,
+      [global::ProtoBuf.ProtoEnum(Name=@"OPEN_DAY_WEEKEND", Value=4)]
+      OPEN_DAY_WEEKEND = 4
+    }
+
+    private readonly global::System.Collections.Generic.List<MsgGeneralDungeonStageInfo.OpenDay> _open_days = new global::System.Collections.Generic.List<MsgGeneralDungeonStageInfo.OpenDay>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"open_days", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public global::System.Collections.Generic.List<MsgGeneralDungeonStageInfo.OpenDay> open_days
+    {
+      get { return _open_days; }
+    }
+
+    private MsgUnlockConditionClearSubStage _unlockConditionClearSubStage;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"unlockConditionClearSubStage", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgUnlockConditionClearSubStage unlockConditionClearSubStage
+    {
+      get { return _unlockConditionClearSubStage; }
+      set { _unlockConditionClearSubStage = value; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

@@ -1,0 +1,47 @@
+namespace Protocol
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MsgSubStage")]
+  public partial class MsgSubStage : global::ProtoBuf.IExtensible
+  {
+    public MsgSubStage() {}
+
+
+    private uint _uid;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"uid", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint uid
+    {
+      get { return _uid; }
+      set { _uid = value; }
+    }
+
+    private uint _stage;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"stage", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint stage
+    {
+      get { return _stage; }
+      set { _stage = value; }
+    }
+
+    private StageDifficultyType _difficulty = StageDifficultyType.SDT_EASY;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"difficulty", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(StageDifficultyType.SDT_EASY)]
+    public StageDifficultyType difficulty
+    {
+      get { return _difficulty; }
+      set { _difficulty = value; }
+    }
+
+    private readonly global::System.Collections.Generic.List<MsgStageBattle> _battles = new global::System.Collections.Generic.List<MsgStageBattle>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"battles", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgStageBattle> battles
+    {
+      get { return _battles; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

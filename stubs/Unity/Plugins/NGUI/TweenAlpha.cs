@@ -1,0 +1,27 @@
+// Stand-in for NGUI (TweenAlpha): only the members the game's scripts call.
+using UnityEngine;
+
+public class TweenAlpha : UITweener
+{
+    public float from = 1f;
+    public float to = 1f;
+
+    public float value
+    {
+        get { UIRect rect = GetComponent<UIRect>(); return rect != null ? rect.alpha : mAlpha; }
+        set { mAlpha = value; UIRect rect = GetComponent<UIRect>(); if (rect != null) rect.alpha = value; }
+    }
+
+    private float mAlpha = 1f;
+
+    protected override void OnUpdate(float factor, bool isFinished) { value = Mathf.Lerp(from, to, factor); }
+
+    public static TweenAlpha Begin(GameObject go, float duration, float alpha, float delay = 0f)
+    {
+        TweenAlpha comp = Begin<TweenAlpha>(go, duration, delay);
+        comp.from = comp.value;
+        comp.to = alpha;
+        if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
+        return comp;
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Unity engine (UnityEngine.AnimationClip): a blank placeholder.
+namespace UnityEngine
+{
+    public class AnimationClip : Object
+    {
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the Unity engine (UnityEngine.AnimatorStateInfo): only the members the game's scripts call.
+namespace UnityEngine
+{
+    public struct AnimatorStateInfo
+    {
+        internal AnimatorStateInfo(int hash)
+        {
+            fullPathHash = hash;
+        }
+
+        public int fullPathHash { get; }
+    }
+}

@@ -1,0 +1,259 @@
+// Stand-in for the Unity engine (UnityEngine.GameObject): only the members the game's scripts call.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public sealed class GameObject : Object
+    {
+        internal readonly List<Component> components = new List<Component>();
+        internal bool keepOnLoad;
+        // The scene the object was made in (the active scene then).
+        internal string sceneName = UnityEngine.SceneManagement.SceneManager.ActiveSceneName;
+        // A prefab asset: not in the scene, its scripts do not run.
+        internal bool isTemplate;
+        // Made from a blank prefab: Find makes missing children, GetComponent adds missing components.
+        internal bool isBlank;
+        bool active = true;
+        Transform trans;
+
+        public GameObject() : this("New Game Object")
+        {
+        }
+
+        public GameObject(string name) : this(name, false)
+        {
+        }
+
+        internal GameObject(string name, bool template)
+        {
+            this.name = name;
+            isTemplate = template;
+            trans = new Transform();
+            trans.Attach(this);
+            components.Add(trans);
+            if (!template)
+                EngineHost.AddRoot(this);
+        }
+
+        public Transform transform
+        {
+            get { return trans; }
+        }
+
+        public GameObject gameObject
+        {
+            get { return this; }
+        }
+
+        public string tag { get; set; } = "Untagged";
+
+        public int layer { get; set; }
+
+        public bool activeSelf
+        {
+            get { return active; }
+        }
+
+        public bool activeInHierarchy
+        {
+            get
+            {
+                if (!active || destroyed || isTemplate)
+                    return false;
+                Transform p = trans.parent;
+                return ReferenceEquals(p, null) || p.gameObject.activeInHierarchy;
+            }
+        }
+
+        public void SetActive(bool value)
+        {
+            if (active == value)
+                return;
+            bool before = activeInHierarchy;
+            active = value;
+            bool after = activeInHierarchy;
+            if (before != after)
+                EngineHost.ActivationChanged(this, after);
+        }
+
+        // Used by the stand-in while building a clone: no lifecycle calls.
+        internal void SetActiveRaw(bool value)
+        {
+            active = value;
+        }
+
+        public T AddComponent<T>() where T : Component
+        {
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(Type componentType)
+        {
+            foreach (RequireComponent r in componentType.GetCustomAttributes(typeof(RequireComponent), true))
+            {
+                if (r.required != null && GetExisting(r.required) == null && CanAdd(r.required))
+                    AddComponent(r.required);
+            }
+            Component c = (Component)Activator.CreateInstance(componentType, true);
+            c.Attach(this);
+            components.Add(c);
+            EngineHost.ComponentAdded(c);
+            return c;
+        }
+
+        public T GetComponent<T>()
+        {
+            return (T)(object)GetComponent(typeof(T));
+        }
+
+        public Component GetComponent(Type type)
+        {
+            Component c = GetExisting(type);
+            if (c == null && isBlank && CanAdd(type))
+                return AddComponent(type);
+            return c;
+        }
+
+        Component GetExisting(Type type)
+        {
+            foreach (Component c in components)
+            {
+                if (!c.destroyed && type.IsInstanceOfType(c))
+                    return c;
+            }
+            return null;
+        }
+
+        internal static bool CanAdd(Type type)
+        {
+            return typeof(Component).IsAssignableFrom(type) && !type.IsAbstract && type != typeof(Transform)
+                && type.GetConstructor(Type.EmptyTypes) != null;
+        }
+
+        public T[] GetComponents<T>()
+        {
+            List<T> list = new List<T>();
+            foreach (Component c in components)
+            {
+                if (!c.destroyed && c is T)
+                    list.Add((T)(object)c);
+            }
+            return list.ToArray();
+        }
+
+        public T GetComponentInChildren<T>()
+        {
+            return GetComponentInChildren<T>(false);
+        }
+
+        public T GetComponentInChildren<T>(bool includeInactive)
+        {
+            return (T)(object)GetComponentInChildren(typeof(T), includeInactive);
+        }
+
+        internal Component GetComponentInChildren(Type type, bool includeInactive)
+        {
+            Component found = FindInChildren(type, includeInactive);
+            if (found == null && isBlank && CanAdd(type))
+                return AddComponent(type);
+            return found;
+        }
+
+        Component FindInChildren(Type type, bool includeInactive)
+        {
+            if (!includeInactive && !activeInHierarchy && !isTemplate)
+                return null;
+            foreach (Component c in components)
+            {
+                if (!c.destroyed && type.IsInstanceOfType(c))
+                    return c;
+            }
+            foreach (Transform child in trans.children)
+            {
+                if (child.destroyed)
+                    continue;
+                Component c = child.gameObject.FindInChildren(type, includeInactive);
+                if (c != null)
+                    return c;
+            }
+            return null;
+        }
+
+        public T[] GetComponentsInChildren<T>()
+        {
+            return GetComponentsInChildren<T>(false);
+        }
+
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            List<T> list = new List<T>();
+            CollectInChildren(list, includeInactive);
+            return list.ToArray();
+        }
+
+        internal void CollectInChildren<T>(List<T> list, bool includeInactive)
+        {
+            if (!includeInactive && !activeInHierarchy && !isTemplate)
+                return;
+            foreach (Component c in components)
+            {
+                if (!c.destroyed && c is T)
+                    list.Add((T)(object)c);
+            }
+            foreach (Transform child in trans.children)
+            {
+                if (!child.destroyed)
+                    child.gameObject.CollectInChildren(list, includeInactive);
+            }
+        }
+
+        public T GetComponentInParent<T>()
+        {
+            return (T)(object)GetComponentInParent(typeof(T));
+        }
+
+        internal Component GetComponentInParent(Type type)
+        {
+            for (Transform t = trans; !ReferenceEquals(t, null); t = t.parent)
+            {
+                foreach (Component c in t.gameObject.components)
+                {
+                    if (!c.destroyed && type.IsInstanceOfType(c))
+                        return c;
+                }
+            }
+            return null;
+        }
+
+        public void SendMessage(string methodName)
+        {
+            Messages.Send(this, methodName, null, false, SendMessageOptions.RequireReceiver);
+        }
+
+        public void SendMessage(string methodName, object value)
+        {
+            Messages.Send(this, methodName, value, true, SendMessageOptions.RequireReceiver);
+        }
+
+        public void SendMessage(string methodName, SendMessageOptions options)
+        {
+            Messages.Send(this, methodName, null, false, options);
+        }
+
+        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
+        {
+            Messages.Broadcast(this, methodName, parameter, true, options);
+        }
+
+        public void SendMessageUpwards(string methodName, object value, SendMessageOptions options)
+        {
+            Messages.Upwards(this, methodName, value, true, options);
+        }
+
+        public static GameObject Find(string name)
+        {
+            return EngineHost.FindActive(name);
+        }
+    }
+}
