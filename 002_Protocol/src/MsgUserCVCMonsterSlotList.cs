@@ -5,6 +5,12 @@ namespace Protocol
   {
     public MsgUserCVCMonsterSlotList() {}
 
+    private readonly global::System.Collections.Generic.List<MsgUserCVCMonsterSlot> _slots = new global::System.Collections.Generic.List<MsgUserCVCMonsterSlot>();
+    [global::ProtoBuf.ProtoMember(1, Name=@"slots", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgUserCVCMonsterSlot> slots
+    {
+      get { return _slots; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

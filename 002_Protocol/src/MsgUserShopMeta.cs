@@ -5,6 +5,22 @@ namespace Protocol
   {
     public MsgUserShopMeta() {}
 
+    private uint _shop_item_uid;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"shop_item_uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint shop_item_uid
+    {
+      get { return _shop_item_uid; }
+      set { _shop_item_uid = value; }
+    }
+    private string _meta = "";
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"meta", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string meta
+    {
+      get { return _meta; }
+      set { _meta = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

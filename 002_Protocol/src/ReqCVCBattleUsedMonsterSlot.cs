@@ -5,6 +5,14 @@ namespace Protocol
   {
     public ReqCVCBattleUsedMonsterSlot() {}
 
+    private ulong _battle_id;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"battle_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(ulong))]
+    public ulong battle_id
+    {
+      get { return _battle_id; }
+      set { _battle_id = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,14 @@ namespace Protocol
   {
     public ReqClanScoutList() {}
 
+    private ulong _clan_id;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"clan_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(ulong))]
+    public ulong clan_id
+    {
+      get { return _clan_id; }
+      set { _clan_id = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,14 @@ namespace Protocol
   {
     public ReqCoupon() {}
 
+    private string _coupon = "";
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"coupon", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string coupon
+    {
+      get { return _coupon; }
+      set { _coupon = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,14 @@ namespace Protocol
   {
     public ReqUserBingoEventReward() {}
 
+    private uint _reward_index;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"reward_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint reward_index
+    {
+      get { return _reward_index; }
+      set { _reward_index = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,22 @@ namespace Protocol
   {
     public ReqUserMonsterDetailInfo() {}
 
+    private ulong _user_id;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"user_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(ulong))]
+    public ulong user_id
+    {
+      get { return _user_id; }
+      set { _user_id = value; }
+    }
+    private ulong _user_monster_id;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"user_monster_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(ulong))]
+    public ulong user_monster_id
+    {
+      get { return _user_monster_id; }
+      set { _user_monster_id = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,14 @@ namespace Protocol
   {
     public ReqWithdrawClanReservation() {}
 
+    private bool _reserve;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"reserve", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool reserve
+    {
+      get { return _reserve; }
+      set { _reserve = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -1799,6 +1799,14 @@ namespace Protocol
 			get { return _skillBookSelections; }
 			set { _skillBookSelections = value; }
 		}
+		private ReqMonthlyMonsterReward _monthlyMonsterRewardReq = null;
+		[global::ProtoBuf.ProtoMember(1005, IsRequired = false, Name=@"monthlyMonsterRewardReq", DataFormat = global::ProtoBuf.DataFormat.Default)]
+		[global::System.ComponentModel.DefaultValue(null)]
+		public ReqMonthlyMonsterReward monthlyMonsterRewardReq
+		{
+			get { return _monthlyMonsterRewardReq; }
+			set { _monthlyMonsterRewardReq = value; }
+		}
 		/// <summary>
 		/// Holds fields the serializer read but did not recognize. This lets a Request decoded from
 		/// a newer sender keep those bytes and write them back out when it is serialized again.

@@ -2186,6 +2186,15 @@ namespace Protocol
             get { return _user_exploration_data; }
             set { _user_exploration_data = value; }
         }
+
+        private RspMonthlyMonsterReward _monthlyMonsterRewardRsp;
+        [global::ProtoBuf.ProtoMember(2003, IsRequired = false, Name=@"monthlyMonsterRewardRsp", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public RspMonthlyMonsterReward monthlyMonsterRewardRsp
+        {
+            get { return _monthlyMonsterRewardRsp; }
+            set { _monthlyMonsterRewardRsp = value; }
+        }
         /// <summary>
         /// Holds fields whose tags this class does not declare. protobuf-net creates it only when
         /// it needs it. Fields kept here are written back out when the object is serialized again,

@@ -5,6 +5,14 @@ namespace Protocol
   {
     public RspBuyMonsterCostume() {}
 
+    private MsgUserMonsterCostume _monster_costume = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"monster_costume", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgUserMonsterCostume monster_costume
+    {
+      get { return _monster_costume; }
+      set { _monster_costume = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

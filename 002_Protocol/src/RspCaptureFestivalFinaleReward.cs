@@ -5,6 +5,14 @@ namespace Protocol
   {
     public RspCaptureFestivalFinaleReward() {}
 
+    private MsgUserGift _user_gift = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"user_gift", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgUserGift user_gift
+    {
+      get { return _user_gift; }
+      set { _user_gift = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,14 @@ namespace Protocol
   {
     public RspChangeUserShipInfo() {}
 
+    private bool _is_change_ship;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"is_change_ship", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool is_change_ship
+    {
+      get { return _is_change_ship; }
+      set { _is_change_ship = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,14 @@ namespace Protocol
   {
     public RspCoupon() {}
 
+    private uint _debug_code;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"debug_code", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint debug_code
+    {
+      get { return _debug_code; }
+      set { _debug_code = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

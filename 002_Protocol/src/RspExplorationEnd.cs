@@ -5,6 +5,30 @@ namespace Protocol
   {
     public RspExplorationEnd() {}
 
+    private MsgUserExploration _exploration = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"exploration", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgUserExploration exploration
+    {
+      get { return _exploration; }
+      set { _exploration = value; }
+    }
+    private MsgExplorationSubData _rewards = null;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rewards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgExplorationSubData rewards
+    {
+      get { return _rewards; }
+      set { _rewards = value; }
+    }
+    private bool _over_good;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"over_good", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool over_good
+    {
+      get { return _over_good; }
+      set { _over_good = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

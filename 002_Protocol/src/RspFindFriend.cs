@@ -5,6 +5,14 @@ namespace Protocol
   {
     public RspFindFriend() {}
 
+    private MsgFriend _friend = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"friend", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgFriend friend
+    {
+      get { return _friend; }
+      set { _friend = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,14 @@ namespace Protocol
   {
     public RspLightContractBonus() {}
 
+    private MsgContract _contract = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"contract", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgContract contract
+    {
+      get { return _contract; }
+      set { _contract = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,14 @@ namespace Protocol
   {
     public RspResponseClanApply() {}
 
+    private bool _accept;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"accept", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool accept
+    {
+      get { return _accept; }
+      set { _accept = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

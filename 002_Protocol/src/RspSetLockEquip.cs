@@ -5,6 +5,14 @@ namespace Protocol
   {
     public RspSetLockEquip() {}
 
+    private bool _locked;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"locked", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool locked
+    {
+      get { return _locked; }
+      set { _locked = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -5,6 +5,14 @@ namespace Protocol
   {
     public RspVoteRecommendMonsterParty() {}
 
+    private MsgRecommendMonsterParty _recommend_monster_party = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"recommend_monster_party", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgRecommendMonsterParty recommend_monster_party
+    {
+      get { return _recommend_monster_party; }
+      set { _recommend_monster_party = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

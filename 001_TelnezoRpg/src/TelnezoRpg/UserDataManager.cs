@@ -1,0 +1,868 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using Protocol;
+
+namespace TelnezoRpg
+{
+    /// <summary>
+    /// The player's state as the server last sent it: filled from the login answer and kept
+    /// current from every answer that carries changed user data (Apply, called by Client).
+    /// </summary>
+    public class UserDataManager
+    {
+        private static UserDataManager sInstance;
+
+        public static UserDataManager instance
+        {
+            get
+            {
+                if (sInstance == null)
+                {
+                    sInstance = new UserDataManager();
+                }
+                return sInstance;
+            }
+        }
+
+        /// <summary>Sort orders of the cached monster lists.</summary>
+        public class CachedUserMonsterList
+        {
+            public enum SortRule
+            {
+                Grade,
+            }
+        }
+
+        /// <summary>Kinds of things whose first sight is remembered (the "new" mark).</summary>
+        public enum NewCheckerDataType
+        {
+            Equip,
+        }
+
+        private UserData mUser;
+        private readonly List<MsgUserMonster> mMonsters = new List<MsgUserMonster>();
+        private readonly List<MsgUserItem> mItems = new List<MsgUserItem>();
+        private readonly List<MsgUserRune> mRunes = new List<MsgUserRune>();
+        private readonly List<MsgUserEquip> mEquips = new List<MsgUserEquip>();
+        private readonly List<MsgUserGift> mGifts = new List<MsgUserGift>();
+        private readonly List<MsgUserQuest> mQuests = new List<MsgUserQuest>();
+        private readonly List<MsgUserMonsterSkillBook> mSkillBooks = new List<MsgUserMonsterSkillBook>();
+        private readonly List<MsgUserMonsterDictData> mMonsterDict = new List<MsgUserMonsterDictData>();
+        private readonly List<MsgUserMonsterCostume> mCostumes = new List<MsgUserMonsterCostume>();
+        private readonly List<MsgUserShip> mShips = new List<MsgUserShip>();
+        private readonly List<MsgUserShipModuleUpgrade> mShipModules = new List<MsgUserShipModuleUpgrade>();
+        private readonly List<MsgUserShopMeta> mShopMetas = new List<MsgUserShopMeta>();
+        private readonly List<MsgUserShopItemBundle> mShopItemBundles = new List<MsgUserShopItemBundle>();
+        private readonly List<MsgUserSummonMonster> mSummonMonsters = new List<MsgUserSummonMonster>();
+        private readonly List<MsgUserMeta> mMetas = new List<MsgUserMeta>();
+        private readonly List<MsgFriend> mFriends = new List<MsgFriend>();
+        private readonly List<MsgFriend> mFriendWaitings = new List<MsgFriend>();
+        private readonly List<MsgMonsterSlotData> mMonsterSlots = new List<MsgMonsterSlotData>();
+        private readonly List<MsgRecommendMonsterParty> mRecommendParties = new List<MsgRecommendMonsterParty>();
+        private readonly List<MsgUserBooster> mBoosters = new List<MsgUserBooster>();
+        private readonly List<MsgUserMonsterSlot> mColossusMonsterSlots = new List<MsgUserMonsterSlot>();
+        private readonly List<MsgUserClanMember> mClanMembers = new List<MsgUserClanMember>();
+        private readonly List<MsgUserCVCMember> mClanCVCMembers = new List<MsgUserCVCMember>();
+        private readonly List<MsgUserCVCMember> mEnemyClanCVCMembers = new List<MsgUserCVCMember>();
+        private readonly List<MsgCaptureFestivalEventMessage> mCaptureFestivalEventMessages = new List<MsgCaptureFestivalEventMessage>();
+        private readonly Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>> mCVCBattleHistories = new Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>>
+        {
+            { CVCHistoryType.Attack, new List<MsgCVCHistoryItem>() },
+            { CVCHistoryType.Defence, new List<MsgCVCHistoryItem>() },
+        };
+        private readonly Dictionary<string, object> mSingles = new Dictionary<string, object>();
+        private readonly HashSet<string> mSeen = new HashSet<string>();
+        private readonly DateTime mLoginTime = DateTime.UtcNow;
+
+        // ---- filling ----
+
+        /// <summary>
+        /// Takes the user data out of an answer: every Rsp in it is walked and each member that
+        /// carries user data (the user, monsters, items, runes, equipment, gifts, quests, clan, …)
+        /// replaces or updates what is kept here. A login answer first clears everything.
+        /// </summary>
+        public void Apply(Response response)
+        {
+            if (response == null)
+            {
+                return;
+            }
+            if (response.userLoginRsp != null)
+            {
+                Clear();
+            }
+            foreach (PropertyInfo slot in typeof(Response).GetProperties())
+            {
+                if (!slot.PropertyType.Name.StartsWith("Rsp"))
+                {
+                    continue;
+                }
+                object rsp = slot.GetValue(response);
+                if (rsp == null)
+                {
+                    continue;
+                }
+                foreach (PropertyInfo p in rsp.GetType().GetProperties())
+                {
+                    if (p.GetIndexParameters().Length > 0)
+                    {
+                        continue;
+                    }
+                    object value = p.GetValue(rsp);
+                    if (value == null)
+                    {
+                        continue;
+                    }
+                    IList list = value as IList;
+                    if (list != null)
+                    {
+                        bool replace = true;
+                        foreach (object item in list)
+                        {
+                            Take(p.Name, item, replace);
+                            replace = false;
+                        }
+                        continue;
+                    }
+                    Take(p.Name, value, false);
+                }
+            }
+        }
+
+        private void Clear()
+        {
+            mUser = null;
+            mMonsters.Clear(); mItems.Clear(); mRunes.Clear(); mEquips.Clear(); mGifts.Clear(); mQuests.Clear();
+            mSkillBooks.Clear(); mMonsterDict.Clear(); mCostumes.Clear(); mShips.Clear(); mShipModules.Clear();
+            mShopMetas.Clear(); mShopItemBundles.Clear(); mSummonMonsters.Clear(); mMetas.Clear();
+            mFriends.Clear(); mFriendWaitings.Clear(); mMonsterSlots.Clear(); mRecommendParties.Clear();
+            mBoosters.Clear(); mColossusMonsterSlots.Clear(); mClanMembers.Clear(); mSingles.Clear();
+        }
+
+        /// <summary>Stores one value of an answer's member by its type (and, where types repeat, its name).</summary>
+        private void Take(string name, object value, bool first)
+        {
+            if (value is MsgUser) { if (name == "user") SetUser((MsgUser)value); return; }
+            if (value is MsgUserMonster)
+            {
+                MsgUserMonster monster = (MsgUserMonster)value;
+                if (monster.user_id != 0 && mUser != null && monster.user_id != mUser.UserId)
+                    Upsert(mFriendMonsters, monster, x => x.id);
+                else
+                    Upsert(mMonsters, monster, x => x.id);
+                return;
+            }
+            if (value is MsgUserItem) { Upsert(mItems, (MsgUserItem)value, x => x.item_uid); return; }
+            if (value is MsgUserRune) { Upsert(mRunes, (MsgUserRune)value, x => x.id); return; }
+            if (value is MsgUserEquip) { Upsert(mEquips, (MsgUserEquip)value, x => x.id); return; }
+            if (value is MsgUserGift) { AddUserGift((MsgUserGift)value); return; }
+            if (value is MsgUserQuest) { Upsert(mQuests, (MsgUserQuest)value, x => x.quest_uid); return; }
+            if (value is MsgUserMonsterSkillBook) { Upsert(mSkillBooks, (MsgUserMonsterSkillBook)value, x => x.root_monster_uid); return; }
+            if (value is MsgUserMonsterDictData) { Upsert(mMonsterDict, (MsgUserMonsterDictData)value, x => x.monster_uid); return; }
+            if (value is MsgUserMonsterCostume) { Upsert(mCostumes, (MsgUserMonsterCostume)value, x => x.uid); return; }
+            if (value is MsgUserShip) { Upsert(mShips, (MsgUserShip)value, x => x.shop_item_uid); return; }
+            if (value is MsgUserShipModuleUpgrade) { Upsert(mShipModules, (MsgUserShipModuleUpgrade)value, x => (ulong)x.module_type); return; }
+            if (value is MsgUserShopMeta) { Upsert(mShopMetas, (MsgUserShopMeta)value, x => x.shop_item_uid); return; }
+            if (value is MsgUserShopItemBundle) { Upsert(mShopItemBundles, (MsgUserShopItemBundle)value, x => x.shop_item_uid); return; }
+            if (value is MsgUserSummonMonster) { Upsert(mSummonMonsters, (MsgUserSummonMonster)value, x => x.summon_uid); return; }
+            if (value is MsgUserMeta) { SetOrUpdateUserMeta((MsgUserMeta)value); return; }
+            if (value is MsgUserBooster) { if (first) mBoosters.Clear(); mBoosters.Add((MsgUserBooster)value); return; }
+            if (value is MsgRecommendMonsterParty) { if (first) mRecommendParties.Clear(); mRecommendParties.Add((MsgRecommendMonsterParty)value); return; }
+            if (value is MsgMonsterSlotData) { if (first) mMonsterSlots.Clear(); if (name == "monster_slots") mMonsterSlots.Add((MsgMonsterSlotData)value); return; }
+            if (value is MsgFriend)
+            {
+                if (name == "friends") { if (first) mFriends.Clear(); mFriends.Add((MsgFriend)value); }
+                else if (name == "friend_requests") { if (first) mFriendWaitings.Clear(); mFriendWaitings.Add((MsgFriend)value); }
+                return;
+            }
+            if (value is MsgUserMonsterSlot)
+            {
+                if (name == "colossus_monster_slots") { if (first) mColossusMonsterSlots.Clear(); mColossusMonsterSlots.Add((MsgUserMonsterSlot)value); }
+                else mSingles[name] = value;
+                return;
+            }
+            if (name == "gift_id" && value is ulong)
+            {
+                mGifts.RemoveAll(x => x.id == (ulong)value);
+                return;
+            }
+            if (value is MsgClan) { if (name == "clan") mSingles["clan"] = value; return; }
+            if (value is MsgUserClanMember) { if (name == "clan_member_data") mSingles["clan_member_data"] = value; return; }
+            if (value is MsgScenarioBattleClearHistory)
+            {
+                List<MsgScenarioBattleClearHistory> history = Single<List<MsgScenarioBattleClearHistory>>(name);
+                if (history == null || first) { history = new List<MsgScenarioBattleClearHistory>(); mSingles[name] = history; }
+                history.Add((MsgScenarioBattleClearHistory)value);
+                return;
+            }
+            if (value is MsgContract || value is MsgReviveMonsterData || value is MsgCaptureFestival)
+            {
+                mSingles[name] = value;
+                return;
+            }
+            string typeName = value.GetType().Name;
+            if (typeName.StartsWith("MsgUser") || value is MsgAccount)
+            {
+                mSingles[typeName] = value;
+            }
+        }
+
+        private static void Upsert<T>(List<T> list, T value, Func<T, ulong> key)
+        {
+            ulong k = key(value);
+            int i = list.FindIndex(x => key(x) == k);
+            if (i >= 0)
+            {
+                list[i] = value;
+            }
+            else
+            {
+                list.Add(value);
+            }
+        }
+
+        private T Single<T>(string name) where T : class
+        {
+            object value;
+            return mSingles.TryGetValue(name, out value) ? value as T : null;
+        }
+
+        private T Single<T>() where T : class
+        {
+            return Single<T>(typeof(T).Name);
+        }
+
+        // ---- the user ----
+
+        public UserData User { get { return mUser; } }
+
+        public MsgAccount Account { get { return Single<MsgAccount>(); } }
+
+        public bool IsExistUser()
+        {
+            return mUser != null;
+        }
+
+        public void SetUser(MsgUser user)
+        {
+            if (user != null)
+            {
+                mUser = new UserData(user);
+            }
+        }
+
+        public long ConvertUtcToUserLocalTime(long utc)
+        {
+            return utc + (mUser != null ? mUser.TimeZone : 0);
+        }
+
+        public DateTime ConvertUtcToUserLocalTime(DateTime utc)
+        {
+            return utc.AddSeconds(mUser != null ? mUser.TimeZone : 0);
+        }
+
+        public MsgUserMeta GetUserMeta(UserMetaType type)
+        {
+            return mMetas.Find(x => x.type == type);
+        }
+
+        public void SetOrUpdateUserMeta(MsgUserMeta meta)
+        {
+            if (meta != null)
+            {
+                Upsert(mMetas, meta, x => (ulong)x.type);
+            }
+        }
+
+        /// <summary>Keeps a yes/no meta value here and on the server.</summary>
+        public void SaveUserMeta(UserMetaType type, bool value)
+        {
+            MsgUserMeta meta = new MsgUserMeta();
+            meta.type = type;
+            meta.v_bool = value;
+            SetOrUpdateUserMeta(meta);
+            Client.instance.RequestSetOrUpdateUserMeta(meta);
+        }
+
+        public bool NewChecker(NewCheckerDataType type, ulong id)
+        {
+            return mSeen.Add(type + ":" + id);
+        }
+
+        public bool IsAvailableToBuy(MsgPrice price)
+        {
+            if (price == null || mUser == null)
+            {
+                return false;
+            }
+            string type = price.type.ToString().ToUpperInvariant();
+            uint have;
+            if (type.Contains("GOLD")) have = mUser.Gold;
+            else if (type.Contains("ENERGY") || type.Contains("STAMINA")) have = mUser.Energy;
+            else if (type.Contains("CLAN")) have = mUser.Msg.clan_point;
+            else if (type.Contains("POINT")) have = mUser.ArenaPoint;
+            else have = mUser.Gem;
+            return have >= price.price;
+        }
+
+        public float ElapsedLoginTimeForBingo
+        {
+            get { return (float)(DateTime.UtcNow - mLoginTime).TotalSeconds; }
+        }
+
+        // ---- monsters ----
+
+        public long UserMonsterCount { get { return mMonsters.Count; } }
+
+        public MsgUserMonster GetUserMonsterById(ulong id, bool includeFriend = false)
+        {
+            return mMonsters.Find(x => x.id == id);
+        }
+
+        public List<MsgUserMonster> GetUserMonsterList(bool includeLocked, bool includeExploring = true)
+        {
+            return new List<MsgUserMonster>(mMonsters);
+        }
+
+        public List<MsgUserMonster> GetCachedUserMonsterList(CachedUserMonsterList.SortRule rule)
+        {
+            List<MsgUserMonster> list = new List<MsgUserMonster>(mMonsters);
+            list.Sort((a, b) => b.grade != a.grade ? ((int)b.grade).CompareTo((int)a.grade) : b.lev.CompareTo(a.lev));
+            return list;
+        }
+
+        public List<MsgUserMonster> GetCachedUserMonsterList_WithOutExploration(CachedUserMonsterList.SortRule rule)
+        {
+            return GetCachedUserMonsterList(rule);
+        }
+
+        public bool IsRepresentUserMonster(MsgUserMonster userMonster)
+        {
+            return userMonster != null && mUser != null && userMonster.id == mUser.RepresentativeMonsterId;
+        }
+
+        public bool IsMonsterInvenAvailable(int adding)
+        {
+            return mUser != null && mMonsters.Count + adding <= mUser.MonsterInvenCnt;
+        }
+
+        public List<MsgUserMonster> GetSuperEvolutionCandidateMonsters()
+        {
+            return new List<MsgUserMonster>(mMonsters);
+        }
+
+        public MsgUserMonsterCostume GetUserMonsterCostume(uint costumeUid)
+        {
+            return mCostumes.Find(x => x.uid == costumeUid);
+        }
+
+        public List<MsgUserMonsterDictData> GetSoulstoneList()
+        {
+            return mMonsterDict.FindAll(x => x.soulstone > 0);
+        }
+
+        public MsgUserSummonMonster GetUserSummonMonster(uint summonUid)
+        {
+            return mSummonMonsters.Find(x => x.summon_uid == summonUid);
+        }
+
+        public List<MsgUserMonsterSkillBook> GetUserMonsterSkillBooks()
+        {
+            return new List<MsgUserMonsterSkillBook>(mSkillBooks);
+        }
+
+        public MsgMonsterSlotData SelectedMonsterSlot { get; set; }
+
+        public List<MsgUserMonsterSlot> UserColossusMonsterSlots { get { return mColossusMonsterSlots; } }
+
+        public MsgUserMonsterSlot UserColossusMonsterSlot { get; set; }
+
+        public MsgUserMonsterSlot UserLupinMonsterSlot { get { return Single<MsgUserMonsterSlot>("user_lupin_dungeon_monster_slot"); } }
+
+        public void UpdateRecommendMonsterParty(MsgRecommendMonsterParty party)
+        {
+            if (party != null)
+            {
+                mRecommendParties.Add(party);
+            }
+        }
+
+        public MsgReviveMonsterData GetReviveMonsterData() { return Single<MsgReviveMonsterData>("revive_monster_data"); }
+        public MsgReviveMonsterData GetSpecialReviveMonsterData() { return Single<MsgReviveMonsterData>("special_revive_monster_data"); }
+        public MsgReviveMonsterData GetLegendReviveMonsterData() { return Single<MsgReviveMonsterData>("legend_revive_monster_data"); }
+
+        public List<MsgUserMonster> GetCachedReviveMonsterList(MsgReviveMonster revive) { return new List<MsgUserMonster>(mMonsters); }
+        public List<MsgUserMonster> GetCachedSpecialReviveMonsterList(MsgReviveMonster revive) { return new List<MsgUserMonster>(mMonsters); }
+        public List<MsgUserMonster> GetCachedLegendReviveMonsterList(MsgReviveMonster revive) { return new List<MsgUserMonster>(mMonsters); }
+
+        // ---- items, runes, equipment ----
+
+        public MsgUserItem GetUserItemByUid(uint uid, bool orEmpty = true)
+        {
+            MsgUserItem item = mItems.Find(x => x.item_uid == uid);
+            if (item == null && orEmpty)
+            {
+                item = new MsgUserItem();
+                item.item_uid = uid;
+            }
+            return item;
+        }
+
+        public uint GetItemCount(uint uid)
+        {
+            MsgUserItem item = mItems.Find(x => x.item_uid == uid);
+            return item != null ? item.item_count : 0;
+        }
+
+        public List<MsgUserRune> UserRunes { get { return mRunes; } }
+
+        public MsgUserRune GetUserRune(ulong id, bool isFriend = false, bool includeAll = false)
+        {
+            return id == 0 ? null : mRunes.Find(x => x.id == id);
+        }
+
+        public MsgUserRune GetFriendUserRune(ulong id, bool includeAll = false)
+        {
+            return GetUserRune(id);
+        }
+
+        public MsgUserEquip GetUserEquip(ulong id, bool isFriend = false, bool includeAll = false)
+        {
+            return id == 0 ? null : mEquips.Find(x => x.id == id);
+        }
+
+        public MsgUserEquip GetFriendUserEquip(ulong id)
+        {
+            return GetUserEquip(id);
+        }
+
+        public List<MsgUserEquip> AvailableUserEquips
+        {
+            get { return mEquips.FindAll(x => !x.locked); }
+        }
+
+        public bool IsExceedUserEquipCnt
+        {
+            get { return mUser != null && mUser.Msg.equip_inven_cnt > 0 && mEquips.Count > mUser.Msg.equip_inven_cnt; }
+        }
+
+        public bool IsExceedUserRuneCnt
+        {
+            get { return mUser != null && mUser.Msg.rune_inven_cnt > 0 && mRunes.Count > mUser.Msg.rune_inven_cnt; }
+        }
+
+        // ---- gifts, quests, friends ----
+
+        public void AddUserGift(MsgUserGift gift)
+        {
+            if (gift != null)
+            {
+                Upsert(mGifts, gift, x => x.id);
+            }
+        }
+
+        public List<MsgUserGift> GetUserGift(MsgUserGift.GiftSenderType senderType)
+        {
+            return mGifts.FindAll(x => x.sender_type == senderType);
+        }
+
+        public List<MsgUserGift> GetUserGiftInstantMonster()
+        {
+            return mGifts.FindAll(x => x.gift_type == MsgUserGift.GiftType.INSTANT_MONSTER || x.gift_type == MsgUserGift.GiftType.InstantMonster);
+        }
+
+        /// <summary>Asks the server for the gift box again.</summary>
+        public void UpdateGifts(bool force)
+        {
+            Client.instance.Send(new Request { getGiftAllReq = new ReqGetGiftAll() });
+        }
+
+        public MsgUserQuest GetUserQuest(uint questUid)
+        {
+            return mQuests.Find(x => x.quest_uid == questUid);
+        }
+
+        public MsgUserQuest GetUserQuest(MsgQuest quest)
+        {
+            return quest == null ? null : GetUserQuest(quest.uid);
+        }
+
+        public bool MissionComplete { get; set; }
+
+        public List<MsgFriend> GetFriendWaitings()
+        {
+            return mFriendWaitings;
+        }
+
+        public int GetFriendRequestsCount()
+        {
+            return mFriendWaitings.Count;
+        }
+
+        public string GetFriendBadgeText()
+        {
+            return string.Empty;
+        }
+
+        public string GetFriendRequestBadgeText()
+        {
+            return mFriendWaitings.Count > 0 ? mFriendWaitings.Count.ToString() : string.Empty;
+        }
+
+        /// <summary>Asks the server for the friend list again.</summary>
+        public void UpdateFriends(bool force)
+        {
+            Client.instance.RequestGetFriends();
+        }
+
+        // ---- shop, ships ----
+
+        public MsgUserShopMeta GetUserShopMetaByItemUid(uint shopItemUid)
+        {
+            return mShopMetas.Find(x => x.shop_item_uid == shopItemUid);
+        }
+
+        public MsgUserShopItemBundle GetUserShopItemBundleByUid(uint shopItemUid, bool orEmpty)
+        {
+            MsgUserShopItemBundle bundle = mShopItemBundles.Find(x => x.shop_item_uid == shopItemUid);
+            if (bundle == null && orEmpty)
+            {
+                bundle = new MsgUserShopItemBundle();
+                bundle.shop_item_uid = shopItemUid;
+            }
+            return bundle;
+        }
+
+        public MsgUserShip GetUserShipByShopUid(uint shopItemUid)
+        {
+            return mShips.Find(x => x.shop_item_uid == shopItemUid);
+        }
+
+        public bool IsExpiredShip(MsgUserShip ship)
+        {
+            return ship == null || (ship.expire_date != 0 && (long)ship.expire_date < DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+        }
+
+        public MsgUserShipModuleUpgrade GetUserShipModule(ShipModuleType type)
+        {
+            return mShipModules.Find(x => x.module_type == type);
+        }
+
+        public List<MsgUserShipModuleUpgrade> GetUserShipModules()
+        {
+            return mShipModules;
+        }
+
+        public List<MsgUserBooster> UserBoosters { get { return mBoosters; } }
+
+        public bool ShowPackageBanner { get; set; } = true;
+
+        // ---- clan ----
+
+        public MsgClan Clan { get { return Single<MsgClan>("clan"); } }
+
+        public MsgUserClanMember ClanMyMember { get { return Single<MsgUserClanMember>("clan_member_data"); } }
+
+        public bool IsExistClan()
+        {
+            return Clan != null;
+        }
+
+        public bool IsClanManager()
+        {
+            MsgUserClanMember me = ClanMyMember;
+            return me != null && me.member_grade != default(ClanMemberGrade);
+        }
+
+        public List<MsgUserClanMember> ClanMemberList { get { return mClanMembers; } }
+
+        public bool IsDirtyClanMemberList { get; set; }
+
+        public List<MsgUserClanMember> GetSortedClanMemberList(bool includeMe = true)
+        {
+            List<MsgUserClanMember> list = new List<MsgUserClanMember>(mClanMembers);
+            list.Sort((a, b) => ((int)a.member_grade).CompareTo((int)b.member_grade));
+            return list;
+        }
+
+        public List<MsgUserCVCMember> UserClanCVCMemberList { get { return mClanCVCMembers; } }
+
+        public List<MsgUserCVCMember> EnemyClanCVCMemberList { get { return mEnemyClanCVCMembers; } }
+
+        public MsgUserCVCMember UserClanMyCVCMember
+        {
+            get { return mUser == null ? null : mClanCVCMembers.Find(x => x.user_id == mUser.UserId); }
+        }
+
+        public Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>> CVCBattleHistories { get { return mCVCBattleHistories; } }
+
+        public CVCSeasonState ClanCVCSeasonState { get; set; }
+
+        public ClanBattleSeasonState GetClanBattleSeasonState { get; set; }
+
+        public DateTime ClanTime
+        {
+            get { return DateTime.UtcNow.AddSeconds(mUser != null ? mUser.TimeZone : 0); }
+        }
+
+        public long ConvertUtcToUserClanTime(long utc)
+        {
+            return ConvertUtcToUserLocalTime(utc);
+        }
+
+        public uint ClanFestivalGiftCount { get; set; }
+
+        public bool HasClanRejoinReward()
+        {
+            return false;
+        }
+
+        public MsgUserCVCMonsterSlot GetUserCVCMonsterSlotByType(CVCMonsterSlotType type)
+        {
+            MsgUserCVCMonsterSlotList list = Single<MsgUserCVCMonsterSlotList>();
+            return list == null ? null : list.slots.Find(x => x.slot_type == type);
+        }
+
+        public List<ulong> GetCVCUsedMonsterList()
+        {
+            return new List<ulong>();
+        }
+
+        // ---- events, contracts, dungeons ----
+
+        public MsgContract Contract { get { return Single<MsgContract>("contract"); } }
+        public MsgContract LightContract { get { return Single<MsgContract>("light_contract"); } }
+        public MsgContract DarkContract { get { return Single<MsgContract>("dark_contract"); } }
+
+        public MsgUserBingoData UserBingoData { get { return Single<MsgUserBingoData>(); } }
+        public MsgUserBingoEventData UserBingoEventData { get { return Single<MsgUserBingoEventData>(); } }
+        public bool IsBingoNewDayOnGame { get; set; }
+
+        public bool IsBingoEventActive
+        {
+            get { return UserBingoEventData != null; }
+        }
+
+        public bool IsBingoEventRewardReceivableByIndex(uint index)
+        {
+            MsgUserBingoEventData data = UserBingoEventData;
+            return data != null && data.rewardable_idx.Contains(index);
+        }
+
+        public MsgCaptureFestival CaptureFestival { get { return Single<MsgCaptureFestival>("capture_festival"); } }
+        public MsgCaptureFestival CaptureFestivalSeasonData { get { return CaptureFestival; } }
+        public MsgUserCaptureFestival UserCaptureFestival { get { return Single<MsgUserCaptureFestival>(); } }
+        public CaptureFestivalType CaptureFestivalType { get; set; }
+        public List<MsgCaptureFestivalEventMessage> CaptureFestivalEventMessages { get { return mCaptureFestivalEventMessages; } }
+        public bool IsAvailableBonusTicket { get; set; }
+
+        public MsgUserEventFestival UserEventFestival { get { return Single<MsgUserEventFestival>(); } }
+        public bool IsEventQuestRewardable { get { return false; } }
+
+        public MsgUserLupinDungeon UserLupinDungeon { get { return Single<MsgUserLupinDungeon>(); } }
+        public MsgUserColossusDungeonStageHistory UserColossusDungeonStageHistory { get { return Single<MsgUserColossusDungeonStageHistory>(); } }
+        public DayOfWeek SavedColossusDayOfWeek { get; set; }
+
+        public MsgUserPayBackData UserPayBackData { get { return Single<MsgUserPayBackData>(); } }
+        public MsgUserPaymentData UserPaymentData { get { return Single<MsgUserPaymentData>(); } }
+
+        public MsgUserExploration GetUserExploration(uint uid)
+        {
+            return Single<MsgUserExploration>("exploration:" + uid);
+        }
+
+        public void UpdateUserExploration(uint uid, MsgUserExploration exploration)
+        {
+            mSingles["exploration:" + uid] = exploration;
+        }
+
+
+        // ---- read by screens, kept simple until their data is served ----
+
+        private readonly List<MsgUserMonster> mFriendMonsters = new List<MsgUserMonster>();
+
+        /// <summary>Reads a member of a contract by name (for contracts whose members are not settled).</summary>
+        private static T FieldOf<T>(object msg, string name)
+        {
+            if (msg == null)
+            {
+                return default(T);
+            }
+            PropertyInfo p = msg.GetType().GetProperty(name);
+            if (p == null)
+            {
+                return default(T);
+            }
+            object value = p.GetValue(msg);
+            return value is T ? (T)value : default(T);
+        }
+
+        public MsgFriend GetFriend(ulong userId)
+        {
+            return mFriends.Find(x => FieldOf<ulong>(x, "user_id") == userId);
+        }
+
+        /// <summary>A monster of another player that an answer showed (e.g. a friend's representative).</summary>
+        public MsgUserMonster GetFriendUserMonster(ulong userId, ulong userMonsterId = 0)
+        {
+            return mFriendMonsters.Find(x => x.user_id == userId && (userMonsterId == 0 || x.id == userMonsterId));
+        }
+
+        public MsgMonsterSlotData GetMonsterSlotByIndex(int index)
+        {
+            return mMonsterSlots.Find(x => FieldOf<uint>(x, "index") == (uint)index);
+        }
+
+        public MsgScenarioBattleClearHistory GetScenarioBattleClearHistory(uint stageUid, StageDifficultyType difficulty)
+        {
+            List<MsgScenarioBattleClearHistory> list = Single<List<MsgScenarioBattleClearHistory>>("scenario_clear_history");
+            return list == null ? null : list.Find(x => FieldOf<uint>(x, "stage_uid") == stageUid);
+        }
+
+        public bool IsClearStage(uint stageUid, StageDifficultyType difficulty)
+        {
+            return GetScenarioBattleClearHistory(stageUid, difficulty) != null;
+        }
+
+        public bool IsPlayableStage(uint stageUid, StageDifficultyType difficulty) { return true; }
+        public bool IsUnlockedDungeonStage(uint stageUid) { return true; }
+        public bool IsUnlockedFriendDungeonStage() { return true; }
+        public bool IsUnlockedGMFriendDungeonStage() { return true; }
+        public bool IsArenaSeasonOpen() { return true; }
+        public bool IsAvailableMultipleSummon() { return true; }
+        public bool IsPlayableClan() { return IsExistClan(); }
+        public bool IsPurchasableClanEmblem() { return IsExistClan(); }
+        public bool IsPurchasedClanEmblem(uint emblemUid) { return false; }
+        public bool IsPromiseOver(uint promiseUid) { return false; }
+        public bool IsCombiningAnyStone() { return false; }
+        public long GetEndDateTimeSuperStoneCombining() { return 0; }
+        public bool IsMonsterInvenMaxUpgraded { get { return false; } }
+        public bool IsUserMissionAllClear { get { return mQuests.Count > 0 && mQuests.TrueForAll(x => x.rewarded); } }
+        public MsgUserQuest UserMission { get { return mQuests.Find(x => !x.rewarded); } }
+        public MsgPromise GetCurrentPromise() { return null; }
+        public MsgUserMonster GetCurrentPromiseMonster() { return null; }
+        public MsgUserMonthlyMonster UserMonthlyMonster { get { return Single<MsgUserMonthlyMonster>(); } }
+
+        public string GetSummonBadgeText(MsgSummon.SummonType type) { return string.Empty; }
+        public string GetSummonByEggBadgeText() { return string.Empty; }
+        public string GetSummonBySoulStoneBadgeText() { return string.Empty; }
+        public string GetSummonByStarEssenceBadgeText() { return string.Empty; }
+
+        public bool IsGoldDungeonEvent { get { return false; } }
+        public int GetGoldDungeonEventMultipleValue { get { return 1; } }
+        public uint GetGoldDungeonRemainTicket { get { return mUser != null ? mUser.DungeonTicket : 0; } }
+        public double GetGoldDungeonRemainBossHp { get { return 0; } }
+        /// <summary>Next refresh of the gold dungeon as yyyyMMddHHmmss (the next midnight, UTC).</summary>
+        public ulong GetGoldDungeonRefreshDate { get { return ulong.Parse(DateTime.UtcNow.Date.AddDays(1).ToString("yyyyMMddHHmmss")); } }
+
+        public MsgRecommendMonsterParty GetRecommendMonsterParty(int battleType, int index)
+        {
+            return index >= 1 && index <= mRecommendParties.Count ? mRecommendParties[index - 1] : null;
+        }
+
+        public List<MsgUserClanMember> GetClanViceMasterList()
+        {
+            return mClanMembers.FindAll(x => x.member_grade.ToString().ToUpperInvariant().Contains("VICE"));
+        }
+
+        public uint PrevPhaseCVCMemberCount { get; set; }
+        public uint PrevEnemyPhaseCVCMemberCount { get; set; }
+        public double UserClanTimezone { get { return mUser != null ? mUser.TimeZone / 3600.0 : 0; } }
+
+        public ShipLobbyType SelectedUserShip { get; set; }
+
+        public bool HasBoughtShip(ShipLobbyType type)
+        {
+            return mShips.Exists(x => GameDataManager.instance.GetUserShipTypeByUid(x.shop_item_uid, false) == type);
+        }
+
+        public bool IsExpiredShip(ShipLobbyType type)
+        {
+            return IsExpiredShip(mShips.Find(x => GameDataManager.instance.GetUserShipTypeByUid(x.shop_item_uid, false) == type));
+        }
+
+        public List<MsgUserItem> GetUserItemByType(MsgItem.ItemType type)
+        {
+            return mItems.FindAll(x =>
+            {
+                MsgItem item = GameDataManager.instance.GetItem(x.item_uid);
+                return item != null && item.type == type;
+            });
+        }
+
+        private Dictionary<uint, MsgUserItem> ItemsByType(params MsgItem.ItemType[] types)
+        {
+            Dictionary<uint, MsgUserItem> dic = new Dictionary<uint, MsgUserItem>();
+            foreach (MsgItem.ItemType type in types)
+            {
+                foreach (MsgUserItem item in GetUserItemByType(type))
+                {
+                    dic[item.item_uid] = item;
+                }
+            }
+            return dic;
+        }
+
+        public Dictionary<uint, MsgUserItem> GetAllUserBeyondStoneCount()
+        {
+            return ItemsByType(MsgItem.ItemType.BEYOND_STONE, MsgItem.ItemType.ITEM_TYPE_BEYOND_STONE);
+        }
+
+        public Dictionary<uint, MsgUserItem> GetUserEquipGradeStones()
+        {
+            return ItemsByType(MsgItem.ItemType.STONE);
+        }
+
+        public Dictionary<uint, MsgUserItem> GetUserEquipMaterials()
+        {
+            return ItemsByType(MsgItem.ItemType.MATERIAL);
+        }
+
+        public void GetUserEquipMaterialsAll(ref Dictionary<uint, MsgUserItem> materials)
+        {
+            materials = ItemsByType(MsgItem.ItemType.MATERIAL, MsgItem.ItemType.STONE, MsgItem.ItemType.EQUIP_EXP);
+        }
+
+        public List<MsgUserItem> GetUserSuperStoneStuff()
+        {
+            return GetUserItemByType(MsgItem.ItemType.SUPER_STUFF);
+        }
+
+        public List<MsgUserEquip> GetUserEquipsByPartType(EquipPartType part)
+        {
+            return mEquips.FindAll(x =>
+            {
+                MsgEquip equip = GameDataManager.instance.GetEquip(x.equip_uid);
+                return equip != null && FieldOf<EquipPartType>(equip, "part") == part;
+            });
+        }
+
+        public List<MsgUserMonsterSkillBook> GetUserMonsterSkillBooksByGrade(int grade)
+        {
+            return mSkillBooks.FindAll(x =>
+            {
+                MsgMonster monster = GameDataManager.instance.GetMonster(x.root_monster_uid);
+                return monster != null && (int)monster.born_grade == grade;
+            });
+        }
+
+        /// <summary>The saved skill book selection of a grade (slots are kept in grade order); never null.</summary>
+        public MsgUserSkillBookSelectionSlot GetUserSkillBookSelectionSlotByGrade(int grade)
+        {
+            MsgUserSkillBookSelectionSlotList list = Single<MsgUserSkillBookSelectionSlotList>();
+            if (list != null && grade >= 0 && grade < list.selection_slots.Count)
+            {
+                return list.selection_slots[grade];
+            }
+            return new MsgUserSkillBookSelectionSlot();
+        }
+
+        public MsgCVCPhaseBonusPoint GetPhaseBonusPointByCondition(bool enemy) { return null; }
+        public MsgCVCPhaseBonusPoint GetPhaseBonusPointByMemberCount(int memberCount, uint seasonIdx) { return null; }
+
+        public SocketType SelectedSocketType { get; set; }
+        public ChannelType SelectedChannelType { get; set; }
+    }
+}

@@ -1,0 +1,114 @@
+// Stand-in for the game's server: answers each ReqX of a Request with RspX, filled by name.
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using Newtonsoft.Json.Linq;
+using ProtoBuf;
+using Protocol;
+
+namespace GameServer
+{
+    /// <summary>
+    /// For each ReqX in a Request, answers RspX (the Response property of that type) with Result
+    /// OK; every property of RspX is filled by name, from the account file's property of that name
+    /// and then from the request's field of that name. No game rules.
+    /// </summary>
+    public class Answerer
+    {
+        private readonly JObject mAccount;
+        private readonly object mLock = new object();
+
+        public Answerer(string accountJson)
+        {
+            mAccount = JObject.Parse(accountJson);
+        }
+
+        public byte[] Answer(byte[] body)
+        {
+            Request request = Serializer.Deserialize<Request>(new MemoryStream(body));
+            Response response = new Response();
+            response.protocolVersion = request.protocolVersion;
+            response.protocolId = request.protocolId;
+            response.reqSeqNo = request.seqNo;
+            response.result = Result.ResultOk;
+            foreach (PropertyInfo reqSlot in typeof(Request).GetProperties())
+            {
+                object req = reqSlot.GetValue(request);
+                if (req == null || !reqSlot.PropertyType.Name.StartsWith("Req"))
+                {
+                    continue;
+                }
+                string rspName = "Rsp" + reqSlot.PropertyType.Name.Substring(3);
+                foreach (PropertyInfo rspSlot in typeof(Response).GetProperties())
+                {
+                    if (rspSlot.PropertyType.Name == rspName && rspSlot.CanWrite)
+                    {
+                        object rsp = Activator.CreateInstance(rspSlot.PropertyType);
+                        lock (mLock)
+                        {
+                            Fill(rsp, req);
+                        }
+                        rspSlot.SetValue(response, rsp);
+                        Console.WriteLine("GameServer: {0} -> {1}", reqSlot.PropertyType.Name, rspName);
+                        break;
+                    }
+                }
+            }
+            MemoryStream output = new MemoryStream();
+            Serializer.Serialize(output, response);
+            return output.ToArray();
+        }
+
+        private void Fill(object rsp, object req)
+        {
+            foreach (PropertyInfo p in rsp.GetType().GetProperties())
+            {
+                if (p.GetIndexParameters().Length > 0)
+                {
+                    continue;
+                }
+                JToken token = mAccount[p.Name];
+                if (token != null)
+                {
+                    try
+                    {
+                        Set(rsp, p, token.ToObject(p.PropertyType));
+                    }
+                    catch (Exception)
+                    {
+                        // The file's value does not fit this field's type: the field stays empty.
+                    }
+                }
+                PropertyInfo q = req.GetType().GetProperty(p.Name);
+                if (q != null && q.GetIndexParameters().Length == 0)
+                {
+                    object value = q.GetValue(req);
+                    if (value != null && p.PropertyType.IsAssignableFrom(q.PropertyType))
+                    {
+                        Set(rsp, p, value);
+                    }
+                }
+            }
+        }
+
+        private static void Set(object target, PropertyInfo p, object value)
+        {
+            if (p.CanWrite)
+            {
+                p.SetValue(target, value);
+                return;
+            }
+            IList list = p.GetValue(target) as IList;
+            IEnumerable items = value as IEnumerable;
+            if (list != null && items != null)
+            {
+                list.Clear();
+                foreach (object item in items)
+                {
+                    list.Add(item);
+                }
+            }
+        }
+    }
+}
