@@ -1,4 +1,5 @@
 using Clover;
+using Protocol;
 using System;
 using System.Collections;
 using System.Collections.Generic;

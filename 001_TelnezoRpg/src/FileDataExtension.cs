@@ -1,4 +1,4 @@
-using Clover.DownloadManager;
+using static Clover.DownloadManager;
 using UnityEngine;
 
 public static class FileDataExtension

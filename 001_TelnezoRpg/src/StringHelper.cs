@@ -114,4 +114,10 @@ public static class StringHelper
     {
         return "UI/Shop/Package/" + iconName;
     }
+
+    /// <summary>Sprite name of a profile icon; empty for an unknown icon.</summary>
+    public static string GetUserProfileIconName(Protocol.MsgUserProfileIcon icon)
+    {
+        return icon != null ? icon.icon_name : string.Empty;
+    }
 }

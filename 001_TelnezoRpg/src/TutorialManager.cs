@@ -23,7 +23,7 @@ public class TutorialManager
 	/// <summary>The account's tutorial step, from the user data.</summary>
 	public TutorialStep CurrTutorialStep
 	{
-		get { return UserDataManager.instance.User.TutorialStep; }
+		get { return (TutorialStep)UserDataManager.instance.User.TutorialStep; }
 	}
 
 	/// <summary>True once the account's user data says the tutorial reached its end.</summary>

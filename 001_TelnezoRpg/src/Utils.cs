@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using System.IO;
-using UnityEngine.Events;
 
 using TelnezoRpg;
 
@@ -1270,5 +1269,33 @@ public class Utils
 		mstream.Dispose();
 		
 		return tmpResult;
+	}
+
+	/// <summary>
+	/// Waits until the animator's current state has played to its end.
+	/// </summary>
+	public static System.Collections.IEnumerator WaitFinishAnimation(Animator anim)
+	{
+		// The animator enters its state on the next frame.
+		yield return null;
+		while (anim != null && anim.GetCurrentAnimatorStateInfo(0).normalizedTime < 1f)
+		{
+			yield return null;
+		}
+	}
+
+	/// <summary>
+	/// Reads a text file kept under the persistent data path and hands its text to the callback, or null
+	/// when there is no such file.
+	/// </summary>
+	public static System.Collections.IEnumerator LoadPersistentText(string fileName, Action<string> callback)
+	{
+		string path = Path.Combine(Application.persistentDataPath, fileName);
+		string text = File.Exists(path) ? File.ReadAllText(path) : null;
+		yield return null;
+		if (callback != null)
+		{
+			callback(text);
+		}
 	}
 }

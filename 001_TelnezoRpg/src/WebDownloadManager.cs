@@ -287,7 +287,7 @@ public class WebDownloadManager : TelnezoRpg.MonoBehaviourSingleton<WebDownloadM
                 if (!needRetry)
                 {
                     yield return null;
-                    string md5 = DownloadManager.Md5Sum(fd.fullpath);
+                    string md5 = DownloadManager.instance.Md5Sum(fd.fullpath);
                     if (!fd.md5.Equals(md5))
                     {
                         needRetry = true;

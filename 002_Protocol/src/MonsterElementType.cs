@@ -16,6 +16,9 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_TYPE_DARK", Value=6)]
     ELEMENT_TYPE_DARK = 6,
     [global::ProtoBuf.ProtoEnum(Name=@"ELEMENT_TYPE_MAGIC", Value=7)]
-    ELEMENT_TYPE_MAGIC = 7
+    ELEMENT_TYPE_MAGIC = 7,
+    // no element: the same value as ME_None under the name the game's scripts use
+    Neutrality = ME_None,
+    Normal = ME_None
   }
 }

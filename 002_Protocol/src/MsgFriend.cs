@@ -6,6 +6,54 @@ namespace Protocol
     public MsgFriend() {}
 
 
+    private MonsterGrade _repr_monster_grade;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"repr_monster_grade", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MonsterGrade))]
+    public MonsterGrade repr_monster_grade
+    {
+      get { return _repr_monster_grade; }
+      set { _repr_monster_grade = value; }
+    }
+    private MonsterStatWeightType _repr_monster_type;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"repr_monster_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MonsterStatWeightType))]
+    public MonsterStatWeightType repr_monster_type
+    {
+      get { return _repr_monster_type; }
+      set { _repr_monster_type = value; }
+    }
+    private uint _repr_monster_lev;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"repr_monster_lev", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint repr_monster_lev
+    {
+      get { return _repr_monster_lev; }
+      set { _repr_monster_lev = value; }
+    }
+    private uint _repr_monster_pasted_count;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"repr_monster_pasted_count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint repr_monster_pasted_count
+    {
+      get { return _repr_monster_pasted_count; }
+      set { _repr_monster_pasted_count = value; }
+    }
+    private ulong _last_login;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"last_login", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(ulong))]
+    public ulong last_login
+    {
+      get { return _last_login; }
+      set { _last_login = value; }
+    }
+    private string _name = "";
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string name
+    {
+      get { return _name; }
+      set { _name = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

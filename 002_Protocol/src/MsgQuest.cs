@@ -5,6 +5,34 @@ namespace Protocol
   {
     public MsgQuest() {}
 
+    [global::ProtoBuf.ProtoContract(Name=@"RewardType")]
+    public enum RewardType
+    {
+      [global::ProtoBuf.ProtoEnum(Name=@"GEM", Value=1)]
+      GEM = 1,
+      [global::ProtoBuf.ProtoEnum(Name=@"GOLD", Value=2)]
+      GOLD = 2,
+      [global::ProtoBuf.ProtoEnum(Name=@"ITEM", Value=3)]
+      ITEM = 3,
+      [global::ProtoBuf.ProtoEnum(Name=@"MONSTER", Value=4)]
+      MONSTER = 4,
+      [global::ProtoBuf.ProtoEnum(Name=@"USER_MONSTER", Value=5)]
+      USER_MONSTER = 5,
+      [global::ProtoBuf.ProtoEnum(Name=@"REWARD_TYPE_MONSTER_TICKET", Value=6)]
+      REWARD_TYPE_MONSTER_TICKET = 6,
+      [global::ProtoBuf.ProtoEnum(Name=@"INC_CUMUL_DAILYMISSION_COUNT", Value=7)]
+      INC_CUMUL_DAILYMISSION_COUNT = 7,
+      [global::ProtoBuf.ProtoEnum(Name=@"INC_CUMUL_GAME_GOLD", Value=8)]
+      INC_CUMUL_GAME_GOLD = 8,
+      [global::ProtoBuf.ProtoEnum(Name=@"INC_CUMUL_GAME_GOLD_DUMMY", Value=9)]
+      INC_CUMUL_GAME_GOLD_DUMMY = 9,
+      [global::ProtoBuf.ProtoEnum(Name=@"INC_CUMUL_POLISH", Value=10)]
+      INC_CUMUL_POLISH = 10,
+      [global::ProtoBuf.ProtoEnum(Name=@"INC_CUMUL_POLISHING_DUSTSTONE", Value=11)]
+      INC_CUMUL_POLISHING_DUSTSTONE = 11,
+    }
+
+
 
     [global::ProtoBuf.ProtoContract(Name=@"QuestType")]
     public enum QuestType
@@ -109,6 +137,110 @@ namespace Protocol
       set { _festival_uid = value; }
     }
 
+    private MsgQuest.MainCondi _main_condi;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"main_condi", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MsgQuest.MainCondi))]
+    public MsgQuest.MainCondi main_condi
+    {
+      get { return _main_condi; }
+      set { _main_condi = value; }
+    }
+    private bool _repeat;
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"repeat", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool repeat
+    {
+      get { return _repeat; }
+      set { _repeat = value; }
+    }
+    private bool _hidden;
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"hidden", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool hidden
+    {
+      get { return _hidden; }
+      set { _hidden = value; }
+    }
+    private uint _name;
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint name
+    {
+      get { return _name; }
+      set { _name = value; }
+    }
+    private MsgQuest.RewardType _reward_type;
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"reward_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MsgQuest.RewardType))]
+    public MsgQuest.RewardType reward_type
+    {
+      get { return _reward_type; }
+      set { _reward_type = value; }
+    }
+    private uint _reward_val;
+    [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"reward_val", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint reward_val
+    {
+      get { return _reward_val; }
+      set { _reward_val = value; }
+    }
+    private uint _reward_val_uid;
+    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"reward_val_uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint reward_val_uid
+    {
+      get { return _reward_val_uid; }
+      set { _reward_val_uid = value; }
+    }
+    private MonsterStatWeightType _reward_val_monster_weight_type;
+    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"reward_val_monster_weight_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MonsterStatWeightType))]
+    public MonsterStatWeightType reward_val_monster_weight_type
+    {
+      get { return _reward_val_monster_weight_type; }
+      set { _reward_val_monster_weight_type = value; }
+    }
+    private uint _index;
+    [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint index
+    {
+      get { return _index; }
+      set { _index = value; }
+    }
+    private bool _shortcut;
+    [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"shortcut", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool shortcut
+    {
+      get { return _shortcut; }
+      set { _shortcut = value; }
+    }
+    private uint _shortcut_stage_uid;
+    [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"shortcut_stage_uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint shortcut_stage_uid
+    {
+      get { return _shortcut_stage_uid; }
+      set { _shortcut_stage_uid = value; }
+    }
+    private StageDifficultyType _shortcut_stage_difficulty;
+    [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"shortcut_stage_difficulty", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(StageDifficultyType))]
+    public StageDifficultyType shortcut_stage_difficulty
+    {
+      get { return _shortcut_stage_difficulty; }
+      set { _shortcut_stage_difficulty = value; }
+    }
+    private BattleType _shortcut_battle_type;
+    [global::ProtoBuf.ProtoMember(22, IsRequired = false, Name=@"shortcut_battle_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(BattleType))]
+    public BattleType shortcut_battle_type
+    {
+      get { return _shortcut_battle_type; }
+      set { _shortcut_battle_type = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

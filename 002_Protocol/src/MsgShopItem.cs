@@ -42,7 +42,9 @@ namespace Protocol {
       [global::ProtoBuf.ProtoEnum(Name=@"CT_ClanMaster", Value=14)]
       CT_ClanMaster = 14,
       [global::ProtoBuf.ProtoEnum(Name=@"CT_Etc", Value=50)]
-      CT_Etc = 50
+      CT_Etc = 50,
+      // the same value under the name the game's scripts use
+      INSTANT_BUY = CT_InstantGold
     }
   
     #endregion
@@ -179,6 +181,17 @@ namespace Protocol {
       IT_CaptureFestival = 80,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_BattleZephy", Value=81)]
       IT_BattleZephy = 81,
+      // the same value under the name the game's scripts use
+      GEM = IT_Gem,
+      // the same value under the name the game's scripts use
+      GOLD = IT_Gold,
+      // the same value under the name the game's scripts use
+      ENERGY = IT_Energy,
+      // the same value under the name the game's scripts use
+      ARENA_TICKET = IT_ArenaTicket,
+      // gems bought with money: the cash shop, which is also the shop the instant shop opens by default
+      CASH = IT_Gem,
+      CREDIT = IT_Gem,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_LevelupPackage2", Value=90)]
       IT_LevelupPackage2 = 90,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_StarterPackage1", Value=91)]
@@ -261,7 +274,9 @@ namespace Protocol {
       [global::ProtoBuf.ProtoEnum(Name=@"WT_Gacha_Equip", Value=14)]
       WT_Gacha_Equip = 14,
       [global::ProtoBuf.ProtoEnum(Name=@"WT_Etc", Value=50)]
-      WT_Etc = 50
+      WT_Etc = 50,
+      // the same value under the name the game's scripts use
+      GLOBAL_SHOP = WT_Shop
     }
   
     #endregion

@@ -5,6 +5,41 @@ namespace Protocol
   {
     public MsgStatusEffect() {}
 
+    [global::ProtoBuf.ProtoContract(Name=@"StatusEffectType")]
+    public enum StatusEffectType
+    {
+      [global::ProtoBuf.ProtoEnum(Name=@"BECOME_DIZZINESS", Value=1)]
+      BECOME_DIZZINESS = 1,
+      [global::ProtoBuf.ProtoEnum(Name=@"BECOME_SILENCE", Value=2)]
+      BECOME_SILENCE = 2,
+      [global::ProtoBuf.ProtoEnum(Name=@"all_attack_target", Value=3)]
+      all_attack_target = 3,
+      [global::ProtoBuf.ProtoEnum(Name=@"be_hated", Value=4)]
+      be_hated = 4,
+    }
+
+    [global::ProtoBuf.ProtoContract(Name=@"StatusEffectWhere")]
+    public enum StatusEffectWhere
+    {
+      [global::ProtoBuf.ProtoEnum(Name=@"PlayerStatic", Value=1)]
+      PlayerStatic = 1,
+      [global::ProtoBuf.ProtoEnum(Name=@"PlayerTemporary", Value=2)]
+      PlayerTemporary = 2,
+      [global::ProtoBuf.ProtoEnum(Name=@"SEW_BATTLE", Value=3)]
+      SEW_BATTLE = 3,
+      [global::ProtoBuf.ProtoEnum(Name=@"SEW_TARGET_MY_TEAM", Value=4)]
+      SEW_TARGET_MY_TEAM = 4,
+      [global::ProtoBuf.ProtoEnum(Name=@"STATUS_EFFECT_WHERE_ENEMY_SIDE_ALIVE", Value=5)]
+      STATUS_EFFECT_WHERE_ENEMY_SIDE_ALIVE = 5,
+      [global::ProtoBuf.ProtoEnum(Name=@"STATUS_EFFECT_WHERE_OUR_SIDE_ALIVE", Value=6)]
+      STATUS_EFFECT_WHERE_OUR_SIDE_ALIVE = 6,
+      [global::ProtoBuf.ProtoEnum(Name=@"STEW_ATK_ADD", Value=7)]
+      STEW_ATK_ADD = 7,
+      [global::ProtoBuf.ProtoEnum(Name=@"STEW_ENCHANT_ADD", Value=8)]
+      STEW_ENCHANT_ADD = 8,
+    }
+
+
 
     [global::ProtoBuf.ProtoContract(Name=@"StatusEffectSubType")]
     public enum StatusEffectSubType
@@ -61,6 +96,102 @@ namespace Protocol
       set { _name = value; }
     }
 
+    private MsgStatusEffectBossSelf _boss_self = null;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"boss_self", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgStatusEffectBossSelf boss_self
+    {
+      get { return _boss_self; }
+      set { _boss_self = value; }
+    }
+    private uint _desc;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"desc", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint desc
+    {
+      get { return _desc; }
+      set { _desc = value; }
+    }
+    private MonsterElementType _element;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"element", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MonsterElementType))]
+    public MonsterElementType element
+    {
+      get { return _element; }
+      set { _element = value; }
+    }
+    private uint _if_cond;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"if_cond", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint if_cond
+    {
+      get { return _if_cond; }
+      set { _if_cond = value; }
+    }
+    private uint _if_cond_status_effect;
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"if_cond_status_effect", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint if_cond_status_effect
+    {
+      get { return _if_cond_status_effect; }
+      set { _if_cond_status_effect = value; }
+    }
+    private float _prob;
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"prob", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float prob
+    {
+      get { return _prob; }
+      set { _prob = value; }
+    }
+    private MsgStatusEffect.StatusEffectSubType _sub_type;
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"sub_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MsgStatusEffect.StatusEffectSubType))]
+    public MsgStatusEffect.StatusEffectSubType sub_type
+    {
+      get { return _sub_type; }
+      set { _sub_type = value; }
+    }
+    private uint _turn;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"turn", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint turn
+    {
+      get { return _turn; }
+      set { _turn = value; }
+    }
+    private MsgStatusEffect.StatusEffectType _type;
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MsgStatusEffect.StatusEffectType))]
+    public MsgStatusEffect.StatusEffectType type
+    {
+      get { return _type; }
+      set { _type = value; }
+    }
+    private float _v_float;
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"v_float", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float v_float
+    {
+      get { return _v_float; }
+      set { _v_float = value; }
+    }
+    private int _v_int;
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"v_int", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int v_int
+    {
+      get { return _v_int; }
+      set { _v_int = value; }
+    }
+    private MsgStatusEffect.StatusEffectWhere _where;
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"where", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MsgStatusEffect.StatusEffectWhere))]
+    public MsgStatusEffect.StatusEffectWhere where
+    {
+      get { return _where; }
+      set { _where = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -232,6 +232,22 @@ namespace Protocol{
             EachRoundStart = 2
         }
     
+        private RuneSetEffectType _type = RuneSetEffectType.RSET_None;
+        [ProtoMember(8, IsRequired = false, Name=@"type", DataFormat = DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(RuneSetEffectType.RSET_None)]
+        public RuneSetEffectType type
+        {
+            get { return _type; }
+            set { _type = value; }
+        }
+        private float _value;
+        [ProtoMember(9, IsRequired = false, Name=@"value", DataFormat = DataFormat.FixedSize)]
+        [global::System.ComponentModel.DefaultValue(default(float))]
+        public float value
+        {
+            get { return _value; }
+            set { _value = value; }
+        }
         private IExtension extensionObject;
         IExtension IExtensible.GetExtensionObject(bool createIfMissing)
         { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

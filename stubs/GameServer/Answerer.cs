@@ -26,7 +26,7 @@ namespace GameServer
 
         public byte[] Answer(byte[] body)
         {
-            Request request = Serializer.Deserialize<Request>(new MemoryStream(body));
+            Request request = ProtoBuf.Serializer.Deserialize<Request>(new MemoryStream(body));
             Response response = new Response();
             response.protocolVersion = request.protocolVersion;
             response.protocolId = request.protocolId;
@@ -56,7 +56,7 @@ namespace GameServer
                 }
             }
             MemoryStream output = new MemoryStream();
-            Serializer.Serialize(output, response);
+            ProtoBuf.Serializer.Serialize(output, response);
             return output.ToArray();
         }
 

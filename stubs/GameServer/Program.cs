@@ -11,7 +11,9 @@ namespace GameServer
     /// <summary>
     /// Listens on 127.0.0.1 at the port of TELNEZO_SERVER (host:port, default 127.0.0.1:18080):
     /// POST / answers a protobuf Request with a Response (see Answerer), GET /board/... answers an
-    /// empty board page, and the chat WebSocket runs at the next port (/chat).
+    /// empty board page, GET /patch/... answers the patch files shipped beside it (the bundle list
+    /// patch/version.json, whose urls are relative to it, and the files it names), and the chat
+    /// WebSocket runs at the next port (/chat).
     /// </summary>
     public static class Program
     {
@@ -46,6 +48,12 @@ namespace GameServer
             return 0;
         }
 
+        /// <summary>The file under the patch folder beside the program for the path /patch/....</summary>
+        private static string PatchFile(string urlPath)
+        {
+            return Path.Combine(AppContext.BaseDirectory, "patch", Uri.UnescapeDataString(urlPath.Substring("/patch/".Length)));
+        }
+
         private static void Serve(HttpListenerContext context, Answerer answerer)
         {
             try
@@ -64,6 +72,11 @@ namespace GameServer
                 {
                     body = Encoding.UTF8.GetBytes("{\"count\":0,\"next\":null,\"results\":[]}");
                     response.ContentType = "application/json";
+                }
+                else if (request.Url.AbsolutePath.StartsWith("/patch/") && File.Exists(PatchFile(request.Url.AbsolutePath)))
+                {
+                    body = File.ReadAllBytes(PatchFile(request.Url.AbsolutePath));
+                    response.ContentType = "application/octet-stream";
                 }
                 else
                 {

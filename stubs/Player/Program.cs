@@ -144,11 +144,24 @@ namespace Player
             {
                 if (!IsA(c.GetType(), "UIInput"))
                     continue;
-                c.GetType().GetProperty("value").SetValue(c, text);
-                c.GetType().GetMethod("Submit", System.Type.EmptyTypes).Invoke(c, null);
+                TypeInto(c, text);
+                return;
+            }
+            // A field of a prefab that is not written (a blank one) carries its UIInput as the prefab's content.
+            System.Type inputType = typeof(GameObject).Assembly.GetType("UIInput");
+            Component input = inputType != null ? go.GetComponent(inputType) : null;
+            if (input != null)
+            {
+                TypeInto(input, text);
                 return;
             }
             Console.Error.WriteLine("no UIInput at " + path);
+        }
+
+        static void TypeInto(Component input, string text)
+        {
+            input.GetType().GetProperty("value").SetValue(input, text);
+            input.GetType().GetMethod("Submit", System.Type.EmptyTypes).Invoke(input, null);
         }
 
         static bool IsA(System.Type type, string name)

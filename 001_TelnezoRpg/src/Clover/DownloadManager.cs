@@ -5,8 +5,6 @@ using System.IO;
 using System.Security.Cryptography;
 using BestHTTP;
 using Newtonsoft.Json.Linq;
-using Pb;
-using SampleClassLibrary.Util;
 using TelnezoRpg;
 using UnityEngine;
 

@@ -106,7 +106,7 @@ namespace TelnezoRpg
             byte[] body;
             using (MemoryStream ms = new MemoryStream())
             {
-                Serializer.Serialize(ms, request);
+                ProtoBuf.Serializer.Serialize(ms, request);
                 body = ms.ToArray();
             }
             Answer answer = new Answer { seqNo = request.seqNo, awaited = AwaitedTypes(request) };
@@ -123,7 +123,7 @@ namespace TelnezoRpg
                         if (rsp.IsSuccessStatusCode)
                         {
                             byte[] data = await rsp.Content.ReadAsByteArrayAsync();
-                            answer.response = Serializer.Deserialize<Response>(new MemoryStream(data));
+                            answer.response = ProtoBuf.Serializer.Deserialize<Response>(new MemoryStream(data));
                         }
                     }
                 }
@@ -590,6 +590,31 @@ namespace TelnezoRpg
         {
             ReqGetLogAtlasMapAll req = new ReqGetLogAtlasMapAll();
             return Send(new Request { getLogAtlasMapAll = req });
+        }
+
+        /// <summary>Sends the sprite-to-atlas records waiting in AtlasManager's queue, emptying it.</summary>
+        public uint RequestLogAtlasMap()
+        {
+            ReqLogAtlasMap req = new ReqLogAtlasMap();
+            while (AtlasManager.AtlasMapDataQueue.Count > 0)
+            {
+                AtlasManager.stRequestAtlasMapData data = AtlasManager.AtlasMapDataQueue.Dequeue();
+                MsgLogAtlasMap msg = new MsgLogAtlasMap();
+                msg.sprite_name = data.sprite_name;
+                msg.atlas_name = data.atlas_name;
+                msg.scene_name = data.scene_name;
+                msg.prev_atlas_name = data.prev_atlas_name;
+                if (data.flag == AtlasManager.AtlasMapDataFlags.UPDATE)
+                {
+                    msg.type = MsgLogAtlasMap.LogAtlasMapType.Update;
+                    req.update_list.Add(msg);
+                }
+                else
+                {
+                    req.add_list.Add(msg);
+                }
+            }
+            return Send(new Request { logAtlasMap = req });
         }
 
         public uint RequestGetPayBackReward(uint uid, uint number, string currencyCode)

@@ -401,7 +401,9 @@ namespace TelnezoRpg
 				return bytes;
 			}
 
-			if (type == typeof(string))
+			// A bool cannot hold scrambled bytes (any non-zero byte reads back as true), so like a
+			// string it is kept as it is.
+			if (type == typeof(string) || type == typeof(bool))
 			{
 			}
 			else

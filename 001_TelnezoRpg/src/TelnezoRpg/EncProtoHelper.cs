@@ -21,6 +21,24 @@ namespace TelnezoRpg
 
 		public static Dictionary<Type, Dictionary<object, EncProtoBase>> AssocProtoToEnc = null;
 
+		/// <summary>True makes EncProtoEf keep each field scrambled in place; false hands the whole record to EncProto.</summary>
+		public static bool IsLowMemoryDevice { get; set; }
+
+		private static Dictionary<Type, Dictionary<string, MapInfoEf>> AssocFixedFieldIndex = new Dictionary<Type, Dictionary<string, MapInfoEf>>();
+
+		/// <summary>The field index EncProtoEf built for a record type, or null before the first one.</summary>
+		public static Dictionary<string, MapInfoEf> GetFixedFieldIndex(Type protoType)
+		{
+			Dictionary<string, MapInfoEf> result;
+			AssocFixedFieldIndex.TryGetValue(protoType, out result);
+			return result;
+		}
+
+		public static void SetFixedFieldIndex(Type protoType, Dictionary<string, MapInfoEf> index)
+		{
+			AssocFixedFieldIndex[protoType] = index;
+		}
+
 		private static Func<object, object, object, object> CallMethodOneParamHelper<TParam1, TReturn>(
 			MethodInfo method)
 		{
@@ -80,7 +98,10 @@ namespace TelnezoRpg
 			} else if (inputType != null) {
 				method = targetObj.GetMethod (methodName, new System.Type[]{ inputType });
 			} else {
-				method = targetObj.GetMethod (methodName);
+				// Newer frameworks add span overloads beside the array ones (e.g. BitConverter.ToInt32),
+				// so the name alone is ambiguous; the array form is the one meant here.
+				method = targetObj.GetMethods ().FirstOrDefault (m => m.Name == methodName
+					&& m.GetParameters ().All (p => !p.ParameterType.IsByRefLike && !p.ParameterType.IsPointer));
 			}
 
 			if (method != null) {

@@ -281,9 +281,9 @@ namespace TelnezoRpg
 			return mTables.loading_templates[new System.Random().Next(mTables.loading_templates.Count)];
 		}
 
-		public MsgLogTemplte GetLogTemplate(uint uid)
+		public MsgLogTemplte GetLogTemplate(string eventId)
 		{
-			return Find(mTables.log_templates, t => t.uid == uid);
+			return Find(mTables.log_templates, t => t.event_id == eventId);
 		}
 
 		public MsgGiftSender GetGiftSender(uint uid)

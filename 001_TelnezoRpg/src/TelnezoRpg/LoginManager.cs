@@ -1,6 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Net.Http;
+using System.Threading.Tasks;
 using Clover;
 using Protocol;
 using UnityEngine;
@@ -8,7 +11,9 @@ using UnityEngine;
 namespace TelnezoRpg
 {
     /// <summary>
-    /// Brings the player in: the patch step, then login through Client (register first when this
+    /// Brings the player in: the patch step (the server's bundle list, merged with the one shipped
+    /// in streaming assets; the files still missing are downloaded, on-demand bundles are only
+    /// registered), then login through Client (register first when this
     /// device has no account yet, then log in and read the user's data), reporting to the
     /// callbacks that the scenes set.
     /// </summary>
@@ -23,6 +28,9 @@ namespace TelnezoRpg
 
         private const string PublicKeyPref = "Account.PublicKey";
         private const string PrivateKeyPref = "Account.PrivateKey";
+        private const string VersionFile = "version.json";
+
+        private static readonly HttpClient sHttp = new HttpClient { Timeout = TimeSpan.FromSeconds(15) };
 
         /// <summary>True once a login succeeded.</summary>
         public static bool LoginResult;
@@ -50,15 +58,105 @@ namespace TelnezoRpg
         public string BoardServerUrl { get { return Client.ServerUrl + "board"; } }
         public string BoardServerAppName { get { return "telnezo"; } }
 
+        /// <summary>The server's bundle list: patch/version.json at the server address.</summary>
+        public string PatchListUrl { get { return Client.ServerUrl + "patch/" + VersionFile; } }
+
         /// <summary>Patch, then login.</summary>
         public void PatchAndLogin()
         {
             Register();
-            // PATCH: the patch (asset download) step comes later; for now it reports done and
-            // passes straight on to login.
+            StartCoroutine(CoPatchAndLogin());
+        }
+
+        private IEnumerator CoPatchAndLogin()
+        {
+            SetOnPatchProgress(0f);
+            Task<string> list = sHttp.GetStringAsync(PatchListUrl);
+            while (!list.IsCompleted)
+            {
+                yield return null;
+            }
+            if (list.IsFaulted || list.IsCanceled)
+            {
+                CloverLog.LogError("patch list: " + (list.Exception != null ? list.Exception.GetBaseException().Message : "canceled"));
+                SetOnPatchCompleted(false);
+                yield return StartCoroutine(CoShowRetryDialog(PatchAndLogin));
+                yield break;
+            }
+
+            List<DownloadManager.FileData> remoteFiles = DownloadManager.ParseVersionData(list.Result, true);
+            foreach (DownloadManager.FileData fd in remoteFiles)
+            {
+                // The list's urls may be relative to the list itself.
+                fd.url = new Uri(new Uri(PatchListUrl), fd.url).ToString();
+            }
+            string localList = Path.Combine(Application.streamingAssetsPath, VersionFile);
+            List<DownloadManager.FileData> localFiles = File.Exists(localList)
+                ? DownloadManager.ParseVersionData(File.ReadAllText(localList), false)
+                : new List<DownloadManager.FileData>();
+
+            DownloadManager dm = DownloadManager.instance;
+            dm.SetFiles(remoteFiles, localFiles);
+            List<DownloadManager.FileData> needed = dm.CheckDownloadList();
+            if (needed == null)
+            {
+                SetOnPatchCompleted(false);
+                yield break;
+            }
+
+            // Bundles fetched when first used are only registered; the rest are downloaded now.
+            AsyncBundleDownloadManager abdm = AsyncBundleDownloadManager.instance;
+            abdm.Initialize();
+            abdm.ClearFileData();
+            List<DownloadManager.FileData> downloads = new List<DownloadManager.FileData>();
+            foreach (DownloadManager.FileData fd in needed)
+            {
+                if (fd.is_assetbundle && AsyncBundleDownloadManager.IsAsyncBundle(fd.name) && !AsyncBundleDownloadManager.ExceptList.Contains(fd.name))
+                {
+                    abdm.AddFildDataForAsync(fd);
+                }
+                else
+                {
+                    downloads.Add(fd);
+                }
+            }
+
+            WebDownloadManager wdm = WebDownloadManager.instance;
+            wdm.EnqueueFileData(downloads);
+            wdm.StartDownloads();
+            while (!wdm.IsCompleted)
+            {
+                ReportDownload(downloads, false);
+                yield return null;
+            }
+            int done = ReportDownload(downloads, true);
+            if (done < downloads.Count)
+            {
+                SetOnPatchCompleted(false);
+                yield return StartCoroutine(CoShowRetryDialog(PatchAndLogin));
+                yield break;
+            }
+
             SetOnPatchProgress(1f);
             SetOnPatchCompleted(true);
             Login();
+        }
+
+        /// <summary>Tells the callbacks how many of the files are in place; returns that count.</summary>
+        private int ReportDownload(List<DownloadManager.FileData> files, bool checkMd5)
+        {
+            int done = 0;
+            foreach (DownloadManager.FileData fd in files)
+            {
+                if (fd.is_assetbundle ? fd.IsCached() : File.Exists(fd.fullpath) && (!checkMd5 || fd.md5 == DownloadManager.instance.Md5Sum(fd.fullpath)))
+                {
+                    done++;
+                }
+            }
+            int total = files.Count;
+            SetOnDownloadProgress(done, total, string.Format("{0} ({1}/{2})", StringTable.Get("str.emb.downloading.file"), done, total));
+            SetOnPatchProgress(total == 0 ? 1f : (float)done / total);
+            return done;
         }
 
         /// <summary>Logs in with this device's account, registering one first when there is none.</summary>

@@ -92,6 +92,12 @@ namespace TelnezoRpg
 			return Get(id.ToString().ToLowerInvariant().Replace('_', '.'));
 		}
 
+		/// <summary>Resources path of the title logo texture in the player's language.</summary>
+		public static string GetTitleLogoTexture()
+		{
+			return IsKorean() ? "UI/Title/title_logo_ko" : "UI/Title/title_logo_en";
+		}
+
 		public static bool IsKorean()
 		{
 			return SettingDataManager.instance.UserLanuage == "ko";

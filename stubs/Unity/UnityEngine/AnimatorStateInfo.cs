@@ -9,5 +9,11 @@ namespace UnityEngine
         }
 
         public int fullPathHash { get; }
+
+        // No animation runs, so every state is already at its end.
+        public float normalizedTime
+        {
+            get { return 1f; }
+        }
     }
 }

@@ -27,6 +27,12 @@ public class UIInput : MonoBehaviour
             if (characterLimit > 0 && next.Length > characterLimit) next = next.Substring(0, characterLimit);
             if (next == mValue) return;
             mValue = next;
+            // A field whose prefab names no label shows its text in a label on its own object.
+            if (label == null)
+            {
+                UILabel[] own = GetComponents<UILabel>();
+                if (own.Length > 0) label = own[0];
+            }
             if (label != null) label.text = mValue.Length > 0 ? mValue : defaultText;
             Run(onChange);
         }

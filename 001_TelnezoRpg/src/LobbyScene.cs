@@ -1,0 +1,137 @@
+using TelnezoRpg;
+using UnityEngine;
+
+/// <summary>
+/// The lobby: shows the user's name and amounts (LobbyTopControl), holds the lobby ship, and is
+/// where the dialogs open. A panel asked for before switching here (ShowPanel) opens on start.
+/// Dialogs are opened by name, as a prefab's OpenDialogButton does.
+/// </summary>
+public class LobbyScene : BaseScene
+{
+    public enum PanelType
+    {
+        None,
+        Shop,
+        Gacha,
+        SuperEvolution,
+        SpecialPackage,
+        CostumeShop,
+        Mission,
+    }
+
+    public enum BadgeRefresh
+    {
+        All,
+        GiftFriendNotify,
+    }
+
+    /// <summary>The lobby's requests after entering, in order; MaintenanceTime is the last.</summary>
+    public enum FooterRequests
+    {
+        None,
+        MaintenanceTime,
+    }
+
+    /// <summary>The panel to open when the lobby next starts.</summary>
+    public static PanelType ShowPanel = PanelType.None;
+
+    private LobbyTopControl mTopControl;
+    private UILabel mLbUserName;
+
+    public GameObject LobbyShip { get; private set; }
+
+    public GameObject MonsterSpawnRoot { get; private set; }
+
+    public FooterRequests CurrentFooterRequests { get; private set; }
+
+    protected override void Start()
+    {
+        base.Start();
+        GameObject ui = NGUITools.AddChild(GlobalGOHolder.UIRootContainer, Resources.Load("UI/Lobby/LobbyUI") as GameObject);
+        mLbUserName = ui.transform.Find("UserInfo/LbName").GetComponent<UILabel>();
+        mTopControl = NGUITools.AddChild(ui, Resources.Load("UI/Lobby/LobbyTopControl") as GameObject).GetComponent<LobbyTopControl>();
+        MakeLobbyShip();
+        RefreshBadges(BadgeRefresh.All);
+        CurrentFooterRequests = FooterRequests.MaintenanceTime;
+        CheckShowPanel();
+        InitCompleted();
+    }
+
+    /// <summary>Shows the user's current name and amounts.</summary>
+    public void RefreshBadges(BadgeRefresh refresh)
+    {
+        UserData user = UserDataManager.instance.User;
+        mLbUserName.text = user != null ? user.Name : string.Empty;
+        if (user != null)
+        {
+            mTopControl.RefreshAll();
+        }
+    }
+
+    /// <summary>Opens the panel asked for in ShowPanel, once.</summary>
+    public void CheckShowPanel()
+    {
+        PanelType panel = ShowPanel;
+        ShowPanel = PanelType.None;
+        switch (panel)
+        {
+            case PanelType.Shop:
+                Dialog.Create("DlgShop");
+                break;
+            case PanelType.Gacha:
+                Dialog.Create("DlgGachaShop");
+                break;
+            case PanelType.SuperEvolution:
+                OnBtnSuperEvolution();
+                break;
+            case PanelType.SpecialPackage:
+                Dialog.Create("DlgPackageShop");
+                break;
+            case PanelType.CostumeShop:
+                OnBtnCostumeShop();
+                break;
+            case PanelType.Mission:
+                OnMissionDialogByExternal();
+                break;
+        }
+    }
+
+    public void OnBtnCostumeShop()
+    {
+        Dialog.Create("DlgCostumeShop_Collection");
+    }
+
+    public void OnBtnForge()
+    {
+        Dialog.Create("DlgForge");
+    }
+
+    public void OnBtnSuperEvolution()
+    {
+        Dialog.Create("DlgMonsterSuperEvolution");
+    }
+
+    public void OnMissionDialogByExternal()
+    {
+        Dialog.Create("DlgMission");
+    }
+
+    public void OnBtnUserProfileByExternal()
+    {
+        Dialog.Create("DlgUserInfo");
+    }
+
+    /// <summary>Makes the lobby ship again and refreshes the user's amounts, e.g. after the ship was changed.</summary>
+    public void OnReloadLobbySceneByExternal()
+    {
+        Destroy(LobbyShip);
+        MakeLobbyShip();
+        RefreshBadges(BadgeRefresh.All);
+    }
+
+    private void MakeLobbyShip()
+    {
+        LobbyShip = NGUITools.AddChild(GlobalGOHolder.ThreeDRoot, Resources.Load("Lobby/Lobby(Ship)") as GameObject);
+        MonsterSpawnRoot = LobbyShip.transform.Find("MonsterSpawnRoot").gameObject;
+    }
+}
