@@ -44,7 +44,7 @@ namespace Player
         }
 
         // Returns whether a second of frames should follow.
-        static bool Run(string command, string rest)
+        public static bool Run(string command, string rest)
         {
             switch (command)
             {
@@ -75,7 +75,7 @@ namespace Player
         }
 
         // Frames at the pace of the clock, so that work outside the frames (the network) keeps up with game time.
-        static void RunSeconds(float seconds)
+        public static void RunSeconds(float seconds)
         {
             int frames = (int)Math.Ceiling(seconds * FramesPerSecond);
             Stopwatch clock = Stopwatch.StartNew();
@@ -96,7 +96,7 @@ namespace Player
         }
 
         // The active object at a '/'-separated path that starts with a root's name.
-        static GameObject Find(string path)
+        public static GameObject Find(string path)
         {
             string[] parts = path.Trim('/').Split('/');
             foreach (GameObject root in EngineHost.Roots)

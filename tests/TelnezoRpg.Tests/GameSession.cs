@@ -1,0 +1,108 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace TelnezoRpg.Tests
+{
+    /// <summary>
+    /// One game for the whole test run, as a player plays it: the server stand-in in this process on
+    /// a free loopback port, and the player's commands on the engine stand-in.
+    /// </summary>
+    public static class GameSession
+    {
+        private static int sPort;
+
+        public static int Port
+        {
+            get
+            {
+                if (sPort == 0)
+                {
+                    sPort = FreePort();
+                    Environment.SetEnvironmentVariable("TELNEZO_SERVER", "127.0.0.1:" + sPort);
+                    new Thread(() => GameServer.Program.Main(new string[0])) { IsBackground = true }.Start();
+                    Assert.True(Until(() => Listening(sPort), 20f), "the server stand-in did not start");
+                }
+                return sPort;
+            }
+        }
+
+        /// <summary>The lobby, reached through the intro's patch and login; open dialogs are closed.</summary>
+        public static void ToLobby()
+        {
+            Assert.NotEqual(0, Port);
+            if (SceneManager.CurrScene == SceneManager.SceneLobby)
+            {
+                Dialog.ClearAndAllDialogClose();
+                Player.Program.RunSeconds(0.2f);
+                return;
+            }
+            UnityEngine.SceneManagement.SceneManager.LoadScene(SceneManager.SceneIntro);
+            Assert.True(Until(() => SceneManager.CurrScene == SceneManager.SceneLobby && Player.Program.Find("UIRoot/Container/LobbyUI(Clone)") != null, 40f), "the lobby was not reached");
+        }
+
+        /// <summary>A player's command, followed by a second of frames.</summary>
+        public static void Do(string command, string rest)
+        {
+            Player.Program.Run(command, rest);
+            Player.Program.RunSeconds(1f);
+        }
+
+        /// <summary>Runs frames until the condition holds or the seconds pass.</summary>
+        public static bool Until(Func<bool> done, float seconds)
+        {
+            for (float waited = 0f; waited < seconds; waited += 0.1f)
+            {
+                if (done())
+                {
+                    return true;
+                }
+                Player.Program.RunSeconds(0.1f);
+            }
+            return done();
+        }
+
+        public static string Label(string path)
+        {
+            GameObject go = Player.Program.Find(path);
+            return go == null ? null : go.GetComponent<UILabel>().text;
+        }
+
+        private static bool Listening(int port)
+        {
+            try
+            {
+                using (TcpClient client = new TcpClient())
+                {
+                    client.Connect(IPAddress.Loopback, port);
+                    return true;
+                }
+            }
+            catch (SocketException)
+            {
+                return false;
+            }
+        }
+
+        private static int FreePort()
+        {
+            for (int i = 0; i < 20; i++)
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                if (port < 65535 && !Listening(port + 1))
+                {
+                    return port;
+                }
+            }
+            throw new InvalidOperationException("no free port");
+        }
+    }
+}
