@@ -23,6 +23,14 @@ namespace TelnezoRpg.Tests
             {
                 if (sPort == 0)
                 {
+                    // A fresh device: nothing patched yet.
+                    foreach (string folder in new[] { Application.temporaryCachePath, System.IO.Path.Combine(Application.persistentDataPath, "download") })
+                    {
+                        if (System.IO.Directory.Exists(folder))
+                        {
+                            System.IO.Directory.Delete(folder, true);
+                        }
+                    }
                     sPort = FreePort();
                     Environment.SetEnvironmentVariable("TELNEZO_SERVER", "127.0.0.1:" + sPort);
                     new Thread(() => GameServer.Program.Main(new string[0])) { IsBackground = true }.Start();
@@ -38,7 +46,7 @@ namespace TelnezoRpg.Tests
             Assert.NotEqual(0, Port);
             if (SceneManager.CurrScene == SceneManager.SceneLobby)
             {
-                Dialog.ClearAndAllDialogClose();
+                Dialog.Clear();
                 Player.Program.RunSeconds(0.2f);
                 return;
             }

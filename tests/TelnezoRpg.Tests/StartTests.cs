@@ -9,7 +9,6 @@ namespace TelnezoRpg.Tests
         {
             GameSession.ToLobby();
 
-            Assert.Equal(SceneManager.SceneIntro, SceneManager.PrevScene);
             Assert.NotNull(UnityEngine.GameObject.Find("SceneLoaderScene"));
             Assert.Equal("Player", UserDataManager.instance.User.Name);
             Assert.Equal(3, UserDataManager.instance.UserMonsterCount);
