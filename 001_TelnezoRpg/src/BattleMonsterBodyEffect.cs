@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using Clover;
-using CloudMessage;
 using TelnezoRpg;
 using Protocol;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Protocol;
-using CustomLitJson;
 using TelnezoRpg;
 
 /// <summary>

@@ -78,7 +78,7 @@ public class DlgClan_Apprentice_Rejoin_Reward : Dialog
         Protocol.MsgPrice msgPrice = TelnezoRpg.GameDataManager.GetSetting("clan.apprentice.graduate.rejoin.reward", false).v_price;
         if (mLblAmount != null && msgPrice != null)
         {
-            mLblAmount.text = msgPrice.price.ToCurrency();            
+            mLblAmount.text = Utils.ToCurrency(msgPrice.price);            
         }
     }
 
@@ -116,7 +116,7 @@ public class DlgClan_Apprentice_Rejoin_Reward : Dialog
                 // Without a price the toast still shows, with an empty amount and unit.
                 if (msgRewardPrice != null)
                 {
-                    amount = msgRewardPrice.price.ToCurrency();
+                    amount = Utils.ToCurrency(msgRewardPrice.price);
 
                     // Price types other than gold and gem leave the unit empty.
                     if (msgRewardPrice.type == Protocol.PriceType.PT_GOLD)
@@ -129,7 +129,7 @@ public class DlgClan_Apprentice_Rejoin_Reward : Dialog
                 // The format string takes the amount as {0} and the unit as {1}.
                 string rewardMsg = string.Format(descFormat, amount, unit);
 
-                dlg.SetData(titleMsg, rewardMsg, rewardIcon);
+                dlg.SetData(titleMsg, rewardMsg, rewardIcon, false);
             }
             OnBtnClose();
         }

@@ -72,7 +72,7 @@ public class DlgClan_Emblem_ExtraItem : DlgClan_Emblem_BaseItem
         bool owned = TelnezoRpg.UserDataManager.instance.IsPurchasedClanEmblem(mClanEmblem.uid);
         NGUITools.SetActive(mTrNotOwned.gameObject, !owned);
         NGUITools.SetActive(mTrOwned.gameObject, owned);
-        mLbPrice.text = mClanEmblem.price.price.ToCurrency();
+        mLbPrice.text = Utils.ToCurrency(mClanEmblem.price.price);
 
         UpdateRankTxt(mClanEmblem.condition_rank);
     }

@@ -109,12 +109,12 @@ public class DlgForge_Materials : MonoBehaviour
 				}
 				else if (btn.GetActiveCheck())
 				{
-					btn.SetActiveCheck(value: false);
+					btn.SetActiveCheck(false);
 					mParent.OnClickEquipGradeUpItem(null);
 				}
 				else
 				{
-					btn.SetActiveCheck(value: true);
+					btn.SetActiveCheck(true);
 					mParent.OnClickEquipGradeUpItem(ui);
 				}
 			};
@@ -142,7 +142,7 @@ public class DlgForge_Materials : MonoBehaviour
 					}
 					else if (btn.GetActiveCheck())
 					{
-						btn.SetActiveCheck(value: false);
+						btn.SetActiveCheck(false);
 						mParent.OnClickEquipLuckyItem(null);
 					}
 					else

@@ -54,6 +54,17 @@ public class DlgInstantShop : Dialog {
     }
 
 
+    public void SetTitle(string title) {
+        UIHelper.SetLabelText(GetDialogRoot(), "Title/Txt", title);
+    }
+
+    /// <summary>The in-game shop this dialog stands for.</summary>
+    public Protocol.IngameShopType ShopType { get; private set; }
+
+    public void SetShopType(Protocol.IngameShopType shopType) {
+        ShopType = shopType;
+    }
+
     public void SetDesc(string desc) {
         UIHelper.SetLabelText(GetDialogRoot(), "Desc", desc);
     }

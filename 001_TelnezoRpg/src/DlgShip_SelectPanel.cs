@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using Dialog;
 using Clover;
 using TelnezoRpg;
 using Protocol;
@@ -75,7 +74,7 @@ public class DlgShip_SelectPanel : DlgShip_BasePanel
                 }
                 else
                 {
-                    var dlg = DlgInstantShop.Create(Protocol.MsgShopItem.ItemType.EQUIPMENT, Protocol.MsgShopItem.WhereType.SHOP_PACKAGE);
+                    var dlg = DlgInstantShop.Create(Protocol.MsgShopItem.ItemType.EQUIPMENT);
                     dlg.SetTitle(StringTable.Get(StringTable.ID.USTR_LOBBY));
                     dlg.SetDesc(StringTable.Get(StringTable.ID.USTR_DLG_SHOP_INSTANT_DESC));
                     dlg.SetShopType(Protocol.IngameShopType.PACKAGE);
@@ -254,7 +253,7 @@ public class DlgShip_SelectPanel : DlgShip_BasePanel
 
     private void ForceToReloadLobby()
     {
-        var dialog = Dialog.DlgMessageBox.Create(StringTable.Get(StringTable.ID.USTR_AIRSHIP_LOAD), DlgMessageBox.MsgBoxType.Confirm);
+        var dialog = DlgMessageBox.Create(StringTable.Get(StringTable.ID.USTR_AIRSHIP_LOAD), DlgMessageBox.MsgBoxType.Confirm);
         dialog.setOkButtonTitle(StringTable.Get(StringTable.ID.USTR_OK));
         dialog.SetOnDialogMsg = (dlgMsg) =>
         {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Protocol;
-using Dialog;
 using TelnezoRpg;
 
 

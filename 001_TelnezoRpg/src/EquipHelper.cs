@@ -424,17 +424,17 @@ public class EquipHelper
 
     public static string MakeEquipThumnailNmae(EquipPartType type)
     {
-        if (type == EquipPartType.EquipTypeArtifact)
+        if (type == EquipPartType.EPT_Artifact)
         {
             return "icon_makeup_artifact";
         }
 
-        if (type == EquipPartType.EquipTypeEssence)
+        if (type == EquipPartType.EPT_Essence)
         {
             return "icon_makeup_essence";
         }
 
-        if (type == EquipPartType.EquipTypeMagicstone)
+        if (type == EquipPartType.EPT_Magicstone)
         {
             return "icon_makeup_magicstone";
         }

@@ -32,7 +32,7 @@ public class LobbyShipForge : MonoBehaviour {
             return;
         }
 
-        if (TutorialManager.instance.CurrTutorialStep != TutorialStep.EXTERNAL_DETAIL_START) {
+        if (TutorialManager.instance.CurrTutorialStep != Protocol.TutorialStep.EXTERNAL_DETAIL_START) {
             return;
         }
 

@@ -8,6 +8,15 @@ using UnityEngine;
 /// </summary>
 public static class MonoBehaviourExtensions
 {
+    /// <summary>A world position as the main camera shows it on the screen, centred on the screen's middle (UI coordinates).</summary>
+    public static Vector3 WorldToScreen(this MonoBehaviour target, Vector3 worldPosition)
+    {
+        Camera[] cams = Camera.allCameras;
+        Camera cam = cams.Length > 0 ? cams[0] : null;
+        Vector3 screen = cam != null ? cam.WorldToScreenPoint(worldPosition) : worldPosition;
+        return new Vector3(screen.x - Screen.width / 2f, screen.y - Screen.height / 2f, 0f);
+    }
+
     /// <summary>Makes the button at path under target's object call target's method of that name.</summary>
     public static void SetBtnHandler(this MonoBehaviour target, string path, string methodName)
     {
@@ -34,6 +43,12 @@ public static class MonoBehaviourExtensions
     public static void SetBtnHandlerForSelf(this MonoBehaviour target, string methodName)
     {
         SetBtnHandler(target, target.transform, methodName);
+    }
+
+    /// <summary>The button object at path under target's object calls target's method (given that object if it takes one).</summary>
+    public static void SetBtnHandlerForGameObject(this MonoBehaviour target, string path, string methodName)
+    {
+        SetBtnHandler(target, target.transform.Find(path), methodName);
     }
 
     /// <summary>A click is a press and a release: the method gets (object, true) then (object, false).</summary>

@@ -7,6 +7,12 @@ using TelnezoRpg;
 
 public static class ProtoMsgExtensions
 {
+    /// <summary>The equipment's price key: its equipment uid and tier, which fix its price settings.</summary>
+    public static string HashKeyForEquipPrice(this MsgUserEquip ue)
+    {
+        return string.Format("{0}_{1}", ue.equip_uid, ue.tier);
+    }
+
     public static string HashKeyForMonsterStat(this MsgUserMonster m)
     {
 		// The key holds user_id, id, grade, lev, pasted_count and the three rune slot ids, so a

@@ -9,6 +9,12 @@ using UnityEngine;
 /// </summary>
 public static class StringHelper
 {
+    /// <summary>The texture path of a ship's icon, by the ship's shop item: "UI/Ship/" and the ship's type.</summary>
+    public static string GetShipIconPath(uint shopItemUid)
+    {
+        return "UI/Ship/" + TelnezoRpg.GameDataManager.instance.GetUserShipTypeByUid(shopItemUid).ToString();
+    }
+
     /// <summary>The text in NGUI's colour tags, e.g. "[FF0000]3[-]".</summary>
     public static string GetColoredString(Color color, string text)
     {
@@ -119,5 +125,41 @@ public static class StringHelper
     public static string GetUserProfileIconName(Protocol.MsgUserProfileIcon icon)
     {
         return icon != null ? icon.icon_name : string.Empty;
+    }
+
+    /// <summary>Sprite name of a skill book icon, by the book's skill book grade and the monster's born grade.</summary>
+    public static string GetSkillBookIconName(uint skillBookGrade, Protocol.MonsterGrade bornGrade)
+    {
+        return string.Format("icon_skillbook_{0}_{1}", skillBookGrade, (int)bornGrade);
+    }
+
+    /// <summary>
+    /// Sprite name of another user's profile icon: the icon the user chose, or without one (uid 0 or
+    /// unknown) the portrait of the user's character in its skin.
+    /// </summary>
+    public static string GetProfileIconName(uint profileIconUid, Protocol.UserCharType charType, Protocol.UserCharSkinType skinType)
+    {
+        Protocol.MsgUserProfileIcon icon = TelnezoRpg.GameDataManager.instance.GetUserProfileIcon(profileIconUid);
+        if (icon != null)
+        {
+            return icon.icon_name;
+        }
+        return string.Format("profile_{0}_{1}", charType, skinType).ToLowerInvariant();
+    }
+
+    /// <summary>The element's short name in lower case (fire, water, tree, light, dark, ...), used in sprite names.</summary>
+    public static string MonsterElementName(Protocol.MonsterElementType et)
+    {
+        string name = et.ToString();
+        const string prefix = "ELEMENT_TYPE_";
+        if (name.StartsWith(prefix))
+        {
+            name = name.Substring(prefix.Length);
+        }
+        else if (name.StartsWith("ME_"))
+        {
+            name = name.Substring(3);
+        }
+        return name.ToLowerInvariant();
     }
 }

@@ -2,6 +2,19 @@ using UnityEngine;
 
 public static class TransformExtensions
 {
+    /// <summary>The component T of the child at path.</summary>
+    public static T GetComponentWithFind<T>(this Transform parent, string path) where T : Component
+    {
+        Transform child = parent.Find(path);
+        return child != null ? child.GetComponent<T>() : null;
+    }
+
+    /// <summary>The object named name anywhere under parent (depth first), or null.</summary>
+    public static Transform FindChildRecursively(this Transform parent, string name)
+    {
+        return FindDeep(parent, name);
+    }
+
     /// <summary>The object named name anywhere under parent (depth first), or the child at that path.</summary>
     public static GameObject FindChildGameObject(this Transform parent, string name)
     {
@@ -22,6 +35,28 @@ public static class TransformExtensions
                 return child;
             }
             Transform found = FindDeep(child, name);
+            if (found != null)
+            {
+                return found;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>The object named name anywhere under t (depth first), skipping inactive ones unless includeInactive; null when there is none.</summary>
+    public static Transform FindChildRecursively(this Transform t, string name, bool includeInactive = true)
+    {
+        foreach (Transform child in t)
+        {
+            if (!includeInactive && !child.gameObject.activeSelf)
+            {
+                continue;
+            }
+            if (child.name == name)
+            {
+                return child;
+            }
+            Transform found = FindChildRecursively(child, name, includeInactive);
             if (found != null)
             {
                 return found;

@@ -24,4 +24,13 @@ public static class UILabelHelper
 		}
 		return result;
 	}
+
+	/// <summary>Shrinks the label's content so that it fits the given height.</summary>
+	public static void ShrinkContentWithHeight(this UILabel label, float maxHeight)
+	{
+		if (label != null && label.height > maxHeight)
+		{
+			label.height = (int)maxHeight;
+		}
+	}
 }

@@ -5,7 +5,39 @@ namespace Protocol
   {
     public MsgClan() {}
 
+    private int _timezone;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"timezone", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int timezone
+    {
+      get { return _timezone; }
+      set { _timezone = value; }
+    }
 
+    private uint _coin;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"coin", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint coin
+    {
+      get { return _coin; }
+      set { _coin = value; }
+    }
+    private uint _emblem_id;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"emblem_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint emblem_id
+    {
+      get { return _emblem_id; }
+      set { _emblem_id = value; }
+    }
+    private string _name = "";
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string name
+    {
+      get { return _name; }
+      set { _name = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

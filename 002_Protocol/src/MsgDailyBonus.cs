@@ -59,6 +59,24 @@ namespace Protocol
         set { _show_type = value; }
       }
 
+      private MsgUserMonster _instant_monster_meta = null;
+      [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"instant_monster_meta", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      [global::System.ComponentModel.DefaultValue(null)]
+      public MsgUserMonster instant_monster_meta
+      {
+        get { return _instant_monster_meta; }
+        set { _instant_monster_meta = value; }
+      }
+
+      private MsgUidAndAmount _uid_data = null;
+      [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"uid_data", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      [global::System.ComponentModel.DefaultValue(null)]
+      public MsgUidAndAmount uid_data
+      {
+        get { return _uid_data; }
+        set { _uid_data = value; }
+      }
+
       private global::ProtoBuf.IExtension extensionObject;
       global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

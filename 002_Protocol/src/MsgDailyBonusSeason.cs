@@ -78,6 +78,15 @@ namespace Protocol
       set { _dark_contractor = value; }
     }
 
+    private string _season = "";
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"season", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string season
+    {
+      get { return _season; }
+      set { _season = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

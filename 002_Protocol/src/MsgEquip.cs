@@ -42,6 +42,31 @@ namespace Protocol
       set { _rare = value; }
     }
 
+    private string _icon = "";
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"icon", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string icon
+    {
+      get { return _icon; }
+      set { _icon = value; }
+    }
+
+    private uint _euqip_optional_effect_idx;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"euqip_optional_effect_idx", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint euqip_optional_effect_idx
+    {
+      get { return _euqip_optional_effect_idx; }
+      set { _euqip_optional_effect_idx = value; }
+    }
+
+    private readonly global::System.Collections.Generic.List<MsgRuneEffect> _effects = new global::System.Collections.Generic.List<MsgRuneEffect>();
+    [global::ProtoBuf.ProtoMember(7, Name=@"effects", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgRuneEffect> effects
+    {
+      get { return _effects; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

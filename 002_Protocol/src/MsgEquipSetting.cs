@@ -42,6 +42,33 @@ namespace Protocol
       set { _exp_stone_grade = value; }
     }
 
+    private MsgPrice _sell_price = null;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"sell_price", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgPrice sell_price
+    {
+      get { return _sell_price; }
+      set { _sell_price = value; }
+    }
+
+    private MsgPrice _upgrade_price = null;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"upgrade_price", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgPrice upgrade_price
+    {
+      get { return _upgrade_price; }
+      set { _upgrade_price = value; }
+    }
+
+    private MsgPrice _unequip_price = null;
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"unequip_price", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgPrice unequip_price
+    {
+      get { return _unequip_price; }
+      set { _unequip_price = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -54,6 +54,22 @@ namespace Protocol
       get { return _name; }
       set { _name = value; }
     }
+    private ulong _user_id;
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"user_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(ulong))]
+    public ulong user_id
+    {
+      get { return _user_id; }
+      set { _user_id = value; }
+    }
+    private ulong _repr_monster_id;
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"repr_monster_id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(ulong))]
+    public ulong repr_monster_id
+    {
+      get { return _repr_monster_id; }
+      set { _repr_monster_id = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

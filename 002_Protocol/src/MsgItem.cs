@@ -211,6 +211,15 @@ namespace Protocol
       get { return _food_datas; }
     }
 
+    private float _v_float;
+    [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"v_float", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float v_float
+    {
+      get { return _v_float; }
+      set { _v_float = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

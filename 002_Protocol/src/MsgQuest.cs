@@ -53,7 +53,16 @@ namespace Protocol
     public enum MainCondi
     {
       [global::ProtoBuf.ProtoEnum(Name=@"UserLevelUp", Value=1)]
-      UserLevelUp = 1
+      UserLevelUp = 1,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"DISTANCE", Value=2)]
+      DISTANCE = 2,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"BONUS", Value=3)]
+      BONUS = 3,
+
+      [global::ProtoBuf.ProtoEnum(Name=@"ORIENTEERING", Value=4)]
+      ORIENTEERING = 4
     }
 
     private uint _uid;

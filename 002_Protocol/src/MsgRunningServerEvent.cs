@@ -12,6 +12,10 @@ namespace Protocol
       EnhanceRune = 1,
       [global::ProtoBuf.ProtoEnum(Name=@"UnEquipRune", Value=2)]
       UnEquipRune = 2,
+      [global::ProtoBuf.ProtoEnum(Name=@"SET_EQUIP_UPGRADE_PRICE", Value=3)]
+      SET_EQUIP_UPGRADE_PRICE = 3,
+      [global::ProtoBuf.ProtoEnum(Name=@"SET_EQUIP_UNEQUIP_PRICE", Value=4)]
+      SET_EQUIP_UNEQUIP_PRICE = 4,
     }
 
     private MsgRunningServerEvent.ServerEventType _event_type;

@@ -199,7 +199,9 @@ namespace Protocol {
       [global::ProtoBuf.ProtoEnum(Name=@"IT_StarterPackage2", Value=92)]
       IT_StarterPackage2 = 92,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_StarterPackage3", Value=93)]
-      IT_StarterPackage3 = 93
+      IT_StarterPackage3 = 93,
+      [global::ProtoBuf.ProtoEnum(Name=@"EQUIPMENT", Value=94)]
+      EQUIPMENT = 94,
     }
   
     #endregion
@@ -276,7 +278,8 @@ namespace Protocol {
       [global::ProtoBuf.ProtoEnum(Name=@"WT_Etc", Value=50)]
       WT_Etc = 50,
       // the same value under the name the game's scripts use
-      GLOBAL_SHOP = WT_Shop
+      GLOBAL_SHOP = WT_Shop,
+      SHOP_PACKAGE = WT_Package,
     }
   
     #endregion

@@ -75,7 +75,56 @@ namespace Protocol
       [global::ProtoBuf.ProtoEnum(Name=@"status_stun", Value=15)]
       status_stun = 15,
       [global::ProtoBuf.ProtoEnum(Name=@"stun_N_curse_explosion", Value=16)]
-      stun_N_curse_explosion = 16
+      stun_N_curse_explosion = 16,
+      [global::ProtoBuf.ProtoEnum(Name=@"N_CriticalsUp", Value=17)]
+      N_CriticalsUp = 17,
+      [global::ProtoBuf.ProtoEnum(Name=@"N_Curse", Value=18)]
+      N_Curse = 18,
+      [global::ProtoBuf.ProtoEnum(Name=@"N_CurseExplosion", Value=19)]
+      N_CurseExplosion = 19,
+      [global::ProtoBuf.ProtoEnum(Name=@"N_DeterminedDeath", Value=20)]
+      N_DeterminedDeath = 20,
+      [global::ProtoBuf.ProtoEnum(Name=@"N_PassiveReduceDamage", Value=21)]
+      N_PassiveReduceDamage = 21,
+      [global::ProtoBuf.ProtoEnum(Name=@"N_Penetrate_Up", Value=22)]
+      N_Penetrate_Up = 22,
+      [global::ProtoBuf.ProtoEnum(Name=@"N_Persistent_Attack", Value=23)]
+      N_Persistent_Attack = 23,
+      [global::ProtoBuf.ProtoEnum(Name=@"N_ProtectTarget", Value=24)]
+      N_ProtectTarget = 24,
+      [global::ProtoBuf.ProtoEnum(Name=@"N_Provoke", Value=25)]
+      N_Provoke = 25,
+      [global::ProtoBuf.ProtoEnum(Name=@"N_ReduceDamage", Value=26)]
+      N_ReduceDamage = 26,
+      [global::ProtoBuf.ProtoEnum(Name=@"N_ResistDown", Value=27)]
+      N_ResistDown = 27
+    }
+
+    [global::ProtoBuf.ProtoContract(Name=@"Target_Team")]
+    public enum Target_Team
+    {
+      [global::ProtoBuf.ProtoEnum(Name=@"our", Value=1)]
+      our = 1,
+      [global::ProtoBuf.ProtoEnum(Name=@"enemy", Value=2)]
+      enemy = 2
+    }
+
+    [global::ProtoBuf.ProtoContract(Name=@"Fine_Type")]
+    public enum Fine_Type
+    {
+      [global::ProtoBuf.ProtoEnum(Name=@"self", Value=1)]
+      self = 1,
+      [global::ProtoBuf.ProtoEnum(Name=@"random", Value=2)]
+      random = 2
+    }
+
+    [global::ProtoBuf.ProtoContract(Name=@"Timing_Option")]
+    public enum Timing_Option
+    {
+      [global::ProtoBuf.ProtoEnum(Name=@"turn_start", Value=1)]
+      turn_start = 1,
+      [global::ProtoBuf.ProtoEnum(Name=@"turn_end", Value=2)]
+      turn_end = 2
     }
 
     private uint _uid;
@@ -191,6 +240,38 @@ namespace Protocol
     {
       get { return _where; }
       set { _where = value; }
+    }
+    private MsgStatusEffect.Target_Team _target_team;
+    [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"target_team", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MsgStatusEffect.Target_Team))]
+    public MsgStatusEffect.Target_Team target_team
+    {
+      get { return _target_team; }
+      set { _target_team = value; }
+    }
+    private int _how_many;
+    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"how_many", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(int))]
+    public int how_many
+    {
+      get { return _how_many; }
+      set { _how_many = value; }
+    }
+    private MsgStatusEffect.Fine_Type _how_to_find;
+    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"how_to_find", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MsgStatusEffect.Fine_Type))]
+    public MsgStatusEffect.Fine_Type how_to_find
+    {
+      get { return _how_to_find; }
+      set { _how_to_find = value; }
+    }
+    private MsgStatusEffect.Timing_Option _timing_option;
+    [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"timing_option", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(MsgStatusEffect.Timing_Option))]
+    public MsgStatusEffect.Timing_Option timing_option
+    {
+      get { return _timing_option; }
+      set { _timing_option = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -229,10 +229,10 @@ namespace Protocol
       get { return _costume_uid; }
       set { _costume_uid = value; }
     }
-    private ulong _update_timestamp;
+    private long _update_timestamp;
     [global::ProtoBuf.ProtoMember(29, IsRequired = false, Name=@"update_timestamp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(default(ulong))]
-    public ulong update_timestamp
+    [global::System.ComponentModel.DefaultValue(default(long))]
+    public long update_timestamp
     {
       get { return _update_timestamp; }
       set { _update_timestamp = value; }

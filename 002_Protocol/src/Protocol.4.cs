@@ -269,6 +269,8 @@ namespace Protocol
         [ProtoBuf.ProtoEnumAttribute(Name = "IST_Normal_Shop", Value = 1)] IST_Normal_Shop = 1,
         [ProtoBuf.ProtoEnumAttribute(Name = "IST_Joje_Shop", Value = 2)] IST_Joje_Shop = 2,
         [ProtoBuf.ProtoEnumAttribute(Name = "IST_Instant_Shop", Value = 3)] IST_Instant_Shop = 3,
+        [ProtoBuf.ProtoEnumAttribute(Name = "TICKET_BOSS", Value = 4)] TICKET_BOSS = 4,
+        [ProtoBuf.ProtoEnumAttribute(Name = "PACKAGE", Value = 5)] PACKAGE = 5,
     }
     #endregion
     

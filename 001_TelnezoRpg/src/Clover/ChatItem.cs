@@ -12,7 +12,7 @@ namespace Clover
         public ChatItemType Type { get; protected set; }
 
         public string UserID { get { return mUserID; } }
-        public string UserName { get { return mUserName; } }
+        public virtual string UserName { get { return mUserName; } }
         public bool IsClan { get { return mIsClan; } }
 
         /// <summary>The text of the entry.</summary>

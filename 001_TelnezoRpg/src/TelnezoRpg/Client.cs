@@ -536,6 +536,13 @@ namespace TelnezoRpg
             return Send(new Request { extendMonsterInvenReq = req });
         }
 
+        public uint RequestCancelMakeFriend(ulong friendUserId)
+        {
+            ReqCancelMakeFriend req = new ReqCancelMakeFriend();
+            req.friend_user_id = friendUserId;
+            return Send(new Request { cancelMakeFriendReq = req });
+        }
+
         public uint RequestFindFriend(string name)
         {
             ReqFindFriend req = new ReqFindFriend();

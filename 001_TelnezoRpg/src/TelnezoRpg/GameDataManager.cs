@@ -414,14 +414,23 @@ namespace TelnezoRpg
 			return Find(mTables.monster_skills, s => s.uid == uid);
 		}
 
+		/// <summary>The place in the monster table of the monster whose resource is resourceName (0 when there is none).</summary>
+		public int GetMonsterIconIndex(string resourceName)
+		{
+			int index = mTables.monsters.FindIndex(m => m.resource_name == resourceName);
+			return index < 0 ? 0 : index;
+		}
+
 		public MsgStatusEffect GetStatusEffect(uint uid)
 		{
 			return Find(mTables.status_effects, s => s.uid == uid);
 		}
 
-		public string GetStatusEffectName(MsgStatusEffect statusEffect)
+		/// <summary>The name (string id) of the table's status effect of that type and sub type, else its own name.</summary>
+		public uint GetStatusEffectName(MsgStatusEffect statusEffect)
 		{
-			return StringTable.Get(statusEffect.name);
+			MsgStatusEffect se = Find(mTables.status_effects, s => s.type == statusEffect.type && s.sub_type == statusEffect.sub_type);
+			return se != null ? se.name : statusEffect.name;
 		}
 
 		public MsgMonsterBeyond GetMonsterBeyond(MsgUserMonster userMonster)
@@ -535,6 +544,12 @@ namespace TelnezoRpg
 				return string.Empty;
 			}
 			return translate ? StringTable.Get(egg.name) : GetStrByUid(egg.name);
+		}
+
+		/// <summary>Name of the egg (or egg-like goods) a shop item sells: the shop item's own name.</summary>
+		public string GetMonsterEggName(MsgShopItem shopItem)
+		{
+			return shopItem != null ? StringTable.Get(shopItem.name) : string.Empty;
 		}
 
 		// ---- revive and summon -------------------------------------------------------------
@@ -672,6 +687,13 @@ namespace TelnezoRpg
 		public List<uint> GetShopItemByItemType(MsgShopItem.ItemType type, MsgShopItem.WhereType where)
 		{
 			return mTables.shop_items.Where(i => i.item_type == type && i.where.Contains(where)).Select(i => i.uid).ToList();
+		}
+
+		/// <summary>Shop items of a type sold at that place; with onlyOpened, only those on sale now.</summary>
+		public List<uint> GetShopItemByItemType(MsgShopItem.ItemType type, MsgShopItem.WhereType where, bool onlyOpened)
+		{
+			return mTables.shop_items.Where(i => i.item_type == type && i.where.Contains(where) && (!onlyOpened || IsShopItemOpened(i)))
+				.Select(i => i.uid).ToList();
 		}
 
 		/// <summary>Shop items of a category sold at that place; with onlyOpened, only those on sale now.</summary>
@@ -1006,14 +1028,9 @@ namespace TelnezoRpg
 			return subStage != null ? MakeBoss(subStage.boss_monster) : null;
 		}
 
-		public EncProto<MsgUserMonster> GetClanBossUserMonsterByClanSubStage(MsgSubStage subStage)
+		public EncProto<MsgUserMonster> GetClanBossUserMonsterByClanSubStage(MsgClanSubStage subStage)
 		{
-			if (subStage == null || subStage.battles.Count == 0)
-			{
-				return null;
-			}
-			MsgStageMonsterGroup group = GetStageMonsterGroup(subStage.battles[subStage.battles.Count - 1].monster_group);
-			return group != null && group.monsters.Count > 0 ? MakeBoss(group.monsters[group.monsters.Count - 1].uid) : null;
+			return subStage != null ? MakeBoss(subStage.boss_monster) : null;
 		}
 
 		public MsgLupinDungeonSeason GetCurrLupinDungeonSeason()
@@ -1060,9 +1077,10 @@ namespace TelnezoRpg
 		}
 
 		/// <summary>The free emblems, or with extra true the ones bought.</summary>
-		public List<MsgClanEmblemData> GetAllClanEmblems(bool extra)
+		/// <summary>The free emblems (true) or the ones bought with clan coins (false).</summary>
+		public List<MsgClanEmblemData> GetAllClanEmblems(bool free)
 		{
-			return mTables.clan_emblems.Where(e => e.is_free != extra).ToList();
+			return mTables.clan_emblems.Where(e => e.is_free == free).ToList();
 		}
 
 		public MsgClanSeason GetCurrentClanSeason()
@@ -1167,6 +1185,11 @@ namespace TelnezoRpg
 		{
 			ulong t = ToUnix(time);
 			return Find(mTables.daily_bonus_seasons, s => s.start_date <= t && t < s.end_date);
+		}
+
+		public MsgDailyBonusSeason GetDailyBonusSeason(uint uid)
+		{
+			return Find(mTables.daily_bonus_seasons, s => s.uid == uid);
 		}
 
 		/// <summary>The season count seasons after season in the table, or null.</summary>

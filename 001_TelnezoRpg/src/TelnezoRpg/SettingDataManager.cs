@@ -137,7 +137,7 @@ namespace TelnezoRpg
 		public uint LastClanWallBoardSerial { get { return (uint)GetULong("LastClanWallBoardSerial"); } set { SetULong("LastClanWallBoardSerial", value); } }
 		public DateTime LastClanWallBoardShowDate { get { return GetDate("LastClanWallBoardShowDate"); } set { SetDate("LastClanWallBoardShowDate", value); } }
 		public DateTime LastClanLoginBonusShowDate { get { return GetDate("LastClanLoginBonusShowDate"); } set { SetDate("LastClanLoginBonusShowDate", value); } }
-		public DateTime LastEnterDateForFriend { get { return GetDate("LastEnterDateForFriend"); } set { SetDate("LastEnterDateForFriend", value); } }
+		public long LastEnterDateForFriend { get { return GetLong("LastEnterDateForFriend"); } set { SetLong("LastEnterDateForFriend", value); } }
 		public string LastestLupinDungeonSelectStage { get { return PlayerPrefs.GetString("LastestLupinDungeonSelectStage", ""); } set { PlayerPrefs.SetString("LastestLupinDungeonSelectStage", value); } }
 		public string LastestCVCStartSeasonAndPhase { get { return PlayerPrefs.GetString("LastestCVCStartSeasonAndPhase", ""); } set { PlayerPrefs.SetString("LastestCVCStartSeasonAndPhase", value); } }
 		public string LastestCVCResultSeasonAndPhase { get { return PlayerPrefs.GetString("LastestCVCResultSeasonAndPhase", ""); } set { PlayerPrefs.SetString("LastestCVCResultSeasonAndPhase", value); } }

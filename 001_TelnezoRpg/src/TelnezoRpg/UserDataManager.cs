@@ -189,6 +189,8 @@ namespace TelnezoRpg
                 return;
             }
             if (value is MsgClan) { if (name == "clan") mSingles["clan"] = value; return; }
+            if (value is MsgClanSeasonHistory) { mSingles["clan_season_history"] = value; return; }
+            if (value is MsgCVCPhaseHistory) { mSingles[name] = value; return; }
             if (value is MsgUserClanMember) { if (name == "clan_member_data") mSingles["clan_member_data"] = value; return; }
             if (value is MsgScenarioBattleClearHistory)
             {
@@ -612,6 +614,37 @@ namespace TelnezoRpg
             return ConvertUtcToUserLocalTime(utc);
         }
 
+        /// <summary>The user's clan's record of the running clan battle season, from the last answer that carried one.</summary>
+        public MsgClanSeasonHistory CurrentClanSeasonHistory { get { return Single<MsgClanSeasonHistory>("clan_season_history"); } }
+
+        /// <summary>
+        /// Start and end (in the same clan time as the argument, seconds) of the current season's battle
+        /// window that holds that moment, or null when none holds it.
+        /// </summary>
+        public long[] GetClanSeasonBattleTimeByUnixTime(long clanTime)
+        {
+            MsgClanSeason season = GameDataManager.instance.GetCurrentClanSeason();
+            if (season == null)
+            {
+                return null;
+            }
+            DateTime local = DateTimeOffset.FromUnixTimeSeconds(clanTime).UtcDateTime;
+            long weekStart = clanTime - ((int)local.DayOfWeek * 86400L + (long)local.TimeOfDay.TotalSeconds);
+            foreach (MsgClanSeasonBattle battle in season.battles)
+            {
+                long open = weekStart + battle.battle_day * 86400L + battle.open_time.h * 3600L + battle.open_time.m * 60L + battle.open_time.s;
+                long close = weekStart + battle.battle_day * 86400L + battle.close_time.h * 3600L + battle.close_time.m * 60L + battle.close_time.s;
+                if (open <= clanTime && clanTime < close)
+                {
+                    return new long[] { open, close };
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The clan met in the running clan-versus-clan phase (its name and emblem), from the answer's enemy_clan_cvc_phase_history.</summary>
+        public MsgCVCPhaseHistory EnemyClanCVCPhaseHistory { get { return Single<MsgCVCPhaseHistory>("enemy_clan_cvc_phase_history"); } }
+
         public uint ClanFestivalGiftCount { get; set; }
 
         public bool HasClanRejoinReward()
@@ -822,7 +855,11 @@ namespace TelnezoRpg
 
         public void GetUserEquipMaterialsAll(ref Dictionary<uint, MsgUserItem> materials)
         {
-            materials = ItemsByType(MsgItem.ItemType.MATERIAL, MsgItem.ItemType.STONE, MsgItem.ItemType.EQUIP_EXP);
+            // The owned items replace their entries; the other entries stay as they were.
+            foreach (KeyValuePair<uint, MsgUserItem> owned in ItemsByType(MsgItem.ItemType.MATERIAL, MsgItem.ItemType.STONE, MsgItem.ItemType.EQUIP_EXP))
+            {
+                materials[owned.Key] = owned.Value;
+            }
         }
 
         public List<MsgUserItem> GetUserSuperStoneStuff()

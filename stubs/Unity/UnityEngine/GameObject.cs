@@ -110,9 +110,33 @@ namespace UnityEngine
         public Component GetComponent(Type type)
         {
             Component c = GetExisting(type);
-            if (c == null && isBlank && CanAdd(type))
-                return AddComponent(type);
+            if (c == null && isBlank)
+            {
+                // A blank prefab's object named after a game class carries that class (e.g. a panel
+                // asked for by its base class).
+                Type named = type.IsSealed ? null : NamedComponentType(name);
+                if (named != null && named != type && type.IsAssignableFrom(named) && CanAdd(named))
+                    return AddComponent(named);
+                if (CanAdd(type))
+                    return AddComponent(type);
+            }
             return c;
+        }
+
+        static readonly Dictionary<string, Type> namedTypes = new Dictionary<string, Type>();
+
+        static Type NamedComponentType(string className)
+        {
+            Type t;
+            lock (namedTypes)
+            {
+                if (!namedTypes.TryGetValue(className, out t))
+                {
+                    t = SceneManagement.SceneManager.FindComponentType(className);
+                    namedTypes[className] = t;
+                }
+            }
+            return t;
         }
 
         Component GetExisting(Type type)

@@ -1,0 +1,27 @@
+using Protocol;
+using TelnezoRpg;
+
+/// <summary>
+/// The monster's detail view: its name and level, for a user's own monster (IsUserMonter) or a
+/// display monster of a reward.
+/// </summary>
+public class DlgMonster3DInfo : Dialog
+{
+	public static string Path = "UI/Lobby/MonsterInfo/DlgMonster3DInfo";
+
+	public bool IsUserMonter;
+
+	public MsgUserMonster UserMonster;
+
+	protected override void OnDialogInit()
+	{
+		SetDialogBtnHandler("BtnClose", "OnBtnClose");
+	}
+
+	public void Refresh()
+	{
+		MsgMonster monster = UserMonster == null ? null : GameDataManager.instance.GetMonster(UserMonster.monster_uid, true);
+		UIHelper.SetLabelText(transform, "Info/Name", monster == null ? string.Empty : StringTable.Get(monster.name));
+		UIHelper.SetLabelText(transform, "Info/Lev", UserMonster == null ? string.Empty : UserMonster.lev.ToString());
+	}
+}

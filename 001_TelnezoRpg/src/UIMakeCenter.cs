@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// Lays the active children of its object side by side, left to right, so that the row is
+/// centred on the object.
+/// </summary>
+public class UIMakeCenter : MonoBehaviour
+{
+    public float padding = 0f;
+
+    public void Reposition()
+    {
+        float total = 0f;
+        int n = 0;
+        foreach (Transform child in transform)
+        {
+            if (!child.gameObject.activeSelf) continue;
+            total += WidthOf(child);
+            n++;
+        }
+        if (n == 0) return;
+        total += padding * (n - 1);
+
+        float x = -total / 2f;
+        foreach (Transform child in transform)
+        {
+            if (!child.gameObject.activeSelf) continue;
+            float w = WidthOf(child);
+            Vector3 p = child.localPosition;
+            p.x = x + w / 2f;
+            child.localPosition = p;
+            x += w + padding;
+        }
+    }
+
+    private static float WidthOf(Transform t)
+    {
+        UIWidget w = t.GetComponent<UIWidget>();
+        return w != null ? w.width : 0f;
+    }
+}

@@ -1,0 +1,20 @@
+namespace Protocol
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MsgClanLastSeasonChampion")]
+  public partial class MsgClanLastSeasonChampion : global::ProtoBuf.IExtensible
+  {
+    public MsgClanLastSeasonChampion() {}
+
+    private uint _stage_uid;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"stage_uid", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint stage_uid
+    {
+      get { return _stage_uid; }
+      set { _stage_uid = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}

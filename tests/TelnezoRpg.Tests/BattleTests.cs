@@ -1,0 +1,376 @@
+using Protocol;
+using UnityEngine;
+using Xunit;
+
+namespace TelnezoRpg.Tests
+{
+    public class BattleTests
+    {
+        private static BattleManager NewBattle()
+        {
+            GameSession.ToLobby();
+            GameObject go = new GameObject("BattleManagerTest");
+            return go.AddComponent<BattleManager>();
+        }
+
+        private static MsgUserMonster Monster(float attack, float defence, float hp)
+        {
+            return new MsgUserMonster() { id = 0, monster_uid = 1001, attack = attack, defence = defence, hp = hp };
+        }
+
+        private static MsgStatusEffect Se(MsgStatusEffect.StatusEffectSubType sub, float v, uint turn)
+        {
+            return new MsgStatusEffect() { sub_type = sub, v_float = v, turn = turn };
+        }
+
+        [Fact]
+        public void BattleStartsWithTheUsersMonstersAndPlaysTurnsUntilOneTeamIsDown()
+        {
+            BattleManager bm = NewBattle();
+            BattleDataManager.instance.EnemyMonsters.Clear();
+            BattleDataManager.instance.EnemyMonsters.Add(new MsgStageMonster() { monster_uid = 1001, lev = 1 });
+            bm.StartBattle();
+
+            Assert.Equal(3, bm.AllOurTeam.Count);
+            Assert.Equal(600f, bm.AllOurTeam[0].battleActor.CurrHp);
+            // The stage monster has no stats: it is down at once and the battle is won.
+            Assert.True(bm.IsBattleEnd);
+            Assert.True(bm.IsWin);
+            Object.Destroy(bm.gameObject);
+        }
+
+        [Fact]
+        public void AttackTakesDefenceOffAndTurnsEndWhenOneTeamIsDown()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(100, 10, 1000), true);
+            var e = bm.AddMonster(Monster(50, 20, 160), false);
+
+            bm.PlayTurn();
+            // 100 - 20 on the enemy, 50 - 10 on ours.
+            Assert.Equal(80f, e.battleActor.CurrHp);
+            Assert.Equal(960f, a.battleActor.CurrHp);
+            Assert.False(bm.IsBattleEnd);
+            bm.PlayTurn();
+            Assert.True(e.battleActor.IsDead);
+            Assert.True(bm.IsBattleEnd && bm.IsWin);
+            // The dead enemy no longer hits back.
+            Assert.Equal(960f, a.battleActor.CurrHp);
+        }
+
+        [Fact]
+        public void CurseTicksTheSourcesAttackEachTurnStacksAndRunsOut()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(200, 0, 1000), true);
+            var e = bm.AddMonster(Monster(0, 0, 1000), false);
+            a.battleActor.ApplyStatusEffect(e, Se(MsgStatusEffect.StatusEffectSubType.N_Curse, 0.3f, 2), true);
+            a.battleActor.ApplyStatusEffect(e, Se(MsgStatusEffect.StatusEffectSubType.N_Curse, 0.3f, 1), true);
+            Assert.Equal(2, e.settingData.StatusEffects.Count);
+
+            e.battleActor.OnTurnPassed();
+            Assert.Equal(1000f - 120f, e.battleActor.CurrHp);
+            Assert.Single(e.settingData.StatusEffects);
+            e.battleActor.OnTurnPassed();
+            Assert.Equal(1000f - 180f, e.battleActor.CurrHp);
+            Assert.Empty(e.settingData.StatusEffects);
+        }
+
+        [Fact]
+        public void DeterminedDeathKillsOnItsLastTurnAndOnlyAShorterCountReplacesIt()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(0, 0, 1000), true);
+            var e = bm.AddMonster(Monster(0, 0, 1000), false);
+            a.battleActor.ApplyStatusEffect(e, Se(MsgStatusEffect.StatusEffectSubType.N_DeterminedDeath, 0, 3), true);
+            a.battleActor.ApplyStatusEffect(e, Se(MsgStatusEffect.StatusEffectSubType.N_DeterminedDeath, 0, 5), true);
+            Assert.Equal(3, e.settingData.StatusEffects[0].RemainTurn);
+            a.battleActor.ApplyStatusEffect(e, Se(MsgStatusEffect.StatusEffectSubType.N_DeterminedDeath, 0, 2), true);
+            Assert.Single(e.settingData.StatusEffects);
+            Assert.Equal(2, e.settingData.StatusEffects[0].RemainTurn);
+
+            e.battleActor.OnTurnPassed();
+            Assert.False(e.battleActor.IsDead);
+            e.battleActor.OnTurnPassed();
+            Assert.True(e.battleActor.IsDead);
+        }
+
+        [Fact]
+        public void StatEffectsRaiseOnStartAndRevertOnceOnEnd()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(0, 0, 1000), true);
+            a.battleActor.ApplyStatusEffect(a, Se(MsgStatusEffect.StatusEffectSubType.N_CriticalsUp, 0.25f, 1), true);
+            a.battleActor.ApplyStatusEffect(a, Se(MsgStatusEffect.StatusEffectSubType.N_Penetrate_Up, 0.5f, 1), true);
+            a.battleActor.ApplyStatusEffect(a, Se(MsgStatusEffect.StatusEffectSubType.N_ResistDown, 0.1f, 1), true);
+            Assert.Equal(0.25f, a.battleActor[MonsterBattleActor.BuffStat.Criticals]);
+            Assert.Equal(0.5f, a.battleActor[MonsterBattleActor.BuffStat.Penestrait]);
+            Assert.Equal(-0.1f, a.battleActor[MonsterBattleActor.BuffStat.ResistValue]);
+            NStatusEffect crit = (NStatusEffect)a.settingData.StatusEffects[0];
+
+            a.battleActor.OnTurnPassed();
+            crit.End();
+            Assert.Equal(0f, a.battleActor[MonsterBattleActor.BuffStat.Criticals]);
+            Assert.Equal(0f, a.battleActor[MonsterBattleActor.BuffStat.Penestrait]);
+            Assert.Equal(0f, a.battleActor[MonsterBattleActor.BuffStat.ResistValue]);
+            Assert.True(crit.IsRemoveAble());
+        }
+
+        [Fact]
+        public void DamageEffectsChangeTheHitProtectorTakesItAndPenetrationIgnoresDefence()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(100, 0, 1000), true);
+            var e = bm.AddMonster(Monster(0, 50, 1000), false);
+            var guard = bm.AddMonster(Monster(0, 0, 1000), false);
+
+            a.battleActor.ApplyStatusEffect(e, Se(MsgStatusEffect.StatusEffectSubType.N_ReduceDamage, 0.2f, 3), true);
+            Assert.Equal(30, bm.Attack(a, e)); // 100 * 0.8 - 50
+            a.battleActor.ApplyStatusEffect(e, Se(MsgStatusEffect.StatusEffectSubType.N_PassiveReduceDamage, 0, 3), true);
+            Assert.Equal(0, bm.Attack(a, e)); // the multiplier falls below zero: no damage
+
+            a.battleActor.ApplyStatusEffect(a, Se(MsgStatusEffect.StatusEffectSubType.N_Penetrate_Up, 1f, 3), true);
+            guard.battleActor.ApplyStatusEffect(e, Se(MsgStatusEffect.StatusEffectSubType.N_ProtectTarget, 0, 3), true);
+            Assert.Equal(100, bm.Attack(a, e));
+            Assert.Equal(900f, guard.battleActor.CurrHp);
+            Assert.Equal(970f, e.battleActor.CurrHp);
+        }
+
+        [Fact]
+        public void PersistentAttackStacksOnTheSameTargetCapsAtSixAndResetsOnAnother()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(100, 0, 1000), true);
+            var e1 = bm.AddMonster(Monster(0, 0, 100000), false);
+            var e2 = bm.AddMonster(Monster(0, 0, 100000), false);
+            a.battleActor.ApplyStatusEffect(a, Se(MsgStatusEffect.StatusEffectSubType.N_Persistent_Attack, 0.1f, 99), true);
+
+            Assert.Equal(100, bm.Attack(a, e1));
+            Assert.Equal(110, bm.Attack(a, e1));
+            for (int i = 0; i < 6; i++) bm.Attack(a, e1);
+            Assert.Equal(160, bm.Attack(a, e1));
+            Assert.Equal(100, bm.Attack(a, e2));
+            // A renewed effect keeps its stack.
+            a.battleActor.ApplyStatusEffect(a, Se(MsgStatusEffect.StatusEffectSubType.N_Persistent_Attack, 0.1f, 99), true);
+            Assert.Single(a.settingData.StatusEffects);
+            Assert.Equal(110, bm.Attack(a, e2));
+            Object.Destroy(bm.gameObject);
+        }
+
+        [Fact]
+        public void CurseExplosionConsumesTheStacksUpToTheSettingsMaximum()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(100, 0, 1000), true);
+            var e = bm.AddMonster(Monster(0, 0, 100000), false);
+            for (int i = 0; i < 2; i++)
+                a.battleActor.ApplyStatusEffect(e, Se(MsgStatusEffect.StatusEffectSubType.stun_N_curse_explosion, 0, 3), true);
+            a.battleActor.ApplyStatusEffect(a, Se(MsgStatusEffect.StatusEffectSubType.N_CurseExplosion, 0.5f, 3), true);
+
+            Assert.Equal(1, e.settingData.GetNumOfStatusEffects(MsgStatusEffect.StatusEffectSubType.stun_N_curse_explosion));
+            Assert.Equal(150, bm.Attack(a, e));
+            Assert.Equal(0, e.settingData.GetNumOfStatusEffects(MsgStatusEffect.StatusEffectSubType.stun_N_curse_explosion));
+            Assert.Equal(100, bm.Attack(a, e));
+        }
+
+        [Fact]
+        public void ProvokeMakesARandomEnemyHateTheSourceAndMarksWhatItHits()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(10, 0, 1000), true);
+            var e = bm.AddMonster(Monster(0, 0, 1000), false);
+            MsgStatusEffect se = Se(MsgStatusEffect.StatusEffectSubType.N_Provoke, 0, 2);
+            a.battleActor.ApplyStatusEffect(a, se, true);
+
+            Assert.Equal(1, e.settingData.GetNumOfStatusEffects(MsgStatusEffect.StatusEffectSubType.be_hated));
+            Assert.Equal(MsgStatusEffect.StatusEffectType.be_hated, e.settingData.StatusEffects[0].StatusEffect.type);
+            Assert.Equal(MsgStatusEffect.StatusEffectSubType.N_Provoke, se.sub_type); // the source's effect is not changed
+            Assert.False(((NStatusEffect)a.settingData.StatusEffects[0]).IsNeedIcon);
+            bm.Attack(a, e);
+            Assert.Equal(1, e.settingData.GetNumOfStatusEffects(MsgStatusEffect.StatusEffectSubType.be_hated_for_monster));
+        }
+
+        [Fact]
+        public void StatusEffectIconShowsTheTurnsLeftButNotForASideEffect()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(0, 0, 1000), true);
+            GameObject prefab = (GameObject)ResourceManager.instance.Load("Battle/BattleStatusEffectIcon");
+            GameObject go = NGUITools.AddChild(bm.gameObject, prefab);
+            BattleStatusEffectIcon icon = go.GetComponent<BattleStatusEffectIcon>();
+
+            icon.SetData(new MonsterSettingData.ApplyStatusEffect(a, a, Se(MsgStatusEffect.StatusEffectSubType.N_Curse, 0, 3), 3), 7);
+            Assert.Equal("3", go.transform.Find("Count").GetComponent<UILabel>().text);
+            Assert.Equal(8, go.transform.Find("Count").GetComponent<UILabel>().depth);
+            icon.SetData(new MonsterSettingData.ApplyStatusEffect(a, a, Se(MsgStatusEffect.StatusEffectSubType.SIDE_EFFECT, 0, 3), 3));
+            Assert.Equal(string.Empty, go.transform.Find("Count").GetComponent<UILabel>().text);
+        }
+
+        [Fact]
+        public void StageIndexShowsTheRoundClampedToTheMaximum()
+        {
+            GameSession.ToLobby();
+            GameObject go = (GameObject)Object.Instantiate(ResourceManager.instance.Load("Battle/BattleStageIndex"));
+            BattleStageIndex idx = go.GetComponent<BattleStageIndex>();
+            idx.SetInfo(5, 3);
+            Assert.Equal("ROUND 3 / 3", go.transform.Find("TxtRoot/StageIdx").GetComponent<UILabel>().text);
+            idx.SetInfo(1, 3);
+            Assert.Equal("ROUND 1 / 3", go.transform.Find("TxtRoot/StageIdx").GetComponent<UILabel>().text);
+        }
+   
+        [Fact]
+        public void NameTagLaysOutTheEffectIconsFourARowAndPutsTheRareNoteAboveThem()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(0, 0, 1000), true);
+            GameObject go = NGUITools.AddChild(bm.gameObject, (GameObject)ResourceManager.instance.Load("Battle/BattleMonsterNameTag"));
+            BattleMonsterNameTag tag = go.GetComponent<BattleMonsterNameTag>();
+            var list = new System.Collections.Generic.List<MonsterSettingData.ApplyStatusEffect>();
+            for (int i = 0; i < 5; i++)
+                list.Add(new MonsterSettingData.ApplyStatusEffect(a, a, Se(MsgStatusEffect.StatusEffectSubType.N_Curse, 0, 2), 2));
+
+            tag.SetStatusEffect(list);
+            Transform icons = go.transform.Find("StatusEffect");
+            Assert.Equal(5, icons.childCount);
+            Assert.Equal(new Vector3(0f, 36f, 0f), icons.GetChild(4).localPosition);
+            Assert.Equal(122f, go.transform.Find("Rare").localPosition.y);
+
+            tag.SetElement(MonsterElementType.ELEMENT_TYPE_FIRE);
+            Assert.Equal("nametag_fire", go.transform.Find("Element").GetComponent<UISprite>().spriteName);
+            tag.SetMonster(a.gameObject);
+            tag.SetRare(true);
+            Assert.True(go.transform.Find("Rare").gameObject.activeSelf);
+            tag.SetRare(false);
+            Assert.False(go.transform.Find("Rare").gameObject.activeSelf);
+        }
+
+        [Fact]
+        public void BodyEffectsGoUnderTheirRootOnceAndHideRemovesThem()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(0, 0, 1000), true);
+            GameObject head = new GameObject("Head");
+            head.transform.parent = a.gameObject.transform;
+            BattleMonsterBodyEffect be = a.gameObject.AddComponent<BattleMonsterBodyEffect>();
+            be.infos.Add(new BattleMonsterBodyEffect.BodyEffectInfo() { effect = new GameObject("Glow"), customRoot = " Head " });
+            be.infos.Add(new BattleMonsterBodyEffect.BodyEffectInfo() { effect = new GameObject("Aura") });
+
+            be.Show(a);
+            be.Show(a);
+            Player.Program.RunSeconds(0.1f);
+            Assert.Equal(1, head.transform.childCount);
+            Assert.Equal(2, a.gameObject.transform.childCount); // Head and the aura on the model itself
+            be.Hide();
+            Player.Program.RunSeconds(0.1f);
+            Assert.Equal(0, head.transform.childCount);
+        }
+
+        [Fact]
+        public void SuperEvolutionFestivalStateFollowsTheSeasonDates()
+        {
+            GameSession.ToLobby();
+            ulong now = (ulong)GameTime.ServerUtcNow;
+            var season = new MsgSuperEvolutionFestival() { festival_uid = 1, eve_date = now - 100, festival_start_date = now + 100, end_date = now + 200 };
+            SEFManager.instance.SetSuperEvolutionFestivals(new System.Collections.Generic.List<MsgSuperEvolutionFestival> { season });
+            Assert.Equal(SuperEvolutionFestivalType.Event, SEFManager.instance.Type);
+            Assert.True(SEFManager.instance.IsSEFMonster(1002));
+            Assert.False(SEFManager.instance.IsSEFMonster(1003));
+
+            season.festival_start_date = now - 50;
+            Assert.Equal(SuperEvolutionFestivalType.Happening, SEFManager.instance.Type);
+            season.end_date = now - 10;
+            Assert.Equal(SuperEvolutionFestivalType.None, SEFManager.instance.Type);
+            Assert.False(SEFManager.instance.IsSEFMonster(1002));
+            SEFManager.instance.SetSuperEvolutionFestivals(null);
+        }
+   
+        [Fact]
+        public void PortraitTouchAttacksOnItsTurnAndStunTutorialAndSilenceLimitIt()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(100, 0, 1000), true);
+            var b = bm.AddMonster(Monster(100, 0, 1000), true);
+            var e = bm.AddMonster(Monster(10, 0, 100000), false);
+            GameObject go = NGUITools.AddChild(bm.gameObject, (GameObject)ResourceManager.instance.Load("Battle/BattleMemberController"));
+            BattleMemberController pc = go.GetComponent<BattleMemberController>();
+            Player.Program.RunSeconds(0.1f);
+            pc.SetActor(a.battleActor);
+            int actions = 0;
+            pc.SetOnAction = (bool skill) => { actions++; };
+
+            pc.AttackFromMonsterTouch(); // touch is not enabled yet
+            Assert.Equal(100000f, e.battleActor.CurrHp);
+            pc.SetTouchEnabled(true);
+            pc.AttackFromMonsterTouch();
+            Assert.Equal(100000f - 100f, e.battleActor.CurrHp);
+            Assert.Equal(1, actions);
+            pc.AttackFromMonsterTouch(); // it has acted this round
+            Assert.Equal(1, actions);
+
+            // The other monster's action ends the round: the enemy hits back and a new round starts.
+            b.battleActor.ActionWithManual(false);
+            Assert.Equal(990f, a.battleActor.CurrHp);
+            Assert.True(a.battleActor.MyTurn);
+
+            var stun = new MonsterSettingData.ApplyStatusEffect(a, e, new MsgStatusEffect() { type = MsgStatusEffect.StatusEffectType.BECOME_DIZZINESS }, 1);
+            pc.SetStatusEffect(new System.Collections.Generic.List<MonsterSettingData.ApplyStatusEffect> { stun });
+            pc.AttackFromMonsterTouch();
+            Assert.Equal(1, actions);
+            pc.SetStatusEffect(new System.Collections.Generic.List<MonsterSettingData.ApplyStatusEffect>());
+            pc.SetTutorialMode(true);
+            pc.AttackFromMonsterTouch();
+            Assert.Equal(1, actions);
+            pc.SetTutorialMode(false);
+            pc.AttackFromMonsterTouch();
+            Assert.Equal(2, actions);
+        }
+
+        [Fact]
+        public void ActiveSkillNeedsFullMpHitsEveryEnemyAndSpendsIt()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(100, 0, 100000), true);
+            var e1 = bm.AddMonster(Monster(0, 0, 100000), false);
+            var e2 = bm.AddMonster(Monster(0, 0, 100000), false);
+
+            Assert.False(a.battleActor.ActionWithManual(true));
+            for (int i = 0; i < 3; i++)
+                Assert.True(a.battleActor.ActionWithManual(false));
+            Assert.True(a.battleActor.CanActiveSkill());
+            Assert.True(a.battleActor.ActionWithManual(true));
+            Assert.Equal(100000f - 400f, e1.battleActor.CurrHp);
+            Assert.Equal(100000f - 100f, e2.battleActor.CurrHp);
+            Assert.False(a.battleActor.CanActiveSkill());
+        }
+
+        [Fact]
+        public void PortraitHpShowsTheLowHpWarningOnlyBetweenZeroAndFifteenPercent()
+        {
+            BattleManager bm = NewBattle();
+            GameObject go = NGUITools.AddChild(bm.gameObject, (GameObject)ResourceManager.instance.Load("Battle/BattleMemberController"));
+            BattleMemberController pc = go.GetComponent<BattleMemberController>();
+            Player.Program.RunSeconds(0.1f);
+            GameObject red = go.transform.Find("Container/Red").gameObject;
+            pc.SetHP(140, 1000);
+            Assert.True(red.activeSelf);
+            pc.SetHP(150, 1000);
+            Assert.False(red.activeSelf);
+            pc.SetHP(0, 1000);
+            Assert.False(red.activeSelf);
+            pc.ShowHpHeal(20.4f);
+            Transform heal = go.transform.Find("Container/HealRoot");
+            Assert.Equal("+20", heal.GetChild(0).Find("Value").GetComponent<UILabel>().text);
+            Player.Program.RunSeconds(1.2f);
+            Assert.Equal(0, heal.childCount);
+        }
+   
+        [Fact]
+        public void LobbySwitchesToTheBattleSceneThroughTheLoadingScene()
+        {
+            GameSession.ToLobby();
+            SceneManager.switchScene(SceneManager.SceneBattle);
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneManager.SceneBattle && GameObject.Find("BattleScene") != null, 20f));
+            Assert.NotNull(GameObject.Find("BattleScene").GetComponent<BattleScene>());
+        }
+    }
+}

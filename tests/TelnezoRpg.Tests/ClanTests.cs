@@ -1,0 +1,173 @@
+using Protocol;
+using Xunit;
+
+namespace TelnezoRpg.Tests
+{
+    public class ClanTests
+    {
+        private const string Dialogs = "UIRoot/Container/DialogBase/";
+        private const string MessageBox = Dialogs + "DlgMessageBox(Clone)";
+        private const string Toast = "UIRoot/Container/Toast(Clone)/Txt";
+
+        private const string Emblem = Dialogs + "DlgClan_Emblem(Clone)/Dialog/";
+
+        [Fact]
+        public void EmblemPickerListsTheFreeEmblemsAndShowsTheSelectedOne()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgClan_Emblem");
+            string list = Emblem + "Panels/FreeEmblemPanel/List/ScrollView/";
+
+            Assert.Equal("clan_emblem_01", Player.Program.Find(list + "Cell_0/Emblem").GetComponent<UISprite>().spriteName);
+            Assert.Equal("clan_emblem_02", Player.Program.Find(list + "Cell_1/Emblem").GetComponent<UISprite>().spriteName);
+            Assert.Null(Player.Program.Find(list + "Cell_2"));
+
+            GameSession.Do("click", list + "Cell_1");
+
+            Assert.Equal("clan_emblem_02", Player.Program.Find(Emblem + "Preview/Emblem").GetComponent<UISprite>().spriteName);
+        }
+
+        [Fact]
+        public void BuyingAnExtraEmblemWithClanCoinsAsksFirstButNotWhileTheSeasonIsSettled()
+        {
+            UserDataManager user = UserDataManager.instance;
+            ClanBattleSeasonState before = user.GetClanBattleSeasonState;
+            try
+            {
+                GameSession.ToLobby();
+                user.GetClanBattleSeasonState = ClanBattleSeasonState.CBSS_CALC;
+                GameSession.Do("open", "DlgClan_Emblem");
+                GameSession.Do("click", Emblem + "Tabs/BtnExtra");
+                Assert.Null(Player.Program.Find(Emblem + "Panels/FreeEmblemPanel"));
+                string cell = Emblem + "Panels/ExtraEmblemPanel/List/ScrollView/Cell_0";
+
+                GameSession.Do("click", cell);
+                Assert.Equal("The clan season is being settled.", GameSession.Label(Toast));
+                Assert.Null(Player.Program.Find(MessageBox));
+
+                user.GetClanBattleSeasonState = ClanBattleSeasonState.END_SEASON;
+                GameSession.Do("click", cell);
+                Assert.Equal("Buy this emblem with clan coins?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+
+                GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+                Assert.Null(Player.Program.Find(MessageBox));
+            }
+            finally
+            {
+                user.GetClanBattleSeasonState = before;
+            }
+        }
+
+        [Fact]
+        public void OnlyTheMasterMayBuyAnEmblemAndOnlyWithEnoughClanCoins()
+        {
+            UserDataManager user = UserDataManager.instance;
+            ClanBattleSeasonState before = user.GetClanBattleSeasonState;
+            GameSession.ToLobby();
+            MsgClan clan = user.Clan;
+            MsgUserClanMember me = user.ClanMyMember;
+            uint coin = clan.coin;
+            ClanMemberGrade grade = me.member_grade;
+            try
+            {
+                user.GetClanBattleSeasonState = ClanBattleSeasonState.END_SEASON;
+                GameSession.Do("open", "DlgClan_Emblem");
+                GameSession.Do("click", Emblem + "Tabs/BtnExtra");
+                string cell = Emblem + "Panels/ExtraEmblemPanel/List/ScrollView/Cell_0";
+
+                clan.coin = 299;
+                GameSession.Do("click", cell);
+                Assert.Equal("The clan's rank or coins are not enough for this emblem.", GameSession.Label(Toast));
+
+                clan.coin = 300;
+                me.member_grade = ClanMemberGrade.CMG_Apprentice;
+                GameSession.Do("click", cell);
+                Assert.Equal("Only the clan master can do this.", GameSession.Label(Toast));
+                Assert.Null(Player.Program.Find(MessageBox));
+
+                me.member_grade = ClanMemberGrade.CMG_MASTER;
+                GameSession.Do("click", cell);
+                Assert.NotNull(Player.Program.Find(MessageBox));
+            }
+            finally
+            {
+                clan.coin = coin;
+                me.member_grade = grade;
+                user.GetClanBattleSeasonState = before;
+            }
+        }
+
+        [Fact]
+        public void RejoinRewardShowsTheSettingsGemsAndConfirmingToastsThemAndCloses()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgClan_Apprentice_Rejoin_Reward");
+            string dlg = Dialogs + "DlgClan_Apprentice_Rejoin_Reward(Clone)/Dialog/";
+
+            Assert.Equal("100", GameSession.Label(dlg + "Rewards/TxtAmount"));
+            // A claim can only be left by confirming.
+            Assert.Null(Player.Program.Find(dlg + "BtnClose"));
+            Assert.NotNull(Player.Program.Find(dlg + "BtnConfirm"));
+
+            GameSession.Do("click", dlg + "BtnConfirm");
+
+            Assert.True(GameSession.Until(() => GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Desc") != null, 5f));
+            Assert.Equal("Welcome back to the clan", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Title"));
+            Assert.Equal("You received 100 Gems.", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Desc"));
+            Assert.Null(Player.Program.Find(Dialogs + "DlgClan_Apprentice_Rejoin_Reward(Clone)"));
+        }
+
+        [Fact]
+        public void BattleEndReservationTellsToWaitForTheClanOrLupinBattle()
+        {
+            GameSession.ToLobby();
+            string txt = Dialogs + "DlgClanBattleEndReservation(Clone)/Dialog/Txt";
+            BattleStageInfo stage = BattleDataManager.instance.CurrBattleStageInfo;
+            BattleType before = stage.CurrBattleType;
+            try
+            {
+                stage.CurrBattleType = BattleType.CVC;
+                GameSession.Do("open", "DlgClanBattleEndReservation");
+                Assert.Equal("Giving up the round. Please wait for the clan battle to end.", GameSession.Label(txt));
+
+                GameSession.ToLobby();
+                stage.CurrBattleType = BattleType.Lupin_Battle;
+                GameSession.Do("open", "DlgClanBattleEndReservation");
+                Assert.Equal("Giving up the round. Please wait for the Lupin battle to end.", GameSession.Label(txt));
+            }
+            finally
+            {
+                stage.CurrBattleType = before;
+            }
+        }
+
+        [Fact]
+        public void ScoutReminderWithoutPendingScoutsHidesItsBadgeAndDetailCloses()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgClanScout_Reminder");
+            string dlg = Dialogs + "DlgClanScout_Reminder(Clone)/Dialog/";
+
+            Assert.NotNull(Player.Program.Find(dlg + "BtnDetail"));
+            Assert.Null(Player.Program.Find(dlg + "BtnDetail/TextBadge"));
+
+            GameSession.Do("click", dlg + "BtnDetail");
+
+            Assert.Null(Player.Program.Find(Dialogs + "DlgClanScout_Reminder(Clone)"));
+        }
+
+        [Fact]
+        public void PhaseStartBannerShowsTheUsersClanThenGoesAwayByItself()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgClanVersus_PhaseStart");
+            string me = Dialogs + "DlgClanVersus_PhaseStart(Clone)/Dialog/Contents/Me/";
+
+            Assert.True(GameSession.Until(() => Player.Program.Find(me + "Label") != null, 3f));
+            Assert.Equal("Clan", GameSession.Label(me + "Label"));
+            Assert.Equal("clan_emblem_01", Player.Program.Find(me + "Emblem").GetComponent<UISprite>().spriteName);
+
+            Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgClanVersus_PhaseStart(Clone)") == null, 8f));
+        }
+    }
+}
