@@ -13,6 +13,9 @@ public class DlgMonster3DInfo : Dialog
 
 	public MsgUserMonster UserMonster;
 
+	/// <summary>False hides the skill levels (for monsters shown before they are owned).</summary>
+	public bool ShowSkillLevel = true;
+
 	protected override void OnDialogInit()
 	{
 		SetDialogBtnHandler("BtnClose", "OnBtnClose");
@@ -23,5 +26,11 @@ public class DlgMonster3DInfo : Dialog
 		MsgMonster monster = UserMonster == null ? null : GameDataManager.instance.GetMonster(UserMonster.monster_uid, true);
 		UIHelper.SetLabelText(transform, "Info/Name", monster == null ? string.Empty : StringTable.Get(monster.name));
 		UIHelper.SetLabelText(transform, "Info/Lev", UserMonster == null ? string.Empty : UserMonster.lev.ToString());
+	}
+
+	/// <summary>Shows or hides the rune button.</summary>
+	public void SetBtnRune(bool show)
+	{
+		NGUITools.SetActive(GetDialogChild("BtnRune").gameObject, show);
 	}
 }

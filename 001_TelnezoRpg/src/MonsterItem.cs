@@ -12,7 +12,23 @@ public class MonsterItem : MonoBehaviour
 
 	public OnDeleBtnSelect SetOnBtnSelect;
 
+	/// <summary>Told a long touch on the card (the monster's detail in most lists).</summary>
+	public OnDeleBtnSelect SetOnBtnLongTouch;
+
 	private MsgUserMonster mUserMonster;
+
+	private bool mCheck;
+
+	public MsgUserMonster UserMonster
+	{
+		get { return mUserMonster; }
+	}
+
+	/// <summary>Whether the card's check mark is on.</summary>
+	public bool Check
+	{
+		get { return mCheck; }
+	}
 
 	/// <summary>
 	/// Shows the monster. isSelected marks the card, showLevel shows the level, isEgg shows it as an
@@ -33,6 +49,26 @@ public class MonsterItem : MonoBehaviour
 		if (SetOnBtnSelect != null)
 		{
 			SetOnBtnSelect(this, mUserMonster);
+		}
+	}
+
+	/// <summary>Sets the check mark ("Check"); withEffect plays its pop, which is art.</summary>
+	public void SetCheck(bool check, bool withEffect = true)
+	{
+		mCheck = check;
+		NGUITools.SetActive(transform.Find("Check").gameObject, check);
+	}
+
+	/// <summary>Puts the check mark's widget in front of the card's other widgets.</summary>
+	public void ChangeCheckDepthToFront()
+	{
+		UIWidget check = transform.Find("Check").GetComponent<UIWidget>();
+		foreach (UIWidget widget in GetComponentsInChildren<UIWidget>())
+		{
+			if (widget != check && widget.depth >= check.depth)
+			{
+				check.depth = widget.depth + 1;
+			}
 		}
 	}
 }

@@ -19,6 +19,12 @@ namespace Protocol
     ELEMENT_TYPE_MAGIC = 7,
     // no element: the same value as ME_None under the name the game's scripts use
     Neutrality = ME_None,
-    Normal = ME_None
+    Normal = ME_None,
+    // the elements under the names the game's scripts use
+    Fire = ELEMENT_TYPE_FIRE,
+    Water = ELEMENT_TYPE_WATER,
+    Tree = ELEMENT_TYPE_TREE,
+    Light = ELEMENT_TYPE_LIGHT,
+    Dark = ELEMENT_TYPE_DARK
   }
 }

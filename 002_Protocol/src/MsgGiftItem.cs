@@ -5,6 +5,13 @@ namespace Protocol
   {
     public MsgGiftItem() {}
 
+    private MsgUserMonster _v_user_monster = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"v_user_monster", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public MsgUserMonster v_user_monster
+    {
+      get { return _v_user_monster; }
+      set { _v_user_monster = value; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -31,5 +31,35 @@ namespace TelnezoRpg.Tests
             Assert.True(GameSession.Until(() => UserDataManager.instance.GetUserEquip(2) != null, 5f));
             Assert.NotNull(Player.Program.Find(Forge + "ForgeSlots/Base/Success"));
         }
+            [Fact]
+        public void ForgeAsksForMaterialsFirstAndRefusesWhenTooFewAreOwned()
+        {
+            OpenForge();
+            const string box = "UIRoot/Container/DialogBase/DlgMessageBox(Clone)";
+            GameSession.Do("click", Forge + "ForgeSlots/BtnForge");
+            Assert.NotNull(Player.Program.Find(box));
+            Dialog.ClearAndAllDialogClose();
+
+            GameSession.Do("open", "DlgForge");
+            // Magic stone material is not owned: 0 of the 5 the recipe needs, shown in red.
+            GameSession.Do("click", Forge + "Materials/EquipMaterial/Material1");
+            GameSession.Do("click", Forge + "Materials/EquipGradeStone/GradeStone0");
+            string material = GameSession.Label(Forge + "ForgeSlots/Base/MaterialSlot/Txt");
+            Assert.EndsWith("/5", material);
+            Assert.Contains("[ff0000]0", material.ToLowerInvariant());
+
+            GameSession.Do("click", Forge + "ForgeSlots/BtnForge");
+            Assert.NotNull(Player.Program.Find(box));
+        }
+
+        [Fact]
+        public void HanamuraShipConfirmOffersTheBuyButtonWhileTheShipIsNotOwned()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgShop_ShipHanamura_Confirm");
+            const string dlg = "UIRoot/Container/DialogBase/DlgShop_ShipHanamura_Confirm(Clone)/Dialog/";
+            Assert.NotNull(Player.Program.Find(dlg + "Bottom/BtnBuy"));
+            Assert.Null(Player.Program.Find(dlg + "Bottom/NotAvailable"));
+        }
     }
 }

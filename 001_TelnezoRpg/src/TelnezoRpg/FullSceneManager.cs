@@ -1,0 +1,46 @@
+using System;
+using System.Collections;
+using Protocol;
+using UnityEngine;
+
+namespace TelnezoRpg
+{
+    /// <summary>
+    /// Plays the full-screen scenes of getting a monster over the lobby. SetOnShowFullScene is told
+    /// true when a scene starts and false when it has ended (then it is cleared), so a caller opens
+    /// its result only after the scene.
+    /// </summary>
+    public class FullSceneManager : MonoBehaviourSingleton<FullSceneManager>
+    {
+        /// <summary>Seconds a scene plays (its art is the engine's; only its length matters here).</summary>
+        private const float SceneSeconds = 1f;
+
+        public Action<bool> SetOnShowFullScene;
+
+        /// <summary>The scene of a monster got from its soul stones (or a chosen gift).</summary>
+        public void SoulStone(MsgUserMonster userMonster)
+        {
+            StartCoroutine(CoPlay());
+        }
+
+        private IEnumerator CoPlay()
+        {
+            Notify(true);
+            yield return new WaitForSeconds(SceneSeconds);
+            Action<bool> onShow = SetOnShowFullScene;
+            SetOnShowFullScene = null;
+            if (onShow != null)
+            {
+                onShow(false);
+            }
+        }
+
+        private void Notify(bool show)
+        {
+            if (SetOnShowFullScene != null)
+            {
+                SetOnShowFullScene(show);
+            }
+        }
+    }
+}
