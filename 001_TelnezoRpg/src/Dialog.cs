@@ -148,12 +148,18 @@ public class Dialog : MonoBehaviour
     /// <summary>Runs OnDialogHide, takes the dialog off the stack, destroys it and refreshes the new top one.</summary>
     public void CloseDialog()
     {
+        CloseDialog(false);
+    }
+
+    /// <summary>Closes the dialog as CloseDialog() does; hideBySystem is passed on to OnDialogHide.</summary>
+    public void CloseDialog(bool hideBySystem)
+    {
         if (mClosed)
         {
             return;
         }
         mClosed = true;
-        OnDialogHide(false);
+        OnDialogHide(hideBySystem);
         bool wasTop = sDialogs.Count > 0 && sDialogs[sDialogs.Count - 1] == this;
         sDialogs.Remove(this);
         if (mShown)

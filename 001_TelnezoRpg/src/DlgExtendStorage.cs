@@ -133,7 +133,7 @@ public class DlgExtendStorage : Dialog
     {
       if (price.type == PriceType.GEM || price.type == PriceType.MATE_GEM || price.type == PriceType.MATE_POINT)
       {
-        Utils.GoGemShopWithConfirmDialog(null, IngameShopType.IST_GEM);
+        Utils.GoGemShopWithConfirmDialog(null);
       }
       else if (price.type == PriceType.GOLD)
       {

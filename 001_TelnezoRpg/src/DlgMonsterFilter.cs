@@ -133,7 +133,7 @@ public class DlgMonsterFilter : Dialog
        
        monsters.RemoveAll(monster =>
        {
-           MsgMonster msgMonster = GameDataManager.instance.GetMonster(monster.monster_uid,true);
+           MsgMonster msgMonster = TelnezoRpg.GameDataManager.instance.GetMonster(monster.monster_uid,true);
            return !IsFiltered((int)monster.grade, (int)msgMonster.element, grades, elements);
        });
     }

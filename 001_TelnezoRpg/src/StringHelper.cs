@@ -9,6 +9,13 @@ using UnityEngine;
 /// </summary>
 public static class StringHelper
 {
+    /// <summary>The name of the item with that uid, or empty when the game data has no such item.</summary>
+    public static string GetItemNameByUID(uint itemUid)
+    {
+        Protocol.MsgItem item = TelnezoRpg.GameDataManager.instance.GetItem(itemUid);
+        return item != null ? TelnezoRpg.StringTable.Get(item.name) : string.Empty;
+    }
+
     /// <summary>The texture path of a ship's icon, by the ship's shop item: "UI/Ship/" and the ship's type.</summary>
     public static string GetShipIconPath(uint shopItemUid)
     {
@@ -161,5 +168,30 @@ public static class StringHelper
             name = name.Substring(3);
         }
         return name.ToLowerInvariant();
+    }
+
+    /// <summary>A shop mark's badge text: the key str.shop.tag.NAME, NAME being the mark without MT_ in lower case (MT_New gives str.shop.tag.new).</summary>
+    public static string GetShopItemMarkTypeString(Protocol.MsgShopItem.MarkType mark)
+    {
+        return StringTable.Get("str.shop.tag." + ShopItemMarkName(mark));
+    }
+
+    /// <summary>A shop mark's badge sprite: shop_tag_NAME (MT_Limited gives shop_tag_limited).</summary>
+    public static string GetShopItemMarkTypeSpriteName(Protocol.MsgShopItem.MarkType mark)
+    {
+        return "shop_tag_" + ShopItemMarkName(mark);
+    }
+
+    private static string ShopItemMarkName(Protocol.MsgShopItem.MarkType mark)
+    {
+        // the MT_ name, not a script alias of the same value (TYPE_4 is MT_New)
+        foreach (string name in Enum.GetNames(typeof(Protocol.MsgShopItem.MarkType)))
+        {
+            if (name.StartsWith("MT_", StringComparison.Ordinal) && Enum.Parse<Protocol.MsgShopItem.MarkType>(name) == mark)
+            {
+                return name.Substring(3).ToLowerInvariant();
+            }
+        }
+        return string.Empty;
     }
 }

@@ -14,6 +14,12 @@ namespace Protocol
       get { return _uid; }
       set { _uid = value; }
     }
+    private readonly global::System.Collections.Generic.List<MsgBingoCompleteEventReward> _bingo_complete_event_rewards = new global::System.Collections.Generic.List<MsgBingoCompleteEventReward>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"bingo_complete_event_rewards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgBingoCompleteEventReward> bingo_complete_event_rewards
+    {
+      get { return _bingo_complete_event_rewards; }
+    }
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

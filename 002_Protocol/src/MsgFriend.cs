@@ -70,6 +70,14 @@ namespace Protocol
       get { return _repr_monster_id; }
       set { _repr_monster_id = value; }
     }
+    private uint _repr_monster_uid;
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"repr_monster_uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint repr_monster_uid
+    {
+      get { return _repr_monster_uid; }
+      set { _repr_monster_uid = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

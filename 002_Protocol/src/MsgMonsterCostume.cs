@@ -114,37 +114,37 @@ namespace Protocol
       set { _desc3 = value; }
     }
 
-    private float _stat_buff_hp;
+    private uint _stat_buff_hp;
     [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"stat_buff_hp", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-    [global::System.ComponentModel.DefaultValue(default(float))]
-    public float stat_buff_hp
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint stat_buff_hp
     {
       get { return _stat_buff_hp; }
       set { _stat_buff_hp = value; }
     }
 
-    private float _stat_buff_attack;
+    private uint _stat_buff_attack;
     [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"stat_buff_attack", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-    [global::System.ComponentModel.DefaultValue(default(float))]
-    public float stat_buff_attack
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint stat_buff_attack
     {
       get { return _stat_buff_attack; }
       set { _stat_buff_attack = value; }
     }
 
-    private float _stat_buff_defence;
+    private uint _stat_buff_defence;
     [global::ProtoBuf.ProtoMember(15, IsRequired = false, Name=@"stat_buff_defence", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-    [global::System.ComponentModel.DefaultValue(default(float))]
-    public float stat_buff_defence
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint stat_buff_defence
     {
       get { return _stat_buff_defence; }
       set { _stat_buff_defence = value; }
     }
 
-    private float _stat_buff_heal;
+    private uint _stat_buff_heal;
     [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"stat_buff_heal", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-    [global::System.ComponentModel.DefaultValue(default(float))]
-    public float stat_buff_heal
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint stat_buff_heal
     {
       get { return _stat_buff_heal; }
       set { _stat_buff_heal = value; }

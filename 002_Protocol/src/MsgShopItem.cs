@@ -192,6 +192,12 @@ namespace Protocol {
       // gems bought with money: the cash shop, which is also the shop the instant shop opens by default
       CASH = IT_Gem,
       CREDIT = IT_Gem,
+      // the same value under the name the game's scripts use
+      STORAGE_MONSTER_SLOT = IT_ExtendMonsterStorage,
+      // the same value under the name the game's scripts use
+      MAX_EXTEND_MONSTER_SLOT = IT_MaxExtendMonsterSlot,
+      // the same value under the name the game's scripts use
+      EXTEND_MONSTER_SLOT = IT_ExtendMonsterSlot,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_LevelupPackage2", Value=90)]
       IT_LevelupPackage2 = 90,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_StarterPackage1", Value=91)]
@@ -238,7 +244,12 @@ namespace Protocol {
       [global::ProtoBuf.ProtoEnum(Name=@"MT_30poff", Value=12)]
       MT_30poff = 12,
       [global::ProtoBuf.ProtoEnum(Name=@"MT_50poff", Value=13)]
-      MT_50poff = 13
+      MT_50poff = 13,
+      // the same values under the names the game's scripts use: TYPE_n is mark n
+      TYPE_1 = MT_Common,
+      TYPE_3 = MT_Sale,
+      TYPE_4 = MT_New,
+      TYPE_7 = MT_Limited
     }
   
     #endregion
@@ -280,6 +291,8 @@ namespace Protocol {
       // the same value under the name the game's scripts use
       GLOBAL_SHOP = WT_Shop,
       SHOP_PACKAGE = WT_Package,
+      // the in-game popups (inventory extension), under the name the game's scripts use
+      INGAME = WT_Popup,
     }
   
     #endregion

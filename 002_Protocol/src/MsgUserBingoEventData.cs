@@ -29,11 +29,21 @@ namespace Protocol
       get { return _end_local_date; }
       set { _end_local_date = value; }
     }
-    private readonly global::System.Collections.Generic.List<uint> _rewardable_idx = new global::System.Collections.Generic.List<uint>();
-    [global::ProtoBuf.ProtoMember(4, Name=@"rewardable_idx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    public global::System.Collections.Generic.List<uint> rewardable_idx
+    private uint _rewardable_idx;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"rewardable_idx", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint rewardable_idx
     {
       get { return _rewardable_idx; }
+      set { _rewardable_idx = value; }
+    }
+    private uint _complete_bingo_count;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"complete_bingo_count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint complete_bingo_count
+    {
+      get { return _complete_bingo_count; }
+      set { _complete_bingo_count = value; }
     }
 
     private global::ProtoBuf.IExtension extensionObject;

@@ -638,6 +638,15 @@ namespace Protocol {
             set { _skill_book_selection_slot_list = value; }
         }
 
+        private MsgUserBingoEventData _user_bingo_event_data;
+        [ProtoMember(68, IsRequired = false, Name=@"user_bingo_event_data", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserBingoEventData user_bingo_event_data
+        {
+            get { return _user_bingo_event_data; }
+            set { _user_bingo_event_data = value; }
+        }
+
         /// <summary>
         /// Holds fields whose numbers this class does not declare. protobuf-net keeps their bytes
         /// here, so if the message is re-serialized they are written back out instead of being

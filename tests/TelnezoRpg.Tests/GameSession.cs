@@ -50,6 +50,8 @@ namespace TelnezoRpg.Tests
                 Player.Program.RunSeconds(0.2f);
                 return;
             }
+            // The engine's first load of the intro: the game's scene names start afresh.
+            SceneManager.CurrScene = string.Empty;
             UnityEngine.SceneManagement.SceneManager.LoadScene(SceneManager.SceneIntro);
             Assert.True(Until(() => SceneManager.CurrScene == SceneManager.SceneLobby && Player.Program.Find("UIRoot/Container/LobbyUI(Clone)") != null, 40f), "the lobby was not reached");
         }

@@ -9,7 +9,9 @@ namespace Clover
         protected string mUserName = string.Empty;
         protected bool mIsClan;
 
-        public ChatItemType Type { get; protected set; }
+        protected ChatItemType mType;
+
+        public ChatItemType Type { get { return mType; } protected set { mType = value; } }
 
         public string UserID { get { return mUserID; } }
         public virtual string UserName { get { return mUserName; } }

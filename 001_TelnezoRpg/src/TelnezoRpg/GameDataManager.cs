@@ -356,6 +356,23 @@ namespace TelnezoRpg
 			return null;
 		}
 
+		/// <summary>The monster whose resource is that name (a costume's base_resource_name), or null (logged unless quiet).</summary>
+		public MsgMonster GetMonster(string resourceName, bool quiet = false)
+		{
+			foreach (MsgMonster monster in mMonsters.Values)
+			{
+				if (monster.resource_name == resourceName)
+				{
+					return monster;
+				}
+			}
+			if (!quiet)
+			{
+				Debug.LogWarning("GameDataManager: no monster " + resourceName);
+			}
+			return null;
+		}
+
 		public EncProto<MsgMonster> GetEncMonster(uint uid)
 		{
 			EncProto<MsgMonster> monster;

@@ -681,7 +681,8 @@ namespace TelnezoRpg
         public bool IsBingoEventRewardReceivableByIndex(uint index)
         {
             MsgUserBingoEventData data = UserBingoEventData;
-            return data != null && data.rewardable_idx.Contains(index);
+            // Only the next unclaimed tier can be taken, and only once that many lines are complete.
+            return data != null && index == data.rewardable_idx && data.rewardable_idx < data.complete_bingo_count;
         }
 
         public MsgCaptureFestival CaptureFestival { get { return Single<MsgCaptureFestival>("capture_festival"); } }

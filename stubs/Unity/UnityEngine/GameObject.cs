@@ -213,6 +213,10 @@ namespace UnityEngine
         {
             List<T> list = new List<T>();
             CollectInChildren(list, includeInactive);
+            // A blank prefab's part holds one of the asked game scripts (not engine or plug-in parts),
+            // as GetComponentInChildren gives.
+            if (list.Count == 0 && isBlank && CanAdd(typeof(T)) && typeof(T).Assembly != typeof(GameObject).Assembly)
+                list.Add((T)(object)AddComponent(typeof(T)));
             return list.ToArray();
         }
 

@@ -1,0 +1,72 @@
+using Protocol;
+using TelnezoRpg;
+using UnityEngine;
+
+/// <summary>
+/// Turns a reward (type, uid, amount) into what a reward slot shows: the icon's prefab, atlas and
+/// sprite, the amount text, the icon scale and the reward's name. Fill overwrites only what it knows
+/// for the reward's type and leaves the other refs as the caller set them.
+/// </summary>
+public class RewardUIHelper
+{
+	private const string CommonAtlas = "UIAtlas/_common";
+	private const string ItemAtlas = "UIAtlas/_icon_item";
+	private const string MonsterAtlas = "UIAtlas/_icon_monster";
+
+	private MsgReward mReward;
+
+	public void Set(MsgReward reward)
+	{
+		mReward = reward;
+	}
+
+	public void Fill(ref string prefabName, ref string atlasName, ref string spriteName, ref string iconText, ref Vector3 localScale)
+	{
+		string itemName = string.Empty;
+		Fill(ref prefabName, ref atlasName, ref spriteName, ref iconText, ref localScale, ref itemName);
+	}
+
+	public void Fill(ref string prefabName, ref string atlasName, ref string spriteName, ref string iconText, ref Vector3 localScale, ref string itemName)
+	{
+		if (mReward == null)
+		{
+			return;
+		}
+		iconText = string.Format("x{0:N0}", mReward.amount);
+		switch ((MsgQuest.RewardType)mReward.reward_type)
+		{
+		case MsgQuest.RewardType.GEM:
+			atlasName = CommonAtlas;
+			spriteName = "icon_gem";
+			itemName = StringTable.Get("ustr.gem");
+			break;
+		case MsgQuest.RewardType.GOLD:
+			atlasName = CommonAtlas;
+			spriteName = "icon_gold";
+			itemName = StringTable.Get("ustr.gold");
+			break;
+		case MsgQuest.RewardType.ITEM:
+		{
+			MsgItem item = GameDataManager.instance.GetItem(mReward.uid);
+			if (item != null)
+			{
+				atlasName = ItemAtlas;
+				spriteName = item.icon;
+				itemName = StringTable.Get(item.name);
+			}
+			break;
+		}
+		case MsgQuest.RewardType.MONSTER:
+		{
+			MsgMonster monster = GameDataManager.instance.GetMonster(mReward.uid, true);
+			if (monster != null)
+			{
+				atlasName = MonsterAtlas;
+				spriteName = monster.resource_name;
+				itemName = StringTable.Get(monster.name);
+			}
+			break;
+		}
+		}
+	}
+}
