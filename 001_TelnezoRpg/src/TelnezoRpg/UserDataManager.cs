@@ -735,7 +735,7 @@ namespace TelnezoRpg
 
         public MsgFriend GetFriend(ulong userId)
         {
-            return mFriends.Find(x => FieldOf<ulong>(x, "user_id") == userId);
+            return mFriends.Find(x => x.user_id == userId);
         }
 
         /// <summary>A monster of another player that an answer showed (e.g. a friend's representative).</summary>
@@ -746,7 +746,7 @@ namespace TelnezoRpg
 
         public MsgMonsterSlotData GetMonsterSlotByIndex(int index)
         {
-            return mMonsterSlots.Find(x => FieldOf<uint>(x, "index") == (uint)index);
+            return mMonsterSlots.Find(x => x.index == (uint)index);
         }
 
         public MsgScenarioBattleClearHistory GetScenarioBattleClearHistory(uint stageUid, StageDifficultyType difficulty)
