@@ -7,27 +7,27 @@ using TelnezoRpg;
 
 public class Utils
 {
-    /// <summary>
-    /// The steps of an equipment's effect slot that its tier has reached: a slot opens every 5 tiers
-    /// (Main at tier 1, Sub1 at tier 6, …) and each tier after it raises it one step, so these are the
-    /// indices 0 to 4 into the slot's optional effect values.
-    /// </summary>
-    public static List<uint> GetEquipAdditionalEffects(Protocol.MsgUserEquip ue, Protocol.EquipEffectType eet)
-    {
-        List<uint> steps = new List<uint>();
-        uint first = (uint)eet * 5 + 1;
-        for (uint tier = first; tier <= ue.tier && tier < first + 5; tier++)
-        {
-            steps.Add(tier - first);
-        }
-        return steps;
-    }
+	/// <summary>
+	/// The steps of an equipment's effect slot that its tier has reached: a slot opens every 5 tiers
+	/// (Main at tier 1, Sub1 at tier 6, …) and each tier after it raises it one step, so these are the
+	/// indices 0 to 4 into the slot's optional effect values.
+	/// </summary>
+	public static List<uint> GetEquipAdditionalEffects(Protocol.MsgUserEquip ue, Protocol.EquipEffectType eet)
+	{
+		List<uint> steps = new List<uint>();
+		uint first = (uint)eet * 5 + 1;
+		for (uint tier = first; tier <= ue.tier && tier < first + 5; tier++)
+		{
+			steps.Add(tier - first);
+		}
+		return steps;
+	}
 
-    /// <summary>The effect slot at an index (0 is Main).</summary>
-    public static Protocol.EquipEffectType ConvertIntToEquipEffectType(int index)
-    {
-        return (Protocol.EquipEffectType)index;
-    }
+	/// <summary>The effect slot at an index (0 is Main).</summary>
+	public static Protocol.EquipEffectType ConvertIntToEquipEffectType(int index)
+	{
+		return (Protocol.EquipEffectType)index;
+	}
 
 	static Dialog.deleDialogMsg instantShopListener;
 	static Dialog.deleDialogMsg extendInvenListener;

@@ -67,6 +67,15 @@ namespace Protocol
       get { return _effects; }
     }
 
+    private EquipPartType _part = EquipPartType.EPT_None;
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"part", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(EquipPartType.EPT_None)]
+    public EquipPartType part
+    {
+      get { return _part; }
+      set { _part = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -717,22 +717,6 @@ namespace TelnezoRpg
 
         private readonly List<MsgUserMonster> mFriendMonsters = new List<MsgUserMonster>();
 
-        /// <summary>Reads a member of a contract by name (for contracts whose members are not settled).</summary>
-        private static T FieldOf<T>(object msg, string name)
-        {
-            if (msg == null)
-            {
-                return default(T);
-            }
-            PropertyInfo p = msg.GetType().GetProperty(name);
-            if (p == null)
-            {
-                return default(T);
-            }
-            object value = p.GetValue(msg);
-            return value is T ? (T)value : default(T);
-        }
-
         public MsgFriend GetFriend(ulong userId)
         {
             return mFriends.Find(x => x.user_id == userId);
@@ -752,7 +736,7 @@ namespace TelnezoRpg
         public MsgScenarioBattleClearHistory GetScenarioBattleClearHistory(uint stageUid, StageDifficultyType difficulty)
         {
             List<MsgScenarioBattleClearHistory> list = Single<List<MsgScenarioBattleClearHistory>>("scenario_clear_history");
-            return list == null ? null : list.Find(x => FieldOf<uint>(x, "stage_uid") == stageUid);
+            return list == null ? null : list.Find(x => x.stage_uid == stageUid);
         }
 
         public bool IsClearStage(uint stageUid, StageDifficultyType difficulty)
@@ -873,7 +857,7 @@ namespace TelnezoRpg
             return mEquips.FindAll(x =>
             {
                 MsgEquip equip = GameDataManager.instance.GetEquip(x.equip_uid);
-                return equip != null && FieldOf<EquipPartType>(equip, "part") == part;
+                return equip != null && equip.part == part;
             });
         }
 

@@ -59,6 +59,7 @@ namespace UnityEngine
         {
             GameObject copy = new GameObject(source.name, true);
             copy.isBlank = source.isBlank;
+            copy.wiredDepth = source.wiredDepth;
             copy.tag = source.tag;
             copy.layer = source.layer;
             copy.SetActiveRaw(source.activeSelf);

@@ -144,6 +144,7 @@ namespace UnityEngine
         {
             GameObject child = new GameObject(name, true);
             child.isBlank = true;
+            child.wiredDepth = parent.gameObject.wiredDepth;
             child.transform.SetParent(parent, false);
             if (!parent.gameObject.isTemplate)
                 child.isTemplate = false;

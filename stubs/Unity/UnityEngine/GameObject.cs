@@ -98,8 +98,35 @@ namespace UnityEngine
             Component c = (Component)Activator.CreateInstance(componentType, true);
             c.Attach(this);
             components.Add(c);
+            if (isBlank && wiredDepth < 2 && componentType.Assembly != typeof(GameObject).Assembly)
+                Wire(c);
             EngineHost.ComponentAdded(c);
             return c;
+        }
+
+        // How many wired fields deep this blank object was made (a wired child's own fields are wired
+        // too, but not without end).
+        internal int wiredDepth;
+
+        // A prefab carries the references of its components' inspector fields: on a blank prefab each
+        // such field still null gets a child named like the field, carrying a component of its type.
+        void Wire(Component c)
+        {
+            for (Type t = c.GetType(); t != null && t.Assembly != typeof(GameObject).Assembly; t = t.BaseType)
+            {
+                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    Type ft = f.FieldType;
+                    if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false) || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))
+                        || !(ft == typeof(GameObject) || ft == typeof(Transform) || CanAdd(ft)) || !ReferenceEquals(f.GetValue(c), null))
+                        continue;
+                    Transform child = trans.Find(f.Name);
+                    if (ReferenceEquals(child, null))
+                        continue;
+                    child.gameObject.wiredDepth = wiredDepth + 1;
+                    f.SetValue(c, ft == typeof(GameObject) ? (object)child.gameObject : ft == typeof(Transform) ? child : child.gameObject.GetComponent(ft));
+                }
+            }
         }
 
         public T GetComponent<T>()
