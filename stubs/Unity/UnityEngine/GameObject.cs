@@ -118,7 +118,12 @@ namespace UnityEngine
                 {
                     Type ft = f.FieldType;
                     if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false) || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))
-                        || !(ft == typeof(GameObject) || ft == typeof(Transform) || CanAdd(ft)) || !ReferenceEquals(f.GetValue(c), null))
+                        || !ReferenceEquals(f.GetValue(c), null))
+                        continue;
+                    // Arrays and lists are serialized empty.
+                    if (ft.IsArray || ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(System.Collections.Generic.List<>))
+                        f.SetValue(c, ft.IsArray ? Array.CreateInstance(ft.GetElementType(), 0) : Activator.CreateInstance(ft));
+                    if (!(ft == typeof(GameObject) || ft == typeof(Transform) || CanAdd(ft)))
                         continue;
                     Transform child = trans.Find(f.Name);
                     if (ReferenceEquals(child, null))
