@@ -11,7 +11,7 @@ using CloverLib;
 /// <summary>
 /// IAP Manager is a singleton to make easy using in-app purchase(IAP)
 /// </summary>
-public class IAPManager : MonoBehaviourSingleton<IAPManager> {
+public class IAPManager : MonoBehaviourSingleton<IAPManager>, IIAPManager {
 
     /// <summary>
     /// IAP를 사용하기 위해서는 먼저 Init을 호출해줘야 한다.
@@ -20,10 +20,14 @@ public class IAPManager : MonoBehaviourSingleton<IAPManager> {
     /// 
 
     public delegate void deleOnPurchaseResult();
-    public deleOnPurchaseResult SetOnPurchaseResult;
+    public deleOnPurchaseResult SetOnPurchaseResult
+    {
+        get { return IAPManagerDelegate.SetOnPurchaseResult; }
+        set { IAPManagerDelegate.SetOnPurchaseResult = value; }
+    }
     private static CloverLib.CloverIAP.deleOnRestoreProductResult setOnRestoreProductResult;
 
-    private AppStore APPSTORE
+    public static AppStore APPSTORE
     {
         get
         {
@@ -250,6 +254,24 @@ public class IAPManager : MonoBehaviourSingleton<IAPManager> {
         }
     }
 
+    /// <summary>
+    /// A paid purchase that the store still holds unfinished is handed to the server again (restore)
+    /// and the answer is true; the caller then starts no new purchase.
+    /// </summary>
+    public void CheckPendingTransaction(bool bCheckGuestAccount = false, PendingTransactionDelegate dele = null)
+    {
+        bool hasPendingTransaction = CloverIAP.Instance.HasPendingTransaction();
+        CloverLog.Log("IAPManager.CheckPendingTransaction - {0} {1}", bCheckGuestAccount.ToString(), hasPendingTransaction.ToString());
+        if(hasPendingTransaction)
+        {
+            RestoreTransaction();
+        }
+        if(dele != null)
+        {
+            dele(hasPendingTransaction);
+        }
+    }
+
     public void FinishTransaction(string pid)
     {
         CloverIAP.Instance.FinishTransaction();
@@ -287,7 +309,7 @@ public class IAPManager : MonoBehaviourSingleton<IAPManager> {
         }
     }
 
-    private MsgShopItem GetShopItem(string productId)
+    public static MsgShopItem GetShopItem(string productId)
     {
         MsgShopItem result = null;
         
@@ -310,7 +332,7 @@ public class IAPManager : MonoBehaviourSingleton<IAPManager> {
         return result;
     }
 
-    private string GetPid(MsgShopItem shopItem)
+    public static string GetPid(MsgShopItem shopItem)
     {
         string result = GameDataManager.instance.GetAppStorePidOfShopItemByAppStore(AppStore.AppStoreDev, shopItem);
         
@@ -387,6 +409,37 @@ public class IAPManager : MonoBehaviourSingleton<IAPManager> {
             SetOnPurchaseResult = null;
             
             FinishTransaction(productId);
+        }
+    }
+
+    /// <summary>A store purchase's outcome; the number is the code shown to the player.</summary>
+    public enum IAPPurchaseType
+    {
+        PurchaseTypePending = 0,
+        PurchaseTypePurchased,
+        PurchaseTypeFailedByInvalidProduct,
+        PurchaseTypeFailedByInvalidShopItem,
+        PurchaseTypeFailedByAlreadyOwned,
+        PurchaseTypeBillingNotSupport,
+        PurchaseTypeIgnore,
+    }
+
+    /// <summary>A product the store lists, with the receipt of its purchase.</summary>
+    public class Product : CloverIAP.ProductInfo
+    {
+        public string developerPayload;
+        public string signature;
+        public string amazonUserId;
+        public string receipt;
+
+        public string price
+        {
+            get { return readablePrice; }
+        }
+
+        public string ToReceiptInfo()
+        {
+            return receipt;
         }
     }
 }

@@ -394,6 +394,7 @@ public class IAPManager_Amazon : MonoBehaviourSingleton<IAPManager_Amazon>, IIAP
 
 	private void InitAmazonSDK()
 	{
+		RequestAllProducts();
 	}
 
 	private void RegisterCB()
@@ -403,6 +404,22 @@ public class IAPManager_Amazon : MonoBehaviourSingleton<IAPManager_Amazon>, IIAP
 	private void RequestAllProducts()
 	{
 		CloverLog.Log("IAPManager.RequestAllProducts");
+		// The store lists the game's cash products with their prices.
+		foreach (string pid in mProductIds)
+		{
+			MsgShopItem shopItem = IAPManager.GetShopItem(pid);
+			MsgShopItemMetaCash.CashMetaData cashMeta = GameDataManager.instance.GetAppStoreMetaOfShopItemByAppStore(IAPManager.APPSTORE, shopItem);
+			if (cashMeta != null)
+			{
+				IAPManager.Product product = new IAPManager.Product();
+				product.productId = pid;
+				product.title = StringTable.Get(shopItem.name);
+				product.valuePrice = cashMeta.price_kr.ToString();
+				product.readablePrice = Utils.ToCurrency(product.valuePrice);
+				product.currencyCode = "KRW";
+				mProductInfoMap[pid] = product;
+			}
+		}
 	}
 
 	public void CheckPendingTransaction(bool checkCanUsePayment, PendingTransactionDelegate dele)
@@ -426,6 +443,16 @@ public class IAPManager_Amazon : MonoBehaviourSingleton<IAPManager_Amazon>, IIAP
 	private void PurchaseConsumableProduct(string productId, string purchase_id)
 	{
 		CloverLog.Log("IAPManager.PurchaseConsumableProduct - {0}", productId);
+		IAPManager.Product product = GetProductInfo(productId);
+		string receipt = Billing.StoreBilling.Buy(productId, purchase_id);
+		if (receipt == null)
+		{
+			PurchaseResult(IAPManager.IAPPurchaseType.PurchaseTypePending, product, "not paid");
+			return;
+		}
+		product.receipt = receipt;
+		product.developerPayload = purchase_id;
+		PurchaseResult(IAPManager.IAPPurchaseType.PurchaseTypePurchased, product, receipt);
 	}
 
 	private void FinishPendingTransactions(string receiptID)

@@ -32,6 +32,7 @@ public class IntroScene : BaseScene
         {
             if (ok)
             {
+                IAPManager.instance.InitIAP();
                 SceneManager.switchScene(SceneManager.SceneLobby);
             }
             else

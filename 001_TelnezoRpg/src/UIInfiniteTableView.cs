@@ -107,6 +107,49 @@ public class UIInfiniteTableView : MonoBehaviour
         }
     }
 
+    /// <summary>Makes one more cell, for the row after the last; the caller binds it. Null without a template.</summary>
+    public UIInfiniteTableCellItem AddItemBack()
+    {
+        if (TemplatePrefab == null)
+        {
+            return null;
+        }
+        GameObject go = NGUITools.AddChild(gameObject, TemplatePrefab);
+        go.name = "Cell_" + mList.Count;
+        go.SetActive(true);
+        UIInfiniteTableCellItem item = new UIInfiniteTableCellItem { Target = go, Index = mList.Count };
+        mList.Add(item);
+        return item;
+    }
+
+    /// <summary>Drops the first row's cell; the cells after it move up one row.</summary>
+    public void RemoveFirstDynamicItem()
+    {
+        if (mList.Count == 0)
+        {
+            return;
+        }
+        if (mList[0].Target != null)
+        {
+            Destroy(mList[0].Target);
+        }
+        mList.RemoveAt(0);
+        foreach (UIInfiniteTableCellItem item in mList)
+        {
+            item.Index--;
+        }
+    }
+
+    /// <summary>Scrolls to the last row.</summary>
+    public void ScrollToEnd(bool animated)
+    {
+        UIScrollView scrollView = GetComponent<UIScrollView>();
+        if (scrollView != null)
+        {
+            scrollView.SetDragAmount(0f, 1f);
+        }
+    }
+
     private void Bind(int count, ChangeIndexDelegate onChangeIndex, CellHeightDelegate onCellHeight)
     {
         mOnChangeIndex = onChangeIndex;

@@ -44,7 +44,10 @@ namespace Protocol {
       [global::ProtoBuf.ProtoEnum(Name=@"CT_Etc", Value=50)]
       CT_Etc = 50,
       // the same value under the name the game's scripts use
-      INSTANT_BUY = CT_InstantGold
+      INSTANT_BUY = CT_InstantGold,
+      // the festival (event) shop's and the energy refills' items, under the names the purchase managers use
+      EVENT = CT_Festival,
+      stamina_re = CT_Etc
     }
   
     #endregion
@@ -194,6 +197,9 @@ namespace Protocol {
       CREDIT = IT_Gem,
       // the same value under the name the game's scripts use
       STORAGE_MONSTER_SLOT = IT_ExtendMonsterStorage,
+      // the gems bought with cash, and the energy refill, under the names the purchase managers use
+      RECHARGE = IT_Gem,
+      count_refill_stamina = IT_Energy,
       // the same value under the name the game's scripts use
       MAX_EXTEND_MONSTER_SLOT = IT_MaxExtendMonsterSlot,
       // the same value under the name the game's scripts use
@@ -290,6 +296,8 @@ namespace Protocol {
       WT_Etc = 50,
       // the same value under the name the game's scripts use
       GLOBAL_SHOP = WT_Shop,
+      // the festival (event) shop, under the name the purchase managers use
+      EVENT_SHOP = WT_Festival,
       SHOP_PACKAGE = WT_Package,
       // the in-game popups (inventory extension), under the name the game's scripts use
       INGAME = WT_Popup,

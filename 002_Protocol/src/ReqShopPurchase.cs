@@ -97,6 +97,14 @@ namespace Protocol
         get { return _price; }
         set { _price = value; }
       }
+      private string _etc = "";
+      [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"etc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+      [global::System.ComponentModel.DefaultValue("")]
+      public string etc
+      {
+        get { return _etc; }
+        set { _etc = value; }
+      }
       private global::ProtoBuf.IExtension extensionObject;
       global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -46,7 +46,7 @@ namespace TelnezoRpg
 
         public ServerType SelectedServerType { get; set; } = ServerType.Local;
 
-        public bool IsDevServer { get { return true; } }
+        public bool IsDevServer { get { return SelectedServerType == ServerType.QA || SelectedServerType == ServerType.Test; } }
 
         public string Version { get { return "1.0.0"; } }
         public uint DataVersion { get; private set; }

@@ -18,9 +18,19 @@ namespace TelnezoRpg
                     GameObject go = new GameObject(typeof(T).Name);
                     DontDestroyOnLoad(go);
                     sInstance = go.AddComponent<T>();
+                    MonoBehaviourSingleton<T> made = sInstance as MonoBehaviourSingleton<T>;
+                    if (made != null)
+                    {
+                        made.Init();
+                    }
                 }
                 return sInstance;
             }
+        }
+
+        /// <summary>Called once, when the instance is made.</summary>
+        public virtual void Init()
+        {
         }
 
         /// <summary>True while the single instance exists (it is not made by asking).</summary>
