@@ -49,22 +49,110 @@ public class BattleManager : MonoBehaviour
         return bmo.isOurTeam != enemyOfIt ? AllOurTeam : AllEnemyTeam;
     }
 
+    /// <summary>Our monsters act by themselves each round when on; else the battle waits for the player's actions.</summary>
+    public bool IsAuto { get; set; }
+
+    /// <summary>Seconds of battle time between the rounds of an auto battle: the time scale speeds them up.</summary>
+    public const float TurnTime = 1f;
+
+    private float mTurnTimer;
+    private int mWave;
+    private bool mStarted;
+    private bool mEndSent;
+
+    /// <summary>The stage's battle (wave) being fought, from 0.</summary>
+    public int CurrWave
+    {
+        get { return mWave; }
+    }
+
     /// <summary>
     /// Starts the battle: the user's monsters of the selected slot (else the first ones) against
-    /// the stage's monsters.
+    /// the monsters of the stage's first battle (or the enemies already set when the stage has
+    /// none).
     /// </summary>
     public void StartBattle()
     {
         UserDataManager udm = UserDataManager.instance;
-        List<MsgUserMonster> ours = udm.GetUserMonsterList(true);
+        List<MsgUserMonster> ours = BattleDataManager.instance.GetSlotMonsters(udm.SelectedMonsterSlot);
+        if (ours.Count == 0)
+            ours = udm.GetUserMonsterList(true);
         for (int i = 0; i < ours.Count && i < 3; i++)
             AddMonster(ours[i], true);
-        foreach (MsgStageMonster sm in BattleDataManager.instance.EnemyMonsters)
-            AddMonster(new MsgUserMonster() { monster_uid = sm.monster_uid, lev = sm.lev, grade = sm.grade }, false);
+        mWave = 0;
+        if (BattleDataManager.instance.WaveCount > 0)
+            BattleDataManager.instance.LoadWave(mWave);
+        AddEnemies();
         mTurn = 0;
+        IsBattleEnd = false;
+        mEndSent = false;
+        mStarted = true;
+        CheckEnd();
+        StartRound();
+    }
+
+    private void AddEnemies()
+    {
+        foreach (MsgStageMonster sm in BattleDataManager.instance.EnemyMonsters)
+            AddMonster(new MsgUserMonster() { monster_uid = sm.monster_uid, lev = sm.lev, grade = sm.grade, attack = sm.attack, defence = sm.defence, hp = sm.hp }, false);
+    }
+
+    /// <summary>
+    /// When the enemies of a battle are down and the stage has another, its monsters come in and
+    /// the battle goes on.
+    /// </summary>
+    private bool NextWave()
+    {
+        if (mWave + 1 >= BattleDataManager.instance.WaveCount)
+            return false;
+        foreach (BattleMonsterObject e in AllEnemyTeam)
+            Destroy(e.gameObject);
+        AllEnemyTeam.Clear();
+        BattleDataManager.instance.LoadWave(++mWave);
+        AddEnemies();
         IsBattleEnd = false;
         CheckEnd();
         StartRound();
+        return true;
+    }
+
+    /// <summary>
+    /// The battle's clock: an auto battle plays a round every TurnTime; at the end the next wave
+    /// comes in, or the end is sent to the server once.
+    /// </summary>
+    void Update()
+    {
+        if (!mStarted || mEndSent)
+            return;
+        if (IsBattleEnd)
+        {
+            if (IsWin && NextWave())
+                return;
+            mEndSent = true;
+            BattleStageInfo info = BattleDataManager.instance.CurrBattleStageInfo;
+            Client.instance.RequestBattleEnd(info.CurrBattleType, info.SubStageUid, IsWin);
+            return;
+        }
+        if (!IsAuto)
+            return;
+        mTurnTimer += Time.deltaTime;
+        if (mTurnTimer >= TurnTime)
+        {
+            mTurnTimer = 0f;
+            PlayTurn();
+        }
+    }
+
+    /// <summary>The server's answer to the end: the result screen shows it.</summary>
+    public void OnPacketRspBattleEnd(Clover.HttpResponseCode httpCode, Result resCode, RspBattleEnd rsp)
+    {
+        if (!Clover.Check.IsRspOk(httpCode, resCode))
+        {
+            Utils.ShowCommonErrorDialog(resCode);
+            return;
+        }
+        DlgGameResult dlg = Dialog.Create<DlgGameResult>();
+        dlg.SetData(new DlgGameResult.BattleEndInfo() { battleType = BattleDataManager.instance.CurrBattleType, isWin = rsp.is_win });
     }
 
     /// <summary>

@@ -73,9 +73,13 @@ public class BattleScene : BaseScene {
 
 	private void loadScene() {
 		BattleManager bm = GetComponent<BattleManager>();
-		if (bm != null) {
-			bm.StartBattle();
+		if (bm == null) {
+			bm = gameObject.AddComponent<BattleManager>();
 		}
+		if (GetComponent<BattleTimeScale>() == null) {
+			gameObject.AddComponent<BattleTimeScale>();
+		}
+		bm.StartBattle();
 	}
 
 	public void OnPacketRspBattleStart(Clover.HttpResponseCode httpCode, Result resCode, RspBattleStart rspBattleStart) {

@@ -53,6 +53,49 @@ namespace Protocol
       set { _grade = value; }
     }
 
+    private float _attack;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"attack", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float attack
+    {
+      get { return _attack; }
+      set { _attack = value; }
+    }
+
+    private float _defence;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"defence", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float defence
+    {
+      get { return _defence; }
+      set { _defence = value; }
+    }
+
+    private float _hp;
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"hp", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(float))]
+    public float hp
+    {
+      get { return _hp; }
+      set { _hp = value; }
+    }
+
+    private bool _is_rare;
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"is_rare", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(false)]
+    public bool is_rare
+    {
+      get { return _is_rare; }
+      set { _is_rare = value; }
+    }
+
+    private readonly global::System.Collections.Generic.List<uint> _boss_skills = new global::System.Collections.Generic.List<uint>();
+    [global::ProtoBuf.ProtoMember(9, Name=@"boss_skills", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    public global::System.Collections.Generic.List<uint> boss_skills
+    {
+      get { return _boss_skills; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -6,6 +6,33 @@ namespace Protocol
     public ReqBattleEnd() {}
 
 
+    private BattleType _battle_type = BattleType.Story;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"battle_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(BattleType.Story)]
+    public BattleType battle_type
+    {
+      get { return _battle_type; }
+      set { _battle_type = value; }
+    }
+
+    private uint _stage_uid;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"stage_uid", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint stage_uid
+    {
+      get { return _stage_uid; }
+      set { _stage_uid = value; }
+    }
+
+    private bool _is_win;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"is_win", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(false)]
+    public bool is_win
+    {
+      get { return _is_win; }
+      set { _is_win = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -24,22 +24,6 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
-        public void BattleStartsWithTheUsersMonstersAndPlaysTurnsUntilOneTeamIsDown()
-        {
-            BattleManager bm = NewBattle();
-            BattleDataManager.instance.EnemyMonsters.Clear();
-            BattleDataManager.instance.EnemyMonsters.Add(new MsgStageMonster() { monster_uid = 1001, lev = 1 });
-            bm.StartBattle();
-
-            Assert.Equal(3, bm.AllOurTeam.Count);
-            Assert.Equal(600f, bm.AllOurTeam[0].battleActor.CurrHp);
-            // The stage monster has no stats: it is down at once and the battle is won.
-            Assert.True(bm.IsBattleEnd);
-            Assert.True(bm.IsWin);
-            Object.Destroy(bm.gameObject);
-        }
-
-        [Fact]
         public void AttackTakesDefenceOffAndTurnsEndWhenOneTeamIsDown()
         {
             BattleManager bm = NewBattle();
@@ -364,6 +348,45 @@ namespace TelnezoRpg.Tests
             Assert.Equal(0, heal.childCount);
         }
    
+        private const string ReadyPath = "UIRoot/Container/DialogBase/DlgReadyToBattle(Clone)/Dialog/";
+
+        /// <summary>The ready dialog of a dungeon's stage, as a dungeon's panel opens it.</summary>
+        private static void ReadyToBattle(uint subStageUid)
+        {
+            GameSession.ToLobby();
+            DlgReadyToBattle dlg = Dialog.Create<DlgReadyToBattle>();
+            dlg.SetOnDialogPreRefresh = () => dlg.SetData(GameDataManager.instance.GetDungeonSubStage(subStageUid));
+            Player.Program.RunSeconds(0.5f);
+        }
+
+        private static BattleManager BattleOfTheScene()
+        {
+            GameObject scene = GameObject.Find("BattleScene");
+            return scene == null ? null : scene.GetComponent<BattleManager>();
+        }
+
+        [Fact]
+        public void ChosenStageIsFoughtWaveByWaveOnTheBattleSceneAndItsEndReachesTheServer()
+        {
+            ReadyToBattle(5101);
+            GameSession.Do("click", ReadyPath + "BtnBattle");
+            Assert.True(GameSession.Until(() => BattleOfTheScene() != null, 20f));
+            BattleManager bm = BattleOfTheScene();
+            // The slot's three monsters against the two monsters of the stage's first battle.
+            Assert.Equal(new ulong[] { 1, 2, 3 }, bm.AllOurTeam.ConvertAll(b => b.settingData.userMonster.id).ToArray());
+            Assert.Equal(2, bm.AllEnemyTeam.Count);
+            Assert.Equal(200f, bm.AllEnemyTeam[0].battleActor.CurrHp);
+            bm.IsAuto = true;
+            Assert.True(GameSession.Until(() => bm.CurrWave == 1, 20f));
+            // The last battle brings the stage's boss.
+            Assert.Equal(new uint[] { 1004, 1002 }, bm.AllEnemyTeam.ConvertAll(b => b.settingData.userMonster.monster_uid).ToArray());
+            Assert.True(GameSession.Until(() => GameObject.Find("UIRoot/Container/DialogBase/DlgGameResult(Clone)") != null, 30f));
+            Assert.True(bm.IsWin);
+            Assert.Equal("Victory", GameSession.Label("UIRoot/Container/DialogBase/DlgGameResult(Clone)/Dialog/TxtResult"));
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgGameResult(Clone)/Dialog/BtnLobby");
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneManager.SceneLobby && GameObject.Find("LobbyScene") != null, 20f));
+        }
+
         [Fact]
         public void LobbySwitchesToTheBattleSceneThroughTheLoadingScene()
         {

@@ -91,5 +91,67 @@ namespace TelnezoRpg
 
 		/// <summary>The stage's monsters the next battle is fought against.</summary>
 		public System.Collections.Generic.List<MsgStageMonster> EnemyMonsters { get; } = new System.Collections.Generic.List<MsgStageMonster>();
+
+		/// <summary>The user's monsters in the slot, in slot order; empty places and unknown ids are left out.</summary>
+		public System.Collections.Generic.List<MsgUserMonster> GetSlotMonsters(MsgMonsterSlotData slot)
+		{
+			System.Collections.Generic.List<MsgUserMonster> list = new System.Collections.Generic.List<MsgUserMonster>();
+			if (slot == null)
+			{
+				return list;
+			}
+			foreach (ulong id in new ulong[] { slot.slot_1, slot.slot_2, slot.slot_3, slot.slot_4, slot.slot_5 })
+			{
+				MsgUserMonster um = id == 0 ? null : UserDataManager.instance.GetUserMonsterById(id);
+				if (um != null)
+				{
+					list.Add(um);
+				}
+			}
+			return list;
+		}
+
+		/// <summary>The chosen stage: its type, sub stage, battles and boss, for the battle scene.</summary>
+		public void SetStage(BattleType type, uint subStageUid, System.Collections.Generic.List<MsgStageBattle> battles, uint bossMonster)
+		{
+			CurrBattleStageInfo = new BattleStageInfo { CurrBattleType = type, SubStageUid = subStageUid, Battles = battles, BossMonster = bossMonster };
+		}
+
+		public int WaveCount
+		{
+			get { return CurrBattleStageInfo.Battles.Count; }
+		}
+
+		/// <summary>
+		/// Fills EnemyMonsters with the monsters of the stage's battle of that index (each of its
+		/// group's monsters as many times as its amount), and the boss in the last one. False when
+		/// the stage has no such battle.
+		/// </summary>
+		public bool LoadWave(int wave)
+		{
+			EnemyMonsters.Clear();
+			if (wave < 0 || wave >= WaveCount)
+			{
+				return false;
+			}
+			MsgStageMonsterGroup group = GameDataManager.instance.GetStageMonsterGroup(CurrBattleStageInfo.Battles[wave].monster_group);
+			if (group != null)
+			{
+				foreach (MsgUidAndAmount m in group.monsters)
+				{
+					MsgStageMonster sm = GameDataManager.instance.GetStageMonster(m.uid);
+					for (uint i = 0; sm != null && i < System.Math.Max(1u, m.amount); i++)
+					{
+						EnemyMonsters.Add(sm);
+					}
+				}
+			}
+			MsgStageMonster boss = wave == WaveCount - 1 ? GameDataManager.instance.GetStageMonster(CurrBattleStageInfo.BossMonster, true) : null;
+			if (boss != null)
+			{
+				EnemyMonsters.Add(boss);
+			}
+			return true;
+		}
 	}
 }

@@ -317,6 +317,15 @@ namespace TelnezoRpg
             return Send(new Request { applyCVCReq = req });
         }
 
+        public uint RequestBattleEnd(BattleType battleType, uint stageUid, bool isWin)
+        {
+            ReqBattleEnd req = new ReqBattleEnd();
+            req.battle_type = battleType;
+            req.stage_uid = stageUid;
+            req.is_win = isWin;
+            return Send(new Request { battleEndReq = req });
+        }
+
         public uint RequestBingoData()
         {
             ReqUserBingoData req = new ReqUserBingoData();
