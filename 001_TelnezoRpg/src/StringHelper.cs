@@ -140,6 +140,12 @@ public static class StringHelper
         return string.Format("icon_skillbook_{0}_{1}", skillBookGrade, (int)bornGrade);
     }
 
+    /// <summary>Texture name of a skill book in the shop, by the book's skill book grade and the monster's born grade.</summary>
+    public static string GetShopSkillBookIconName(uint skillBookGrade, Protocol.MonsterGrade bornGrade)
+    {
+        return string.Format("shop_skillbook_{0}_{1}", skillBookGrade, (int)bornGrade);
+    }
+
     /// <summary>
     /// Sprite name of another user's profile icon: the icon the user chose, or without one (uid 0 or
     /// unknown) the portrait of the user's character in its skin.

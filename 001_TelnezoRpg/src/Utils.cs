@@ -1170,6 +1170,12 @@ public class Utils
 		return 1;
 	}
 	
+	// Skill books oldest first: the lower uid was received earlier. Equal uids return 0.
+	public static int CompareMonsterSkillBookByOldly(Protocol.MsgUserMonsterSkillBook book1, Protocol.MsgUserMonsterSkillBook book2)
+	{
+		return book1.uid.CompareTo(book2.uid);
+	}
+
 	// Function Desc: 받은 우편함 비교 함수, 아이디 내림차순 정렬
 	public static int CompareUserGiftById(Protocol.MsgUserGift gift1, Protocol.MsgUserGift gift2)
 	{

@@ -104,5 +104,72 @@ namespace TelnezoRpg.Tests
             Assert.True(GameSession.Until(() => Player.Program.Find(Info) != null, 10f));
             Assert.True(dlg == null);
         }
+
+        private const string Toast = "UIRoot/Container/Toast(Clone)/Txt";
+
+        /// <summary>The skill book fusion of grade 1 (its first filter), with the owned books listed oldest first.</summary>
+        private static DlgSkillBookFusion OpenFusion()
+        {
+            DlgSkillBookFusion dlg = Open<DlgSkillBookFusion>();
+            GameSession.Do("click", PathIn(dlg, "Main/SkillBook/SkillBookList/BtnChecks/Check_0"));
+            return dlg;
+        }
+
+        [Fact]
+        public void SkillBookFusionFusesTheTwoChosenBooksAndShowsTheNewOne()
+        {
+            DlgSkillBookFusion dlg = OpenFusion();
+            string cells = PathIn(dlg, "Main/SkillBook/SkillBookList/ScrollView/");
+            Assert.Equal("Flamepup", GameSession.Label(cells + "Cell_0/Name"));
+            Assert.Equal("Leafling", GameSession.Label(cells + "Cell_2/Name"));
+
+            GameSession.Do("click", cells + "Cell_2");
+            GameSession.Do("click", cells + "Cell_0");
+            Assert.Equal("Leafling", GameSession.Label(PathIn(dlg, "Main/Fusion/LeftSkillBook/Name")));
+            Assert.Equal("Flamepup", GameSession.Label(PathIn(dlg, "Main/Fusion/RightSkillBook/Name")));
+
+            GameSession.Do("click", PathIn(dlg, "BtnFusion"));
+            string recved = Dialogs + "DlgShop_NewRandomSkillBookRecved(Clone)/Dialog/SkillBook/TxtName";
+            Assert.True(GameSession.Until(() => Player.Program.Find(recved) != null, 5f));
+            Assert.Equal("Leafling", GameSession.Label(recved));
+            // The server's used books: Aquafin's last copy went, so its card shows none.
+            Assert.Equal("0", GameSession.Label(cells + "Cell_1/Count"));
+        }
+
+        [Fact]
+        public void SkillBookFusionWantsTwoBooksAndAThirdOnlyAfterOneIsTakenOut()
+        {
+            DlgSkillBookFusion dlg = OpenFusion();
+            GameSession.Do("click", PathIn(dlg, "BtnFusion"));
+            Assert.Equal(StringTable.Get("ustr.fusion.select.skillbook.toast"), GameSession.Label(Toast));
+
+            string cells = PathIn(dlg, "Main/SkillBook/SkillBookList/ScrollView/");
+            GameSession.Do("click", cells + "Cell_0");
+            GameSession.Do("click", cells + "Cell_2");
+            GameSession.Do("click", cells + "Cell_1");
+            Assert.Equal(StringTable.Get("ustr.fusion.unselect.skillbook.toast"), GameSession.Label(Toast));
+            Assert.False(Player.Program.Find(cells + "Cell_1").GetComponent<DlgUpgradeMonsterSkill_Inven_SkillBookItem>().Check);
+            Assert.Equal("Leafling", GameSession.Label(PathIn(dlg, "Main/Fusion/RightSkillBook/Name")));
+        }
+
+        [Fact]
+        public void SkillBookFusionSavesTheChosenStarmonsOnlyWhenAllAreChosen()
+        {
+            DlgSkillBookFusion fusion = OpenFusion();
+            GameSession.Do("click", PathIn(fusion, "BtnSelectMonster"));
+            DlgSkillBookFusion_SelectMonster dlg = UnityEngine.Object.FindObjectsOfType<DlgSkillBookFusion_SelectMonster>()[0];
+            string cells = PathIn(dlg, "MonsterList/ScrollView/");
+            Assert.Equal("Aquafin", GameSession.Label(cells + "Cell_1/Name"));
+
+            GameSession.Do("click", cells + "Cell_1");
+            Assert.Equal("1 / 2 chosen", GameSession.Label(PathIn(dlg, "TxtCount")));
+            GameSession.Do("click", PathIn(dlg, "BtnSelectMonster"));
+            Assert.Equal(StringTable.Get("ustr.fusion.select.skillbook.toast"), GameSession.Label(Toast));
+            Assert.True(dlg != null);
+
+            GameSession.Do("click", cells + "Cell_0");
+            GameSession.Do("click", PathIn(dlg, "BtnSelectMonster"));
+            Assert.True(GameSession.Until(() => dlg == null, 5f));
+        }
     }
 }

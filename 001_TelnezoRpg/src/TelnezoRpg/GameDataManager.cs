@@ -495,7 +495,7 @@ namespace TelnezoRpg
 
 		public MsgSkillBookFusion GetSkillBookFusionByGrade(int grade)
 		{
-			return Find(mTables.skill_book_fusions, f => f.data == grade);
+			return Find(mTables.skill_book_fusions, f => f.uid == grade);
 		}
 
 		public MsgMonsterCostume GetMonsterCostume(uint uid)
