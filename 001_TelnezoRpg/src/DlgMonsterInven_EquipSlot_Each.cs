@@ -1,7 +1,7 @@
 using UnityEngine;
-using Clover.Setting;
+//using Clover.Setting;
 using Protocol;
-using TelnezoRpg.Setting;
+//using TelnezoRpg.Setting;
 
 /// <summary>
 /// One gear slot showing the equipped item's sprites, or an empty part background with a spare

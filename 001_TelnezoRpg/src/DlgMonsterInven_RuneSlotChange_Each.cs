@@ -1,4 +1,3 @@
-using WebAPIProtocol;
 using Protocol;
 using TelnezoRpg;
 using UnityEngine;

@@ -188,8 +188,7 @@ public class DlgMonsterSelection : Dialog
 
             //몬스터 속성
             string monsterElement = string.Empty;
-            // element holds the uid of the element's name, "str.element.N" = 20000 + N (N the MonsterElementType).
-            switch ((MonsterElementType)(monster.element % 10000))
+            switch (monster.element)
             {
                 case MonsterElementType.Fire:
                     monsterElement = StringTable.Get("str.monster.element.fire.title");

@@ -51,7 +51,7 @@ public static class MonoBehaviourExtensions
         SetBtnHandler(target, target.transform.Find(path), methodName);
     }
 
-    /// <summary>A click is a press and a release: the method gets (object, true) then (object, false).</summary>
+    /// <summary>A click is a press and a release: the method gets (object, true) then (object, false), beside the click's own handler.</summary>
     public static void SetBtnPressHandler(this MonoBehaviour target, string path, string methodName)
     {
         SetBtnPressHandler(target, target.transform.Find(path), methodName);
@@ -61,7 +61,7 @@ public static class MonoBehaviourExtensions
     {
         UIButton btn = button.GetComponent<UIButton>();
         GameObject go = button.gameObject;
-        btn.onClick.Clear();
+        // The press comes beside the button's click handler, not in its place.
         btn.onClick.Add(new EventDelegate(() =>
         {
             CallHandler(target, methodName, go, true);

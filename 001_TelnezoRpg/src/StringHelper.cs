@@ -170,6 +170,20 @@ public static class StringHelper
         return name.ToLowerInvariant();
     }
 
+    /// <summary>Background sprite of a rune slot of the shape: rune_slot_SHAPE, SHAPE the shape's name in lower case.</summary>
+    public static string RuneBgName(Protocol.MonsterRuneSlotShape shape)
+    {
+        return "rune_slot_" + shape.ToString().ToLowerInvariant();
+    }
+
+    /// <summary>Sprite of a rune: its table icon, drawn at full scale from the shared atlas.</summary>
+    public static string RuneSpriteName(Protocol.MsgRune rune, out UIAtlas atlas, out float scale, Protocol.MsgUserRune userRune = null)
+    {
+        atlas = null;
+        scale = 1f;
+        return rune != null ? rune.icon : string.Empty;
+    }
+
     /// <summary>A shop mark's badge text: the key str.shop.tag.NAME, NAME being the mark without MT_ in lower case (MT_New gives str.shop.tag.new).</summary>
     public static string GetShopItemMarkTypeString(Protocol.MsgShopItem.MarkType mark)
     {

@@ -1294,6 +1294,25 @@ public class Utils
 	}
 
 	/// <summary>
+	/// Lets an effect play for its length in seconds, then ends it (the effect object goes).
+	/// </summary>
+	public static void SkipAnimOrEffect(GameObject goEffect, float playTime)
+	{
+		UnityEngine.Object.Destroy(goEffect, playTime);
+	}
+
+	/// <summary>
+	/// Waits until the effect object has ended: destroyed or switched off.
+	/// </summary>
+	public static System.Collections.IEnumerator WaitFinishGoEffect(GameObject goEffect)
+	{
+		while (goEffect != null && goEffect.activeSelf)
+		{
+			yield return null;
+		}
+	}
+
+	/// <summary>
 	/// Waits until the animator's current state has played to its end.
 	/// </summary>
 	public static System.Collections.IEnumerator WaitFinishAnimation(Animator anim)

@@ -11,13 +11,13 @@ namespace Protocol
     UnEquip = 3,
     [global::ProtoBuf.ProtoEnum(Name=@"Sell", Value=4)]
     Sell = 4,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTION_SELL", Value=5)]
-    ACTION_SELL = 5,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTION_UPGRADE", Value=6)]
-    ACTION_UPGRADE = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTION_SELL", Value=4)]
+    ACTION_SELL = Sell,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTION_UPGRADE", Value=1)]
+    ACTION_UPGRADE = Upgrade,
     [global::ProtoBuf.ProtoEnum(Name=@"ACTION_EQUIP", Value=7)]
     ACTION_EQUIP = 7,
-    [global::ProtoBuf.ProtoEnum(Name=@"ACTION_UNEQUIP", Value=8)]
-    ACTION_UNEQUIP = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"ACTION_UNEQUIP", Value=3)]
+    ACTION_UNEQUIP = UnEquip,
   }
 }

@@ -24,10 +24,10 @@ namespace Protocol
       set { _name = value; }
     }
 
-    private uint _element;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"element", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-    [global::System.ComponentModel.DefaultValue(default(uint))]
-    public uint element
+    private MonsterElementType _element = MonsterElementType.ME_None;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"element", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(MonsterElementType.ME_None)]
+    public MonsterElementType element
     {
       get { return _element; }
       set { _element = value; }

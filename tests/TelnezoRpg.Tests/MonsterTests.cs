@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Protocol;
+using UnityEngine;
 using Xunit;
 
 namespace TelnezoRpg.Tests
@@ -50,7 +51,7 @@ namespace TelnezoRpg.Tests
             DlgMonsterFilter.Filter(ref otherGrade, new List<MonsterGrade> { absent }, new List<MonsterElementType> { (MonsterElementType)first.element });
             Assert.DoesNotContain(otherGrade, m => m.grade != absent);
         }
-            [Fact]
+        [Fact]
         public void RunePricesFollowTheRuneSettingOfItsTierAndRare()
         {
             GameSession.ToLobby();
@@ -79,6 +80,73 @@ namespace TelnezoRpg.Tests
             MsgRune rune = GameDataManager.instance.GetRune(1);
             Assert.Equal("Red Rune", RuneHelper.MakeRuneName(rune, 1));
             Assert.Equal("(+2) Red Rune", RuneHelper.MakeRuneName(rune, 3));
+        }
+            [Fact]
+        public void RuneActionTwinsArePricedAsTheirNamesakes()
+        {
+            GameSession.ToLobby();
+            MsgUserRune rune = new MsgUserRune { id = 904, rune_uid = 1, tier = 3, rare = 2, born_optional_effect_cnt = 2 };
+            Assert.Equal(RuneHelper.MakeOneRunePrice(rune, MonsterRuneUIAction.Upgrade), RuneHelper.MakeOneRunePrice(rune, MonsterRuneUIAction.ACTION_UPGRADE));
+            Assert.Equal(RuneHelper.MakeOneRunePrice(rune, MonsterRuneUIAction.Sell), RuneHelper.MakeOneRunePrice(rune, MonsterRuneUIAction.ACTION_SELL));
+            Assert.Equal(RuneHelper.MakeOneRunePrice(rune, MonsterRuneUIAction.UnEquip), RuneHelper.MakeOneRunePrice(rune, MonsterRuneUIAction.ACTION_UNEQUIP));
+        }
+
+        [Fact]
+        public void AMonstersElementIsComparedAsTheElementAndShownByItsName()
+        {
+            GameSession.ToLobby();
+            MsgMonster monster = GameDataManager.instance.GetMonster(1003);
+            Assert.Equal(MonsterElementType.Water, monster.element);
+            Assert.Equal("Water", StringTable.Get(monster.element));
+        }
+
+        [Fact]
+        public void RuneSlotChangeShowsEachSlotsShapeAndRuneMarksTheSelectedOneAndHandsOnATap()
+        {
+            GameSession.ToLobby();
+            MsgUserMonster monster = new MsgUserMonster { id = 77, rune_slot_shape1 = MonsterRuneSlotShape.RUNE_SLOT_SHAPE_A, rune_slot_shape2 = MonsterRuneSlotShape.MRSS_None, rune_slot_shape3 = MonsterRuneSlotShape.MRSS_None, rune_slot_id1 = 1 };
+            // The prefab of the slots, as a screen of the inventory holds it.
+            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_RuneSlotChange"));
+            go.name = "RuneSlot";
+            DlgMonsterInven_RuneSlotChange slots = go.GetComponent<DlgMonsterInven_RuneSlotChange>();
+            MsgUserRune tapped = null;
+            slots.SetOnBtnRuneSlot = (slot, userRune) => { tapped = userRune; return true; };
+            slots.SetData(monster, 2);
+
+            Transform first = go.transform.Find("Rune0");
+            Assert.Equal("rune_slot_rune_slot_shape_a", first.Find("Bg").GetComponent<UISprite>().spriteName);
+            Assert.Equal("rune_red_1", first.Find("Rune").GetComponent<UISprite>().spriteName);
+            Assert.True(first.Find("Rune").gameObject.activeSelf);
+            Assert.Equal(-5f, first.Find("Rune").localPosition.y);
+            Assert.False(go.transform.Find("Rune1/Rune").gameObject.activeSelf);
+            // The selected index counts from 1: the second slot carries the indicator.
+            Assert.False(first.Find("Indicator").gameObject.activeSelf);
+            Assert.True(go.transform.Find("Rune1/Indicator").gameObject.activeSelf);
+
+            GameSession.Do("click", "RuneSlot/Rune0");
+            Assert.NotNull(tapped);
+            Assert.Equal(1UL, tapped.id);
+            Object.Destroy(go);
+        }
+
+        [Fact]
+        public void ANewSuperStoneShardOpensItsBoxThenShowsTheShardAndItsStorage()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgShop_NewRandomSuperStoneStuffRecved");
+            const string dlg = "UIRoot/Container/DialogBase/DlgShop_NewRandomSuperStoneStuffRecved(Clone)/Dialog/";
+            Assert.False(Player.Program.Find(dlg + "Touch") != null);
+            Player.Program.Find("UIRoot/Container/DialogBase/DlgShop_NewRandomSuperStoneStuffRecved(Clone)").GetComponent<DlgShop_NewRandomSuperStoneStuffRecved>()
+                .SetItemDetail(new MsgUserItem { item_uid = 3701, item_count = 12, item_count_delta = 2 });
+
+            // The box plays its 2.1 seconds before the shard drops, and the touch to close comes last.
+            Player.Program.RunSeconds(1f);
+            Assert.Null(Player.Program.Find(dlg + "Info"));
+            Assert.True(GameSession.Until(() => Player.Program.Find(dlg + "Touch") != null, 5f), "the reveal did not end");
+            Assert.Equal("Fire Super Stone Shard [FFD428]x 2[-]", GameSession.Label(dlg + "Info/Name"));
+            Assert.Equal("In storage: 12 / 999", GameSession.Label(dlg + "Info/Amount"));
+            GameSession.Do("click", dlg + "Touch/BtnTouch");
+            Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgShop_NewRandomSuperStoneStuffRecved(Clone)"));
         }
     }
 }

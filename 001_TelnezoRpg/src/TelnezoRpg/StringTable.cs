@@ -87,6 +87,12 @@ namespace TelnezoRpg
 			return string.IsNullOrEmpty(key) ? uid.ToString() : Get(key);
 		}
 
+		/// <summary>The element's name, the text of "str.element.N" (N the element's value).</summary>
+		public static string Get(Protocol.MonsterElementType element)
+		{
+			return Get("str.element." + (int)element);
+		}
+
 		public static string Get(ID id)
 		{
 			return Get(id.ToString().ToLowerInvariant().Replace('_', '.'));
