@@ -95,7 +95,7 @@ public class DlgClanManageLobby : Dialog
 
         // Only the Master can edit the texts. For everyone else the input colliders and write
         // buttons are disabled, so the submit handlers are not reachable from the UI.
-        if (UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.Master)
+        if (UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.CMG_MASTER)
         {
             mInputDesc.GetComponent<BoxCollider>().enabled = false;
             mInputMessage.GetComponent<BoxCollider>().enabled = false;
@@ -118,11 +118,11 @@ public class DlgClanManageLobby : Dialog
         mBtnClanDelete = clanInfo.Find("Manage/BtnClanDelete").GetComponent<UIButton>();
         mBtnMasterHandover = clanInfo.Find("Manage/BtnMasterHandover").GetComponent<UIButton>();
 
-        mBtnMasterHandover.isEnabled = (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.Master);
-        mBtnClanDelete.isEnabled = (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.Master);
+        mBtnMasterHandover.isEnabled = (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.CMG_MASTER);
+        mBtnClanDelete.isEnabled = (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.CMG_MASTER);
         // The Master cannot leave the clan; the Master hands over leadership or disbands instead.
         // The withdrawal handler rechecks this as well.
-        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.Master)
+        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.CMG_MASTER)
         {
             NGUITools.SetActive(mBtnClanWithdrawal.gameObject, false);
         }
@@ -223,8 +223,8 @@ public class DlgClanManageLobby : Dialog
 
     private void RefreshClanMessageWrite()
     {
-        if (UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.Master &&
-            UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.ViceMaster)
+        if (UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.CMG_MASTER &&
+            UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.CMG_VICE_MASTER)
         {
         }
 }
@@ -348,7 +348,7 @@ public class DlgClanManageLobby : Dialog
             return;
         }
 
-        if (UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.Master)
+        if (UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.CMG_MASTER)
         {
             OnPacketRspChangeClanMemberGrade(HttpResponseCode.OK, Result.CLAN_ONLY_MASTER, null);
             return;
@@ -356,7 +356,7 @@ public class DlgClanManageLobby : Dialog
 
         // The same button toggles the grade: a current ViceMaster is withdrawn, anyone else is
         // appointed. Only appointing needs the capacity check below.
-        ChangeClanMemberGradeType changeType = (member.member_grade == ClanMemberGrade.ViceMaster) ? ChangeClanMemberGradeType.WithdrawViceMaster : ChangeClanMemberGradeType.AppointViceMaster;
+        ChangeClanMemberGradeType changeType = (member.member_grade == ClanMemberGrade.CMG_VICE_MASTER) ? ChangeClanMemberGradeType.WithdrawViceMaster : ChangeClanMemberGradeType.AppointViceMaster;
 
         if (changeType == ChangeClanMemberGradeType.AppointViceMaster)
         {
@@ -399,8 +399,8 @@ public class DlgClanManageLobby : Dialog
             return;
         }
 
-        if (UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.Master &&
-            UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.ViceMaster)
+        if (UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.CMG_MASTER &&
+            UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.CMG_VICE_MASTER)
         {
             OnPacketRspKickClanMember(HttpResponseCode.OK, Result.CLAN_ONLY_MASTER_OR_VICE, null);
             return;
@@ -424,7 +424,7 @@ public class DlgClanManageLobby : Dialog
 
         // A locally cached monster opens the viewer at once. Otherwise a detail request is sent,
         // and the viewer is opened elsewhere when the response arrives.
-        MsgUserMonster msgUserMonster = UserDataManager.instance.GetFriendUserMonster(member.user_data.user_id, member.user_data.repr_monster_id);
+        MsgUserMonster msgUserMonster = UserDataManager.instance.GetFriendUserMonster(member.user_data.user_id, member.user_data.representative_monster_id);
         if (msgUserMonster != null)
         {
             var dlg = Dialog.Create<DlgMonster3DInfo>();
@@ -433,7 +433,7 @@ public class DlgClanManageLobby : Dialog
             dlg.Refresh();
             return;
         }
-        Client.instance.RequestUserMonsterDetailInfo(member.user_data.user_id, member.user_data.repr_monster_id);
+        Client.instance.RequestUserMonsterDetailInfo(member.user_data.user_id, member.user_data.representative_monster_id);
     }
 
 
@@ -464,7 +464,7 @@ public class DlgClanManageLobby : Dialog
 
     private void OnBtnDescWrite()
     {
-        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.ViceMaster)
+        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.CMG_VICE_MASTER)
         {
             Toast.Show(StringTable.Get("ustr.clan.manage.only.by.master"));
             return;
@@ -514,7 +514,7 @@ public class DlgClanManageLobby : Dialog
         if (CheckClanGrade() == false)
             return;
 
-        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.ViceMaster)
+        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.CMG_VICE_MASTER)
         {
             Toast.Show(StringTable.Get("ustr.clan.manage.only.by.master"));
             return;
@@ -557,7 +557,7 @@ public class DlgClanManageLobby : Dialog
 
     private void OnBtnClanWithdrawal()
     {
-        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.Master)
+        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.CMG_MASTER)
             return;
 
         // Members of a clan in clan-versus-clan play do not leave at once. They toggle a reserved
@@ -605,7 +605,7 @@ public class DlgClanManageLobby : Dialog
         // CheckClanGrade blocks only ViceMaster. Lower grades are stopped earlier by the disabled
         // colliders, not by this check. It also clears focus on all three inputs so no edit stays
         // open.
-        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.ViceMaster)
+        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.CMG_VICE_MASTER)
         {
             mInputDesc.isSelected = mInputMessage.isSelected = mInputNotice.isSelected = false;
             Toast.Show(StringTable.Get("ustr.clan.manage.only.by.master"));
@@ -616,7 +616,7 @@ public class DlgClanManageLobby : Dialog
 
     private void OnBtnNoticeWrite()
     {
-        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.ViceMaster)
+        if (UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.CMG_VICE_MASTER)
         {
             Toast.Show(StringTable.Get("ustr.clan.manage.only.by.master"));
             return;
@@ -649,7 +649,7 @@ public class DlgClanManageLobby : Dialog
 
     private void OnBtnClanDelete()
     {
-        if (UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.Master)
+        if (UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.CMG_MASTER)
         {
             return;
         }

@@ -105,15 +105,15 @@ public class DlgClanManageLobby_Members_Item : MonoBehaviour
 				this.mBtnViceMasters.isEnabled = true;
 				// Kick starts enabled for MASTER or VICE viewers, and the grade branches below can
 				// only turn it off.
-				this.mBtnKickMembers.isEnabled = (TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.MASTER || TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.VICE);
+				this.mBtnKickMembers.isEnabled = (TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.CMG_MASTER || TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.CMG_VICE_MASTER);
 				this.mSpMasterIcons.spriteName = StringHelper.GetClanMasterIcon(memberData);
-				if (memberData.member_grade == Protocol.ClanMemberGrade.MASTER)
+				if (memberData.member_grade == Protocol.ClanMemberGrade.CMG_MASTER)
 				{
 					showMasterIcon = true;
 					this.mBtnViceMasters.isEnabled = false;
 					this.mBtnKickMembers.isEnabled = false;
 				}
-				else if (memberData.member_grade == Protocol.ClanMemberGrade.VICE)
+				else if (memberData.member_grade == Protocol.ClanMemberGrade.CMG_VICE_MASTER)
 				{
 					showMasterIcon = true;
 					this.mLbBtnViceMasters.text = TelnezoRpg.StringTable.Get("ustr.clan.vice.withdraw");
@@ -121,12 +121,12 @@ public class DlgClanManageLobby_Members_Item : MonoBehaviour
 					// recycled row never keeps the other grade's sprite.
 					this.mBtnViceMasters.normalSprite = "button_227";
 					// A VICE viewer cannot kick another VICE, while a MASTER viewer still can.
-					if (TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.VICE)
+					if (TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.CMG_VICE_MASTER)
 					{
 						this.mBtnKickMembers.isEnabled = false;
 					}
 				}
-				else if (memberData.member_grade == Protocol.ClanMemberGrade.NORMAL)
+				else if (memberData.member_grade == Protocol.ClanMemberGrade.CMG_MEMBER)
 				{
 					showMasterIcon = true;
 					this.mBtnViceMasters.isEnabled = false;
@@ -155,7 +155,7 @@ public class DlgClanManageLobby_Members_Item : MonoBehaviour
 				}
 				// This runs after the grade branches so that only a MASTER viewer keeps the vice
 				// button enabled, whatever the row's grade set.
-				if (TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade != Protocol.ClanMemberGrade.MASTER)
+				if (TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade != Protocol.ClanMemberGrade.CMG_MASTER)
 				{
 					this.mBtnViceMasters.isEnabled = false;
 				}
@@ -184,7 +184,7 @@ public class DlgClanManageLobby_Members_Item : MonoBehaviour
 		if (this.mRowData != null && this.SetOnBtnSelect != null)
 		{
 			// A NORMAL row reports PromoteViceMaster nowhere. This branch only shows a toast.
-			if (this.mRowData.Member.member_grade == Protocol.ClanMemberGrade.NORMAL)
+			if (this.mRowData.Member.member_grade == Protocol.ClanMemberGrade.CMG_MEMBER)
 			{
 				Toast.Show(TelnezoRpg.StringTable.Get(string.Empty), Toast.ToastTimeType.Normal, false);
 			}
@@ -205,7 +205,7 @@ public class DlgClanManageLobby_Members_Item : MonoBehaviour
 			int days = (GameTime.DTServerUtcNow - dateTimeFromUnixTime).Days;
 			// This repeats the protection check at click time, because the list may have been
 			// drawn some time before the tap.
-			if (this.mRowData.Member.member_grade == Protocol.ClanMemberGrade.NORMAL && days < TelnezoRpg.GameDataManager.GetSetting("clan.apprentice.protection.period.from.ban", false).v_int)
+			if (this.mRowData.Member.member_grade == Protocol.ClanMemberGrade.CMG_MEMBER && days < TelnezoRpg.GameDataManager.GetSetting("clan.apprentice.protection.period.from.ban", false).v_int)
 			{
 				Toast.Show(TelnezoRpg.StringTable.Get(string.Empty), Toast.ToastTimeType.Normal, false);
 			}

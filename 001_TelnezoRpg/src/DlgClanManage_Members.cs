@@ -97,7 +97,7 @@ public class DlgClanManage_Members : Dialog
                         cmi.SetOnBtnSelect =
                             (Protocol.MsgUserClanMember member, DlgClanManage_Members_Item.ButtonAction action) =>
                             {
-                                if (action == DlgClanManage_Members_Item.ButtonAction.VICE_MASTER)
+                                if (action == DlgClanManage_Members_Item.ButtonAction.PromoteViceMaster)
                                 {
                                     OnPromoteViceMaster(member);
                                 }
@@ -163,10 +163,10 @@ public class DlgClanManage_Members : Dialog
             // code, so local and server refusals show the same toast.
             if (TelnezoRpg.UserDataManager.instance.Clan.clan_id == member.clan_id)
             {
-                if (TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.ClanMaster)
+                if (TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.CMG_MASTER)
                 {
                     Protocol.ChangeClanMemberGradeType changeType
-                        = (member.member_grade == Protocol.ClanMemberGrade.ClanViceMaster)
+                        = (member.member_grade == Protocol.ClanMemberGrade.CMG_VICE_MASTER)
                             ? Protocol.ChangeClanMemberGradeType.BY_MASTER_TO_MEMBER
                             : Protocol.ChangeClanMemberGradeType.BY_MASTER_TO_VICE_MASTER;
                     if (changeType == Protocol.ChangeClanMemberGradeType.BY_MASTER_TO_VICE_MASTER)
@@ -217,8 +217,8 @@ public class DlgClanManage_Members : Dialog
         {
             if (TelnezoRpg.UserDataManager.instance.Clan.clan_id == member.clan_id)
             {
-                if (TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.ClanMaster
-                    || TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.ClanViceMaster)
+                if (TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.CMG_MASTER
+                    || TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == Protocol.ClanMemberGrade.CMG_VICE_MASTER)
                 {
                     string ustr1 = string.Format(TelnezoRpg.StringTable.Get("ustr.clan.ban.desc"), member.user_data.name);
                     DlgMessageBox dlg = DlgMessageBox.Create(ustr1, TelnezoRpg.StringTable.Get("ustr.clan.ban.desc.sub"), string.Empty, DlgMessageBox.MsgBoxType.OkCancel);
@@ -250,7 +250,7 @@ public class DlgClanManage_Members : Dialog
     {
         if (member != null)
         {
-            Protocol.MsgUserMonster friend_user_monster = TelnezoRpg.UserDataManager.instance.GetFriendUserMonster(member.user_data.user_id, member.user_data.repr_monster_id);
+            Protocol.MsgUserMonster friend_user_monster = TelnezoRpg.UserDataManager.instance.GetFriendUserMonster(member.user_data.user_id, member.user_data.representative_monster_id);
             if (friend_user_monster != null)
             {
                 DlgMonster3DInfo infoFriendMonster = Dialog.Create<DlgMonster3DInfo>();
@@ -260,7 +260,7 @@ public class DlgClanManage_Members : Dialog
             }
             else
             {
-                TelnezoRpg.Client.instance.RequestUserMonsterDetailInfo(member.user_data.user_id, member.user_data.repr_monster_id);
+                TelnezoRpg.Client.instance.RequestUserMonsterDetailInfo(member.user_data.user_id, member.user_data.representative_monster_id);
             }
         }
     }

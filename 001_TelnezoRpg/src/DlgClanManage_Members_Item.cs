@@ -131,13 +131,13 @@ public class DlgClanManage_Members_Item : MonoBehaviour
 				{
 				// The leader can never be promoted, withdrawn or kicked from this row, whatever
 				// the viewer's rank.
-				case	ClanMemberGrade.kClanLeader:
+				case	ClanMemberGrade.CMG_MASTER:
 					is_visibleMaster = true;
 					mSpMasterIcons[index].spriteName = ICON_CLAN_MASTER;
 					mBtnViceMasters[index].isEnabled = false;
 					mBtnKickMembers[index].isEnabled = false;
 					break;
-				case	ClanMemberGrade.kViceMaster:
+				case	ClanMemberGrade.CMG_VICE_MASTER:
 					is_visibleMaster = true;
 					mSpMasterIcons[index].spriteName = ICON_CLAN_VICEMASTER;
 					mLbBtnViceMasters[index].text = TelnezoRpg.StringTable.Get("ustr.clan.vice.withdraw");
@@ -145,7 +145,7 @@ public class DlgClanManage_Members_Item : MonoBehaviour
 
 					// A deputy viewing another deputy cannot kick them; a leader viewing a deputy
 					// keeps the kick button enabled.
-					if(TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.kViceMaster)
+					if(TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade == ClanMemberGrade.CMG_VICE_MASTER)
 					{
 						mBtnKickMembers[index].isEnabled = false;
 					}
@@ -164,7 +164,7 @@ public class DlgClanManage_Members_Item : MonoBehaviour
 
 				// Only a clan leader may appoint or withdraw deputies; this runs after the grade
 				// switch, so it overrides the enable set above for every grade.
-				if(TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.kClanLeader)
+				if(TelnezoRpg.UserDataManager.instance.ClanMyMember.member_grade != ClanMemberGrade.CMG_MASTER)
 				{
 					mBtnViceMasters[index].isEnabled = false;
 				}

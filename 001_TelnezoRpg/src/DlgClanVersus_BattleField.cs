@@ -1512,7 +1512,7 @@ public class DlgClanVersus_BattleField : Dialog
 				NGUITools.SetActive(mTrBtnPopup.gameObject, false);
 				mLbPopupDesc.text = StringTable.Get("ustr.clan.vs.battle.start.apply.not.enough.member");
 			}
-			else if(myMember.member_grade == ClanMemberGrade.CLAN_LADER || myMember.member_grade == ClanMemberGrade.CLAN_SUB_LADER)
+			else if(myMember.member_grade == ClanMemberGrade.CMG_MASTER || myMember.member_grade == ClanMemberGrade.CMG_VICE_MASTER)
 			{
 				MsgClanSeasonBattle nextPhase2 = GameDataManager.instance.GetNextClanVsSeasonBattle();
 				if(GameDataManager.instance.GetCurrentClanVsSeasonBattle(UserDataManager.instance.UserClanTimezone) != null)

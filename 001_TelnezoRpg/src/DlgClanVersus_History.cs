@@ -166,7 +166,7 @@ public class DlgClanVersus_History : Dialog
         DlgClan_Information dlg = Dialog.Create<DlgClan_Information>(false);
         dlg.SetOnDialogPreRefresh = delegate ()
         {
-            dlg.SetData(UserDataManager.instance.Clan, UserDataManager.instance.ClanMemberList, UserDataManager.instance.UserClanCVCMemberList, DlgClan_Information.InformationType.IT_None, ClanMemberGrade.Menber, ClanBattleType.Cvc);
+            dlg.SetData(UserDataManager.instance.Clan, UserDataManager.instance.ClanMemberList, UserDataManager.instance.UserClanCVCMemberList, DlgClan_Information.InformationType.IT_None, ClanMemberGrade.CMG_MEMBER, ClanBattleType.Cvc);
         };
     }
 

@@ -658,11 +658,11 @@ public class DlgClanVersus_Selection_Item : MonoBehaviour
         string mark = string.Empty;
 
         ClanMemberGrade member_grade = mCVCCandidateMember.clan_member_data.member_grade;
-        if (member_grade == ClanMemberGrade.MASTER)
+        if (member_grade == ClanMemberGrade.CMG_MASTER)
             mark = ICON_CLAN_MASTER;
-        else if (member_grade == ClanMemberGrade.OFFICER)
+        else if (member_grade == ClanMemberGrade.CMG_VICE_MASTER)
             mark = ICON_CLAN_OFFICER;
-        else if (member_grade == ClanMemberGrade.APPRENTICE)
+        else if (member_grade == ClanMemberGrade.CMG_Apprentice)
             mark = ICON_CLAN_APPRENTICE;
 
         mSpMark.spriteName = mark;

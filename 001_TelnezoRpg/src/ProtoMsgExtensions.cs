@@ -390,6 +390,13 @@ public static class ProtoMsgExtensions
         return ret;
     }
 
+    /// <summary>The user's representative monster: as the server last sent it, else by its id alone.</summary>
+    public static MsgUserMonster ToUserMonster(this MsgUser m)
+    {
+        MsgUserMonster monster = UserDataManager.instance.GetFriendUserMonster(m.user_id, m.representative_monster_id);
+        return monster ?? new MsgUserMonster { id = m.representative_monster_id, user_id = m.user_id, is_friend = true };
+    }
+
     public static uint total_gem(this MsgUser m)
     {
         // This is uint addition, so a sum above uint.MaxValue wraps around unless the code runs in

@@ -11,6 +11,7 @@ public class SelectStageScene : BaseScene
 	{
 		None,
 		StarmonLab,
+		Clan,
 	}
 
 	/// <summary>The panel to open when the scene next starts.</summary>

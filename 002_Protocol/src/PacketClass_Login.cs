@@ -647,6 +647,22 @@ namespace Protocol {
             set { _user_bingo_event_data = value; }
         }
 
+        private ClanBattleSeasonState _clan_battle_season_state = ClanBattleSeasonState.CBSS_CALC;
+        [ProtoMember(69, IsRequired = false, Name=@"clan_battle_season_state", DataFormat = DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(ClanBattleSeasonState.CBSS_CALC)]
+        public ClanBattleSeasonState clan_battle_season_state
+        {
+            get { return _clan_battle_season_state; }
+            set { _clan_battle_season_state = value; }
+        }
+
+        private readonly List<MsgUserClanMember> _clan_member_list = new List<MsgUserClanMember>();
+        [ProtoMember(70, Name=@"clan_member_list", DataFormat = DataFormat.Default)]
+        public List<MsgUserClanMember> clan_member_list
+        {
+            get { return _clan_member_list; }
+        }
+
         /// <summary>
         /// Holds fields whose numbers this class does not declare. protobuf-net keeps their bytes
         /// here, so if the message is re-serialized they are written back out instead of being

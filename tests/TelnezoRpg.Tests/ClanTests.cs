@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Protocol;
 using Xunit;
 
@@ -168,6 +169,169 @@ namespace TelnezoRpg.Tests
             Assert.Equal("clan_emblem_01", Player.Program.Find(me + "Emblem").GetComponent<UISprite>().spriteName);
 
             Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgClanVersus_PhaseStart(Clone)") == null, 8f));
+        }
+
+        private const string Members = Dialogs + "DlgClanManage_Members(Clone)/Dialog/Contents/";
+
+        private static MsgUserClanMember Member(ulong userId)
+        {
+            return UserDataManager.instance.ClanMemberList.Find(x => x.user_data.user_id == userId);
+        }
+
+        [Fact]
+        public void AppointingAViceMasterReachesTheServerAndShowsInTheList()
+        {
+            GameSession.ToLobby();
+            MsgUserClanMember friend = Member(2);
+            try
+            {
+                GameSession.Do("open", "DlgClanManage_Members");
+                // Sorted by grade: the apprentice, then the member, then the master.
+                string right = Members + "List/ScrollView/Cell_0/Right/";
+                Assert.Equal("Friend", GameSession.Label(right + "Meta/Name"));
+                Assert.Equal("Appoint vice master", GameSession.Label(right + "Btns/BtnViceMaster/Txt"));
+
+                GameSession.Do("click", right + "Btns/BtnViceMaster");
+                Assert.Equal("Appoint Friend as vice master?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+                GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+
+                Assert.True(GameSession.Until(() => GameSession.Label(Members + "Info/ViceMasters/Count") == "1/3", 5f));
+                Assert.Equal(ClanMemberGrade.CMG_VICE_MASTER, friend.member_grade);
+                Assert.Equal("Withdraw vice master", GameSession.Label(right + "Btns/BtnViceMaster/Txt"));
+                Assert.NotNull(Player.Program.Find(right + "Meta/MasterIcon"));
+            }
+            finally
+            {
+                friend.member_grade = ClanMemberGrade.CMG_MEMBER;
+            }
+        }
+
+        [Fact]
+        public void APlainMemberManagesNoOneAndTheMasterNeverAppointsAFourthViceMaster()
+        {
+            GameSession.ToLobby();
+            UserDataManager user = UserDataManager.instance;
+            MsgUserClanMember me = user.ClanMyMember;
+            List<MsgUserClanMember> vices = new List<MsgUserClanMember>();
+            try
+            {
+                // A plain member may neither appoint (the button is off) nor kick.
+                me.member_grade = ClanMemberGrade.CMG_MEMBER;
+                GameSession.Do("open", "DlgClanManage_Members");
+                GameSession.Do("click", Members + "List/ScrollView/Cell_0/Right/Btns/BtnViceMaster");
+                Assert.Null(Player.Program.Find(MessageBox));
+                GameSession.Do("click", Members + "List/ScrollView/Cell_0/Left/Btns/BtnKickMember");
+                Assert.Equal("Only the clan master can do this.", GameSession.Label(Toast));
+                Assert.Null(Player.Program.Find(MessageBox));
+
+                me.member_grade = ClanMemberGrade.CMG_MASTER;
+                for (uint i = 0; i < 3; i++)
+                {
+                    vices.Add(new MsgUserClanMember { user_data = new MsgUser { user_id = 10 + i, name = "Vice" + i }, clan_id = 1, member_grade = ClanMemberGrade.CMG_VICE_MASTER });
+                }
+                user.ClanMemberList.AddRange(vices);
+                GameSession.ToLobby();
+                GameSession.Do("open", "DlgClanManage_Members");
+                GameSession.Do("click", Members + "List/ScrollView/Cell_0/Right/Btns/BtnViceMaster");
+                Assert.Equal("The clan already has 3 vice masters.", GameSession.Label(Toast));
+                Assert.Null(Player.Program.Find(MessageBox));
+            }
+            finally
+            {
+                me.member_grade = ClanMemberGrade.CMG_MASTER;
+                user.ClanMemberList.RemoveAll(vices.Contains);
+            }
+        }
+
+        [Fact]
+        public void KickingAMemberAsksFirstThenRemovesThem()
+        {
+            GameSession.ToLobby();
+            MsgUserClanMember rookie = Member(3);
+            try
+            {
+                GameSession.Do("open", "DlgClanManage_Members");
+                string left = Members + "List/ScrollView/Cell_0/Left/";
+                Assert.Equal("Rookie", GameSession.Label(left + "Meta/Name"));
+
+                GameSession.Do("click", left + "Btns/BtnKickMember");
+                Assert.Equal("Kick Rookie from the clan?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+                Assert.Equal("3/30", GameSession.Label(Members + "Info/Members/Count"));
+                GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+
+                Assert.True(GameSession.Until(() => GameSession.Label(Members + "Info/Members/Count") == "2/30", 5f));
+                Assert.Null(Member(3));
+                Assert.Equal("Friend", GameSession.Label(left + "Meta/Name"));
+            }
+            finally
+            {
+                if (Member(3) == null)
+                {
+                    UserDataManager.instance.ClanMemberList.Add(rookie);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheMasterHandsOverToAnotherMemberOnceConfirmed()
+        {
+            GameSession.ToLobby();
+            MsgUserClanMember me = UserDataManager.instance.ClanMyMember;
+            MsgUserClanMember friend = Member(2);
+            string handover = Dialogs + "DlgClanManage_MasterHandover(Clone)";
+            try
+            {
+                GameSession.Do("open", "DlgClanManage_MasterHandover");
+                string list = handover + "/Dialog/Contents/List/ScrollView/";
+                // The master is not offered the mastership.
+                Assert.Equal("Rookie", GameSession.Label(list + "Cell_0/Meta/Name"));
+                Assert.Equal("Friend", GameSession.Label(list + "Cell_1/Meta/Name"));
+                Assert.Null(Player.Program.Find(list + "Cell_2"));
+
+                GameSession.Do("click", list + "Cell_1/BtnHandover");
+                Assert.Equal("Hand the mastership over to Friend?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+                GameSession.Do("click", MessageBox + "/Dialog/BtnCancel");
+                Assert.Equal(ClanMemberGrade.CMG_MEMBER, friend.member_grade);
+
+                GameSession.Do("click", list + "Cell_1/BtnHandover");
+                GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+
+                Assert.True(GameSession.Until(() => Player.Program.Find(handover) == null, 5f));
+                Assert.Equal(ClanMemberGrade.CMG_MASTER, friend.member_grade);
+                Assert.Equal(ClanMemberGrade.CMG_MEMBER, me.member_grade);
+                Assert.Equal(ClanMemberGrade.CMG_MEMBER, Member(1).member_grade);
+            }
+            finally
+            {
+                friend.member_grade = ClanMemberGrade.CMG_MEMBER;
+                me.member_grade = ClanMemberGrade.CMG_MASTER;
+                Member(1).member_grade = ClanMemberGrade.CMG_MASTER;
+            }
+        }
+
+        [Fact]
+        public void MasterChangedNoticeShowsTheClanAndTheSeasonStateIsTheServers()
+        {
+            GameSession.ToLobby();
+            UserDataManager user = UserDataManager.instance;
+            // The account's season state, as the login answered it.
+            Assert.Equal(ClanBattleSeasonState.END_SEASON, user.GetClanBattleSeasonState);
+            try
+            {
+                GameSession.Do("open", "DlgClan_MasterChanged");
+                string dlg = Dialogs + "DlgClan_MasterChanged(Clone)/Dialog/";
+                Assert.Equal("Clan", GameSession.Label(dlg + "ClanInfo/Name"));
+                Assert.Equal("clan_emblem_01", Player.Program.Find(dlg + "ClanInfo/Emblem/Right").GetComponent<UISprite>().spriteName);
+
+                user.GetClanBattleSeasonState = ClanBattleSeasonState.CBSS_CALC;
+                GameSession.Do("click", dlg + "BtnMyClan");
+                Assert.Equal("The clan season is being settled.", GameSession.Label(Toast));
+                Assert.Equal(SelectStageScene.PanelType.None, SelectStageScene.ShowPanel);
+            }
+            finally
+            {
+                user.GetClanBattleSeasonState = ClanBattleSeasonState.END_SEASON;
+            }
         }
     }
 }

@@ -394,6 +394,13 @@ namespace TelnezoRpg
             return Send(new Request { changeClanFestivalMessageReq = req });
         }
 
+        public uint RequestChangeClanMaster(ulong userId)
+        {
+            ReqChangeClanMaster req = new ReqChangeClanMaster();
+            req.user_id = userId;
+            return Send(new Request { changeClanMasterReq = req });
+        }
+
         public uint RequestChangeClanMemberGrade(ulong userId, ChangeClanMemberGradeType changeType)
         {
             ReqChangeClanMemberGrade req = new ReqChangeClanMemberGrade();

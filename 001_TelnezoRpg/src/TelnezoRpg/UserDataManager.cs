@@ -92,7 +92,9 @@ namespace TelnezoRpg
             if (response.userLoginRsp != null)
             {
                 Clear();
+                GetClanBattleSeasonState = response.userLoginRsp.clan_battle_season_state;
             }
+            ApplyClanMemberChanges(response);
             foreach (PropertyInfo slot in typeof(Response).GetProperties())
             {
                 if (!slot.PropertyType.Name.StartsWith("Rsp"))
@@ -191,7 +193,12 @@ namespace TelnezoRpg
             if (value is MsgClan) { if (name == "clan") mSingles["clan"] = value; return; }
             if (value is MsgClanSeasonHistory) { mSingles["clan_season_history"] = value; return; }
             if (value is MsgCVCPhaseHistory) { mSingles[name] = value; return; }
-            if (value is MsgUserClanMember) { if (name == "clan_member_data") mSingles["clan_member_data"] = value; return; }
+            if (value is MsgUserClanMember)
+            {
+                if (name == "clan_member_data") mSingles["clan_member_data"] = value;
+                else if (name == "clan_member_list" || name == "clan_members") { if (first) mClanMembers.Clear(); mClanMembers.Add((MsgUserClanMember)value); }
+                return;
+            }
             if (value is MsgScenarioBattleClearHistory)
             {
                 List<MsgScenarioBattleClearHistory> history = Single<List<MsgScenarioBattleClearHistory>>(name);
@@ -208,6 +215,40 @@ namespace TelnezoRpg
             if (typeName.StartsWith("MsgUser") || value is MsgAccount)
             {
                 mSingles[typeName] = value;
+            }
+        }
+
+        /// <summary>What the clan's master or vice master changed, once the server agreed to it.</summary>
+        private void ApplyClanMemberChanges(Response response)
+        {
+            if (response.kickClanMemberRsp != null)
+            {
+                mClanMembers.RemoveAll(x => x.user_data.user_id == response.kickClanMemberRsp.user_id);
+            }
+            if (response.changeClanMemberGradeRsp != null)
+            {
+                MsgUserClanMember member = mClanMembers.Find(x => x.user_data.user_id == response.changeClanMemberGradeRsp.user_id);
+                ChangeClanMemberGradeType type = response.changeClanMemberGradeRsp.change_type;
+                if (member != null)
+                {
+                    member.member_grade = (type == ChangeClanMemberGradeType.AppointViceMaster || type == ChangeClanMemberGradeType.BY_MASTER_TO_VICE_MASTER)
+                        ? ClanMemberGrade.CMG_VICE_MASTER : ClanMemberGrade.CMG_MEMBER;
+                }
+            }
+            if (response.changeClanMasterRsp != null)
+            {
+                foreach (MsgUserClanMember member in mClanMembers)
+                {
+                    if (member.user_data.user_id == response.changeClanMasterRsp.user_id)
+                        member.member_grade = ClanMemberGrade.CMG_MASTER;
+                    else if (member.member_grade == ClanMemberGrade.CMG_MASTER)
+                        member.member_grade = ClanMemberGrade.CMG_MEMBER;
+                }
+                MsgUserClanMember me = ClanMyMember;
+                if (me != null && me.user_data.user_id != response.changeClanMasterRsp.user_id && me.member_grade == ClanMemberGrade.CMG_MASTER)
+                {
+                    me.member_grade = ClanMemberGrade.CMG_MEMBER;
+                }
             }
         }
 
