@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Utage;
 using TelnezoRpg;
 using Protocol;
 using Clover;
-using UtilStringBuilder;
 
 /// <summary>
 /// Capture tab of the festival dialog: a champion slot plus six ranked rows, the personal status

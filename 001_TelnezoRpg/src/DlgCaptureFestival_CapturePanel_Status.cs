@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using TelnezoRpg;
 using Protocol;
-using UtilStringBuilder;
 
 /// <summary>
 /// Global capture counter and the next reward goal, shown inside the capture panel.

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using Protocol;
 using TelnezoRpg;
-using UtilStringBuilder;
 
 /// <summary>
 /// Personal capture reward box: up to three goal slots and a progress bar that fills toward the

@@ -1,9 +1,7 @@
 using UnityEngine;
-using Utage;
 using TelnezoRpg;
 using Protocol;
 using Clover;
-using UtilStringBuilder;
 
 /// <summary>
 /// Eve tab: plays the pre-festival intro once per season and clears the dim overlay.

@@ -1,9 +1,7 @@
 using UnityEngine;
-using Utage;
 using TelnezoRpg;
 using Protocol;
 using Clover;
-using UtilStringBuilder;
 
 /// <summary>
 /// Event-message reward box, plus chat input limited to one message every 30 s.

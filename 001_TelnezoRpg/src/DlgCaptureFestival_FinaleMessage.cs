@@ -19,7 +19,7 @@ public class DlgCaptureFestival_FinaleMessage : DlgCaptureFestival_BaseBox
         base.Awake();
 
         // The delegate is stored once so OnDisable removes the same instance that OnEnable added.
-        mRecvListener = OnRecvListener;
+        mRecvListener = (ev, data) => OnRecvListener(SocketType.PUBLIC, ChannelType.GROUP, ev, data);
 
         for (int i = 0; i < MESSAGE_COUNT; ++i)
         {

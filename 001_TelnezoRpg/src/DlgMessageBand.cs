@@ -31,6 +31,13 @@ public class DlgMessageBand : Dialog
         SetIconText(StringTable.Get(skill.name));
     }
 
+    /// <summary>Announces a monster: its name shows in the icon slot.</summary>
+    public void SetData(string title, string desc, MsgUserMonster monster)
+    {
+        SetTexts(title, desc, false);
+        SetIconText(StringTable.Get(GameDataManager.instance.GetMonster(monster.monster_uid).name));
+    }
+
     /// <summary>Shows the caller's object in the icon slot at the given scale.</summary>
     public void SetData(string title, string desc, GameObject icon, Vector3 scale, bool celebration = false)
     {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TelnezoRpg;
 using UnityEngine;
 
@@ -51,6 +52,7 @@ public class LobbyScene : BaseScene
         mLbUserName = ui.transform.Find("UserInfo/LbName").GetComponent<UILabel>();
         mTopControl = NGUITools.AddChild(ui, Resources.Load("UI/Lobby/LobbyTopControl") as GameObject).GetComponent<LobbyTopControl>();
         MakeLobbyShip();
+        ShowCaptureFestivalNotice(ui);
         RefreshBadges(BadgeRefresh.All);
         CurrentFooterRequests = FooterRequests.MaintenanceTime;
         CheckShowPanel();
@@ -66,6 +68,16 @@ public class LobbyScene : BaseScene
         {
             mTopControl.RefreshAll();
         }
+    }
+
+    /// <summary>The capture festival's banner: a touch opens the festival; its bonus ticket floats on it.</summary>
+    private void ShowCaptureFestivalNotice(GameObject ui)
+    {
+        CaptureFestivalNotice notice = ui.transform.Find("CaptureFestivalNotice").GetComponent<CaptureFestivalNotice>();
+        notice.SetOnTouch = () => Dialog.Create<DlgCaptureFestival>().SetData(new List<uint>());
+        notice.SetBtnHandlerForSelf("OnTouch");
+        notice.transform.Find("BonusTicket").GetComponent<DlgCaptureFestival_BonusTicket>();
+        notice.Show();
     }
 
     /// <summary>Opens the panel asked for in ShowPanel, once.</summary>

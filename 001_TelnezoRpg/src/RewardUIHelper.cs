@@ -20,6 +20,12 @@ public class RewardUIHelper
 		mReward = reward;
 	}
 
+	/// <summary>A gift that is no monster is an item of the gift's uid.</summary>
+	public void Set(MsgUserGift gift)
+	{
+		mReward = new MsgReward { reward_type = (int)MsgQuest.RewardType.ITEM, uid = gift.gift_uid, amount = gift.gift_amount };
+	}
+
 	public void Fill(ref string prefabName, ref string atlasName, ref string spriteName, ref string iconText, ref Vector3 localScale)
 	{
 		string itemName = string.Empty;

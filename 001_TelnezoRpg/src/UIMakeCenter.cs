@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -7,6 +8,17 @@ using UnityEngine;
 public class UIMakeCenter : MonoBehaviour
 {
     public float padding = 0f;
+
+    /// <summary>The object's children, in order.</summary>
+    public List<Transform> children
+    {
+        get
+        {
+            List<Transform> list = new List<Transform>();
+            foreach (Transform child in transform) list.Add(child);
+            return list;
+        }
+    }
 
     public void Reposition()
     {

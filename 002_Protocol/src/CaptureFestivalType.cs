@@ -11,15 +11,15 @@ namespace Protocol
     ONGOING = 2,
     [global::ProtoBuf.ProtoEnum(Name=@"FINALE", Value=3)]
     FINALE = 3,
-    [global::ProtoBuf.ProtoEnum(Name=@"EVE", Value=4)]
-    EVE = 4,
-    [global::ProtoBuf.ProtoEnum(Name=@"BOXES", Value=5)]
-    BOXES = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"EVE", Value=1)]
+    EVE = PREVIEW,
+    [global::ProtoBuf.ProtoEnum(Name=@"BOXES", Value=2)]
+    BOXES = ONGOING,
     [global::ProtoBuf.ProtoEnum(Name=@"FINALE_END", Value=6)]
     FINALE_END = 6,
-    [global::ProtoBuf.ProtoEnum(Name=@"Period", Value=7)]
-    Period = 7,
-    [global::ProtoBuf.ProtoEnum(Name=@"Eve", Value=8)]
-    Eve = 8,
+    [global::ProtoBuf.ProtoEnum(Name=@"Period", Value=2)]
+    Period = ONGOING,
+    [global::ProtoBuf.ProtoEnum(Name=@"Eve", Value=1)]
+    Eve = PREVIEW,
   }
 }

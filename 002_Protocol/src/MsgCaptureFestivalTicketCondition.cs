@@ -59,13 +59,13 @@ namespace Protocol
       set { _actor = value; }
     }
 
-    private uint _score;
-    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"score", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    private uint _count;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"count", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     [global::System.ComponentModel.DefaultValue(default(uint))]
-    public uint score
+    public uint count
     {
-      get { return _score; }
-      set { _score = value; }
+      get { return _count; }
+      set { _count = value; }
     }
 
     private uint _title;
@@ -77,6 +77,14 @@ namespace Protocol
       set { _title = value; }
     }
 
+    private MsgReward _reward = null;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"reward", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgReward reward
+    {
+      get { return _reward; }
+      set { _reward = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

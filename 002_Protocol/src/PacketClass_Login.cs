@@ -647,6 +647,15 @@ namespace Protocol {
             set { _user_bingo_event_data = value; }
         }
 
+        private MsgCaptureFestival _capture_festival;
+        [ProtoMember(69, IsRequired = false, Name=@"capture_festival", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgCaptureFestival capture_festival
+        {
+            get { return _capture_festival; }
+            set { _capture_festival = value; }
+        }
+
         /// <summary>
         /// Holds fields whose numbers this class does not declare. protobuf-net keeps their bytes
         /// here, so if the message is re-serialized they are written back out instead of being

@@ -24,6 +24,16 @@ namespace GameServer
             mAccount = JObject.Parse(accountJson);
         }
 
+        /// <summary>The rows of the ranking of that name: the account file's "ranks" property of that name, as JSON.</summary>
+        public string Rank(string name)
+        {
+            lock (mLock)
+            {
+                JToken rows = mAccount["ranks"] != null ? mAccount["ranks"][name] : null;
+                return rows != null ? rows.ToString() : "[]";
+            }
+        }
+
         public byte[] Answer(byte[] body)
         {
             Request request = ProtoBuf.Serializer.Deserialize<Request>(new MemoryStream(body));

@@ -12,7 +12,8 @@ namespace GameServer
     /// Listens on 127.0.0.1 at the port of TELNEZO_SERVER (host:port, default 127.0.0.1:18080):
     /// POST / answers a protobuf Request with a Response (see Answerer), GET /board/... answers an
     /// empty board page, GET /patch/... answers the patch files shipped beside it (the bundle list
-    /// patch/version.json, whose urls are relative to it, and the files it names), and the chat
+    /// patch/version.json, whose urls are relative to it, and the files it names), GET /rank/NAME
+    /// answers that ranking's rows (JSON, from the account file), and the chat
     /// WebSocket runs at the next port (/chat).
     /// </summary>
     public static class Program
@@ -71,6 +72,11 @@ namespace GameServer
                 else if (request.Url.AbsolutePath.StartsWith("/board"))
                 {
                     body = Encoding.UTF8.GetBytes("{\"count\":0,\"next\":null,\"results\":[]}");
+                    response.ContentType = "application/json";
+                }
+                else if (request.Url.AbsolutePath.StartsWith("/rank/"))
+                {
+                    body = Encoding.UTF8.GetBytes(answerer.Rank(request.Url.AbsolutePath.Substring("/rank/".Length)));
                     response.ContentType = "application/json";
                 }
                 else if (request.Url.AbsolutePath.StartsWith("/patch/") && File.Exists(PatchFile(request.Url.AbsolutePath)))

@@ -3,16 +3,92 @@ using Xunit;
 
 namespace TelnezoRpg.Tests
 {
-    /// <summary>Events and festivals: the bingo event's reward tiers.</summary>
+    /// <summary>Events and festivals: the capture festival, the bingo event's reward tiers.</summary>
     public class EventsTests
     {
         private const string Bingo = "UIRoot/Container/DialogBase/DlgBingoEvent(Clone)";
         private const string Band = "UIRoot/Container/DialogBase/DlgMessageBand(Clone)";
+        private const string Toast = "UIRoot/Container/Toast(Clone)/Txt";
+        private const string CaptureNotice = "UIRoot/Container/LobbyUI(Clone)/CaptureFestivalNotice";
+        private const string Capture = "UIRoot/Container/DialogBase/DlgCaptureFestival(Clone)/Dialog";
 
         private static bool Active(string path)
         {
             GameObject go = Player.Program.Find(path);
             return go != null && go.activeInHierarchy;
+        }
+
+        [Fact]
+        public void CaptureFestivalOpensFromTheLobbyOnItsCaptureStageAndTakesTheBonusTicket()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("click", CaptureNotice);
+            Assert.True(Active(Capture + "/Main/CapturePanel"));
+            Assert.False(Active(Capture + "/Main/EvePanel"));
+            Assert.True(Active(Capture + "/Bottom/CaptureStatus"));
+            Assert.Equal("Capture Festival", GameSession.Label(Capture + "/Top/Panel/BtnTabFestival/Head/TxtMonsterName"));
+            Assert.Equal("Until the finale", GameSession.Label(Capture + "/Top/Panel/Date/Txt"));
+            Assert.Equal("3", GameSession.Label(Capture + "/Top/Panel/LuckyTicket/Txt"));
+            // The ranking from the rank server: the first is the champion, the next ones the rows.
+            Assert.Equal("Mira", GameSession.Label(Capture + "/Main/CapturePanel/Panel/Rank/Champion/TxtName"));
+            Assert.Equal("Friend", GameSession.Label(Capture + "/Main/CapturePanel/Panel/Rank/RankItem_0/Info/TxtName"));
+            Assert.Equal("25 / 50", GameSession.Label(Capture + "/Bottom/CaptureStatus/Contents/ProgressBg/Txt"));
+
+            GameSession.Do("click", CaptureNotice + "/BonusTicket");
+
+            Assert.Equal("Bonus x2", GameSession.Label(Band + "/Dialog/Title"));
+            Assert.Equal("You received 2 Lucky Tickets.", GameSession.Label(Band + "/Dialog/Desc"));
+            Assert.False(Active(CaptureNotice + "/BonusTicket"));
+        }
+
+        [Fact]
+        public void CaptureFestivalStageFollowsTheSeasonDates()
+        {
+            GameSession.ToLobby();
+            Protocol.MsgCaptureFestivalSeasonData season = UserDataManager.instance.CaptureFestival.season_data;
+            ulong captureStart = season.capture_start_date;
+            ulong finaleStart = season.finale_start_date;
+            try
+            {
+                season.capture_start_date = 4000000000;
+                Assert.Equal(Protocol.CaptureFestivalType.EVE, UserDataManager.instance.CaptureFestivalType);
+                Assert.False(UserDataManager.instance.IsAvailableBonusTicket);
+                Dialog.Create<DlgCaptureFestival>().SetData(new System.Collections.Generic.List<uint>());
+                GameSession.Until(() => Active(Capture + "/Main/EvePanel"), 3f);
+                Assert.True(Active(Capture + "/Main/EvePanel"));
+                Assert.True(Active(Capture + "/Bottom/Facebook"));
+                Assert.Equal("Until the festival", GameSession.Label(Capture + "/Top/Panel/Date/Txt"));
+
+                season.capture_start_date = captureStart;
+                season.finale_start_date = 1600000000;
+                Assert.Equal(Protocol.CaptureFestivalType.FINALE, UserDataManager.instance.CaptureFestivalType);
+                season.finale_start_date = 1500000000;
+                season.end_date = 1600000000;
+                // After the end no tab is the stage's own: the dialog keeps the eve tab.
+                Assert.Equal(Protocol.CaptureFestivalType.FINALE_END, UserDataManager.instance.CaptureFestivalType);
+            }
+            finally
+            {
+                season.capture_start_date = captureStart;
+                season.finale_start_date = finaleStart;
+                season.end_date = 4100000000;
+            }
+        }
+
+        [Fact]
+        public void CaptureFestivalEventMessageWaitsThirtySecondsBetweenMessages()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("click", CaptureNotice);
+            string input = Capture + "/Bottom/EventMessage/Contents/Input";
+            GameSession.Do("type", input + "/TxtChat Good luck everyone");
+            GameSession.Do("click", input + "/BtnSubmit");
+            Assert.Null(Player.Program.Find(Toast));
+
+            GameSession.Do("type", input + "/TxtChat Again");
+            GameSession.Do("click", input + "/BtnSubmit");
+
+            Assert.Equal("You can send a message again in a moment.", GameSession.Label(Toast));
         }
 
         [Fact]

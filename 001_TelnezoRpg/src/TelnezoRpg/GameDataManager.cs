@@ -1250,13 +1250,13 @@ namespace TelnezoRpg
 
 		public List<MsgCaptureFestivalTicketCondition> GetCaptureFestivalTicketConditions(MsgCaptureFestivalTicketCondition.TicketConditionType type, MsgCaptureFestivalTicketCondition.TicketConditionActor actor)
 		{
-			return mTables.capture_festival_ticket_conditions.Where(c => c.type == type && c.actor == actor).OrderBy(c => c.score).ToList();
+			return mTables.capture_festival_ticket_conditions.Where(c => c.type == type && c.actor == actor).OrderBy(c => c.count).ToList();
 		}
 
 		/// <summary>The first condition of that type and actor whose score is above score, or null.</summary>
 		public MsgCaptureFestivalTicketCondition GetNextCaptureFestivalTicketCondition(MsgCaptureFestivalTicketCondition.TicketConditionType type, MsgCaptureFestivalTicketCondition.TicketConditionActor actor, uint score)
 		{
-			return GetCaptureFestivalTicketConditions(type, actor).FirstOrDefault(c => c.score > score);
+			return GetCaptureFestivalTicketConditions(type, actor).FirstOrDefault(c => c.count > score);
 		}
 
 		public MsgSuperEvolutionFestivalRawData GetSEFRawData(uint uid)

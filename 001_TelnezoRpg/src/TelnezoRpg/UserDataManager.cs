@@ -688,9 +688,35 @@ namespace TelnezoRpg
         public MsgCaptureFestival CaptureFestival { get { return Single<MsgCaptureFestival>("capture_festival"); } }
         public MsgCaptureFestival CaptureFestivalSeasonData { get { return CaptureFestival; } }
         public MsgUserCaptureFestival UserCaptureFestival { get { return Single<MsgUserCaptureFestival>(); } }
-        public CaptureFestivalType CaptureFestivalType { get; set; }
+
+        /// <summary>The festival's stage now, by its season's dates (NONE before the eve or without a festival).</summary>
+        public CaptureFestivalType CaptureFestivalType
+        {
+            get
+            {
+                MsgCaptureFestival festival = CaptureFestival;
+                if (festival == null || festival.season_data == null) return CaptureFestivalType.NONE;
+                MsgCaptureFestivalSeasonData season = festival.season_data;
+                long now = GameTime.ServerUtcNow;
+                if (now < (long)season.eve_date) return CaptureFestivalType.NONE;
+                if (now < (long)season.capture_start_date) return CaptureFestivalType.EVE;
+                if (now < (long)season.finale_start_date) return CaptureFestivalType.BOXES;
+                if (now < (long)season.end_date) return CaptureFestivalType.FINALE;
+                return CaptureFestivalType.FINALE_END;
+            }
+        }
         public List<MsgCaptureFestivalEventMessage> CaptureFestivalEventMessages { get { return mCaptureFestivalEventMessages; } }
-        public bool IsAvailableBonusTicket { get; set; }
+
+        /// <summary>A bonus ticket is to be had once a day while the festival's capture stage runs.</summary>
+        public bool IsAvailableBonusTicket
+        {
+            get
+            {
+                MsgUserCaptureFestival user = UserCaptureFestival;
+                long today = GameTime.ServerUtcNow / 86400 * 86400;
+                return CaptureFestivalType == CaptureFestivalType.BOXES && user != null && (long)user.last_bonus_ticket_date < today;
+            }
+        }
 
         public MsgUserEventFestival UserEventFestival { get { return Single<MsgUserEventFestival>(); } }
         public bool IsEventQuestRewardable { get { return false; } }

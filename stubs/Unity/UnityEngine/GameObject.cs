@@ -145,8 +145,11 @@ namespace UnityEngine
             if (c == null && isBlank)
             {
                 // A blank prefab's object named after a game class carries that class (e.g. a panel
-                // asked for by its base class).
+                // asked for by its base class), or the class named after the object with the asked
+                // class's prefix (DlgX_BasePanel asked on "CapturePanel" is DlgX_CapturePanel).
                 Type named = type.IsSealed ? null : NamedComponentType(name);
+                if (named == null && !type.IsSealed && type.Name.Contains("_"))
+                    named = NamedComponentType(type.Name.Substring(0, type.Name.LastIndexOf('_') + 1) + name);
                 if (named != null && named != type && type.IsAssignableFrom(named) && CanAdd(named))
                     return AddComponent(named);
                 if (CanAdd(type))

@@ -1,4 +1,5 @@
 // Stand-in for the JSONObject plug-in (JSONObject): only the members the game's scripts call.
+using System.Collections.Generic;
 using System.Text.Json;
 
 public class JSONObject
@@ -29,6 +30,18 @@ public class JSONObject
     public string str
     {
         get { return mElement.ValueKind == JsonValueKind.String ? mElement.GetString() : mElement.GetRawText(); }
+    }
+
+    /// <summary>The elements of an array (empty for anything else).</summary>
+    public List<JSONObject> list
+    {
+        get
+        {
+            List<JSONObject> items = new List<JSONObject>();
+            if (mElement.ValueKind == JsonValueKind.Array)
+                foreach (JsonElement item in mElement.EnumerateArray()) items.Add(new JSONObject(item));
+            return items;
+        }
     }
 
     public bool HasField(string name)
