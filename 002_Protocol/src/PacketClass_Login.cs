@@ -663,6 +663,15 @@ namespace Protocol {
             get { return _clan_member_list; }
         }
 
+        private MsgCaptureFestival _capture_festival;
+        [ProtoMember(71, IsRequired = false, Name=@"capture_festival", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgCaptureFestival capture_festival
+        {
+            get { return _capture_festival; }
+            set { _capture_festival = value; }
+        }
+
         /// <summary>
         /// Holds fields whose numbers this class does not declare. protobuf-net keeps their bytes
         /// here, so if the message is re-serialized they are written back out instead of being
