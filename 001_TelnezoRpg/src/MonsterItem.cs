@@ -59,6 +59,12 @@ public class MonsterItem : MonoBehaviour
 		NGUITools.SetActive(transform.Find("Check").gameObject, check);
 	}
 
+	/// <summary>Shows the card's border of a monster still to be drawn ("RandomBorder").</summary>
+	public void SetRandomBorder(bool show)
+	{
+		NGUITools.SetActive(transform.Find("RandomBorder").gameObject, show);
+	}
+
 	/// <summary>Puts the check mark's widget in front of the card's other widgets.</summary>
 	public void ChangeCheckDepthToFront()
 	{

@@ -33,6 +33,15 @@ namespace Protocol
       set { _difficulty = value; }
     }
 
+    private uint _name;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint name
+    {
+      get { return _name; }
+      set { _name = value; }
+    }
+
     private readonly global::System.Collections.Generic.List<MsgStageBattle> _battles = new global::System.Collections.Generic.List<MsgStageBattle>();
     [global::ProtoBuf.ProtoMember(4, Name=@"battles", DataFormat = global::ProtoBuf.DataFormat.Default)]
     public global::System.Collections.Generic.List<MsgStageBattle> battles

@@ -171,5 +171,60 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", PathIn(dlg, "BtnSelectMonster"));
             Assert.True(GameSession.Until(() => dlg == null, 5f));
         }
+
+        [Fact]
+        public void SuperEvolutionStuffListShowsTheOwnedStoneItsStoryAndWhereItDrops()
+        {
+            DlgMonsterSuperEvolution dlg = Open<DlgMonsterSuperEvolution>();
+            GameSession.Do("click", PathIn(dlg, "Top/BtnTabStuffList"));
+            string panel = PathIn(dlg, "Main/StuffList/DlgMonsterSuperEvolutionStuffList(Clone)/");
+            Assert.Equal("4", GameSession.Label(panel + "Left/List/ScrollView/Cell_0/TxtCount"));
+            Assert.Equal("Star Core", GameSession.Label(panel + "Right/Title"));
+            Assert.StartsWith("A core found", GameSession.Label(panel + "Right/Desc/List/ScrollView/Cell_0/Container/TxtDesc"));
+            string area = panel + "Right/AcquisitionArea/List/ScrollView/Cell_0";
+            Assert.Equal("Starting Meadow", GameSession.Label(area + "/Name"));
+            Assert.Equal("Easy", GameSession.Label(area + "/Difficulty"));
+
+            GameSession.Do("click", panel + "Right/Btns/BtnToGotoShop");
+            Assert.Equal(StringTable.Get("ustr.dlg.user.info.setting.user.script.edit.not.available"), GameSession.Label(Toast));
+            GameSession.Do("click", area);
+            Assert.Equal(StringTable.Get("ustr.dlg.monster.dict.notice.move.or.not"), GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+        }
+
+        [Fact]
+        public void SuperEvolutionNoticeShowsTheEvolvedFormAndWantsTheUnlockStageCleared()
+        {
+            GameSession.ToLobby();
+            DlgMonsterSuperEvolution_NoticeInven dlg = Dialog.Create<DlgMonsterSuperEvolution_NoticeInven>();
+            dlg.SetData(UserDataManager.instance.GetUserMonsterById(1));
+            GameSession.Do("wait", "0.2");
+            Assert.Equal("Flamepup", GameSession.Label(PathIn(dlg, "Main/Center/Label")));
+            Assert.Equal(StringTable.Get(GameDataManager.instance.GetMonster(1002).name), GameSession.Label(PathIn(dlg, "Main/Left/Label")));
+            Assert.Null(Player.Program.Find(PathIn(dlg, "Main/Right/Label")));
+
+            GameSession.Do("click", PathIn(dlg, "Main/BtnConfirm"));
+            Assert.Contains("Starting Meadow", GameSession.Label(Toast));
+            Assert.True(dlg != null);
+            Assert.Empty(UnityEngine.Object.FindObjectsOfType<DlgMonsterSuperEvolution>());
+        }
+
+        [Fact]
+        public void SuperEvolutionSelectMonsterChecksTheTappedStarmonAndNotTheNextOne()
+        {
+            GameSession.ToLobby();
+            DlgMonsterSuperEvolutionSelectMonster dlg = Dialog.Create<DlgMonsterSuperEvolutionSelectMonster>();
+            dlg.SetData(UserDataManager.instance.GetSuperEvolutionCandidateMonsters(), GameDataManager.instance.GetSuperEvolutionPreviewMonsters(), null);
+            GameSession.Do("wait", "0.2");
+            string mine = PathIn(dlg, "Content/UserMonsters/ScrollView/");
+            string next = PathIn(dlg, "Content/PreviewMonsters/ScrollView/");
+            Assert.Equal("Flamepup", GameSession.Label(mine + "Cell_0/Name"));
+            Assert.Equal(StringTable.Get("ustr.super.evolution.who.is.next"), GameSession.Label(next + "Cell_1/Name"));
+
+            GameSession.Do("click", next + "Cell_1");
+            Assert.Equal(StringTable.Get("ustr.dlg.user.info.setting.user.script.edit.not.available"), GameSession.Label(Toast));
+            GameSession.Do("click", mine + "Cell_1");
+            Assert.True(Player.Program.Find(mine + "Cell_1").GetComponent<MonsterItem>().Check);
+            Assert.Equal(UserDataManager.instance.GetSuperEvolutionCandidateMonsters()[1].id, dlg.SelectedUserMonster.id);
+        }
     }
 }

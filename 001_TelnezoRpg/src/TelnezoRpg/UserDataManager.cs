@@ -847,9 +847,14 @@ namespace TelnezoRpg
             }
         }
 
-        public List<MsgUserItem> GetUserSuperStoneStuff()
+        public Dictionary<uint, MsgUserItem> GetUserSuperStoneStuff()
         {
-            return GetUserItemByType(MsgItem.ItemType.SUPER_STUFF);
+            Dictionary<uint, MsgUserItem> stuffs = new Dictionary<uint, MsgUserItem>();
+            foreach (MsgUserItem item in GetUserItemByType(MsgItem.ItemType.SUPER_STUFF))
+            {
+                stuffs[item.item_uid] = item;
+            }
+            return stuffs;
         }
 
         public List<MsgUserEquip> GetUserEquipsByPartType(EquipPartType part)

@@ -18,7 +18,7 @@ public static class NGUITools
         return mb != null && mb.enabled && mb.gameObject.activeInHierarchy;
     }
 
-    public static GameObject AddChild(GameObject parent, GameObject prefab)
+    public static GameObject AddChild(this GameObject parent, GameObject prefab)
     {
         GameObject go = Object.Instantiate(prefab);
         if (go != null && parent != null)
