@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using TelnezoRpg;
 
 /// <summary>
 /// Gift dialog with Friend and System tabs; each tab maps to one panel and one tab button, keyed by

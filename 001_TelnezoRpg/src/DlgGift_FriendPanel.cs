@@ -108,6 +108,17 @@ public class DlgGift_FriendPanel : DlgGift_BasePanel
             {
                 Toast.Show(format, Toast.ToastTimeType.Normal, false);
             }
+
+            // The currencies received are summed in a box; gifts of other kinds only get the toast.
+            GameObject goSummary = Instantiate(ResourceManager.instance.Load("UI/Lobby/Gift/ReceiveAllUserGift") as GameObject);
+            if (goSummary.GetComponent<ReceiveAllUserGift>().SetData(rsp.gifts) > 0)
+            {
+                DlgMessageBox.Create(format).AddCustomUI(goSummary);
+            }
+            else
+            {
+                Destroy(goSummary);
+            }
         }
         else if (resCode == Result.USTR_NO_SUCH_ITEM)
         {

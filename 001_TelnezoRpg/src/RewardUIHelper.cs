@@ -20,6 +20,25 @@ public class RewardUIHelper
 		mReward = reward;
 	}
 
+	/// <summary>A gift as a reward: a monster gift gives its monster, a gem or gold uid that currency, any other uid its item.</summary>
+	public void Set(MsgUserGift gift)
+	{
+		MsgQuest.RewardType type = MsgQuest.RewardType.ITEM;
+		if (gift.gift_type == MsgUserGift.GiftType.MONSTER || gift.gift_type == MsgUserGift.GiftType.INSTANT_MONSTER || gift.gift_type == MsgUserGift.GiftType.CUSTOM_MONSTER)
+		{
+			type = MsgQuest.RewardType.MONSTER;
+		}
+		else if (gift.gift_uid == (uint)SpecialUid.Gem || gift.gift_uid == (uint)SpecialUid.Clan_Reward_Gem || gift.gift_uid == (uint)SpecialUid.Clan_Reward_Free_Gem)
+		{
+			type = MsgQuest.RewardType.GEM;
+		}
+		else if (gift.gift_uid == (uint)SpecialUid.Gold)
+		{
+			type = MsgQuest.RewardType.GOLD;
+		}
+		mReward = new MsgReward { reward_type = (int)type, uid = gift.gift_uid, amount = gift.gift_amount };
+	}
+
 	public void Fill(ref string prefabName, ref string atlasName, ref string spriteName, ref string iconText, ref Vector3 localScale)
 	{
 		string itemName = string.Empty;

@@ -78,6 +78,30 @@ namespace Protocol
       get { return _repr_monster_uid; }
       set { _repr_monster_uid = value; }
     }
+    private uint _user_profile_icon_uid;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"user_profile_icon_uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint user_profile_icon_uid
+    {
+      get { return _user_profile_icon_uid; }
+      set { _user_profile_icon_uid = value; }
+    }
+    private UserCharType _char_type;
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"char_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(UserCharType))]
+    public UserCharType char_type
+    {
+      get { return _char_type; }
+      set { _char_type = value; }
+    }
+    private UserCharSkinType _skin_type;
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"skin_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(UserCharSkinType))]
+    public UserCharSkinType skin_type
+    {
+      get { return _skin_type; }
+      set { _skin_type = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -77,13 +77,31 @@ namespace Protocol
       get { return _expire_date; }
       set { _expire_date = value; }
     }
-    private MsgUserMonster _instant_monster_meta = null;
+    private MsgUserGift.MsgUserGiftInstantMonsterMeta _instant_monster_meta = null;
     [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"instant_monster_meta", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public MsgUserMonster instant_monster_meta
+    public MsgUserGift.MsgUserGiftInstantMonsterMeta instant_monster_meta
     {
       get { return _instant_monster_meta; }
       set { _instant_monster_meta = value; }
+    }
+    /// <summary>What a gift of a monster that is made on receipt gives: the monster's stat weight.</summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MsgUserGiftInstantMonsterMeta")]
+    public partial class MsgUserGiftInstantMonsterMeta : global::ProtoBuf.IExtensible
+    {
+      public MsgUserGiftInstantMonsterMeta() {}
+
+      private MonsterStatWeightType _stat_weight_type;
+      [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"stat_weight_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      [global::System.ComponentModel.DefaultValue(default(MonsterStatWeightType))]
+      public MonsterStatWeightType stat_weight_type
+      {
+        get { return _stat_weight_type; }
+        set { _stat_weight_type = value; }
+      }
+      private global::ProtoBuf.IExtension extensionObject;
+      global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
     [global::ProtoBuf.ProtoContract(Name=@"GiftType")]
     public enum GiftType
@@ -120,10 +138,10 @@ namespace Protocol
       System = 0,
       [global::ProtoBuf.ProtoEnum(Name=@"Friend", Value=1)]
       Friend = 1,
-      [global::ProtoBuf.ProtoEnum(Name=@"USER", Value=2)]
-      USER = 2,
-      [global::ProtoBuf.ProtoEnum(Name=@"SENDER", Value=3)]
-      SENDER = 3,
+      // the friend's gift under the name the gift item reads
+      USER = Friend,
+      // the game's gift under the name the gift item and the system panel read
+      SENDER = System,
     }
 
     private global::ProtoBuf.IExtension extensionObject;

@@ -91,6 +91,73 @@ namespace TelnezoRpg.Tests
             Object.Destroy(go);
         }
 
+        private const string Gift = "UIRoot/Container/DialogBase/DlgGift(Clone)/Dialog/";
+
+        /// <summary>The account's gifts as the login gave them: a game gift (id 1) and two from a friend.</summary>
+        private static void GiftsAsLoggedIn()
+        {
+            GameSession.ToLobby();
+            UserDataManager.instance.AddUserGift(new MsgUserGift { id = 1, gift_uid = 100004, gift_amount = 100, sender_type = MsgUserGift.GiftSenderType.System, sender_id = 1, custom_msg = "Welcome" });
+            UserDataManager.instance.AddUserGift(new MsgUserGift { id = 2, gift_uid = 100001, gift_amount = 500, sender_type = MsgUserGift.GiftSenderType.Friend, sender_id = 2, msg_template = 16903 });
+            UserDataManager.instance.AddUserGift(new MsgUserGift { id = 3, gift_uid = 100007, gift_amount = 5, sender_type = MsgUserGift.GiftSenderType.Friend, sender_id = 2, msg_template = 16903 });
+        }
+
+        [Fact]
+        public void AGameGiftIsReceivedFromTheGiftBox()
+        {
+            GiftsAsLoggedIn();
+            GameSession.Do("open", "DlgGift");
+            Assert.Equal("1", GameSession.Label(Gift + "Btns/BtnSystem/TextBadge/Txt"));
+            Assert.Equal("Welcome", GameSession.Label(Gift + "Contents/SystemPanel/List/Cell_0/TxtMsg"));
+            Assert.Equal("x100", GameSession.Label(Gift + "Contents/SystemPanel/List/Cell_0/Gift/TxtAmount"));
+
+            GameSession.Do("click", Gift + "Contents/SystemPanel/List/Cell_0/BtnReceive");
+
+            Assert.Null(Player.Program.Find(Gift + "Contents/SystemPanel/List/Cell_0"));
+            Assert.Equal("No gifts in your box.", GameSession.Label(Gift + "Contents/SystemPanel/TxtMsg"));
+            Assert.Equal("0", GameSession.Label(Gift + "Btns/BtnSystem/TextBadge/Txt"));
+        }
+
+        [Fact]
+        public void AllFriendsGiftsAreReceivedAtOnceAndTheirCurrenciesSummed()
+        {
+            GiftsAsLoggedIn();
+            GameSession.Do("open", "DlgGift");
+            // With game gifts waiting, the box opens on them; the friends' tab is chosen by hand.
+            Assert.True(Player.Program.Find(Gift + "Contents/SystemPanel").activeSelf);
+            GameSession.Do("click", Gift + "Btns/BtnFriend");
+            Assert.Equal("Friend sent you a gift.", GameSession.Label(Gift + "Contents/FriendPanel/List/Cell_0/TxtMsg"));
+
+            GameSession.Do("click", Gift + "Contents/FriendPanel/BtnReceiveAll");
+
+            Assert.Equal("0", GameSession.Label(Gift + "Btns/BtnFriend/TextBadge/Txt"));
+            Assert.False(Player.Program.Find(Gift + "Contents/FriendPanel/BtnReceiveAll").GetComponent<UIButton>().isEnabled);
+            GameObject items = Player.Program.Find("UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/Custom/ReceiveAllUserGift(Clone)/Items");
+            // Gold and energy rows, then the description; no gem was among them.
+            Assert.Equal(3, items.transform.childCount);
+            Assert.Equal("500", items.transform.GetChild(0).Find("Amount").GetComponent<UILabel>().text);
+            Assert.Equal("currency_icon_gold_large", items.transform.GetChild(0).Find("Icon").GetComponent<UISprite>().spriteName);
+            Assert.Equal("currency_icon_wing_large", items.transform.GetChild(1).Find("Icon").GetComponent<UISprite>().spriteName);
+        }
+
+        [Fact]
+        public void ReceiveAllSumsTheThreeGemKindsInOneRowAndLeavesItemsOut()
+        {
+            GameSession.ToLobby();
+            GameObject go = Object.Instantiate(Resources.Load("UI/Lobby/Gift/ReceiveAllUserGift") as GameObject);
+            int rows = go.GetComponent<ReceiveAllUserGift>().SetData(new System.Collections.Generic.List<MsgUserGift>
+            {
+                new MsgUserGift { gift_uid = 100004, gift_amount = 10 },
+                new MsgUserGift { gift_uid = 100013, gift_amount = 20 },
+                new MsgUserGift { gift_uid = 100014, gift_amount = 30 },
+                new MsgUserGift { gift_uid = 3201, gift_amount = 99 },
+            });
+
+            Assert.Equal(1, rows);
+            Assert.Equal("60", go.transform.Find("Items").GetChild(0).Find("Amount").GetComponent<UILabel>().text);
+            Object.Destroy(go);
+        }
+
         private static string Path(Component c)
         {
             string path = c.name;

@@ -286,7 +286,7 @@ namespace TelnezoRpg
 			return Find(mTables.log_templates, t => t.event_id == eventId);
 		}
 
-		public MsgGiftSender GetGiftSender(uint uid)
+		public MsgGiftSender GetGiftSender(ulong uid)
 		{
 			return Find(mTables.gift_senders, s => s.uid == uid);
 		}

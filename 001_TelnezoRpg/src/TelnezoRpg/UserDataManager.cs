@@ -157,7 +157,7 @@ namespace TelnezoRpg
             if (value is MsgUserItem) { Upsert(mItems, (MsgUserItem)value, x => x.item_uid); return; }
             if (value is MsgUserRune) { Upsert(mRunes, (MsgUserRune)value, x => x.id); return; }
             if (value is MsgUserEquip) { Upsert(mEquips, (MsgUserEquip)value, x => x.id); return; }
-            if (value is MsgUserGift) { AddUserGift((MsgUserGift)value); return; }
+            if (value is MsgUserGift) { if (name != "gift" && name != "gifts") AddUserGift((MsgUserGift)value); return; }
             if (value is MsgUserQuest) { Upsert(mQuests, (MsgUserQuest)value, x => x.quest_uid); return; }
             if (value is MsgUserMonsterSkillBook) { Upsert(mSkillBooks, (MsgUserMonsterSkillBook)value, x => x.root_monster_uid); return; }
             if (value is MsgUserMonsterDictData) { Upsert(mMonsterDict, (MsgUserMonsterDictData)value, x => x.monster_uid); return; }
@@ -183,7 +183,7 @@ namespace TelnezoRpg
                 else mSingles[name] = value;
                 return;
             }
-            if (name == "gift_id" && value is ulong)
+            if ((name == "gift_id" || name == "gift_ids") && value is ulong)
             {
                 mGifts.RemoveAll(x => x.id == (ulong)value);
                 return;
