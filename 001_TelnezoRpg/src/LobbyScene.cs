@@ -113,7 +113,12 @@ public class LobbyScene : BaseScene
 
     public void OnMissionDialogByExternal()
     {
-        Dialog.Create("DlgMission");
+        DlgMission dlg = (DlgMission)Dialog.Create("DlgMission");
+        Protocol.MsgUserQuest mission = UserDataManager.instance.UserMission;
+        if (mission != null)
+        {
+            dlg.SetData(mission.quest_uid);
+        }
     }
 
     public void OnBtnUserProfileByExternal()

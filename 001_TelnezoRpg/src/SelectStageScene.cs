@@ -23,4 +23,7 @@ public class SelectStageScene : BaseScene
 	public static ulong ShowDlgReadyGame_FriendDungeonFindHistoryId;
 
 	public static uint ShowDlgReadyGame_NextSubStageId;
+
+	/// <summary>The dungeon panel to open when the scene next starts.</summary>
+	public static DlgDungeon.PanelType ShowDungeonSubStagePanel;
 }

@@ -4,6 +4,8 @@ namespace Protocol
   public enum UserMetaType
   {
     [global::ProtoBuf.ProtoEnum(Name=@"UMT_All", Value=1)]
-    UMT_All = 1
+    UMT_All = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"REVIEW_COUNT", Value=2)]
+    REVIEW_COUNT = 2
   }
 }

@@ -158,6 +158,55 @@ namespace TelnezoRpg.Tests
             Object.Destroy(go);
         }
 
+        private const string Mission = "UIRoot/Container/DialogBase/DlgMission(Clone)/Dialog/";
+
+        /// <summary>The account's missions as the login gave them: the first reached, the second under way.</summary>
+        private static void MissionsAsLoggedIn()
+        {
+            GameSession.ToLobby();
+            UserDataManager.instance.GetUserQuest(9101).rewarded = false;
+        }
+
+        [Fact]
+        public void ACompletedMissionLeadsToItsChapterWhereItsRewardIsTaken()
+        {
+            MissionsAsLoggedIn();
+            DlgMission_Complete complete = Dialog.Create<DlgMission_Complete>();
+            complete.SetData(UserDataManager.instance.GetUserQuest(9101));
+            Assert.Equal("You cleared \"Clear the first stage\"! Take your reward.", Text(complete, "Dialog/TextBox/Text"));
+
+            GameSession.Do("click", Path(complete) + "/Dialog/TextBox/Button/BtnReward");
+            Assert.Equal("Chapter 1", GameSession.Label(Mission + "Title/TxtTitle"));
+            Assert.Equal("1/1", GameSession.Label(Mission + "Content/Current/Item1/TxtCount"));
+            // No chapter 0 or 2 in the game data: both arrows are off.
+            Assert.False(Player.Program.Find(Mission + "BtnLeft").GetComponent<UIButton>().isEnabled);
+            Assert.False(Player.Program.Find(Mission + "BtnRight").GetComponent<UIButton>().isEnabled);
+
+            GameSession.Do("click", Mission + "Content/Current/Item1/BtnReward");
+
+            Assert.True(UserDataManager.instance.GetUserQuest(9101).rewarded);
+            Assert.NotNull(Player.Program.Find(Mission + "Content/Current/Item1/Clear"));
+            Assert.Null(Player.Program.Find(Mission + "Content/Current/Item1/BtnReward"));
+            // The fourth and the last mission of a chapter end their row: no arrow.
+            Assert.Null(Player.Program.Find(Mission + "Content/Current/Item4/Arrow"));
+            Assert.NotNull(Player.Program.Find(Mission + "Content/Current/Item8/LastFrame"));
+        }
+
+        [Fact]
+        public void AMissionsShortcutWithoutAStageClosesTheMissionsInTheLobby()
+        {
+            MissionsAsLoggedIn();
+            SceneManager.Scene.GetComponent<LobbyScene>().OnMissionDialogByExternal();
+            Player.Program.RunSeconds(0.2f);
+            Assert.Null(Player.Program.Find(Mission + "Content/Current/Item2/BtnReward"));
+
+            GameSession.Do("click", Mission + "Content/Current/Item2/BtnDirect");
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/BtnOk");
+
+            Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgMission(Clone)"));
+            Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+        }
+
         private static string Path(Component c)
         {
             string path = c.name;

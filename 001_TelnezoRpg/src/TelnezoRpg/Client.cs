@@ -1022,6 +1022,13 @@ namespace TelnezoRpg
             return Send(new Request { userMonsterDetailInfoReq = req });
         }
 
+        public uint RequestQuestReward(uint questUid)
+        {
+            ReqQuestReward req = new ReqQuestReward();
+            req.quest_uid = questUid;
+            return Send(new Request { questRewardReq = req });
+        }
+
         public uint RequestUserShipModuleUpgrade(ShipModuleType moduleType, List<MsgUidAndAmount> materials)
         {
             ReqUserShipModuleUpgrade req = new ReqUserShipModuleUpgrade();

@@ -885,9 +885,11 @@ namespace TelnezoRpg
 			return quest != null ? quest.chapter : 0;
 		}
 
-		public List<MsgQuest> GetMissions(uint chapter)
+		/// <summary>The uids of the chapter's missions in their order; null for a chapter that has none.</summary>
+		public List<uint> GetMissions(uint chapter)
 		{
-			return mTables.quests.Where(q => q.type == MsgQuest.QuestType.MISSION && q.chapter == chapter).ToList();
+			List<uint> missions = mTables.quests.Where(q => q.type == MsgQuest.QuestType.MISSION && q.chapter == chapter).OrderBy(q => q.index).Select(q => q.uid).ToList();
+			return missions.Count > 0 ? missions : null;
 		}
 
 		public List<MsgQuest> GetPackageQuestByShopUid(uint shopUid, MsgPackageUidAndType.PackageRewardType type)

@@ -757,8 +757,14 @@ namespace TelnezoRpg
         public bool IsCombiningAnyStone() { return false; }
         public long GetEndDateTimeSuperStoneCombining() { return 0; }
         public bool IsMonsterInvenMaxUpgraded { get { return false; } }
-        public bool IsUserMissionAllClear { get { return mQuests.Count > 0 && mQuests.TrueForAll(x => x.rewarded); } }
-        public MsgUserQuest UserMission { get { return mQuests.Find(x => !x.rewarded); } }
+        public bool IsUserMissionAllClear { get { List<MsgUserQuest> missions = mQuests.FindAll(IsMission); return missions.Count > 0 && missions.TrueForAll(x => x.rewarded); } }
+        public MsgUserQuest UserMission { get { return mQuests.Find(x => IsMission(x) && !x.rewarded); } }
+
+        private static bool IsMission(MsgUserQuest userQuest)
+        {
+            MsgQuest quest = GameDataManager.instance.GetQuest(userQuest.quest_uid);
+            return quest != null && quest.type == MsgQuest.QuestType.MISSION;
+        }
         public MsgPromise GetCurrentPromise() { return null; }
         public MsgUserMonster GetCurrentPromiseMonster() { return null; }
         public MsgUserMonthlyMonster UserMonthlyMonster { get { return Single<MsgUserMonthlyMonster>(); } }
