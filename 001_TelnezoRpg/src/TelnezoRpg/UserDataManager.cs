@@ -159,7 +159,7 @@ namespace TelnezoRpg
             if (value is MsgUserItem) { Upsert(mItems, (MsgUserItem)value, x => x.item_uid); return; }
             if (value is MsgUserRune) { Upsert(mRunes, (MsgUserRune)value, x => x.id); return; }
             if (value is MsgUserEquip) { Upsert(mEquips, (MsgUserEquip)value, x => x.id); return; }
-            if (value is MsgUserGift) { AddUserGift((MsgUserGift)value); return; }
+            if (value is MsgUserGift) { if (name != "gift" && name != "gifts") AddUserGift((MsgUserGift)value); return; }
             if (value is MsgUserQuest) { Upsert(mQuests, (MsgUserQuest)value, x => x.quest_uid); return; }
             if (value is MsgUserMonsterSkillBook) { Upsert(mSkillBooks, (MsgUserMonsterSkillBook)value, x => x.root_monster_uid); return; }
             if (value is MsgUserMonsterDictData) { Upsert(mMonsterDict, (MsgUserMonsterDictData)value, x => x.monster_uid); return; }
@@ -185,7 +185,7 @@ namespace TelnezoRpg
                 else mSingles[name] = value;
                 return;
             }
-            if (name == "gift_id" && value is ulong)
+            if ((name == "gift_id" || name == "gift_ids") && value is ulong)
             {
                 mGifts.RemoveAll(x => x.id == (ulong)value);
                 return;
@@ -824,8 +824,14 @@ namespace TelnezoRpg
         public bool IsCombiningAnyStone() { return false; }
         public long GetEndDateTimeSuperStoneCombining() { return 0; }
         public bool IsMonsterInvenMaxUpgraded { get { return false; } }
-        public bool IsUserMissionAllClear { get { return mQuests.Count > 0 && mQuests.TrueForAll(x => x.rewarded); } }
-        public MsgUserQuest UserMission { get { return mQuests.Find(x => !x.rewarded); } }
+        public bool IsUserMissionAllClear { get { List<MsgUserQuest> missions = mQuests.FindAll(IsMission); return missions.Count > 0 && missions.TrueForAll(x => x.rewarded); } }
+        public MsgUserQuest UserMission { get { return mQuests.Find(x => IsMission(x) && !x.rewarded); } }
+
+        private static bool IsMission(MsgUserQuest userQuest)
+        {
+            MsgQuest quest = GameDataManager.instance.GetQuest(userQuest.quest_uid);
+            return quest != null && quest.type == MsgQuest.QuestType.MISSION;
+        }
         public MsgPromise GetCurrentPromise() { return null; }
         public MsgUserMonster GetCurrentPromiseMonster() { return null; }
         public MsgUserMonthlyMonster UserMonthlyMonster { get { return Single<MsgUserMonthlyMonster>(); } }
