@@ -24,7 +24,7 @@ public class BattleHPBar : MonoBehaviour
 	/// </summary>
 	private float mAnimationTime = 0.5f;
 
-	private MonsterElementType mElement = MonsterElementType.MONSTER_ELEMENT_TYPE_NONE;
+	private MonsterElementType mElement = MonsterElementType.ME_None;
 	private Vector3 mVecOriginPos = Vector3.zero;
 
 	#endregion 

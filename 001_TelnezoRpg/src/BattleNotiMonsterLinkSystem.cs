@@ -133,7 +133,7 @@ public class BattleNotiMonsterLinkSystem : Dialog
 			{
 				if(msgMonsterId == mo.settingData.UserMonster.RawObject.id)
 				{
-					mo.actor.SetRimColorDimming(MonsterBattleActor.BattleDimmingColor, 0.15f, 0.9f, 0.15f);
+					mo.battleActor.SetRimColorDimming(MonsterBattleActor.BattleDimmingColor, 0.15f, 0.9f, 0.15f);
 				}
 			}
 		}

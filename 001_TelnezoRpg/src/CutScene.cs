@@ -94,7 +94,7 @@ public class CutSceneExt_LookAtMonster : CutScene_Base
         Vector3 vec = GetTargetPosition(targetType, vecDelta);
 
         // Fixed snaps with no tween, so the counter is not raised and only the time wait applies.
-        if (moveType == MoveType.Fixed)
+        if (moveType == MoveType.Instant)
         {
             go.transform.position = vec;
         }
@@ -161,7 +161,7 @@ public class CutSceneExt_LookAtMonster : CutScene_Base
         }
 
         mCameraManager.CutSceneCamera.transform.LookAt(vec);
-        // Storing the latest aim lets a following step with LookAtType.Fixed continue from where
+        // Storing the latest aim lets a following step with LookAtType.PrevLookAt continue from where
         // this one ended.
         vecLookAtTarget = vec;
     }
@@ -219,13 +219,13 @@ public class CutSceneExt_MoveBetweenMonster : CutScene_Base
         // depends on moveType.
         go.transform.position = vecStartPos;
 
-        if (lookAtType == LookAtType.Fixed)
+        if (lookAtType == LookAtType.PrevLookAt)
         {
             // Reuses the previous step's aim point, so PrevCutScene must be set before this step
-            // runs with LookAtType.Fixed.
+            // runs with LookAtType.PrevLookAt.
             vecLookAtTarget = PrevCutScene.vecLookAtTarget;
 
-            if (moveType == MoveType.Fixed)
+            if (moveType == MoveType.Instant)
             {
                 go.transform.position = vecEndPos;
                 go.transform.LookAt(vecLookAtTarget);
@@ -242,7 +242,7 @@ public class CutSceneExt_MoveBetweenMonster : CutScene_Base
             Vector3 vecLookAt = GetTargetPosition(TargetType.EnemyOne, Vector3.zero);
             vecLookAtTarget = vecLookAt;
 
-            if (moveType == MoveType.Fixed)
+            if (moveType == MoveType.Instant)
             {
                 go.transform.position = vecEndPos;
                 go.transform.LookAt(vecLookAtTarget);
@@ -258,7 +258,7 @@ public class CutSceneExt_MoveBetweenMonster : CutScene_Base
             Vector3 vecLookAt = GetTargetPosition(TargetType.MyOne, Vector3.zero);
             vecLookAtTarget = vecLookAt;
 
-            if (moveType == MoveType.Fixed)
+            if (moveType == MoveType.Instant)
             {
                 go.transform.position = vecEndPos;
                 go.transform.LookAt(vecLookAtTarget);

@@ -13,7 +13,7 @@ using Protocol;
 public class CutSceneExt_MonsterBattleEndFocus : CutScene_Base
 {
 	// 移動モード
-	public CutScene_Base.MoveType moveType = CutScene_Base.MoveType.WAIT;
+	public CutScene_Base.MoveType moveType = CutScene_Base.MoveType.Instant;
 	// 誰にフォーカスするかの、カメラからデルタ値
 	public Vector3 vecDelta			= new Vector3(0.0f, 0.0f, 0.0f);
 	// spark での強制上書き用設定。誰にフォーカスするかの、カメラからデルタ値
@@ -101,7 +101,7 @@ public class CutSceneExt_MonsterBattleEndFocus : CutScene_Base
 		           )
 		);
 		// モーション操作
-		bmo.actor.PlayAnimation("Happy", "Idle", true);
+		bmo.battleActor.PlayAnimation("Happy", "Idle", true);
 		// Example: with eachMonsterTime 1.0 and three survivors, the cutscene lasts about 3
 		// seconds.
 		yield return new WaitForSeconds(eachMonsterTime);

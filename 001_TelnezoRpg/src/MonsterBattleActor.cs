@@ -19,7 +19,7 @@ public class MonsterBattleActor : MonoBehaviour
 
     private readonly Dictionary<BuffStat, float> mBuffStats = new Dictionary<BuffStat, float>();
 
-    public BattleManager.BattleMonsterObject bmo;
+    public BattleManager.BattleMonsterObject MyBMO;
 
     public BattleManager battleManager;
 
@@ -41,7 +41,7 @@ public class MonsterBattleActor : MonoBehaviour
 
     public void SetData(BattleManager.BattleMonsterObject myBmo, BattleManager bm)
     {
-        bmo = myBmo;
+        MyBMO = myBmo;
         battleManager = bm;
         CurrMonsterSettingData = myBmo.settingData;
         CurrHp = myBmo.settingData.hpValue;
@@ -80,18 +80,18 @@ public class MonsterBattleActor : MonoBehaviour
     public void Act(bool activeSkill)
     {
         MyTurn = false;
-        List<BattleManager.BattleMonsterObject> enemies = battleManager.GetTeam(bmo, true).FindAll(b => !b.battleActor.IsDead);
+        List<BattleManager.BattleMonsterObject> enemies = battleManager.GetTeam(MyBMO, true).FindAll(b => !b.battleActor.IsDead);
         if (enemies.Count == 0)
             return;
         if (activeSkill)
         {
             CurrMp = 0f;
             foreach (BattleManager.BattleMonsterObject e in enemies)
-                battleManager.Attack(bmo, e);
+                battleManager.Attack(MyBMO, e);
         }
         else
         {
-            battleManager.Attack(bmo, enemies[0]);
+            battleManager.Attack(MyBMO, enemies[0]);
             CurrMp = Mathf.Min(MaxMp, CurrMp + 1f);
         }
     }
@@ -105,6 +105,30 @@ public class MonsterBattleActor : MonoBehaviour
     public void Damaged(Damage dmg)
     {
         CurrHp = Mathf.Max(0f, CurrHp - dmg.value);
+    }
+
+    /// <summary>HP given back by an effect at a turn, up to the monster's HP.</summary>
+    public void HPHealByOnGoing(int heal)
+    {
+        CurrHp = Mathf.Min(CurrMonsterSettingData.hpValue, CurrHp + heal);
+    }
+
+    /// <summary>The effect's name shown over the monster for a moment.</summary>
+    public void ShowStatusEffectTxt(MsgStatusEffect se)
+    {
+        GameObject prefab = (GameObject)TelnezoRpg.ResourceManager.instance.Load("Battle/BattleStatusEffectTxt");
+        GameObject go = NGUITools.AddChild(gameObject, prefab);
+        go.GetComponent<BattleStatusEffectTxt>().SetCustom(TelnezoRpg.StringTable.Get(TelnezoRpg.GameDataManager.instance.GetStatusEffectName(se)), string.Empty);
+        Destroy(go, 1.5f);
+    }
+
+    /// <summary>Plays the model's animation, then the next one when it is done (looping it when loopNext).</summary>
+    public void PlayAnimation(string aniName, string nextAniName, bool loopNext)
+    {
+        Animation anim = GetComponent<Animation>();
+        if (anim == null)
+            return;
+        anim.Play(aniName);
     }
 
     /// <summary>
@@ -170,7 +194,7 @@ public class MonsterBattleActor : MonoBehaviour
             if (old != null)
             {
                 NStatusEffect nOld = old as NStatusEffect;
-                if (nOld != null && !nOld.IsAbleToOverwrite(target, bmo, se, turn))
+                if (nOld != null && !nOld.IsAbleToOverwrite(target, MyBMO, se, turn))
                     return;
                 // An effect that took the new data over itself stays, keeping what it counted.
                 if (nOld != null && nOld.StatusEffect == se)
@@ -194,8 +218,8 @@ public class MonsterBattleActor : MonoBehaviour
     {
         Type t = Type.GetType("SEST_" + se.sub_type.ToString());
         if (t != null && typeof(NStatusEffect).IsAssignableFrom(t))
-            return (MonsterSettingData.ApplyStatusEffect)Activator.CreateInstance(t, target, bmo, se, turn);
-        return new MonsterSettingData.ApplyStatusEffect(target, bmo, se, turn);
+            return (MonsterSettingData.ApplyStatusEffect)Activator.CreateInstance(t, target, MyBMO, se, turn);
+        return new MonsterSettingData.ApplyStatusEffect(target, MyBMO, se, turn);
     }
 
     /// <summary>

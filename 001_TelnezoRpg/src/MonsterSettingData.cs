@@ -69,9 +69,42 @@ public class MonsterSettingData
         attackValue = um.AttackValue();
         defenceValue = um.DefenceValue();
         hpValue = um.HpValue();
+        monsterStat = new MonsterStat(this);
         MsgMonster m = TelnezoRpg.GameDataManager.instance.GetMonster(um.monster_uid);
         if (m != null)
+        {
             element = (MonsterElementType)m.element;
+            TelnezoRpg.GameDataManager gdm = TelnezoRpg.GameDataManager.instance;
+            DefaultSkill = gdm.GetMonsterSkill(m.default_skill);
+            DefaultSkillStatusEffectBeyond = gdm.GetStatusEffect(m.default_skill_status_effect_beyond);
+            ActiveSkill = gdm.GetMonsterSkill(m.active_skill);
+            ActiveSkillStatusEffectBeyond = gdm.GetStatusEffect(m.active_skill_status_effect_beyond);
+            CondActiveSkill = gdm.GetMonsterSkill(m.cond_active_skill);
+            CondActiveSkillStatusEffectBeyond = gdm.GetStatusEffect(m.cond_active_skill_status_effect_beyond);
+        }
+    }
+
+    /// <summary>The monster's skills and their beyond effects from the monster table; null where it has none.</summary>
+    public MsgMonsterSkill DefaultSkill { get; private set; }
+    public MsgStatusEffect DefaultSkillStatusEffectBeyond { get; private set; }
+    public MsgMonsterSkill ActiveSkill { get; private set; }
+    public MsgStatusEffect ActiveSkillStatusEffectBeyond { get; private set; }
+    public MsgMonsterSkill CondActiveSkill { get; private set; }
+    public MsgStatusEffect CondActiveSkillStatusEffectBeyond { get; private set; }
+
+    /// <summary>The stats that effects raise while the battle lasts.</summary>
+    public MonsterStat monsterStat { get; private set; }
+
+    /// <summary>The HP a full heal gives back: the monster's HP.</summary>
+    public float Heal()
+    {
+        return hpValue;
+    }
+
+    /// <summary>Puts an effect on the monster itself for the effect's turns.</summary>
+    public void AddStatusEffect(MsgStatusEffect se)
+    {
+        mStatusEffects.Add(new ApplyStatusEffect(null, null, se, (int)se.turn));
     }
 
     public List<ApplyStatusEffect> StatusEffects

@@ -64,4 +64,14 @@ public static class TransformExtensions
         }
         return null;
     }
+
+    /// <summary>Puts t and every object under it on the layer.</summary>
+    public static void SetLayerRecursively(Transform t, int layer)
+    {
+        t.gameObject.layer = layer;
+        foreach (Transform child in t)
+        {
+            SetLayerRecursively(child, layer);
+        }
+    }
 }

@@ -182,6 +182,33 @@ namespace Protocol
       set { _skill_book_grade = value; }
     }
 
+    private uint _default_skill;
+    [global::ProtoBuf.ProtoMember(21, IsRequired = false, Name=@"default_skill", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint default_skill
+    {
+      get { return _default_skill; }
+      set { _default_skill = value; }
+    }
+
+    private uint _active_skill;
+    [global::ProtoBuf.ProtoMember(22, IsRequired = false, Name=@"active_skill", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint active_skill
+    {
+      get { return _active_skill; }
+      set { _active_skill = value; }
+    }
+
+    private uint _cond_active_skill_status_effect_beyond;
+    [global::ProtoBuf.ProtoMember(23, IsRequired = false, Name=@"cond_active_skill_status_effect_beyond", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint cond_active_skill_status_effect_beyond
+    {
+      get { return _cond_active_skill_status_effect_beyond; }
+      set { _cond_active_skill_status_effect_beyond = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

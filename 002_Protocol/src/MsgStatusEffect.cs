@@ -100,6 +100,15 @@ namespace Protocol
       N_ResistDown = 27
     }
 
+    [global::ProtoBuf.ProtoContract(Name=@"StatusEffectTriggerCond")]
+    public enum StatusEffectTriggerCond
+    {
+      [global::ProtoBuf.ProtoEnum(Name=@"cond_hit", Value=1)]
+      cond_hit = 1,
+      [global::ProtoBuf.ProtoEnum(Name=@"cond_ongoning", Value=2)]
+      cond_ongoning = 2
+    }
+
     [global::ProtoBuf.ProtoContract(Name=@"Target_Team")]
     public enum Target_Team
     {

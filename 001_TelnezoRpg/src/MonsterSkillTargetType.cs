@@ -1,0 +1,5 @@
+/// <summary>Whom a skill is aimed at.</summary>
+public enum MonsterSkillTargetType
+{
+	EnemyAny,
+}

@@ -1,0 +1,5 @@
+/// <summary>What a skill does.</summary>
+public enum MonsterSkillType
+{
+	AttackDamageAndStatusEffect,
+}

@@ -1,0 +1,5 @@
+/// <summary>Which skills a skill icon shows as usable.</summary>
+public enum SkillLimitFilter
+{
+	Available,
+}
