@@ -1,4 +1,5 @@
 using System.Linq;
+using Protocol;
 using UnityEngine;
 using Xunit;
 
@@ -60,6 +61,32 @@ namespace TelnezoRpg.Tests
             const string dlg = "UIRoot/Container/DialogBase/DlgShop_ShipHanamura_Confirm(Clone)/Dialog/";
             Assert.NotNull(Player.Program.Find(dlg + "Bottom/BtnBuy"));
             Assert.Null(Player.Program.Find(dlg + "Bottom/NotAvailable"));
+        }
+
+        [Fact]
+        public void ForgeInfoListsTheMonstersOfTheItemsRandomTableAtTheirMaxLevel()
+        {
+            GameSession.ToLobby();
+            const string info = "UIRoot/Container/DialogBase/DlgForge_Info(Clone)/Dialog/List/ScrollView/";
+            // Given no item, the info lists nothing.
+            GameSession.Do("open", "DlgForge_Info");
+            Assert.Null(Player.Program.Find(info + "Cell_0"));
+            Dialog.ClearAndAllDialogClose();
+
+            Dialog.Create<DlgForge_Info>().SetData(GameDataManager.instance.GetItem(3151));
+            Player.Program.RunSeconds(0.5f);
+
+            MsgRandom random = GameDataManager.instance.GetRandom(GameDataManager.instance.GetItem(3151).random_uid);
+            for (int i = 0; i < random.items.Count; i++)
+            {
+                MsgMonster monster = GameDataManager.instance.GetMonster(random.items[i].uid, true);
+                Assert.Equal(StringTable.Get(monster.name), GameSession.Label(info + "Cell_" + i + "/Name"));
+                Assert.Equal(GameDataManager.instance.GetMonsterMaxLevel(monster.born_grade), Player.Program.Find(info + "Cell_" + i).GetComponent<MonsterItem>().UserMonster.lev);
+            }
+            Assert.Null(Player.Program.Find(info + "Cell_" + random.items.Count));
+
+            GameSession.Do("click", info + "Cell_0");
+            Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgMonster3DInfo(Clone)"));
         }
     }
 }

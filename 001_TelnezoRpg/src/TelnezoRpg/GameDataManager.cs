@@ -379,6 +379,12 @@ namespace TelnezoRpg
 			return MonsterMap.TryGetValue(uid, out monster) ? monster : null;
 		}
 
+		/// <summary>The monster as shown at that level, in the grade it is born with.</summary>
+		public MsgUserMonster ConvertToDisplayMonster(MsgMonster monster, uint lev)
+		{
+			return ConvertToDisplayMonster(monster, lev, monster.born_grade);
+		}
+
 		/// <summary>A user monster made from the table's monster, to show one the user does not own.</summary>
 		public MsgUserMonster ConvertToDisplayMonster(MsgMonster monster, uint lev, MonsterGrade grade, MonsterStatWeightType statWeightType = MonsterStatWeightType.None, uint pastedCount = 0, uint beyond = 0, uint leaderSkillGrade = 0, uint costumeUid = 0)
 		{

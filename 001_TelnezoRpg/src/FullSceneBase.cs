@@ -1,0 +1,42 @@
+using TelnezoRpg;
+using UnityEngine;
+
+/// <summary>
+/// A full-screen scene played over the lobby, loaded additively: its root (the object its component is on)
+/// and its own UI ("UIRoot" under the root). The names of the last scene loaded are kept; unloading the
+/// scene gives the input back to the shared UI camera that the load switched off.
+/// </summary>
+public class FullSceneBase : MonoBehaviour
+{
+	public static string LatestSceneName;
+	public static string LatestRootName;
+	public static string CurrFullSceneName;
+
+	protected Transform mTrSceneRoot;
+	protected Transform mTrUIRoot;
+
+	protected virtual void Start()
+	{
+		mTrSceneRoot = transform;
+		mTrUIRoot = transform.Find("UIRoot");
+	}
+
+	protected virtual void OnDestroy()
+	{
+	}
+
+	protected void UnloadFullScene()
+	{
+		string sceneName = CurrFullSceneName;
+		CurrFullSceneName = null;
+		GlobalGOHolder.UICamera.SetActive(true);
+		if (string.IsNullOrEmpty(sceneName))
+		{
+			Destroy(gameObject);
+		}
+		else
+		{
+			SceneManager.UnloadSceneAsync(sceneName);
+		}
+	}
+}
