@@ -46,12 +46,12 @@ public class DlgClanShop : Dialog {
         mWdgCharacter = GetDialogChild("ShopNPC/LeftPanel/Character").GetComponent<UIWidget>();
 
         // PANELS
-        mDicPanel[PanelType.ClanCoin] = GetDialogChild("Main/Panels/PanelClanCoin").GetComponent<DlgShop_BasePanel> ();
+        mDicPanel[PanelType.ClanCoin] = GetDialogChild("Main/Panels/PanelClanCoin").GetComponent<DlgClanShop_ClanCoinPanel> ();
         mDicTab[PanelType.ClanCoin] = GetDialogChild("Main/Btns/BtnClanCoin").GetComponent<Common_Button_Tab>();
         mDicTab[PanelType.ClanCoin].SetStringTable("ustr.clan.coin.donation");
         mDicBtn["BtnClanCoin"] = PanelType.ClanCoin;
 
-        mDicPanel[PanelType.ClanBuff] = GetDialogChild("Main/Panels/PanelClanBuff").GetComponent<DlgShop_BasePanel>();
+        mDicPanel[PanelType.ClanBuff] = GetDialogChild("Main/Panels/PanelClanBuff").GetComponent<DlgClanShop_ClanBuffPanel>();
         mDicTab[PanelType.ClanBuff] = GetDialogChild("Main/Btns/BtnClanBuff").GetComponent<Common_Button_Tab>();
         mDicTab[PanelType.ClanBuff].SetStringTable("ustr.clan.buff.buy");
         mDicBtn["BtnClanBuff"] = PanelType.ClanBuff;        

@@ -10,8 +10,9 @@ public class DlgClanShop_ClanBuffPanel : DlgShop_BasePanel {
     protected override void Awake() {
         base.Awake();
         mShopItems = new List<uint>();
+        mGoItem = MonoBehaviourSingleton<ResourceManager>.instance.Load("UI/Lobby/Shop/DlgClanShop_ClanBuffItem") as UnityEngine.GameObject;
 
-        List<uint> itemList = GameDataManager.instance.GetShopItemByCategoryType(MsgShopItem.CategoryType.CLAN_BUFF, MsgShopItem.WhereType.IN_CLAN, true);
+        List<uint> itemList = GameDataManager.instance.GetShopItemByCategoryType(MsgShopItem.CategoryType.CT_ClanMaster, MsgShopItem.WhereType.WT_Clan, true);
         foreach (uint pkgUid in itemList) {
             mShopItems.Add(pkgUid);
         }

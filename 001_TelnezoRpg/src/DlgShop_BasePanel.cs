@@ -38,12 +38,26 @@ public class DlgShop_BasePanel : MonoBehaviour
 				continue;
 			GameObject go = NGUITools.AddChild(gameObject, mGoItem);
 			go.name = "Item" + uid;
+			DlgShop_BaseItem[] rows = go.GetComponents<DlgShop_BaseItem>();
+			if (rows.Length > 0)
+			{
+				// A row of its own class shows the item and buys it itself.
+				rows[0].SetItemParent(gameObject);
+				rows[0].SetData(item, mItems.Count);
+				mItems.Add(go);
+				continue;
+			}
 			UIHelper.SetLabelText(go.transform, "Name", StringTable.Get(item.name));
 			UIButton btn = go.transform.Find("BtnBuy").GetComponent<UIButton>();
 			btn.onClick.Clear();
 			btn.onClick.Add(new EventDelegate(() => OnBtnBuy(item)));
 			mItems.Add(go);
 		}
+	}
+
+	public void Show(bool show)
+	{
+		NGUITools.SetActive(gameObject, show);
 	}
 
 	/// <summary>True when the purchase was asked of the server.</summary>

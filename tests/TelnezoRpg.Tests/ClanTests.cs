@@ -333,5 +333,56 @@ namespace TelnezoRpg.Tests
                 user.GetClanBattleSeasonState = ClanBattleSeasonState.END_SEASON;
             }
         }
+
+        private const string ClanShop = Dialogs + "DlgClanShop(Clone)/Dialog/Main/";
+
+        [Fact]
+        public void TheClanShopBuysABuffWithClanCoins()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgClanShop");
+            // The coin donations come first.
+            Assert.Equal("Clan coin donation", GameSession.Label(ClanShop + "Panels/PanelClanCoin/Item8601/LbName"));
+            Assert.Null(Player.Program.Find(ClanShop + "Panels/PanelClanBuff"));
+
+            GameSession.Do("click", ClanShop + "Btns/BtnClanBuff");
+            string buff = ClanShop + "Panels/PanelClanBuff/Item8602/";
+            Assert.Null(Player.Program.Find(ClanShop + "Panels/PanelClanCoin"));
+            Assert.Equal("Clan experience buff", GameSession.Label(buff + "LbName"));
+            Assert.Equal("300", GameSession.Label(buff + "BtnBuy/Price"));
+            Assert.Equal("icon_clan_cash", Player.Program.Find(buff + "BtnBuy/PriceType").GetComponent<UISprite>().spriteName);
+
+            GameSession.Do("click", buff + "BtnBuy");
+            Assert.Equal("Buy Clan experience buff?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+
+            Assert.True(GameSession.Until(() => GameSession.Label(Toast) == "Purchased.", 5f));
+        }
+
+        [Fact]
+        public void OnlyTheMasterAndViceMastersBuyBuffs()
+        {
+            GameSession.ToLobby();
+            UserDataManager user = UserDataManager.instance;
+            MsgUserClanMember me = user.ClanMyMember;
+            try
+            {
+                me.member_grade = ClanMemberGrade.CMG_MEMBER;
+                GameSession.Do("open", "DlgClanShop");
+                GameSession.Do("click", ClanShop + "Btns/BtnClanBuff");
+                GameSession.Do("click", ClanShop + "Panels/PanelClanBuff/Item8602/BtnBuy");
+                Assert.Equal("MASTER AND VICE MASTER ONLY!!!", GameSession.Label(Toast));
+                Assert.Null(Player.Program.Find(MessageBox));
+
+                me.member_grade = ClanMemberGrade.CMG_VICE_MASTER;
+                GameSession.Do("click", ClanShop + "Panels/PanelClanBuff/Item8602/BtnBuy");
+                Assert.NotNull(Player.Program.Find(MessageBox));
+                GameSession.Do("click", MessageBox + "/Dialog/BtnClose");
+            }
+            finally
+            {
+                me.member_grade = ClanMemberGrade.CMG_MASTER;
+            }
+        }
     }
 }

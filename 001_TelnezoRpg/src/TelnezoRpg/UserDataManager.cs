@@ -616,7 +616,7 @@ namespace TelnezoRpg
         public bool IsClanManager()
         {
             MsgUserClanMember me = ClanMyMember;
-            return me != null && me.member_grade != default(ClanMemberGrade);
+            return me != null && (me.member_grade == ClanMemberGrade.CMG_MASTER || me.member_grade == ClanMemberGrade.CMG_VICE_MASTER);
         }
 
         public List<MsgUserClanMember> ClanMemberList { get { return mClanMembers; } }
