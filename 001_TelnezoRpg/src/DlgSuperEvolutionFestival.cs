@@ -87,7 +87,7 @@ public class DlgSuperEvolutionFestival : Dialog
 
         // Opens on the main-event tab once the festival start has passed; otherwise it stays on
         // the pre-event tab.
-        if (mSuperEvolutionFestival != null && GameTime.ServerUtcNow > mSuperEvolutionFestival.festival_start_date) {
+        if (mSuperEvolutionFestival != null && GameTime.ServerUtcNow > (long)mSuperEvolutionFestival.festival_start_date) {
             mSelectedType = SuperEvolutionFestivalType.Festival;
         }
 
@@ -276,12 +276,12 @@ public class DlgSuperEvolutionFestival : Dialog
         switch (type)
         {
             case SuperEvolutionFestivalType.Eve:
-                remains = mSuperEvolutionFestival.festival_start_date - GameTime.ServerUtcNow;
+                remains = (long)mSuperEvolutionFestival.festival_start_date - GameTime.ServerUtcNow;
                 mLblRemainDate.text = StringHelper.GetRemainString(remains);
                 mLblRemainDesc.text = StringTable.Get("ustr.festival.count.down");
                 break;
             case SuperEvolutionFestivalType.Festival:
-                remains = mSuperEvolutionFestival.end_date - GameTime.ServerUtcNow;
+                remains = (long)mSuperEvolutionFestival.end_date - GameTime.ServerUtcNow;
                 mLblRemainDate.text = StringHelper.GetRemainString(remains);
                 mLblRemainDesc.text = StringTable.Get("ustr.super.festival.count.down");
                 break;

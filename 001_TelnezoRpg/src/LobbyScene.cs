@@ -80,6 +80,15 @@ public class LobbyScene : BaseScene
         notice.Show();
     }
 
+    /// <summary>The festival's info, asked for by its lobby tag, opens the festival with the rewards it brings.</summary>
+    public void OnPacketRspSuperEvolutionFestivalInfo(Clover.HttpResponseCode httpCode, Protocol.Result resCode, Protocol.RspSuperEvolutionFestivalInfo rsp)
+    {
+        if (Clover.Check.IsRspOk(httpCode, resCode))
+        {
+            Dialog.Create<DlgSuperEvolutionFestival>().SetRewards(rsp.wish_gifts, rsp.share_gifts, rsp.super_evolution_complete_gift, rsp.super_evolution_monster_uid);
+        }
+    }
+
     /// <summary>Opens the panel asked for in ShowPanel, once.</summary>
     public void CheckShowPanel()
     {

@@ -9,4 +9,8 @@ public enum SuperEvolutionFestivalType
     Festival,
     Event,
     Happening,
+    Announcement,
+    Progress,
+    EVE = Eve,
+    FESTIVAL = Festival,
 }

@@ -1319,6 +1319,17 @@ public class Utils
 	}
 
 	/// <summary>
+	/// Waits until the dialog has been closed (destroyed).
+	/// </summary>
+	public static System.Collections.IEnumerator WaitCloseDialog(Dialog dlg)
+	{
+		while (dlg != null)
+		{
+			yield return null;
+		}
+	}
+
+	/// <summary>
 	/// Waits until the animator's current state has played to its end.
 	/// </summary>
 	public static System.Collections.IEnumerator WaitFinishAnimation(Animator anim)

@@ -656,6 +656,13 @@ namespace Protocol {
             set { _capture_festival = value; }
         }
 
+        private readonly List<MsgSuperEvolutionFestival> _super_evolution_festivals = new List<MsgSuperEvolutionFestival>();
+        [ProtoMember(70, Name=@"super_evolution_festivals", DataFormat = DataFormat.Default)]
+        public List<MsgSuperEvolutionFestival> super_evolution_festivals
+        {
+            get { return _super_evolution_festivals; }
+        }
+
         /// <summary>
         /// Holds fields whose numbers this class does not declare. protobuf-net keeps their bytes
         /// here, so if the message is re-serialized they are written back out instead of being

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace TelnezoRpg.Tests
 {
-    /// <summary>Events and festivals: the capture festival, the bingo event's reward tiers.</summary>
+    /// <summary>Events and festivals: the capture and super evolution festivals, the bingo event's reward tiers.</summary>
     public class EventsTests
     {
         private const string Bingo = "UIRoot/Container/DialogBase/DlgBingoEvent(Clone)";
@@ -11,6 +11,8 @@ namespace TelnezoRpg.Tests
         private const string Toast = "UIRoot/Container/Toast(Clone)/Txt";
         private const string CaptureNotice = "UIRoot/Container/LobbyUI(Clone)/CaptureFestivalNotice";
         private const string Capture = "UIRoot/Container/DialogBase/DlgCaptureFestival(Clone)/Dialog";
+        private const string Sef = "UIRoot/Container/DialogBase/DlgSuperEvolutionFestival(Clone)/Dialog";
+        private const string Poll = "UIRoot/Container/DialogBase/DlgSuperEvolutionFestivalPoll(Clone)/Dialog";
 
         private static bool Active(string path)
         {
@@ -89,6 +91,55 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", input + "/BtnSubmit");
 
             Assert.Equal("You can send a message again in a moment.", GameSession.Label(Toast));
+        }
+
+        /// <summary>The festival's info, asked for as its lobby tag does, opens the festival.</summary>
+        private static void OpenSuperEvolutionFestival()
+        {
+            GameSession.ToLobby();
+            TelnezoRpg.Client.instance.RequestSuperEvolutionFestivalInfo();
+            Assert.True(GameSession.Until(() => Active(Sef + "/Main"), 5f));
+            GameSession.Do("wait", "1");
+        }
+
+        [Fact]
+        public void SuperEvolutionFestivalOpensOnItsStageAndThePollRecordsAVote()
+        {
+            OpenSuperEvolutionFestival();
+            Assert.True(Active(Sef + "/Main/FestivalPanel"));
+            Assert.False(Active(Sef + "/Main/EvePanel"));
+            Assert.True(Active(Sef + "/Bottom/FestivalStatus"));
+            Assert.Equal("Flamepup\nFlamehound", GameSession.Label(Sef + "/Top/Panel/BtnTabFestival/Head/TxtTitle2"));
+
+            GameSession.Do("click", Sef + "/Top/Panel/BtnTabEve");
+            Assert.True(Active(Sef + "/Main/EvePanel"));
+            GameSession.Do("click", Sef + "/Bottom/Facebook/Contents/BtnPromise");
+            Assert.Equal("Which one will evolve: Flamepup or Flamehound?", GameSession.Label(Poll + "/Top/TopLabel"));
+            SNSFacebook.instance.SignInForTest(true);
+            try
+            {
+                GameSession.Do("click", Poll + "/Bottom/RightBtn");
+            }
+            finally
+            {
+                SNSFacebook.instance.SignInForTest(false);
+            }
+
+            Assert.Equal("Promises x1", GameSession.Label(Band + "/Dialog/Title"));
+            Assert.Equal("You received 3 Starmon Select Ticket.", GameSession.Label(Band + "/Dialog/Desc"));
+        }
+
+        [Fact]
+        public void SuperEvolutionFestivalPollWithoutFacebookSendsNoVote()
+        {
+            OpenSuperEvolutionFestival();
+            GameSession.Do("click", Sef + "/Top/Panel/BtnTabEve");
+            GameSession.Do("click", Sef + "/Bottom/Facebook/Contents/BtnPromise");
+
+            GameSession.Do("click", Poll + "/Bottom/LeftBtn");
+
+            Assert.Equal(SNSFacebook.NotSignedIn, GameSession.Label(Toast));
+            Assert.Null(Player.Program.Find(Band));
         }
 
         [Fact]

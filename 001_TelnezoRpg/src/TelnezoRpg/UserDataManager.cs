@@ -67,6 +67,7 @@ namespace TelnezoRpg
         private readonly List<MsgUserCVCMember> mClanCVCMembers = new List<MsgUserCVCMember>();
         private readonly List<MsgUserCVCMember> mEnemyClanCVCMembers = new List<MsgUserCVCMember>();
         private readonly List<MsgCaptureFestivalEventMessage> mCaptureFestivalEventMessages = new List<MsgCaptureFestivalEventMessage>();
+        private readonly List<MsgSuperEvolutionFestival> mSuperEvolutionFestivals = new List<MsgSuperEvolutionFestival>();
         private readonly Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>> mCVCBattleHistories = new Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>>
         {
             { CVCHistoryType.Attack, new List<MsgCVCHistoryItem>() },
@@ -145,6 +146,15 @@ namespace TelnezoRpg
         private void Take(string name, object value, bool first)
         {
             if (value is MsgUser) { if (name == "user") SetUser((MsgUser)value); return; }
+            if (value is MsgSuperEvolutionFestival)
+            {
+                if (name != "super_evolution_festivals") { SEFManager.instance.SetSuperEvolutionFestival((MsgSuperEvolutionFestival)value); return; }
+                if (first) mSuperEvolutionFestivals.Clear();
+                mSuperEvolutionFestivals.Add((MsgSuperEvolutionFestival)value);
+                SEFManager.instance.SetSuperEvolutionFestivals(mSuperEvolutionFestivals);
+                return;
+            }
+            if (value is MsgUserSuperEvolutionFestival) { SEFManager.instance.SetUserSuperEvolutionFestival((MsgUserSuperEvolutionFestival)value); return; }
             if (value is MsgUserMonster)
             {
                 MsgUserMonster monster = (MsgUserMonster)value;

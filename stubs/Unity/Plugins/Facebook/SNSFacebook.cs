@@ -1,5 +1,6 @@
 // Stand-in for the Facebook sign-in and share service (SNSFacebook): no one is signed in here, a
-// login fails with that answer and a share comes back with it as its error.
+// login fails with that answer and a share comes back with it as its error. Only a test's own call
+// (SignInForTest) signs in; a share is then posted without a post id.
 using System;
 using Facebook.Unity;
 
@@ -14,9 +15,16 @@ public class SNSFacebook
         get { return sInstance; }
     }
 
+    private bool mSignedIn;
+
     public bool IsLoggedIn
     {
-        get { return false; }
+        get { return mSignedIn; }
+    }
+
+    public void SignInForTest(bool signedIn)
+    {
+        mSignedIn = signedIn;
     }
 
     public void Init(Action done)
@@ -26,18 +34,18 @@ public class SNSFacebook
 
     public void Login(Action<bool, string> done)
     {
-        if (done != null) done(false, NotSignedIn);
+        if (done != null) done(mSignedIn, mSignedIn ? string.Empty : NotSignedIn);
     }
 
     public void FaceBookShare(string link, string title, string caption, string imageUrl, Action<IShareResult> done)
     {
-        if (done != null) done(new ShareResult());
+        if (done != null) done(new ShareResult { Error = mSignedIn ? null : NotSignedIn });
     }
 
     private class ShareResult : IShareResult
     {
         public bool Cancelled { get { return false; } }
-        public string Error { get { return NotSignedIn; } }
+        public string Error { get; set; }
         public string PostId { get { return string.Empty; } }
     }
 }
