@@ -91,6 +91,122 @@ namespace TelnezoRpg.Tests
             Object.Destroy(go);
         }
 
+        private const string Gift = "UIRoot/Container/DialogBase/DlgGift(Clone)/Dialog/";
+
+        /// <summary>The account's gifts as the login gave them: a game gift (id 1) and two from a friend.</summary>
+        private static void GiftsAsLoggedIn()
+        {
+            GameSession.ToLobby();
+            UserDataManager.instance.AddUserGift(new MsgUserGift { id = 1, gift_uid = 100004, gift_amount = 100, sender_type = MsgUserGift.GiftSenderType.System, sender_id = 1, custom_msg = "Welcome" });
+            UserDataManager.instance.AddUserGift(new MsgUserGift { id = 2, gift_uid = 100001, gift_amount = 500, sender_type = MsgUserGift.GiftSenderType.Friend, sender_id = 2, msg_template = 16903 });
+            UserDataManager.instance.AddUserGift(new MsgUserGift { id = 3, gift_uid = 100007, gift_amount = 5, sender_type = MsgUserGift.GiftSenderType.Friend, sender_id = 2, msg_template = 16903 });
+        }
+
+        [Fact]
+        public void AGameGiftIsReceivedFromTheGiftBox()
+        {
+            GiftsAsLoggedIn();
+            GameSession.Do("open", "DlgGift");
+            Assert.Equal("1", GameSession.Label(Gift + "Btns/BtnSystem/TextBadge/Txt"));
+            Assert.Equal("Welcome", GameSession.Label(Gift + "Contents/SystemPanel/List/Cell_0/TxtMsg"));
+            Assert.Equal("x100", GameSession.Label(Gift + "Contents/SystemPanel/List/Cell_0/Gift/TxtAmount"));
+
+            GameSession.Do("click", Gift + "Contents/SystemPanel/List/Cell_0/BtnReceive");
+
+            Assert.Null(Player.Program.Find(Gift + "Contents/SystemPanel/List/Cell_0"));
+            Assert.Equal("No gifts in your box.", GameSession.Label(Gift + "Contents/SystemPanel/TxtMsg"));
+            Assert.Equal("0", GameSession.Label(Gift + "Btns/BtnSystem/TextBadge/Txt"));
+        }
+
+        [Fact]
+        public void AllFriendsGiftsAreReceivedAtOnceAndTheirCurrenciesSummed()
+        {
+            GiftsAsLoggedIn();
+            GameSession.Do("open", "DlgGift");
+            // With game gifts waiting, the box opens on them; the friends' tab is chosen by hand.
+            Assert.True(Player.Program.Find(Gift + "Contents/SystemPanel").activeSelf);
+            GameSession.Do("click", Gift + "Btns/BtnFriend");
+            Assert.Equal("Friend sent you a gift.", GameSession.Label(Gift + "Contents/FriendPanel/List/Cell_0/TxtMsg"));
+
+            GameSession.Do("click", Gift + "Contents/FriendPanel/BtnReceiveAll");
+
+            Assert.Equal("0", GameSession.Label(Gift + "Btns/BtnFriend/TextBadge/Txt"));
+            Assert.False(Player.Program.Find(Gift + "Contents/FriendPanel/BtnReceiveAll").GetComponent<UIButton>().isEnabled);
+            GameObject items = Player.Program.Find("UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/Custom/ReceiveAllUserGift(Clone)/Items");
+            // Gold and energy rows, then the description; no gem was among them.
+            Assert.Equal(3, items.transform.childCount);
+            Assert.Equal("500", items.transform.GetChild(0).Find("Amount").GetComponent<UILabel>().text);
+            Assert.Equal("currency_icon_gold_large", items.transform.GetChild(0).Find("Icon").GetComponent<UISprite>().spriteName);
+            Assert.Equal("currency_icon_wing_large", items.transform.GetChild(1).Find("Icon").GetComponent<UISprite>().spriteName);
+        }
+
+        [Fact]
+        public void ReceiveAllSumsTheThreeGemKindsInOneRowAndLeavesItemsOut()
+        {
+            GameSession.ToLobby();
+            GameObject go = Object.Instantiate(Resources.Load("UI/Lobby/Gift/ReceiveAllUserGift") as GameObject);
+            int rows = go.GetComponent<ReceiveAllUserGift>().SetData(new System.Collections.Generic.List<MsgUserGift>
+            {
+                new MsgUserGift { gift_uid = 100004, gift_amount = 10 },
+                new MsgUserGift { gift_uid = 100013, gift_amount = 20 },
+                new MsgUserGift { gift_uid = 100014, gift_amount = 30 },
+                new MsgUserGift { gift_uid = 3201, gift_amount = 99 },
+            });
+
+            Assert.Equal(1, rows);
+            Assert.Equal("60", go.transform.Find("Items").GetChild(0).Find("Amount").GetComponent<UILabel>().text);
+            Object.Destroy(go);
+        }
+
+        private const string Mission = "UIRoot/Container/DialogBase/DlgMission(Clone)/Dialog/";
+
+        /// <summary>The account's missions as the login gave them: the first reached, the second under way.</summary>
+        private static void MissionsAsLoggedIn()
+        {
+            GameSession.ToLobby();
+            UserDataManager.instance.GetUserQuest(9101).rewarded = false;
+        }
+
+        [Fact]
+        public void ACompletedMissionLeadsToItsChapterWhereItsRewardIsTaken()
+        {
+            MissionsAsLoggedIn();
+            DlgMission_Complete complete = Dialog.Create<DlgMission_Complete>();
+            complete.SetData(UserDataManager.instance.GetUserQuest(9101));
+            Assert.Equal("You cleared \"Clear the first stage\"! Take your reward.", Text(complete, "Dialog/TextBox/Text"));
+
+            GameSession.Do("click", Path(complete) + "/Dialog/TextBox/Button/BtnReward");
+            Assert.Equal("Chapter 1", GameSession.Label(Mission + "Title/TxtTitle"));
+            Assert.Equal("1/1", GameSession.Label(Mission + "Content/Current/Item1/TxtCount"));
+            // No chapter 0 or 2 in the game data: both arrows are off.
+            Assert.False(Player.Program.Find(Mission + "BtnLeft").GetComponent<UIButton>().isEnabled);
+            Assert.False(Player.Program.Find(Mission + "BtnRight").GetComponent<UIButton>().isEnabled);
+
+            GameSession.Do("click", Mission + "Content/Current/Item1/BtnReward");
+
+            Assert.True(UserDataManager.instance.GetUserQuest(9101).rewarded);
+            Assert.NotNull(Player.Program.Find(Mission + "Content/Current/Item1/Clear"));
+            Assert.Null(Player.Program.Find(Mission + "Content/Current/Item1/BtnReward"));
+            // The fourth and the last mission of a chapter end their row: no arrow.
+            Assert.Null(Player.Program.Find(Mission + "Content/Current/Item4/Arrow"));
+            Assert.NotNull(Player.Program.Find(Mission + "Content/Current/Item8/LastFrame"));
+        }
+
+        [Fact]
+        public void AMissionsShortcutWithoutAStageClosesTheMissionsInTheLobby()
+        {
+            MissionsAsLoggedIn();
+            SceneManager.Scene.GetComponent<LobbyScene>().OnMissionDialogByExternal();
+            Player.Program.RunSeconds(0.2f);
+            Assert.Null(Player.Program.Find(Mission + "Content/Current/Item2/BtnReward"));
+
+            GameSession.Do("click", Mission + "Content/Current/Item2/BtnDirect");
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/BtnOk");
+
+            Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgMission(Clone)"));
+            Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+        }
+
         private static string Path(Component c)
         {
             string path = c.name;

@@ -403,6 +403,13 @@ namespace TelnezoRpg
             return Send(new Request { changeClanFestivalMessageReq = req });
         }
 
+        public uint RequestChangeClanMaster(ulong userId)
+        {
+            ReqChangeClanMaster req = new ReqChangeClanMaster();
+            req.user_id = userId;
+            return Send(new Request { changeClanMasterReq = req });
+        }
+
         public uint RequestChangeClanMemberGrade(ulong userId, ChangeClanMemberGradeType changeType)
         {
             ReqChangeClanMemberGrade req = new ReqChangeClanMemberGrade();
@@ -1020,6 +1027,13 @@ namespace TelnezoRpg
             req.user_id = userId;
             req.user_monster_id = userMonsterId;
             return Send(new Request { userMonsterDetailInfoReq = req });
+        }
+
+        public uint RequestQuestReward(uint questUid)
+        {
+            ReqQuestReward req = new ReqQuestReward();
+            req.quest_uid = questUid;
+            return Send(new Request { questRewardReq = req });
         }
 
         public uint RequestUserShipModuleUpgrade(ShipModuleType moduleType, List<MsgUidAndAmount> materials)

@@ -93,7 +93,9 @@ namespace TelnezoRpg
             if (response.userLoginRsp != null)
             {
                 Clear();
+                GetClanBattleSeasonState = response.userLoginRsp.clan_battle_season_state;
             }
+            ApplyClanMemberChanges(response);
             foreach (PropertyInfo slot in typeof(Response).GetProperties())
             {
                 if (!slot.PropertyType.Name.StartsWith("Rsp"))
@@ -167,7 +169,7 @@ namespace TelnezoRpg
             if (value is MsgUserItem) { Upsert(mItems, (MsgUserItem)value, x => x.item_uid); return; }
             if (value is MsgUserRune) { Upsert(mRunes, (MsgUserRune)value, x => x.id); return; }
             if (value is MsgUserEquip) { Upsert(mEquips, (MsgUserEquip)value, x => x.id); return; }
-            if (value is MsgUserGift) { AddUserGift((MsgUserGift)value); return; }
+            if (value is MsgUserGift) { if (name != "gift" && name != "gifts") AddUserGift((MsgUserGift)value); return; }
             if (value is MsgUserQuest) { Upsert(mQuests, (MsgUserQuest)value, x => x.quest_uid); return; }
             if (value is MsgUserMonsterSkillBook) { Upsert(mSkillBooks, (MsgUserMonsterSkillBook)value, x => x.root_monster_uid); return; }
             if (value is MsgUserMonsterDictData) { Upsert(mMonsterDict, (MsgUserMonsterDictData)value, x => x.monster_uid); return; }
@@ -193,7 +195,7 @@ namespace TelnezoRpg
                 else mSingles[name] = value;
                 return;
             }
-            if (name == "gift_id" && value is ulong)
+            if ((name == "gift_id" || name == "gift_ids") && value is ulong)
             {
                 mGifts.RemoveAll(x => x.id == (ulong)value);
                 return;
@@ -201,7 +203,12 @@ namespace TelnezoRpg
             if (value is MsgClan) { if (name == "clan") mSingles["clan"] = value; return; }
             if (value is MsgClanSeasonHistory) { mSingles["clan_season_history"] = value; return; }
             if (value is MsgCVCPhaseHistory) { mSingles[name] = value; return; }
-            if (value is MsgUserClanMember) { if (name == "clan_member_data") mSingles["clan_member_data"] = value; return; }
+            if (value is MsgUserClanMember)
+            {
+                if (name == "clan_member_data") mSingles["clan_member_data"] = value;
+                else if (name == "clan_member_list" || name == "clan_members") { if (first) mClanMembers.Clear(); mClanMembers.Add((MsgUserClanMember)value); }
+                return;
+            }
             if (value is MsgScenarioBattleClearHistory)
             {
                 List<MsgScenarioBattleClearHistory> history = Single<List<MsgScenarioBattleClearHistory>>(name);
@@ -218,6 +225,40 @@ namespace TelnezoRpg
             if (typeName.StartsWith("MsgUser") || value is MsgAccount)
             {
                 mSingles[typeName] = value;
+            }
+        }
+
+        /// <summary>What the clan's master or vice master changed, once the server agreed to it.</summary>
+        private void ApplyClanMemberChanges(Response response)
+        {
+            if (response.kickClanMemberRsp != null)
+            {
+                mClanMembers.RemoveAll(x => x.user_data.user_id == response.kickClanMemberRsp.user_id);
+            }
+            if (response.changeClanMemberGradeRsp != null)
+            {
+                MsgUserClanMember member = mClanMembers.Find(x => x.user_data.user_id == response.changeClanMemberGradeRsp.user_id);
+                ChangeClanMemberGradeType type = response.changeClanMemberGradeRsp.change_type;
+                if (member != null)
+                {
+                    member.member_grade = (type == ChangeClanMemberGradeType.AppointViceMaster || type == ChangeClanMemberGradeType.BY_MASTER_TO_VICE_MASTER)
+                        ? ClanMemberGrade.CMG_VICE_MASTER : ClanMemberGrade.CMG_MEMBER;
+                }
+            }
+            if (response.changeClanMasterRsp != null)
+            {
+                foreach (MsgUserClanMember member in mClanMembers)
+                {
+                    if (member.user_data.user_id == response.changeClanMasterRsp.user_id)
+                        member.member_grade = ClanMemberGrade.CMG_MASTER;
+                    else if (member.member_grade == ClanMemberGrade.CMG_MASTER)
+                        member.member_grade = ClanMemberGrade.CMG_MEMBER;
+                }
+                MsgUserClanMember me = ClanMyMember;
+                if (me != null && me.user_data.user_id != response.changeClanMasterRsp.user_id && me.member_grade == ClanMemberGrade.CMG_MASTER)
+                {
+                    me.member_grade = ClanMemberGrade.CMG_MEMBER;
+                }
             }
         }
 
@@ -793,8 +834,14 @@ namespace TelnezoRpg
         public bool IsCombiningAnyStone() { return false; }
         public long GetEndDateTimeSuperStoneCombining() { return 0; }
         public bool IsMonsterInvenMaxUpgraded { get { return false; } }
-        public bool IsUserMissionAllClear { get { return mQuests.Count > 0 && mQuests.TrueForAll(x => x.rewarded); } }
-        public MsgUserQuest UserMission { get { return mQuests.Find(x => !x.rewarded); } }
+        public bool IsUserMissionAllClear { get { List<MsgUserQuest> missions = mQuests.FindAll(IsMission); return missions.Count > 0 && missions.TrueForAll(x => x.rewarded); } }
+        public MsgUserQuest UserMission { get { return mQuests.Find(x => IsMission(x) && !x.rewarded); } }
+
+        private static bool IsMission(MsgUserQuest userQuest)
+        {
+            MsgQuest quest = GameDataManager.instance.GetQuest(userQuest.quest_uid);
+            return quest != null && quest.type == MsgQuest.QuestType.MISSION;
+        }
         public MsgPromise GetCurrentPromise() { return null; }
         public MsgUserMonster GetCurrentPromiseMonster() { return null; }
         public MsgUserMonthlyMonster UserMonthlyMonster { get { return Single<MsgUserMonthlyMonster>(); } }
@@ -883,9 +930,14 @@ namespace TelnezoRpg
             }
         }
 
-        public List<MsgUserItem> GetUserSuperStoneStuff()
+        public Dictionary<uint, MsgUserItem> GetUserSuperStoneStuff()
         {
-            return GetUserItemByType(MsgItem.ItemType.SUPER_STUFF);
+            Dictionary<uint, MsgUserItem> stuffs = new Dictionary<uint, MsgUserItem>();
+            foreach (MsgUserItem item in GetUserItemByType(MsgItem.ItemType.SUPER_STUFF))
+            {
+                stuffs[item.item_uid] = item;
+            }
+            return stuffs;
         }
 
         public List<MsgUserEquip> GetUserEquipsByPartType(EquipPartType part)
