@@ -285,8 +285,8 @@ public class DlgStoneCombine : Dialog
 
         if (this.mCategories == null)
         {
-            List<MonsterElementType> listElems = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<MonsterElementType>(
-                System.Enum.GetValues(typeof(MonsterElementType))));
+            List<MonsterElementType> listElems = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Cast<MonsterElementType>(
+                System.Enum.GetValues(typeof(MonsterElementType)))));
             // Sorting by enum value fixes the row order. The index in mCategories is what
             // mAssocUid2Idx stores.
             listElems.Sort((MonsterElementType lhs, MonsterElementType rhs) => { return lhs.CompareTo(rhs); });
@@ -673,7 +673,7 @@ public class DlgStoneCombine : Dialog
                         atlasPath = "UIAtlas/_rune_ui";
                     }
 
-                    icon.SetData(atlasPath, spriteName, effectKey, Vector3.one, true);
+                    icon.SetData(atlasPath, spriteName, effectKey, Vector3.one);
 
                     messageTail = string.Format(messageBody, StringTable.Get(itemInfo.name));
                     messageBand.SetData(messageHead, messageTail, icon_with_effect_go, false);

@@ -55,6 +55,15 @@ public class DlgStoneCombine_item : MonoBehaviour
 
     public void Refresh(CategorizedStone item)
     {
+        Refresh(true, item);
+    }
+
+    /// <summary>
+    /// The row for combining (the top grade can't be combined) or for dividing (the lowest grade
+    /// can't be divided): the grade that can't is not clickable.
+    /// </summary>
+    public void Refresh(bool combine, CategorizedStone item)
+    {
         // Categories above DARK never get stone data, so their rows are left undrawn.
         if (item.typeElement > Protocol.MonsterElementType.DARK ||
             this.mStoneIcon == null || 
@@ -82,14 +91,12 @@ public class DlgStoneCombine_item : MonoBehaviour
             }
 
             mStoneIcon[i].SetData(item.stones[i].item, item.stones[i].stoneCount, false, true, CommonIcon.IconType.BEYOND_STONE_GRADE, false, applyPrice);
-            // Clicks are turned off on the top-grade icon because nothing can be fused from it.
-            if (i == (this.mStoneIcon.Length - 1))
+            // Clicks are turned off on the top-grade icon because nothing can be fused from it,
+            // and on the lowest grade when dividing.
+            UIButton uiBtn = mStoneIcon[i].GetComponent<UIButton>();
+            if (uiBtn != null)
             {
-                UIButton uiBtn = mStoneIcon[i].GetComponent<UIButton>();
-                if (uiBtn != null)
-                {
-                    uiBtn.enabled = false;
-                }
+                uiBtn.enabled = i != (combine ? this.mStoneIcon.Length - 1 : 0);
             }
 
             if (i < item.stones.Length)

@@ -264,7 +264,7 @@ public class DlgStoneDivide : Dialog
         {
             // Elements are sorted by enum value so the list order, and the index stored per
             // category, stay the same between visits.
-            var values = System.Enum.GetValues(typeof(Protocol.MonsterElementType)).Cast<Protocol.MonsterElementType>().ToList();
+            var values = System.Enum.GetValues(typeof(Protocol.MonsterElementType)).Cast<Protocol.MonsterElementType>().Distinct().ToList();
             values.Sort((lhs, rhs) => lhs.CompareTo(rhs));
             count = values.Count;
             mCategories = new List<CategorizedStone>();
@@ -674,7 +674,7 @@ public class DlgStoneDivide : Dialog
 
                     }
 
-                    itemIcon.SetData(sAtlas, sIcon, sTooltip, Vector3.one, true);
+                    itemIcon.SetData(sAtlas, sIcon, sTooltip, Vector3.one);
                     // The success text is a format string that takes the new stone's name as {0}.
                     line2 = string.Format(line1, StringTable.Get(newItem.name));
 

@@ -43,6 +43,23 @@ public static class GameTime
         get { return DateTime.Now; }
     }
 
+    /// <summary>
+    /// The element of the server's weekday: fire, water, tree, light and dark from Monday to
+    /// Friday, the common (no element) at the weekend.
+    /// </summary>
+    public static Protocol.MonsterElementType GetDayOfWeekAsMonsterElementType()
+    {
+        switch (DTServerNow.DayOfWeek)
+        {
+            case DayOfWeek.Monday: return Protocol.MonsterElementType.Fire;
+            case DayOfWeek.Tuesday: return Protocol.MonsterElementType.Water;
+            case DayOfWeek.Wednesday: return Protocol.MonsterElementType.Tree;
+            case DayOfWeek.Thursday: return Protocol.MonsterElementType.Light;
+            case DayOfWeek.Friday: return Protocol.MonsterElementType.Dark;
+            default: return Protocol.MonsterElementType.ME_None;
+        }
+    }
+
     public static DateTime GetDateTimeFromUnixTime(long unixTime)
     {
         return EpochDate.AddSeconds(unixTime);

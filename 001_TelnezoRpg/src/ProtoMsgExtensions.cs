@@ -7,6 +7,12 @@ using TelnezoRpg;
 
 public static class ProtoMsgExtensions
 {
+    /// <summary>When the running event ends, in Unix seconds.</summary>
+    public static long GetEventExpiredTime(this MsgRunningServerEvent e)
+    {
+        return (long)e.end_time;
+    }
+
     /// <summary>The equipment's price key: its equipment uid and tier, which fix its price settings.</summary>
     public static string HashKeyForEquipPrice(this MsgUserEquip ue)
     {

@@ -25,6 +25,16 @@ namespace Protocol
     Water = ELEMENT_TYPE_WATER,
     Tree = ELEMENT_TYPE_TREE,
     Light = ELEMENT_TYPE_LIGHT,
-    Dark = ELEMENT_TYPE_DARK
+    Dark = ELEMENT_TYPE_DARK,
+    // the same under the names of the star stone and talk screens
+    NONE = ME_None,
+    NORMAL = ME_None,
+    MET_COMMON = ME_None,
+    FIRE = ELEMENT_TYPE_FIRE,
+    AQUA = ELEMENT_TYPE_WATER,
+    TREE = ELEMENT_TYPE_TREE,
+    LIGHT = ELEMENT_TYPE_LIGHT,
+    DARK = ELEMENT_TYPE_DARK,
+    MET_DARK = ELEMENT_TYPE_DARK
   }
 }

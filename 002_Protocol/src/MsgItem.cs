@@ -6,6 +6,13 @@ namespace Protocol
     public MsgItem() {}
 
 
+    [global::ProtoBuf.ProtoContract(Name=@"BeyondStoneGrade")]
+    public enum BeyondStoneGrade
+    {
+      [global::ProtoBuf.ProtoEnum(Name=@"SUPREME", Value=3)]
+      SUPREME = 3
+    }
+
     [global::ProtoBuf.ProtoContract(Name=@"ItemType")]
     public enum ItemType
     {

@@ -16,6 +16,10 @@ namespace Protocol
       SET_EQUIP_UPGRADE_PRICE = 3,
       [global::ProtoBuf.ProtoEnum(Name=@"SET_EQUIP_UNEQUIP_PRICE", Value=4)]
       SET_EQUIP_UNEQUIP_PRICE = 4,
+      [global::ProtoBuf.ProtoEnum(Name=@"DOUBLE_SALE_OF_STARSTONE", Value=5)]
+      DOUBLE_SALE_OF_STARSTONE = 5,
+      [global::ProtoBuf.ProtoEnum(Name=@"MON_ELEMENT_ARRANGEMENT_DISCOUNT", Value=6)]
+      MON_ELEMENT_ARRANGEMENT_DISCOUNT = 6,
     }
 
     private MsgRunningServerEvent.ServerEventType _event_type;
@@ -33,6 +37,14 @@ namespace Protocol
     {
       get { return _val; }
       set { _val = value; }
+    }
+    private ulong _end_time;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"end_time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(ulong))]
+    public ulong end_time
+    {
+      get { return _end_time; }
+      set { _end_time = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -148,5 +148,75 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", dlg + "Touch/BtnTouch");
             Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgShop_NewRandomSuperStoneStuffRecved(Clone)"));
         }
+            private const string Dialogs = "UIRoot/Container/DialogBase/";
+
+        private static void OpenStoneDialog(string name, bool tutorialSeen)
+        {
+            GameSession.ToLobby();
+            SettingDataManager.instance.ShowTutorialStoneCombine = tutorialSeen;
+            SettingDataManager.instance.ShowTutorialStoneDivide = tutorialSeen;
+            GameSession.Do("open", name);
+        }
+
+        [Fact]
+        public void StoneCombineAfterTheBlacksmithsTalkFusesThreeSmallStonesIntoTheNextGrade()
+        {
+            OpenStoneDialog("DlgStoneCombine", false);
+            string dlg = Dialogs + "DlgStoneCombine(Clone)/Dialog/Main/";
+            // The first visit: the blacksmith's tutorial talk, and the balloon waits for its end.
+            Assert.Equal("Three small stones make one bigger one. Pick a stone on the left.", GameSession.Label(Dialogs + "DlgNPCTalk(Clone)/Dialog/Talk/Txt"));
+            Assert.True(string.IsNullOrEmpty(GameSession.Label(dlg + "ShopNPC/Label")));
+            GameSession.Do("click", Dialogs + "DlgNPCTalk(Clone)/Dialog/BtnNext");
+            Assert.True(SettingDataManager.instance.ShowTutorialStoneCombine);
+            Assert.Equal("Stones to fuse or to break? I'm ready.", GameSession.Label(dlg + "ShopNPC/Label"));
+
+            // Row 1 is fire (row 0 the common stones); 7 small ones held, 3 make one.
+            GameSession.Do("click", dlg + "Contents/LeftList/ScrollView/Cell_1/Table/BeyondStone1");
+            Assert.Equal("Small Fire Star Stone", GameSession.Label(dlg + "Contents/RightDetail/CombineInfo/Source/Desc/Txt"));
+            Assert.Equal("x3", GameSession.Label(dlg + "Contents/RightDetail/CombineInfo/Source/Desc/Number"));
+            Assert.Equal("7", GameSession.Label(dlg + "Contents/RightDetail/CombineInfo/Source/Item/Count"));
+            Assert.Equal("Fire Star Stone", GameSession.Label(dlg + "Contents/RightDetail/CombineInfo/Result/Desc/Txt"));
+            Assert.Equal("500", GameSession.Label(dlg + "Contents/RightDetail/Management/BtnCombine/Price/Price"));
+
+            GameSession.Do("click", dlg + "Contents/RightDetail/Management/BtnCombine");
+            Assert.Equal("Fuse the star stones?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgMessageBand(Clone)") != null, 5f), "no fused band");
+            Assert.Equal("You got a Fire Star Stone.", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Desc"));
+        }
+
+        [Fact]
+        public void StoneCombineCanNotStartWithTooFewStonesAndTheTopGradeIsNotOffered()
+        {
+            OpenStoneDialog("DlgStoneCombine", true);
+            string dlg = Dialogs + "DlgStoneCombine(Clone)/Dialog/Main/Contents/";
+            Assert.Null(Player.Program.Find(Dialogs + "DlgNPCTalk(Clone)"));
+            // The small common stone, selected first, is held 0 times: the count in red, the button off.
+            Assert.Equal("Small Common Star Stone", GameSession.Label(dlg + "RightDetail/CombineInfo/Source/Desc/Txt"));
+            Assert.False(Player.Program.Find(dlg + "RightDetail/Management/BtnCombine").GetComponent<UIButton>().isEnabled);
+            Assert.Equal(new Color(229.0f / 255.0f, 79.0f / 255.0f, 68.0f / 255.0f), Player.Program.Find(dlg + "RightDetail/CombineInfo/Source/Item/Count").GetComponent<UILabel>().color);
+            Assert.False(Player.Program.Find(dlg + "LeftList/ScrollView/Cell_1/Table/BeyondStone3").GetComponent<UIButton>().enabled);
+            Assert.True(Player.Program.Find(dlg + "LeftList/ScrollView/Cell_1/Table/BeyondStone1").GetComponent<UIButton>().enabled);
+        }
+
+        [Fact]
+        public void StoneDivideBreaksAStoneIntoTheGradeBelowAndOffersNoLowestGrade()
+        {
+            OpenStoneDialog("DlgStoneDivide", false);
+            string dlg = Dialogs + "DlgStoneDivide(Clone)/Dialog/Main/Contents/";
+            Assert.Equal("A big stone breaks into smaller ones. Pick a stone on the left.", GameSession.Label(Dialogs + "DlgNPCTalk(Clone)/Dialog/Talk/Txt"));
+            GameSession.Do("click", Dialogs + "DlgNPCTalk(Clone)/Dialog/BtnNext");
+            Assert.True(SettingDataManager.instance.ShowTutorialStoneDivide);
+            Assert.False(Player.Program.Find(dlg + "LeftList/ScrollView/Cell_1/Table/BeyondStone1").GetComponent<UIButton>().enabled);
+
+            GameSession.Do("click", dlg + "LeftList/ScrollView/Cell_1/Table/BeyondStone2");
+            Assert.Equal("Fire Star Stone", GameSession.Label(dlg + "RightDetail/DivideInfo/Source/Desc/Txt"));
+            Assert.Equal("Small Fire Star Stone", GameSession.Label(dlg + "RightDetail/DivideInfo/Result/Desc/Txt"));
+            GameSession.Do("click", dlg + "RightDetail/Management/BtnDivide");
+            Assert.Equal("Divide the star stone?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgMessageBand(Clone)") != null, 5f), "no divided band");
+            Assert.Equal("Divided!", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Title"));
+        }
     }
 }
