@@ -18,6 +18,14 @@ public class DlgGameResult : Dialog
 
 	public BattleEndInfo CurrBattleEndInfo { get; private set; }
 
+	/// <summary>The depth of the camera that draws the result's effects, against the dialogs' depths.</summary>
+	public static int EffectCameraDepth { get; private set; }
+
+	public static void SetDepthForEffectCamera(int depth)
+	{
+		EffectCameraDepth = depth;
+	}
+
 	protected override void OnDialogInit()
 	{
 		SetDialogBtnHandler("BtnLobby", "OnBtnLobby");

@@ -126,7 +126,7 @@ public class DlgRandomRewards : Dialog {
 						//这样避免多次绑定
 						child.transform.Find("Reward").GetComponent<DlgRandomRewards_Item>().SetOnBtnClick =
 							(Protocol.MsgBattleRewardInfo reward) => {
-							DlgGameResult_ItemInfo item_panel = Dialog.Create<DlgGameResult_ItemInfo>();
+							DlgRandomRewards_ItemInfo item_panel = Dialog.Create<DlgRandomRewards_ItemInfo>();
 							item_panel.SetData(reward);
 							//点击信息板后的层级，必须小于DlgGameResult.SetDepthForEffectCamera（）这时设的（若大于，说明视频会挡住物品信息板，使之无法看到）
 							//并且参考被动技能egg把层级调到信息板之下，物品本身之上，（=-1）

@@ -134,6 +134,12 @@ public static class StringHelper
         return icon != null ? icon.icon_name : string.Empty;
     }
 
+    /// <summary>Sprite name of a grade's mark (a monster's born grade, a rune's or an equipment's rarity).</summary>
+    public static string MonsterGradeByGrade(Protocol.MonsterGrade grade)
+    {
+        return "icon_grade_" + (int)grade;
+    }
+
     /// <summary>Sprite name of a skill book icon, by the book's skill book grade and the monster's born grade.</summary>
     public static string GetSkillBookIconName(uint skillBookGrade, Protocol.MonsterGrade bornGrade)
     {

@@ -207,6 +207,58 @@ namespace TelnezoRpg.Tests
             Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
         }
 
+        private static MsgBattleRewardInfo Reward(BattleRewardType type, RewardGrade grade, uint itemUid, uint count)
+        {
+            return new MsgBattleRewardInfo { reward_type = (uint)type, reward_grade = grade, reward_delta = count, item = new MsgUserItem { item_uid = itemUid, item_count = count } };
+        }
+
+        [Fact]
+        public void RandomRewardsShowEachRewardInItsGradesSlotAndATapShowsTheRewardsInfo()
+        {
+            GameSession.ToLobby();
+            DlgRandomRewards dlg = Dialog.Create<DlgRandomRewards>();
+            dlg.SetRewards(new System.Collections.Generic.List<MsgBattleRewardInfo>
+            {
+                Reward(BattleRewardType.GEM, RewardGrade.RGrade_N, 0, 9),
+                Reward(BattleRewardType.GEM, RewardGrade.RGrade_SR, 0, 10),
+                Reward(BattleRewardType.ITEM, RewardGrade.RGrade_R, 3201, 3),
+            });
+            Player.Program.RunSeconds(0.2f);
+
+            Transform list = dlg.transform.Find("Rewards/RewardList");
+            // A gem or two shows the gem itself, ten or more a box of them.
+            Assert.Equal("currency_icon_gem_large", list.Find("RewardItemRoot_0/DlgRandomRewards_ItemNormal(Clone)/Reward/Stuff/Item/Icon").GetComponent<UISprite>().spriteName);
+            Assert.Equal("icon_gem_box", list.Find("RewardItemRoot_1/DlgRandomRewards_ItemSRare(Clone)/Reward/Stuff/Item/Icon").GetComponent<UISprite>().spriteName);
+            string item = Path(list) + "/RewardItemRoot_2/DlgRandomRewards_ItemRare(Clone)/Reward";
+            Assert.Equal("item_food_basic", Player.Program.Find(item + "/Stuff/Item/Icon").GetComponent<UISprite>().spriteName);
+
+            GameSession.Do("click", item);
+
+            Assert.Equal("Starmon Snack", GameSession.Label("UIRoot/Container/DialogBase/DlgRandomRewards_ItemInfo(Clone)/Dialog/TxtName"));
+            Assert.Equal("3", GameSession.Label("UIRoot/Container/DialogBase/DlgRandomRewards_ItemInfo(Clone)/Dialog/TxtCount"));
+        }
+
+        [Fact]
+        public void MultiRewardListsItemsWithTheirAmountAndMonstersWithout()
+        {
+            GameSession.ToLobby();
+            DlgMultiReward dlg = Dialog.Create<DlgMultiReward>();
+            dlg.SetData(new System.Collections.Generic.List<MsgUserGift>
+            {
+                new MsgUserGift { gift_uid = 100001, gift_amount = 1500 },
+                new MsgUserGift { gift_uid = 1001, gift_amount = 1, gift_type = MsgUserGift.GiftType.MONSTER, instant_monster_meta = new MsgUserGift.MsgUserGiftInstantMonsterMeta() },
+            }, "Rewards", "Well done");
+            Player.Program.RunSeconds(0.2f);
+
+            Assert.Equal("Rewards", Text(dlg, "Dialog/Title/Label"));
+            Transform list = dlg.transform.Find("Dialog/List/ScrollView");
+            Assert.Equal("1,500", list.Find("Cell_0/TxtAmount").GetComponent<UILabel>().text);
+            Assert.Equal("icon_gold", list.Find("Cell_0/Contents/Item/Icon").GetComponent<UISprite>().spriteName);
+            Assert.Equal(string.Empty, list.Find("Cell_1/TxtAmount").GetComponent<UILabel>().text);
+            Assert.True(list.Find("Cell_1/Contents/Monster").gameObject.activeSelf);
+            Assert.False(list.Find("Cell_1/Contents/Item").gameObject.activeSelf);
+        }
+
         private static string Path(Component c)
         {
             string path = c.name;
