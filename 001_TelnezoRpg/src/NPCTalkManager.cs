@@ -1,29 +1,32 @@
-using System;
-using Protocol;
 using TelnezoRpg;
 
 /// <summary>
-/// Plays an NPC's talk: the lines of a talk sequence one after another, each in a box that the player
-/// closes, then tells the caller that the talk has ended.
+/// Plays an NPC's talk sequence of the game data in the talk dialog: the caller hears when the
+/// dialog is made and when the talk ends (the dialog is closed).
 /// </summary>
 public class NPCTalkManager : MonoBehaviourSingleton<NPCTalkManager>
 {
-	public void PlayNPCTalkSequence(uint talkSeqUid, Action onCompleted)
-	{
-		MsgNPCTalkSequence sequence = GameDataManager.instance.GetNPCTalkSequence(talkSeqUid);
-		PlayTalk(sequence, 0, onCompleted);
-	}
+    public delegate void NPCTalkCompleted();
+    public delegate void NPCTalkDialogCreated(Dialog dlg);
 
-	private void PlayTalk(MsgNPCTalkSequence sequence, int index, Action onCompleted)
-	{
-		if (sequence == null || index >= sequence.talks.Count)
-		{
-			if (onCompleted != null)
-			{
-				onCompleted();
-			}
-			return;
-		}
-		DlgMessageBox.Create(StringTable.Get(sequence.talks[index]), DlgMessageBox.MsgBoxType.Confirm).SetOnDialogMsg = (string msg) => PlayTalk(sequence, index + 1, onCompleted);
-	}
+    /// <summary>The talk dialog being shown, or null.</summary>
+    public DlgNPCTalk CurrentNPCTalkUI { get; private set; }
+
+    public void PlayNPCTalkSequence(uint uid, NPCTalkCompleted completed = null, NPCTalkDialogCreated created = null)
+    {
+        Protocol.MsgNPCTalkSequence sequence = GameDataManager.instance.GetNPCTalkSequence(uid);
+        if (sequence == null)
+        {
+            if (completed != null) completed();
+            return;
+        }
+        DlgNPCTalk dlg = Dialog.Create<DlgNPCTalk>();
+        CurrentNPCTalkUI = dlg;
+        dlg.SetOnDialogMsg = delegate(string msg)
+        {
+            if (CurrentNPCTalkUI == dlg) CurrentNPCTalkUI = null;
+            if (completed != null) completed();
+        };
+        if (created != null) created(dlg);
+    }
 }
