@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Protocol;
@@ -38,6 +39,16 @@ public class BattleManager : MonoBehaviour
         bmo.battleActor = bmo.gameObject.AddComponent<MonsterBattleActor>();
         bmo.isOurTeam = ourTeam;
         bmo.battleActor.SetData(bmo, this);
+        if (mHpBarRoot == null)
+        {
+            mHpBarRoot = new GameObject("HPBars");
+            mHpBarRoot.transform.parent = transform;
+        }
+        GameObject bar = NGUITools.AddChild(mHpBarRoot, (GameObject)ResourceManager.instance.Load("Battle/BattleHPBar"));
+        bar.name = bmo.gameObject.name;
+        bmo.battleActor.HPBar = bar.GetComponent<BattleHPBar>();
+        bmo.battleActor.HPBar.SetData(bmo.settingData, null);
+        bmo.battleActor.HPBar.SetHp(1f);
         (ourTeam ? AllOurTeam : AllEnemyTeam).Add(bmo);
         bmo.battleActor.MyTurn = ourTeam;
         return bmo;
@@ -56,6 +67,14 @@ public class BattleManager : MonoBehaviour
     public const float TurnTime = 1f;
 
     private float mTurnTimer;
+    private GameObject mHpBarRoot;
+    private BattleCutSceneCamera mCutSceneCamera;
+    private BattleStageIndex mStageIndex;
+    private UILabel mLbAuto;
+    private UILabel mLbSpeed;
+
+    /// <summary>True while a cut scene, the boss's intro or a notice plays: the battle's clock waits.</summary>
+    public bool IsWaiting { get; private set; }
     private int mWave;
     private bool mStarted;
     private bool mEndSent;
@@ -73,6 +92,18 @@ public class BattleManager : MonoBehaviour
     /// </summary>
     public void StartBattle()
     {
+        GameObject cam = new GameObject("CutSceneCamera");
+        cam.transform.parent = transform;
+        mCutSceneCamera = cam.AddComponent<BattleCutSceneCamera>();
+        GameObject ui = NGUITools.AddChild(GlobalGOHolder.UIRootContainer, (GameObject)ResourceManager.instance.Load("Battle/BattleUI"));
+        ui.name = "BattleUI";
+        this.SetBtnHandler(ui.transform.Find("BtnAuto"), "OnBtnAuto");
+        this.SetBtnHandler(ui.transform.Find("BtnSpeed"), "OnBtnSpeed");
+        mLbAuto = ui.transform.Find("BtnAuto/Label").GetComponent<UILabel>();
+        mLbSpeed = ui.transform.Find("BtnSpeed/Label").GetComponent<UILabel>();
+        mStageIndex = NGUITools.AddChild(ui, (GameObject)ResourceManager.instance.Load("Battle/BattleStageIndex")).GetComponent<BattleStageIndex>();
+        RefreshButtons();
+
         UserDataManager udm = UserDataManager.instance;
         List<MsgUserMonster> ours = BattleDataManager.instance.GetSlotMonsters(udm.SelectedMonsterSlot);
         if (ours.Count == 0)
@@ -91,10 +122,106 @@ public class BattleManager : MonoBehaviour
         StartRound();
     }
 
+    /// <summary>
+    /// The monsters of the wave come in: a rare one is detected and shown, and the stage's boss
+    /// comes in after its intro.
+    /// </summary>
     private void AddEnemies()
     {
+        if (mStageIndex != null)
+            mStageIndex.SetInfo(mWave + 1, Mathf.Max(1, BattleDataManager.instance.WaveCount));
+        List<GameObject> rares = new List<GameObject>();
+        BattleMonsterObject boss = null;
         foreach (MsgStageMonster sm in BattleDataManager.instance.EnemyMonsters)
-            AddMonster(new MsgUserMonster() { monster_uid = sm.monster_uid, lev = sm.lev, grade = sm.grade, attack = sm.attack, defence = sm.defence, hp = sm.hp }, false);
+        {
+            BattleMonsterObject bmo = AddMonster(new MsgUserMonster() { monster_uid = sm.monster_uid, lev = sm.lev, grade = sm.grade, attack = sm.attack, defence = sm.defence, hp = sm.hp }, false);
+            if (sm.is_rare)
+                rares.Add(bmo.gameObject);
+            if (sm.uid == BattleDataManager.instance.CurrBattleStageInfo.BossMonster && BattleDataManager.instance.WaveCount > 0)
+            {
+                MonsterBattleActor_Boss bossActor = bmo.gameObject.AddComponent<MonsterBattleActor_Boss>();
+                bossActor.SetData(sm, bmo.battleActor, bmo.settingData, this);
+                bmo.battleActor.HPBar.SetData(bmo.settingData, bossActor);
+                boss = bmo;
+            }
+        }
+        if (rares.Count > 0)
+            StartCoroutine(CoRareMonsterDetected(rares));
+        if (boss != null)
+            StartCoroutine(CoBossStart(boss));
+    }
+
+    /// <summary>Seconds the rare monster's detection plays.</summary>
+    public const float RareDetectedTime = 2f;
+
+    private IEnumerator CoRareMonsterDetected(List<GameObject> rares)
+    {
+        IsWaiting = true;
+        foreach (GameObject go in rares)
+        {
+            BattleMonsterNameTag tag = NGUITools.AddChild(go, (GameObject)ResourceManager.instance.Load("Battle/BattleMonsterNameTag")).GetComponent<BattleMonsterNameTag>();
+            tag.SetMonster(go);
+            tag.SetRare(true);
+        }
+        BattleRareMonsterDetected detected = NGUITools.AddChild(gameObject, (GameObject)ResourceManager.instance.Load("Battle/BattleRareMonsterDetected")).GetComponent<BattleRareMonsterDetected>();
+        yield return StartCoroutine(detected.PlayAni(rares, RareDetectedTime));
+        Destroy(detected.gameObject);
+        IsWaiting = false;
+    }
+
+    /// <summary>
+    /// The boss's full-screen intro: its root shows the boss's model while the intro's sequence
+    /// plays, at the cut scene's time scale; the battle goes on after it.
+    /// </summary>
+    private IEnumerator CoBossStart(BattleMonsterObject boss)
+    {
+        while (IsWaiting)
+            yield return null;
+        IsWaiting = true;
+        BattleTimeScale bts = GetComponent<BattleTimeScale>();
+        if (bts != null)
+            bts.CurrBattleState = BattleTimeScale.BattleState.MonsterCutScene;
+        GameObject start = new GameObject("BossStartScene");
+        start.AddComponent<BattleFullSceneBossStart>();
+        WellFired.USSequencer sequencer = start.AddComponent<WellFired.USSequencer>();
+        GameObject rootGo = NGUITools.AddChild(start, (GameObject)ResourceManager.instance.Load("Battle/FullSceneBossMonsterRoot"));
+        FullSceneBossMonsterRoot root = rootGo.GetComponent<FullSceneBossMonsterRoot>();
+        MsgMonster m = GameDataManager.instance.GetMonster(boss.settingData.userMonster.monster_uid);
+        // The intro's timeline moves the root's boss model, the one the stage's boss takes over.
+        root.targetUSTimeline.GetComponent<WellFired.USTimelineContainer>().AffectedObject = root.bossMonster.transform;
+        if (m != null)
+            root.SetCustomMonster(m.resource_name);
+        root.LoadMonsterByUS();
+        sequencer.Play();
+        while (sequencer.IsPlaying)
+            yield return null;
+        Destroy(start);
+        if (bts != null)
+            bts.CurrBattleState = BattleTimeScale.BattleState.Normal;
+        IsWaiting = false;
+    }
+
+    private void OnBtnAuto()
+    {
+        IsAuto = !IsAuto;
+        RefreshButtons();
+    }
+
+    /// <summary>The battle's speed goes round one, two and three.</summary>
+    private void OnBtnSpeed()
+    {
+        BattleTimeScale bts = GetComponent<BattleTimeScale>();
+        if (bts == null)
+            return;
+        bts.CurrBattleSpeed = (BattleTimeScale.BattleSpeed)(((int)bts.CurrBattleSpeed + 1) % 3);
+        RefreshButtons();
+    }
+
+    private void RefreshButtons()
+    {
+        BattleTimeScale bts = GetComponent<BattleTimeScale>();
+        mLbAuto.text = StringTable.Get(IsAuto ? "ustr.battle.auto.on" : "ustr.battle.auto.off");
+        mLbSpeed.text = string.Format(StringTable.Get("ustr.battle.speed"), bts != null ? (int)bts.CurrBattleSpeed + 1 : 1);
     }
 
     /// <summary>
@@ -122,15 +249,13 @@ public class BattleManager : MonoBehaviour
     /// </summary>
     void Update()
     {
-        if (!mStarted || mEndSent)
+        if (!mStarted || mEndSent || IsWaiting)
             return;
         if (IsBattleEnd)
         {
             if (IsWin && NextWave())
                 return;
-            mEndSent = true;
-            BattleStageInfo info = BattleDataManager.instance.CurrBattleStageInfo;
-            Client.instance.RequestBattleEnd(info.CurrBattleType, info.SubStageUid, IsWin);
+            StartCoroutine(CoEnd());
             return;
         }
         if (!IsAuto)
@@ -141,6 +266,26 @@ public class BattleManager : MonoBehaviour
             mTurnTimer = 0f;
             PlayTurn();
         }
+    }
+
+    /// <summary>
+    /// The end: after a win the camera goes round the monsters still standing (the end's cut
+    /// scene), then the end is sent to the server once.
+    /// </summary>
+    private IEnumerator CoEnd()
+    {
+        mEndSent = true;
+        if (IsWin)
+        {
+            List<GameObject> ours = AllOurTeam.ConvertAll(b => b.gameObject);
+            List<GameObject> cutScenes = new List<GameObject> { (GameObject)ResourceManager.instance.Load("Battle/CutScene/CutSceneExt_MonsterBattleEndFocus") };
+            mCutSceneCamera.PlayCutScene(ours, cutScenes, null, AllEnemyTeam.ConvertAll(b => b.gameObject), false);
+            yield return null;
+            while (mCutSceneCamera.IsPlaying)
+                yield return null;
+        }
+        BattleStageInfo info = BattleDataManager.instance.CurrBattleStageInfo;
+        Client.instance.RequestBattleEnd(info.CurrBattleType, info.SubStageUid, IsWin);
     }
 
     /// <summary>The server's answer to the end: the result screen shows it.</summary>
@@ -193,6 +338,9 @@ public class BattleManager : MonoBehaviour
         int value = Mathf.Max(0, (int)(attacker.settingData.AttackValueApplyedBuff() * Mathf.Max(0f, mul) - defence));
         Damage dmg = new Damage(0, value, Damage.DamageType.Normal, attacker.battleActor);
         target.battleActor.Damaged(dmg);
+        MonsterBattleActor_Boss targetBoss = target.gameObject.GetComponent<MonsterBattleActor_Boss>();
+        if (targetBoss != null && targetBoss.ApplyHit(attacker.battleActor))
+            targetBoss.ApplyOngoingHpDec(attacker.battleActor);
         return value;
     }
 
@@ -214,6 +362,11 @@ public class BattleManager : MonoBehaviour
             if (!a.battleActor.IsDead) a.battleActor.OnTurnPassed();
         foreach (BattleMonsterObject a in AllEnemyTeam.ToArray())
             if (!a.battleActor.IsDead) a.battleActor.OnTurnPassed();
+        foreach (BattleMonsterObject a in AllEnemyTeam.ToArray())
+        {
+            MonsterBattleActor_Boss boss = a.gameObject.GetComponent<MonsterBattleActor_Boss>();
+            if (boss != null && !a.battleActor.IsDead) StartCoroutine(boss.ApplyOngoing());
+        }
         CheckEnd();
         StartRound();
     }

@@ -94,6 +94,20 @@ public class MonsterBattleActor : MonoBehaviour
             battleManager.Attack(MyBMO, enemies[0]);
             CurrMp = Mathf.Min(MaxMp, CurrMp + 1f);
         }
+        if (HPBar != null)
+        {
+            HPBar.SetMp(CurrMp, MaxMp);
+        }
+    }
+
+    /// <summary>The HP bar over the monster: it moves as the HP changes.</summary>
+    public BattleHPBar HPBar { get; set; }
+
+    private void RefreshHPBar(float prevHp)
+    {
+        float max = CurrMonsterSettingData.hpValue;
+        if (HPBar != null && max > 0f)
+            HPBar.SetHp(CurrHp / max, prevHp / max, true);
     }
 
     public bool IsDead
@@ -104,13 +118,17 @@ public class MonsterBattleActor : MonoBehaviour
     /// <summary>Damage from an attack, already reduced by defence and effects.</summary>
     public void Damaged(Damage dmg)
     {
+        float prev = CurrHp;
         CurrHp = Mathf.Max(0f, CurrHp - dmg.value);
+        RefreshHPBar(prev);
     }
 
     /// <summary>HP given back by an effect at a turn, up to the monster's HP.</summary>
     public void HPHealByOnGoing(int heal)
     {
+        float prev = CurrHp;
         CurrHp = Mathf.Min(CurrMonsterSettingData.hpValue, CurrHp + heal);
+        RefreshHPBar(prev);
     }
 
     /// <summary>The effect's name shown over the monster for a moment.</summary>
@@ -137,7 +155,9 @@ public class MonsterBattleActor : MonoBehaviour
     /// </summary>
     public void DamagedByOnGoingDecHp(Damage dmg)
     {
+        float prev = CurrHp;
         CurrHp = Mathf.Max(0f, CurrHp - dmg.value);
+        RefreshHPBar(prev);
     }
 
     /// <summary>

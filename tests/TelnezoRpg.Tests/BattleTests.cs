@@ -376,10 +376,18 @@ namespace TelnezoRpg.Tests
             Assert.Equal(new ulong[] { 1, 2, 3 }, bm.AllOurTeam.ConvertAll(b => b.settingData.userMonster.id).ToArray());
             Assert.Equal(2, bm.AllEnemyTeam.Count);
             Assert.Equal(200f, bm.AllEnemyTeam[0].battleActor.CurrHp);
-            bm.IsAuto = true;
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
+            Assert.True(bm.IsAuto);
             Assert.True(GameSession.Until(() => bm.CurrWave == 1, 20f));
-            // The last battle brings the stage's boss.
+            // The last battle brings a rare monster, detected and noted with its name, and the
+            // stage's boss after its intro on the boss root.
             Assert.Equal(new uint[] { 1004, 1002 }, bm.AllEnemyTeam.ConvertAll(b => b.settingData.userMonster.monster_uid).ToArray());
+            Transform rare = bm.AllEnemyTeam[0].gameObject.transform.FindChildRecursively("Rare");
+            Assert.True(rare.gameObject.activeSelf);
+            Assert.Equal("Leafling", rare.Find("Name").GetComponent<UILabel>().text);
+            Assert.True(bm.IsWaiting);
+            Assert.True(GameSession.Until(() => GameObject.Find("BossStartScene/FullSceneBossMonsterRoot(Clone)/monster_1002") != null, 10f));
+            Assert.NotNull(bm.AllEnemyTeam[1].gameObject.GetComponent<MonsterBattleActor_Boss>());
             Assert.True(GameSession.Until(() => GameObject.Find("UIRoot/Container/DialogBase/DlgGameResult(Clone)") != null, 30f));
             Assert.True(bm.IsWin);
             Assert.Equal("Victory", GameSession.Label("UIRoot/Container/DialogBase/DlgGameResult(Clone)/Dialog/TxtResult"));
