@@ -286,7 +286,7 @@ namespace TelnezoRpg
 			return Find(mTables.log_templates, t => t.event_id == eventId);
 		}
 
-		public MsgGiftSender GetGiftSender(uint uid)
+		public MsgGiftSender GetGiftSender(ulong uid)
 		{
 			return Find(mTables.gift_senders, s => s.uid == uid);
 		}
@@ -885,9 +885,11 @@ namespace TelnezoRpg
 			return quest != null ? quest.chapter : 0;
 		}
 
-		public List<MsgQuest> GetMissions(uint chapter)
+		/// <summary>The uids of the chapter's missions in their order; null for a chapter that has none.</summary>
+		public List<uint> GetMissions(uint chapter)
 		{
-			return mTables.quests.Where(q => q.type == MsgQuest.QuestType.MISSION && q.chapter == chapter).ToList();
+			List<uint> missions = mTables.quests.Where(q => q.type == MsgQuest.QuestType.MISSION && q.chapter == chapter).OrderBy(q => q.index).Select(q => q.uid).ToList();
+			return missions.Count > 0 ? missions : null;
 		}
 
 		public List<MsgQuest> GetPackageQuestByShopUid(uint shopUid, MsgPackageUidAndType.PackageRewardType type)
@@ -1250,13 +1252,13 @@ namespace TelnezoRpg
 
 		public List<MsgCaptureFestivalTicketCondition> GetCaptureFestivalTicketConditions(MsgCaptureFestivalTicketCondition.TicketConditionType type, MsgCaptureFestivalTicketCondition.TicketConditionActor actor)
 		{
-			return mTables.capture_festival_ticket_conditions.Where(c => c.type == type && c.actor == actor).OrderBy(c => c.score).ToList();
+			return mTables.capture_festival_ticket_conditions.Where(c => c.type == type && c.actor == actor).OrderBy(c => c.count).ToList();
 		}
 
 		/// <summary>The first condition of that type and actor whose score is above score, or null.</summary>
 		public MsgCaptureFestivalTicketCondition GetNextCaptureFestivalTicketCondition(MsgCaptureFestivalTicketCondition.TicketConditionType type, MsgCaptureFestivalTicketCondition.TicketConditionActor actor, uint score)
 		{
-			return GetCaptureFestivalTicketConditions(type, actor).FirstOrDefault(c => c.score > score);
+			return GetCaptureFestivalTicketConditions(type, actor).FirstOrDefault(c => c.count > score);
 		}
 
 		public MsgSuperEvolutionFestivalRawData GetSEFRawData(uint uid)
