@@ -86,6 +86,12 @@ public class CtrlSlider : MonoBehaviour
     /// Only stores the values. The slider and label are not updated until Start runs or SetCurrent
     /// is called.
     /// </summary>
+    /// <summary>Up to maxCount, starting at all of them.</summary>
+    public void SetData(uint maxCount)
+    {
+        SetData(maxCount, maxCount);
+    }
+
     public void SetData(uint maxCount, uint currentCount)
     {
         MaxCount = maxCount;

@@ -94,7 +94,8 @@ public class Dialog : MonoBehaviour
         dlg.mFullScreenHideList = fullScreenHideList;
         sDialogs.Add(dlg);
         dlg.OnDialogInit();
-        dlg.StartCoroutine(dlg.CoShow());
+        // Run outside the dialog, whose own code may stop all its coroutines as soon as it is given its data.
+        TelnezoRpg.MonoBehaviourSingleton<TelnezoRpg.ResourceManager>.instance.StartCoroutine(dlg.CoShow());
         return dlg;
     }
 

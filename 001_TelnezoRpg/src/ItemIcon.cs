@@ -27,6 +27,12 @@ public class ItemIcon : MonoBehaviour {
 		}
 	}
 
+	/// <summary>The owned item's icon with its count.</summary>
+	public void SetData(Protocol.MsgUserItem userItem, Vector3 localScale) {
+		Protocol.MsgItem item = TelnezoRpg.GameDataManager.instance.GetItem(userItem.item_uid);
+		SetData("UIAtlas/_common", item != null ? item.icon : string.Empty, userItem.item_count.ToString(), localScale);
+	}
+
 	public void ShowIcon(bool bShow) {
 		// SetActive is only called when the state changes.
 		if (bShow != this.gameObject.activeSelf) {

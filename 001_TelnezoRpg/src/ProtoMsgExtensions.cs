@@ -425,5 +425,45 @@ public static class ProtoMsgExtensions
         return retVal;
     }
 
-    
+    /// <summary>The item's table entry.</summary>
+    public static MsgItem GetItem(this MsgUserItem m)
+    {
+        return TelnezoRpg.GameDataManager.instance.GetItem(m.item_uid);
+    }
+
+    /// <summary>True once the module stands at the highest module level.</summary>
+    public static bool GetIsMax(this MsgUserShipModuleUpgrade m)
+    {
+        return m.level >= TelnezoRpg.GameDataManager.GetSetting(GameDataConstantTable.AIRSHIP_MODULE_MAX_LEVEL).v_int;
+    }
+
+    /// <summary>The module's bonus at its level, in the module's description.</summary>
+    public static string GetRewardsDescribe(this MsgUserShipModuleUpgrade m)
+    {
+        List<MsgShipModuleUpgrade> upgrades = TelnezoRpg.GameDataManager.instance.GetShipModuleUpgrades(m.module_type);
+        int index = (int)m.level - 1;
+        uint amount = (index >= 0 && index < upgrades.Count && upgrades[index].rewards.Count > 0) ? upgrades[index].rewards[0].amount : 0;
+        return string.Format(StringHelper.GetStringShipModuleDesc(m.module_type), amount);
+    }
+
+    /// <summary>
+    /// The level that the module reaches with addExp more exp: each level's exp (its table row's exp) is
+    /// spent in turn up to the highest level. remainExp is the exp left in the level reached (past the highest
+    /// level, the exp that is too much), fillAmount the share of that level's exp held (1 at the highest).
+    /// </summary>
+    public static void GetSimulateLevelUpData(this MsgUserShipModuleUpgrade m, uint addExp, out uint level, out int remainExp, out float fillAmount)
+    {
+        List<MsgShipModuleUpgrade> upgrades = TelnezoRpg.GameDataManager.instance.GetShipModuleUpgrades(m.module_type);
+        int maxLevel = TelnezoRpg.GameDataManager.GetSetting(GameDataConstantTable.AIRSHIP_MODULE_MAX_LEVEL).v_int;
+        level = m.level;
+        long exp = (long)m.exp + addExp;
+        while (level < maxLevel && level >= 1 && level <= upgrades.Count && exp >= upgrades[(int)level - 1].exp)
+        {
+            exp -= upgrades[(int)level - 1].exp;
+            level++;
+        }
+        remainExp = (int)exp;
+        bool atTop = level >= maxLevel || level < 1 || level > upgrades.Count || upgrades[(int)level - 1].exp == 0;
+        fillAmount = atTop ? 1f : (float)exp / upgrades[(int)level - 1].exp;
+    }
 }

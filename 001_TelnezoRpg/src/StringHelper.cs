@@ -214,4 +214,16 @@ public static class StringHelper
         }
         return string.Empty;
     }
+
+    /// <summary>The ship module's name.</summary>
+    public static string GetStringShipModuleTitle(Protocol.ShipModuleType type)
+    {
+        return TelnezoRpg.StringTable.Get(string.Format("ustr.airship.module.{0}.title", (int)type));
+    }
+
+    /// <summary>The ship module's bonus text, with {0} for the amount.</summary>
+    public static string GetStringShipModuleDesc(Protocol.ShipModuleType type)
+    {
+        return TelnezoRpg.StringTable.Get(string.Format("ustr.airship.module.{0}.desc", (int)type));
+    }
 }

@@ -220,6 +220,24 @@ namespace Protocol
       set { _v_float = value; }
     }
 
+    private MsgUidAndAmount _require_amount = null;
+    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"require_amount", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgUidAndAmount require_amount
+    {
+      get { return _require_amount; }
+      set { _require_amount = value; }
+    }
+
+    private uint _increase_exp;
+    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"increase_exp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint increase_exp
+    {
+      get { return _increase_exp; }
+      set { _increase_exp = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

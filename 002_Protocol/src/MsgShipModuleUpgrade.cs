@@ -24,6 +24,22 @@ namespace Protocol
       set { _level = value; }
     }
 
+    private uint _exp;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"exp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint exp
+    {
+      get { return _exp; }
+      set { _exp = value; }
+    }
+
+    private readonly global::System.Collections.Generic.List<MsgReward> _rewards = new global::System.Collections.Generic.List<MsgReward>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"rewards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgReward> rewards
+    {
+      get { return _rewards; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

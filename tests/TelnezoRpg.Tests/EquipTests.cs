@@ -88,5 +88,69 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", info + "Cell_0");
             Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgMonster3DInfo(Clone)"));
         }
+
+        private const string Ship = "UIRoot/Container/DialogBase/DlgShip(Clone)/Dialog/";
+        private const string Module = "UIRoot/Container/DialogBase/DlgShipEngineModule(Clone)/Dialog/";
+
+        private static void OpenEngineModule()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgShip");
+            GameSession.Do("click", Ship + "Main/Btns/BtnModule");
+            GameSession.Do("click", Ship + "Main/Contents/DlgShip_ModulePanel/Main/List/ScrollView/Cell_0/Contents/BtnEnhance");
+        }
+
+        private static string MaterialCell(uint itemUid)
+        {
+            foreach (UnityEngine.Transform cell in Player.Program.Find(Module + "Right/List/auto_code:mInfiniteScrollPanel").transform)
+            {
+                ItemIcon icon = cell.gameObject.activeSelf ? cell.GetComponentInChildren<ItemIcon>(true) : null;
+                if (icon != null && icon.transform.Find("Reward").GetComponent<UISprite>().spriteName == GameDataManager.instance.GetItem(itemUid).icon)
+                {
+                    return Module + "Right/List/auto_code:mInfiniteScrollPanel/" + cell.name;
+                }
+            }
+            return null;
+        }
+
+        [Fact]
+        public void ModulePanelListsTheModulesAndTheEngineModuleIsUpgradedWithItsMaterials()
+        {
+            OpenEngineModule();
+            Assert.Equal("Attack +5%", GameSession.Label(Ship + "Main/Contents/DlgShip_ModulePanel/Main/List/ScrollView/Cell_1/Contents/TxtEngine"));
+            Assert.Equal("Engine Module", GameSession.Label(Module + "title/auto_code:mLbTitle"));
+            Assert.Equal("40.00%", GameSession.Label(Module + "Left/Rune_PowerUp/auto_code:mLbPercentToLevelUp"));
+
+            // Three of the 60-exp food (100 each, the whole stack in the amount picker), then one of the 150-exp food.
+            GameSession.Do("click", MaterialCell(3501));
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgShipEngineModule_MaterialAmount(Clone)/Dialog/auto_code:mBtnConfirm");
+            Assert.Equal("Lv.2", GameSession.Label(Module + "Left/preview/auto_code:mLbPreviewLv"));
+            Assert.Equal("Option bonus +2%", GameSession.Label(Module + "Left/preview/auto_code:mLbPreviewOption"));
+            Assert.Equal("60.00%", GameSession.Label(Module + "Left/Rune_PowerUp/auto_code:mLbPercentToLevelUp"));
+            GameSession.Do("click", MaterialCell(3502));
+            Assert.Equal("Lv.3", GameSession.Label(Module + "Left/preview/auto_code:mLbPreviewLv"));
+            Assert.Equal("550", GameSession.Label(Module + "Left/auto_code:mBtnEnhance/auto_code:mLbMoney"));
+
+            GameSession.Do("click", Module + "Left/auto_code:mBtnEnhance");
+            Assert.True(GameSession.Until(() => GameSession.Label("UIRoot/Container/Toast(Clone)/Txt") == "The module was upgraded.", 5f));
+        }
+
+        [Fact]
+        public void PickingAMaterialAgainTakesItBackAndAModuleAtTheTopLevelCannotBeEnhanced()
+        {
+            OpenEngineModule();
+            const string money = Module + "Left/auto_code:mBtnEnhance/auto_code:mLbMoney";
+            GameSession.Do("click", MaterialCell(3502));
+            Assert.Equal("250", GameSession.Label(money));
+            Assert.True(Player.Program.Find(Module + "Left/auto_code:mBtnEnhance").GetComponent<UIButton>().isEnabled);
+            GameSession.Do("click", MaterialCell(3502));
+            Assert.Equal("0", GameSession.Label(money));
+            Assert.Equal("Lv.1", GameSession.Label(Module + "Left/preview/auto_code:mLbPreviewLv"));
+            Assert.False(Player.Program.Find(Module + "Left/auto_code:mBtnEnhance").GetComponent<UIButton>().isEnabled);
+
+            // The attack module stands at the highest level: its enhance button is off.
+            Assert.Equal("Lv.5", GameSession.Label(Ship + "Main/Contents/DlgShip_ModulePanel/Main/List/ScrollView/Cell_1/Title/TxtLev"));
+            Assert.False(Player.Program.Find(Ship + "Main/Contents/DlgShip_ModulePanel/Main/List/ScrollView/Cell_1/Contents/BtnEnhance").GetComponent<UIButton>().isEnabled);
+        }
     }
 }
