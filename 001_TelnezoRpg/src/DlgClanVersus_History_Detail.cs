@@ -29,8 +29,8 @@ public class DlgClanVersus_History_Detail : Dialog
     private List<MonsterItem> mEnemyTeamMonster = new List<MonsterItem>();          // 상대 팀 몬스터
     private List<UILabel> mLbOurTeamLeaderSkill = new List<UILabel>();              // 내 팀 리더스킬 표시
     
-    private CVCBattleUsedMonsterSlotData mAttackerMonsterSlot;                      // 공격측 몬스터 슬롯
-    private CVCBattleUsedMonsterSlotData mDefenderMonsterSlot;                      // 방어측 몬스터 슬롯
+    private MsgUserCVCMonsterSlot mAttackerMonsterSlot;                      // 공격측 몬스터 슬롯
+    private MsgUserCVCMonsterSlot mDefenderMonsterSlot;                      // 방어측 몬스터 슬롯
     private MsgCVCHistoryItem mBattleHistory;                                       // 출전 기록
 
 
@@ -99,7 +99,7 @@ public class DlgClanVersus_History_Detail : Dialog
     /// <param name="battleHistory"></param>
     /// <param name="attackerMonsterSlot"></param>
     /// <param name="defenderMonsterSlot"></param>
-    public void SetData(MsgCVCHistoryItem battleHistory, CVCBattleUsedMonsterSlotData attackerMonsterSlot, CVCBattleUsedMonsterSlotData defenderMonsterSlot)
+    public void SetData(MsgCVCHistoryItem battleHistory, MsgUserCVCMonsterSlot attackerMonsterSlot, MsgUserCVCMonsterSlot defenderMonsterSlot)
     {
         // SetData only stores its arguments; they are drawn in OnDialogRefresh.
         this.mBattleHistory = battleHistory;

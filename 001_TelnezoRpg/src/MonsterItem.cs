@@ -52,6 +52,12 @@ public class MonsterItem : MonoBehaviour
 		}
 	}
 
+	/// <summary>Marks the card ("Selected"), as SetData's isSelected does.</summary>
+	public void SetSelect(bool isSelected)
+	{
+		NGUITools.SetActive(transform.Find("Selected").gameObject, isSelected);
+	}
+
 	/// <summary>Sets the check mark ("Check"); withEffect plays its pop, which is art.</summary>
 	public void SetCheck(bool check, bool withEffect = true)
 	{

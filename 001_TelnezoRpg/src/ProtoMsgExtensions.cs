@@ -396,6 +396,13 @@ public static class ProtoMsgExtensions
         return ret;
     }
 
+    /// <summary>The leader skill's description alone, as the clan's screens show it; false when the monster has none.</summary>
+    public static bool GetLeaderSkillTxtForClan(this MsgUserMonster m, out string seDesc)
+    {
+        string seName;
+        return m.GetLeaderSkillTxt(out seName, out seDesc);
+    }
+
     /// <summary>The user's representative monster: as the server last sent it, else by its id alone.</summary>
     public static MsgUserMonster ToUserMonster(this MsgUser m)
     {

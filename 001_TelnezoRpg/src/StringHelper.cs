@@ -19,7 +19,12 @@ public static class StringHelper
     /// <summary>The texture path of a ship's icon, by the ship's shop item: "UI/Ship/" and the ship's type.</summary>
     public static string GetShipIconPath(uint shopItemUid)
     {
-        return "UI/Ship/" + TelnezoRpg.GameDataManager.instance.GetUserShipTypeByUid(shopItemUid).ToString();
+        return GetShipIconPath(TelnezoRpg.GameDataManager.instance.GetUserShipTypeByUid(shopItemUid));
+    }
+
+    public static string GetShipIconPath(Protocol.ShipLobbyType shipType)
+    {
+        return "UI/Ship/" + shipType.ToString();
     }
 
     /// <summary>The text in NGUI's colour tags, e.g. "[FF0000]3[-]".</summary>

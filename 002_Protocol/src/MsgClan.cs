@@ -46,6 +46,14 @@ namespace Protocol
       get { return _clan_id; }
       set { _clan_id = value; }
     }
+    private CVCSeasonState _cvc_season_state;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"cvc_season_state", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(CVCSeasonState.PHASE_RESULT)]
+    public CVCSeasonState cvc_season_state
+    {
+      get { return _cvc_season_state; }
+      set { _cvc_season_state = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

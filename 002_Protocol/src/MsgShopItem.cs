@@ -184,6 +184,8 @@ namespace Protocol {
       IT_CaptureFestival = 80,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_BattleZephy", Value=81)]
       IT_BattleZephy = 81,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_UserShip", Value=82)]
+      IT_UserShip = 82,
       // the same value under the name the game's scripts use
       GEM = IT_Gem,
       // the same value under the name the game's scripts use
@@ -204,6 +206,8 @@ namespace Protocol {
       MAX_EXTEND_MONSTER_SLOT = IT_MaxExtendMonsterSlot,
       // the same value under the name the game's scripts use
       EXTEND_MONSTER_SLOT = IT_ExtendMonsterSlot,
+      // the ships, the shop's products, under the name the game's scripts use
+      PRODUCT = IT_UserShip,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_LevelupPackage2", Value=90)]
       IT_LevelupPackage2 = 90,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_StarterPackage1", Value=91)]
@@ -301,6 +305,7 @@ namespace Protocol {
       SHOP_PACKAGE = WT_Package,
       // the in-game popups (inventory extension), under the name the game's scripts use
       INGAME = WT_Popup,
+      SHOP_PRODUCT = WT_Shop,
     }
   
     #endregion

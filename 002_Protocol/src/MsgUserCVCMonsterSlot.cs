@@ -36,6 +36,14 @@ namespace Protocol
       set { _slot_info = value; }
     }
 
+    private uint _ship_uid;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"ship_uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint ship_uid
+    {
+      get { return _ship_uid; }
+      set { _ship_uid = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

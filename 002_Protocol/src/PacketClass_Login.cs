@@ -657,7 +657,7 @@ namespace Protocol {
         }
 
         private readonly List<MsgUserClanMember> _clan_member_list = new List<MsgUserClanMember>();
-        [ProtoMember(70, Name=@"clan_member_list", DataFormat = DataFormat.Default)]
+        [ProtoMember(72, Name=@"clan_member_list", DataFormat = DataFormat.Default)]
         public List<MsgUserClanMember> clan_member_list
         {
             get { return _clan_member_list; }
@@ -677,6 +677,31 @@ namespace Protocol {
         public List<MsgSuperEvolutionFestival> super_evolution_festivals
         {
             get { return _super_evolution_festivals; }
+        }
+
+        private readonly List<MsgUserCVCMember> _cvc_member_list = new List<MsgUserCVCMember>();
+        [ProtoMember(73, Name=@"cvc_member_list", DataFormat = DataFormat.Default)]
+        public List<MsgUserCVCMember> cvc_member_list
+        {
+            get { return _cvc_member_list; }
+        }
+
+        private MsgCVCPhaseHistory _user_clan_cvc_phase_history;
+        [ProtoMember(74, IsRequired = false, Name=@"user_clan_cvc_phase_history", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgCVCPhaseHistory user_clan_cvc_phase_history
+        {
+            get { return _user_clan_cvc_phase_history; }
+            set { _user_clan_cvc_phase_history = value; }
+        }
+
+        private MsgCVCPhaseHistory _enemy_clan_cvc_phase_history;
+        [ProtoMember(75, IsRequired = false, Name=@"enemy_clan_cvc_phase_history", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgCVCPhaseHistory enemy_clan_cvc_phase_history
+        {
+            get { return _enemy_clan_cvc_phase_history; }
+            set { _enemy_clan_cvc_phase_history = value; }
         }
 
         /// <summary>

@@ -384,5 +384,58 @@ namespace TelnezoRpg.Tests
                 me.member_grade = ClanMemberGrade.CMG_MASTER;
             }
         }
+
+        [Fact]
+        public void HistoryListsTheAccountsAttacksAndDefencesAndTheDefencesDetail()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgClanVersus_History");
+            string dlg = Dialogs + "DlgClanVersus_History(Clone)/Dialog/";
+            string list = dlg + "Contents/List/ScrollView/";
+            Assert.True(GameSession.Until(() => GameSession.Label(list + "Cell_1/RightInfo/Name") != null, 5f));
+            Assert.Equal("Raider", GameSession.Label(list + "Cell_0/RightInfo/Name"));
+            Assert.Equal("30", GameSession.Label(list + "Cell_0/ResultInfo/Attack/RewardInfo/Txt"));
+            Assert.Equal("Brute", GameSession.Label(list + "Cell_1/RightInfo/Name"));
+
+            GameSession.Do("click", dlg + "Btns/BtnDefence");
+            Assert.True(GameSession.Until(() => Player.Program.Find(list + "Cell_1") == null, 5f));
+            // The attacker lost, so the defence was won.
+            Assert.Equal("Win", GameSession.Label(list + "Cell_0/ResultInfo/Defence/ResultInfo/Txt"));
+
+            GameSession.Do("click", list + "Cell_0/BtnDetail");
+            string detail = Dialogs + "DlgClanVersus_History_Detail(Clone)/Dialog/";
+            Assert.True(GameSession.Until(() => Player.Program.Find(detail) != null, 5f));
+            Assert.Equal("Rivals", GameSession.Label(detail + "Top/ClanMeta/Enemy/Name"));
+            Assert.Equal("Hold the line", GameSession.Label(detail + "Top/UserMeta/Our/CvcMessage/Txt"));
+            Assert.Equal("Flamehound", GameSession.Label(detail + "Contents/MiddlePanel/EnemyTeams/Team1/Slot_0/Name"));
+        }
+
+        [Fact]
+        public void ShipBonusShowsTheClansBonusAndShipsOnlyDuringTheBattle()
+        {
+            GameSession.ToLobby();
+            MsgClan clan = UserDataManager.instance.Clan;
+            string dlg = Dialogs + "DlgClanVersus_ShipBonus(Clone)/Dialog/";
+            try
+            {
+                GameSession.Do("open", "DlgClanVersus_ShipBonus");
+                // The phase's 15 and the ship's own 15 for the season.
+                Assert.Equal("Ship bonus: 15(+15)%", GameSession.Label(dlg + "Info/Bonus/TxtAirSipBounus"));
+                Assert.Equal("Stormwing", GameSession.Label(dlg + "MemberList/ScrollView/Cell_0/Ship/TxtShipName"));
+                Assert.Equal("All allies +5%", GameSession.Label(dlg + "MemberList/ScrollView/Cell_0/ShipBonus"));
+                // Without a ship: the basic ship, and no bonus.
+                Assert.Equal("Basic Ship", GameSession.Label(dlg + "MemberList/ScrollView/Cell_1/Ship/TxtShipName"));
+                Assert.Equal("-", GameSession.Label(dlg + "MemberList/ScrollView/Cell_1/ShipBonus"));
+
+                GameSession.ToLobby();
+                clan.cvc_season_state = CVCSeasonState.PHASE_RESULT;
+                GameSession.Do("open", "DlgClanVersus_ShipBonus");
+                Assert.Equal("The ship bonus applies when the battle starts.", GameSession.Label(dlg + "Info/Bonus/TxtAirSipBounus"));
+            }
+            finally
+            {
+                clan.cvc_season_state = CVCSeasonState.BATTLE;
+            }
+        }
     }
 }

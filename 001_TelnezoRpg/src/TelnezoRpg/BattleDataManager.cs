@@ -28,6 +28,9 @@ namespace TelnezoRpg
 			CurrBattleStageInfo = new BattleStageInfo();
 		}
 
+		/// <summary>The enemy clan's member the player is about to attack in a clan versus clan battle.</summary>
+		public MsgUserCVCMember CVCEnemyMember { get; set; }
+
 		public BattleType CurrBattleType
 		{
 			get { return CurrBattleStageInfo.CurrBattleType; }

@@ -203,6 +203,20 @@ namespace TelnezoRpg
             if (value is MsgClan) { if (name == "clan") mSingles["clan"] = value; return; }
             if (value is MsgClanSeasonHistory) { mSingles["clan_season_history"] = value; return; }
             if (value is MsgCVCPhaseHistory) { mSingles[name] = value; return; }
+            if (value is MsgUserCVCMember)
+            {
+                List<MsgUserCVCMember> members = name == "enemy_cvc_member_list" ? mEnemyClanCVCMembers : mClanCVCMembers;
+                if (first) members.Clear();
+                members.Add((MsgUserCVCMember)value);
+                return;
+            }
+            if (value is MsgCVCHistoryItem)
+            {
+                List<MsgCVCHistoryItem> histories = mCVCBattleHistories[name == "defence_histories" ? CVCHistoryType.Defence : CVCHistoryType.Attack];
+                if (first) histories.Clear();
+                histories.Add((MsgCVCHistoryItem)value);
+                return;
+            }
             if (value is MsgUserClanMember)
             {
                 if (name == "clan_member_data") mSingles["clan_member_data"] = value;
@@ -651,7 +665,9 @@ namespace TelnezoRpg
 
         public Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>> CVCBattleHistories { get { return mCVCBattleHistories; } }
 
-        public CVCSeasonState ClanCVCSeasonState { get; set; }
+        public CVCSeasonState ClanCVCSeasonState { get { MsgClan clan = Clan; return clan != null ? clan.cvc_season_state : default(CVCSeasonState); } }
+
+        public MsgCVCPhaseHistory UserClanCVCPhaseHistory { get { return Single<MsgCVCPhaseHistory>("user_clan_cvc_phase_history"); } }
 
         public ClanBattleSeasonState GetClanBattleSeasonState { get; set; }
 
