@@ -4,6 +4,8 @@ namespace Protocol
   public enum UserCharSkinType
   {
     [global::ProtoBuf.ProtoEnum(Name=@"UCS_Skin1", Value=1)]
-    UCS_Skin1 = 1
+    UCS_Skin1 = 1,
+    // the first skin, under the name the game's scripts use
+    Default = UCS_Skin1,
   }
 }

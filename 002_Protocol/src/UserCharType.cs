@@ -4,6 +4,8 @@ namespace Protocol
   public enum UserCharType
   {
     [global::ProtoBuf.ProtoEnum(Name=@"UC_Male", Value=1)]
-    UC_Male = 1
+    UC_Male = 1,
+    // the first character, under the name the game's scripts use
+    Knight = UC_Male,
   }
 }

@@ -437,5 +437,18 @@ namespace TelnezoRpg.Tests
                 clan.cvc_season_state = CVCSeasonState.BATTLE;
             }
         }
+
+        [Fact]
+        public void FestivalRewardInfoNamesTheFourGiftsFromTheGameData()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgGachaShop_ClanFestival_RewardInfo");
+            string gifts = Dialogs + "DlgGachaShop_ClanFestival_RewardInfo(Clone)/Dialog/Main/Gifts/";
+            Assert.Equal("Small clan gift", GameSession.Label(gifts + "1/Title"));
+            Assert.Equal("Opened gifts fill the hero essence gauge.", GameSession.Label(gifts + "2/Desc2"));
+            // The two eggs share their description.
+            Assert.Equal(GameSession.Label(gifts + "2/Desc"), GameSession.Label(gifts + "3/Desc"));
+            Assert.Equal("Legend festival egg", GameSession.Label(gifts + "4/Title"));
+        }
     }
 }
