@@ -374,7 +374,7 @@ public class DlgClanVersus_DefenseDeck : Dialog
             }
             GameObject go = cellItem.Target.gameObject;
             MonsterItem monsterItem = go.GetComponent<MonsterItem>();
-            monsterItem.SetData(this.mUserMonsterList[index], showClass: false, showAttribute: true, showName: false, showLevel: true);
+            monsterItem.SetData(this.mUserMonsterList[index], false, showLevel: true, showElement: true);
             monsterItem.SetCheck(this.SlotExist(monsterItem.UserMonster), false);
             monsterItem.SetBan(!this.SlotExist(monsterItem.UserMonster) && this.mSetUserMonsters.Contains(monsterItem.Monster.first_evolution_monster_uid));
             monsterItem.SetOnBtnSelect = this.mDeleBtnClick;

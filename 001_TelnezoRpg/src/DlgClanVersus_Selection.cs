@@ -706,7 +706,7 @@ public class DlgClanVersus_Selection_Item : MonoBehaviour
 
     void UpdateArenaGrade()
     {
-        GradeData grade_data = GameDataManager.instance.GetArenaGradeByWinningPoint(mCVCCandidateMember.last_arena_winning_point);
+        MsgArenaGrade grade_data = GameDataManager.instance.GetArenaGradeByWinningPoint(mCVCCandidateMember.last_arena_winning_point);
         mSpArenaGradeIcon.spriteName = grade_data.icon;
     }
 

@@ -10,10 +10,12 @@ public class MonsterItem : MonoBehaviour
 {
 	public delegate bool OnDeleBtnSelect(MonsterItem selectedItem, MsgUserMonster userMonster);
 
+	public delegate bool OnDeleBtnLongTouch(MonsterItem selectedItem, MsgUserMonster userMonster);
+
 	public OnDeleBtnSelect SetOnBtnSelect;
 
 	/// <summary>Told a long touch on the card (the monster's detail in most lists).</summary>
-	public OnDeleBtnSelect SetOnBtnLongTouch;
+	public OnDeleBtnLongTouch SetOnBtnLongTouch;
 
 	private MsgUserMonster mUserMonster;
 
@@ -42,6 +44,18 @@ public class MonsterItem : MonoBehaviour
 		UIHelper.SetLabelText(transform, "Lev", (userMonster != null && showLevel) ? userMonster.lev.ToString() : string.Empty);
 		NGUITools.SetActive(transform.Find("Selected").gameObject, isSelected);
 		NGUITools.SetActive(transform.Find("Element").gameObject, showElement && monster != null);
+	}
+
+	/// <summary>The game data's monster of the card's monster.</summary>
+	public MsgMonster Monster
+	{
+		get { return mUserMonster == null ? null : GameDataManager.instance.GetMonster(mUserMonster.monster_uid, true); }
+	}
+
+	/// <summary>Marks the card as barred ("Ban"), e.g. a monster whose evolution line is already in the deck.</summary>
+	public void SetBan(bool ban)
+	{
+		NGUITools.SetActive(transform.Find("Ban").gameObject, ban);
 	}
 
 	private void OnClick()

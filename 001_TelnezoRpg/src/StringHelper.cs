@@ -27,6 +27,12 @@ public static class StringHelper
         return "UI/Ship/" + shipType.ToString();
     }
 
+    /// <summary>The message a defense deck carries when its owner wrote none.</summary>
+    public static string GetDefaultArenaMessage()
+    {
+        return TelnezoRpg.StringTable.Get("ustr.arena.default.message");
+    }
+
     /// <summary>The text in NGUI's colour tags, e.g. "[FF0000]3[-]".</summary>
     public static string GetColoredString(Color color, string text)
     {

@@ -266,6 +266,12 @@ public class Utils
 	}
 	
 	#region Sort Functions
+	/// <summary>Clan versus clan candidates, the best last season's score first.</summary>
+	public static int CompareCVCCandidateMemberByLastSeasonScore(Protocol.MsgCVCCandidateMember m1, Protocol.MsgCVCCandidateMember m2)
+	{
+		return m2.last_season_score.CompareTo(m1.last_season_score);
+	}
+
 	// Function Desc: 몬스터 목록 '최강 순' 비교 함수
 	// 비교 조건:  최강 순
 	//  1. 몬스터 ATK (내림차순)

@@ -29,6 +29,14 @@ namespace Protocol
       get { return _last_arena_winning_point; }
       set { _last_arena_winning_point = value; }
     }
+    private long _last_season_score;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"last_season_score", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(long))]
+    public long last_season_score
+    {
+      get { return _last_season_score; }
+      set { _last_season_score = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -46,6 +46,14 @@ namespace Protocol
       set { _user_profile_icon_uid = value; }
     }
 
+    /// <summary>The profile part of a user's data, as a clan member's user data is shown.</summary>
+    public static implicit operator MsgUserProfileData(MsgUser user)
+    {
+      if (user == null)
+        return null;
+      return new MsgUserProfileData { name = user.name, lev = user.lev, char_type = user.char_type, skin_type = user.skin_type, user_profile_icon_uid = user.user_profile_icon_uid };
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -6,6 +6,8 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"UMT_All", Value=1)]
     UMT_All = 1,
     [global::ProtoBuf.ProtoEnum(Name=@"REVIEW_COUNT", Value=2)]
-    REVIEW_COUNT = 2
+    REVIEW_COUNT = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"UserMetaTypeIsClanCVCPartyJoined", Value=3)]
+    UserMetaTypeIsClanCVCPartyJoined = 3
   }
 }

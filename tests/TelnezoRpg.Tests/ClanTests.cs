@@ -450,5 +450,67 @@ namespace TelnezoRpg.Tests
             Assert.Equal(GameSession.Label(gifts + "2/Desc"), GameSession.Label(gifts + "3/Desc"));
             Assert.Equal("Legend festival egg", GameSession.Label(gifts + "4/Title"));
         }
+
+        private const string Selection = Dialogs + "DlgClanVersus_Selection(Clone)/Dialog/";
+
+        /// <summary>The selection as the battlefield opens it: once the server has listed the candidates.</summary>
+        private static void OpenSelection()
+        {
+            GameSession.ToLobby();
+            Client.instance.RequestCVCCandidateList();
+            Assert.True(GameSession.Until(() => ClanDataManager.instance.CVCCandidateMembers.Count == 3, 5f));
+            GameSession.Do("open", "DlgClanVersus_Selection");
+        }
+
+        [Fact]
+        public void SelectionEntersThePickedMembersForTheChosenCount()
+        {
+            OpenSelection();
+            string list = Selection + "ClanMemberList/ScrollView/";
+            // The best last season first.
+            Assert.Equal("Friend", GameSession.Label(list + "Cell_0/TxtName"));
+            Assert.Equal("Player", GameSession.Label(list + "Cell_1/TxtName"));
+            Assert.Equal("icon_league_silver", Player.Program.Find(list + "Cell_1/ArenaGrade").GetComponent<UISprite>().spriteName);
+
+            GameSession.Do("click", Selection + "Bottom/CandidateCount/Sel-1");
+            GameSession.Do("click", list + "Cell_0");
+            GameSession.Do("click", list + "Cell_1");
+            Assert.NotNull(Player.Program.Find(list + "Cell_0/Check/Icon"));
+            GameSession.Do("click", Selection + "Bottom/BtnSubmit");
+
+            Assert.True(GameSession.Until(() => GameSession.Label(Toast) == "The members are entered.", 5f));
+        }
+
+        [Fact]
+        public void SelectionTakesOnlyMembersWithADefenseDeckAndNoMoreThanTheCount()
+        {
+            OpenSelection();
+            string list = Selection + "ClanMemberList/ScrollView/";
+            // No count chosen yet: a pick does nothing.
+            GameSession.Do("click", list + "Cell_0");
+            Assert.Null(Player.Program.Find(list + "Cell_0/Check/Icon"));
+
+            GameSession.Do("click", Selection + "Bottom/CandidateCount/Sel-1");
+            GameSession.Do("click", list + "Cell_2");
+            Assert.Equal("This member has set no defense deck.", GameSession.Label(Toast));
+
+            GameSession.Do("click", list + "Cell_0");
+            GameSession.Do("click", Selection + "Bottom/BtnSubmit");
+            Assert.Equal("Pick 2 members to enter.", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+        }
+
+        [Fact]
+        public void ACandidatesThumbnailShowsTheirDefenseDeckToRead()
+        {
+            OpenSelection();
+            GameSession.Do("click", Selection + "ClanMemberList/ScrollView/Cell_1/Thumbnail");
+            string deck = Dialogs + "DlgClanVersus_DefenseDeck(Clone)/Dialog/";
+            Assert.True(GameSession.Until(() => Player.Program.Find(deck) != null, 5f));
+            Assert.Equal("Player", GameSession.Label(deck + "UserProfile/TxtName"));
+            Assert.Equal("Hold the line", Player.Program.Find(deck + "CVCMessage").GetComponent<UIInput>().value);
+            // Only the player's own setting may be edited.
+            Assert.Null(Player.Program.Find(deck + "CVCMessage/BtnEdit"));
+        }
     }
 }

@@ -18,6 +18,7 @@ namespace TelnezoRpg
         private Dictionary<uint, MsgClanLastSeasonChampion> mStageUidToLastChampsMap =
             new Dictionary<uint, MsgClanLastSeasonChampion>();
         private List<MsgClanListData> mRecommendClanListData = null;
+        private List<MsgCVCCandidateMember> mCVCCandidateMembers = new List<MsgCVCCandidateMember>();
 
         public ClanDataManager()
         {
@@ -35,6 +36,12 @@ namespace TelnezoRpg
                 }
                 return mInstance;
             }
+        }
+
+        /// <summary>The clan's members who may be picked for the clan versus clan battle, as the server last listed them.</summary>
+        public List<MsgCVCCandidateMember> CVCCandidateMembers
+        {
+            get { return mCVCCandidateMembers; }
         }
 
         public List<MsgUserProfileData> ApplyUserList

@@ -210,6 +210,13 @@ namespace TelnezoRpg
                 members.Add((MsgUserCVCMember)value);
                 return;
             }
+            if (value is MsgCVCCandidateMember)
+            {
+                List<MsgCVCCandidateMember> candidates = ClanDataManager.instance.CVCCandidateMembers;
+                if (first) candidates.Clear();
+                candidates.Add((MsgCVCCandidateMember)value);
+                return;
+            }
             if (value is MsgCVCHistoryItem)
             {
                 List<MsgCVCHistoryItem> histories = mCVCBattleHistories[name == "defence_histories" ? CVCHistoryType.Defence : CVCHistoryType.Attack];
