@@ -337,7 +337,7 @@ public class DlgEventFestival : Dialog
         MsgShopItem msgShopItem = GameDataManager.instance.GetShopItem(rspPurchase.shop_item_uid);
         if (msgShopItem == null)
         {
-            Clover.CloverLog.LogError("MsgShopItem is null");
+            CloverLog.LogError("MsgShopItem is null");
             return;
         }
 

@@ -53,6 +53,9 @@ public class LobbyScene : BaseScene
         mTopControl = NGUITools.AddChild(ui, Resources.Load("UI/Lobby/LobbyTopControl") as GameObject).GetComponent<LobbyTopControl>();
         MakeLobbyShip();
         ShowCaptureFestivalNotice(ui);
+        ui.transform.Find("SuperEvolutionFestivalTag").GetComponent<SuperEvolutionFestivalTag>().SetData(SuperEvolutionFestivalTag.Type.SuperEvolutionFestival);
+        ui.transform.Find("EventFestivalTag").GetComponent<SuperEvolutionFestivalTag>().SetData(SuperEvolutionFestivalTag.Type.EventFestival);
+        ui.transform.Find("BingoEventNotice").GetComponent<BingoEventNotice>().SetData(UserDataManager.instance.UserBingoData);
         RefreshBadges(BadgeRefresh.All);
         CurrentFooterRequests = FooterRequests.MaintenanceTime;
         CheckShowPanel();

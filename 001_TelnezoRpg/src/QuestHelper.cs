@@ -28,20 +28,30 @@ public static class QuestHelper
 		return SceneManager.SceneLobby;
 	}
 
-	public static void ShowUserMonsterDlg(MsgUserMonster userMonster, Action onClosed)
+	public static void ShowUserMonsterDlg(MsgUserMonster userMonster, Action onClosed = null)
 	{
 		MsgMonster monster = GameDataManager.instance.GetMonster(userMonster.monster_uid);
 		ShowRewardBox(string.Format(StringTable.Get("ustr.quest.reward.monster"), StringTable.Get(monster.name)), onClosed);
 	}
 
-	public static void ShowRuneRecvDlg(MsgUserRune userRune, Action onClosed)
+	public static void ShowRuneRecvDlg(MsgUserRune userRune, Action onClosed = null)
 	{
 		MsgRune rune = GameDataManager.instance.GetRune(userRune.rune_uid);
 		ShowRewardBox(string.Format(StringTable.Get("ustr.quest.reward.rune"), StringTable.Get(rune.name)), onClosed);
 	}
 
+	/// <summary>A reward skill book: the book of its monster.</summary>
+	public static void ShowSkillBookDlg(MsgUserMonsterSkillBook skillBook, Action onClosed = null)
+	{
+		MsgMonster monster = GameDataManager.instance.GetMonster(skillBook.root_monster_uid, true);
+		ShowRewardBox(string.Format(StringTable.Get("ustr.quest.reward.skillbook"), monster != null ? StringTable.Get(monster.name) : string.Empty), onClosed);
+	}
+
 	private static void ShowRewardBox(string msg, Action onClosed)
 	{
-		DlgMessageBox.Create(msg, DlgMessageBox.MsgBoxType.Confirm).SetOnDialogMsg = (string dlgMsg) => onClosed();
+		DlgMessageBox.Create(msg, DlgMessageBox.MsgBoxType.Confirm).SetOnDialogMsg = (string dlgMsg) =>
+		{
+			if (onClosed != null) onClosed();
+		};
 	}
 }

@@ -20,6 +20,12 @@ public class RewardUIHelper
 		mReward = reward;
 	}
 
+	/// <summary>A quest's reward.</summary>
+	public void Set(MsgQuest quest)
+	{
+		mReward = new MsgReward { reward_type = (int)quest.reward_type, uid = quest.reward_val_uid, amount = quest.reward_val };
+	}
+
 	/// <summary>A gift as a reward: a monster gift gives its monster, a gem or gold uid that currency, any other uid its item.</summary>
 	public void Set(MsgUserGift gift)
 	{

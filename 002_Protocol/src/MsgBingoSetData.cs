@@ -24,6 +24,15 @@ namespace Protocol
       set { _set = value; }
     }
 
+    private uint _bingo_max_count;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"bingo_max_count", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint bingo_max_count
+    {
+      get { return _bingo_max_count; }
+      set { _bingo_max_count = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

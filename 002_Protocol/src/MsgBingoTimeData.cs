@@ -24,6 +24,15 @@ namespace Protocol
       set { _total_min_time = value; }
     }
 
+    private uint _session_min_time;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"session_min_time", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint session_min_time
+    {
+      get { return _session_min_time; }
+      set { _session_min_time = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

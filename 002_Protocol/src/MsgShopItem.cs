@@ -214,6 +214,12 @@ namespace Protocol {
       IT_StarterPackage3 = 93,
       [global::ProtoBuf.ProtoEnum(Name=@"EQUIPMENT", Value=94)]
       EQUIPMENT = 94,
+      // the egg shop items, under the name the festival shop uses
+      MonsterGacha = IT_MonsterEgg,
+      [global::ProtoBuf.ProtoEnum(Name=@"Attention", Value=95)]
+      Attention = 95,
+      [global::ProtoBuf.ProtoEnum(Name=@"AttentionMonsterGacha", Value=96)]
+      AttentionMonsterGacha = 96,
     }
   
     #endregion

@@ -679,6 +679,15 @@ namespace Protocol {
             get { return _super_evolution_festivals; }
         }
 
+        private MsgUserEventFestival _user_event_festival;
+        [ProtoMember(73, IsRequired = false, Name=@"user_event_festival", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserEventFestival user_event_festival
+        {
+            get { return _user_event_festival; }
+            set { _user_event_festival = value; }
+        }
+
         /// <summary>
         /// Holds fields whose numbers this class does not declare. protobuf-net keeps their bytes
         /// here, so if the message is re-serialized they are written back out instead of being

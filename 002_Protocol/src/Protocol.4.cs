@@ -271,6 +271,7 @@ namespace Protocol
         [ProtoBuf.ProtoEnumAttribute(Name = "IST_Instant_Shop", Value = 3)] IST_Instant_Shop = 3,
         [ProtoBuf.ProtoEnumAttribute(Name = "TICKET_BOSS", Value = 4)] TICKET_BOSS = 4,
         [ProtoBuf.ProtoEnumAttribute(Name = "PACKAGE", Value = 5)] PACKAGE = 5,
+        [ProtoBuf.ProtoEnumAttribute(Name = "TYPE_MAIN_EVENT_FESTIVAL", Value = 6)] TYPE_MAIN_EVENT_FESTIVAL = 6,
     }
     #endregion
     

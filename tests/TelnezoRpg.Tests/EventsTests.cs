@@ -3,7 +3,7 @@ using Xunit;
 
 namespace TelnezoRpg.Tests
 {
-    /// <summary>Events and festivals: the capture and super evolution festivals, the bingo event's reward tiers.</summary>
+    /// <summary>Events and festivals: the capture and super evolution festivals, the event festival's shop, the bingo and its event's reward tiers.</summary>
     public class EventsTests
     {
         private const string Bingo = "UIRoot/Container/DialogBase/DlgBingoEvent(Clone)";
@@ -12,6 +12,8 @@ namespace TelnezoRpg.Tests
         private const string CaptureNotice = "UIRoot/Container/LobbyUI(Clone)/CaptureFestivalNotice";
         private const string Capture = "UIRoot/Container/DialogBase/DlgCaptureFestival(Clone)/Dialog";
         private const string Sef = "UIRoot/Container/DialogBase/DlgSuperEvolutionFestival(Clone)/Dialog";
+        private const string Lobby = "UIRoot/Container/LobbyUI(Clone)";
+        private const string EventFestival = "UIRoot/Container/DialogBase/DlgEventFestival(Clone)/Dialog";
         private const string Poll = "UIRoot/Container/DialogBase/DlgSuperEvolutionFestivalPoll(Clone)/Dialog";
 
         private static bool Active(string path)
@@ -93,11 +95,11 @@ namespace TelnezoRpg.Tests
             Assert.Equal("You can send a message again in a moment.", GameSession.Label(Toast));
         }
 
-        /// <summary>The festival's info, asked for as its lobby tag does, opens the festival.</summary>
+        /// <summary>The festival's lobby tag asks for its info, which opens the festival.</summary>
         private static void OpenSuperEvolutionFestival()
         {
             GameSession.ToLobby();
-            TelnezoRpg.Client.instance.RequestSuperEvolutionFestivalInfo();
+            GameSession.Do("click", Lobby + "/SuperEvolutionFestivalTag");
             Assert.True(GameSession.Until(() => Active(Sef + "/Main"), 5f));
             GameSession.Do("wait", "1");
         }
@@ -140,6 +142,87 @@ namespace TelnezoRpg.Tests
 
             Assert.Equal(SNSFacebook.NotSignedIn, GameSession.Label(Toast));
             Assert.Null(Player.Program.Find(Band));
+        }
+
+        [Fact]
+        public void SuperEvolutionFestivalTagOfAnEndedFestivalSaysGoodbyeAndHides()
+        {
+            GameSession.ToLobby();
+            Assert.Equal("Super Evolution Festival", GameSession.Label(Lobby + "/SuperEvolutionFestivalTag/_lblTitle"));
+            System.Collections.Generic.List<Protocol.MsgSuperEvolutionFestival> seasons = new System.Collections.Generic.List<Protocol.MsgSuperEvolutionFestival> { SEFManager.instance.CurSeasonData };
+            GameObject tag = Player.Program.Find(Lobby + "/SuperEvolutionFestivalTag");
+            SEFManager.instance.SetSuperEvolutionFestivals(null);
+            try
+            {
+                GameSession.Do("click", Lobby + "/SuperEvolutionFestivalTag");
+                Assert.Equal("The event has ended. See you next time!", GameSession.Label(Toast));
+                Assert.False(tag.activeSelf);
+                Assert.Null(Player.Program.Find(Sef));
+            }
+            finally
+            {
+                SEFManager.instance.SetSuperEvolutionFestivals(seasons);
+                tag.SetActive(true);
+            }
+        }
+
+        [Fact]
+        public void EventFestivalShopBuysAnItemWithTheFestivalsCookies()
+        {
+            GameSession.ToLobby();
+            Assert.Equal("Cookie Festival", GameSession.Label(Lobby + "/EventFestivalTag/_lblTitle"));
+            GameSession.Do("click", Lobby + "/EventFestivalTag");
+            Assert.Equal("500", GameSession.Label(EventFestival + "/Left/Currency/Count"));
+            string cell = EventFestival + "/Right/Contents/PanelShop/List/ScrollView/Cell_0";
+            Assert.Equal("Gold Box", GameSession.Label(cell + "/LbName"));
+
+            GameSession.Do("click", cell + "/BtnBuy");
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/BtnOk");
+
+            Assert.Equal("You got Gold Box.", GameSession.Label(Band + "/Dialog/Desc"));
+        }
+
+        [Fact]
+        public void EventFestivalShopRefusesAnItemDearerThanTheCookies()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("click", Lobby + "/EventFestivalTag");
+
+            GameSession.Do("click", EventFestival + "/Right/Contents/PanelShop/List/ScrollView/Cell_1/BtnBuy");
+
+            Assert.Equal("Not enough festival cookies.", GameSession.Label(Toast));
+            Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgMessageBox(Clone)"));
+        }
+
+        [Fact]
+        public void BingoNoticeOpensTheBingoWithTheBingosMadeOfTheSet()
+        {
+            GameSession.ToLobby();
+            Assert.Equal("0/12", GameSession.Label(Lobby + "/BingoEventNotice/TextBadge/Txt"));
+
+            GameSession.Do("click", Lobby + "/BingoEventNotice");
+
+            Assert.Equal("0/12", GameSession.Label("UIRoot/Container/DialogBase/DlgBingo(Clone)/Dialog/Top/TxtCount"));
+            Assert.False(Active("UIRoot/Container/DialogBase/DlgBingo(Clone)/Dialog/Top/TxtChange"));
+        }
+
+        [Fact]
+        public void BingoNoticeOutsideABingoSeasonOpensNothing()
+        {
+            GameSession.ToLobby();
+            Protocol.MsgBingoSeason season = GameDataManager.instance.GetBingoSeason(1);
+            ulong end = season.end_date;
+            season.end_date = 1000;
+            try
+            {
+                GameSession.Do("click", Lobby + "/BingoEventNotice");
+                Assert.Equal("There is no bingo now.", GameSession.Label(Toast));
+                Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgBingo(Clone)"));
+            }
+            finally
+            {
+                season.end_date = end;
+            }
         }
 
         [Fact]

@@ -23,6 +23,12 @@ namespace TelnezoRpg
             StartCoroutine(CoPlay());
         }
 
+        /// <summary>The scene of an egg hatching the monsters got.</summary>
+        public void Egg(MsgMonsterEggCutScene cutScene, string eggName, System.Collections.Generic.List<MsgUserMonster> userMonsters)
+        {
+            StartCoroutine(CoPlay());
+        }
+
         private IEnumerator CoPlay()
         {
             Notify(true);

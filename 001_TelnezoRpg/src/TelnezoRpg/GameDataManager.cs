@@ -1301,7 +1301,12 @@ namespace TelnezoRpg
 			{
 				return null;
 			}
-			MsgUserEventFestival festival = new MsgUserEventFestival();
+			MsgUserEventFestival festival = UserDataManager.instance.UserEventFestival;
+			if (festival != null && festival.festival_uid == data.uid)
+			{
+				return festival;
+			}
+			festival = new MsgUserEventFestival();
 			festival.festival_uid = data.uid;
 			festival.start_date = data.start_date;
 			festival.end_date = data.end_date;
