@@ -704,6 +704,15 @@ namespace Protocol {
             set { _enemy_clan_cvc_phase_history = value; }
         }
 
+        private MsgUserEventFestival _user_event_festival;
+        [ProtoMember(76, IsRequired = false, Name=@"user_event_festival", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserEventFestival user_event_festival
+        {
+            get { return _user_event_festival; }
+            set { _user_event_festival = value; }
+        }
+
         /// <summary>
         /// Holds fields whose numbers this class does not declare. protobuf-net keeps their bytes
         /// here, so if the message is re-serialized they are written back out instead of being
