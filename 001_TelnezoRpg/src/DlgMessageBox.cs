@@ -56,7 +56,7 @@ public class DlgMessageBox : Dialog
     }
 
     /// <summary>A box whose Ok button shows the price, e.g. "buy for 300 gems".</summary>
-    public static DlgMessageBox CreateBuyBox(string msg, string subMsg, string title, MsgPrice price, MsgBoxType bt, bool celebration = false, int count = 1)
+    public static DlgMessageBox CreateBuyBox(string msg, string subMsg, string title, MsgPrice price, MsgBoxType bt = MsgBoxType.CancelableBuy, bool celebration = false, int count = 1)
     {
         DlgMessageBox box = Create(msg, subMsg, title, bt);
         box.setCelebrationEffect(celebration);

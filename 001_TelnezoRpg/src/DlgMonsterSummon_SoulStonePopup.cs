@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using TelnezoRpg;
 
 /// <summary>
 /// Popup listing soulstone entries with a preview pane; the selection state is cleared whenever the

@@ -220,6 +220,24 @@ namespace Protocol
       set { _v_float = value; }
     }
 
+    private MsgItemTypeMonsterEgg _meta;
+    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"meta", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgItemTypeMonsterEgg meta
+    {
+      get { return _meta; }
+      set { _meta = value; }
+    }
+
+    private MsgPrice _use_price;
+    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"use_price", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgPrice use_price
+    {
+      get { return _use_price; }
+      set { _use_price = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

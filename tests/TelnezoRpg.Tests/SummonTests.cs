@@ -226,5 +226,64 @@ namespace TelnezoRpg.Tests
             Assert.True(Player.Program.Find(mine + "Cell_1").GetComponent<MonsterItem>().Check);
             Assert.Equal(UserDataManager.instance.GetSuperEvolutionCandidateMonsters()[1].id, dlg.SelectedUserMonster.id);
         }
+
+        /// <summary>The summon screen's button of that way of summoning, touched; returns the popup's "Dialog" path.</summary>
+        private static string OpenFromSummon(string button, string popup)
+        {
+            DlgMonsterSummon dlg = Open<DlgMonsterSummon>();
+            GameSession.Do("click", PathIn(dlg, "Buttons/" + button + "/Show/ShowButton"));
+            return Dialogs + popup + "(Clone)/Dialog/";
+        }
+
+        [Fact]
+        public void HatcheryHatchesTheChosenEggAndShowsTheMonsterTheServerAnswers()
+        {
+            string popup = OpenFromSummon("Hatchery", "DlgMonsterSummon_HatcheryPopup");
+            Assert.Equal("3", GameSession.Label(Dialogs + "DlgMonsterSummon(Clone)/Dialog/Buttons/Hatchery/TextBadge/Txt"));
+            Assert.Equal("Meadow Egg", GameSession.Label(popup + "DlgMonsterSummon_Preview/Name"));
+            Assert.Equal("500", GameSession.Label(popup + "DlgMonsterSummon_Preview/BtnSummon/Price"));
+
+            GameSession.Do("click", popup + "DlgMonsterSummon_Preview/BtnSummon");
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Info) != null, 5f));
+            Assert.Equal("Flamepup", GameSession.Label(Info + "/Info/Name"));
+            Assert.Equal("2", GameSession.Label(popup + "List/ScrollView/Cell_0/Count"));
+        }
+
+        [Fact]
+        public void HatcheryWantsAnEggOfTheChosenKind()
+        {
+            string popup = OpenFromSummon("Hatchery", "DlgMonsterSummon_HatcheryPopup");
+            GameSession.Do("click", popup + "List/ScrollView/Cell_1");
+            Assert.Equal("Storm Egg", GameSession.Label(popup + "DlgMonsterSummon_Preview/Name"));
+            Assert.False(Player.Program.Find(popup + "DlgMonsterSummon_Preview/BtnSummon").GetComponent<UIButton>().isEnabled);
+            // A grade 4 egg hatches one at a time.
+            Assert.Null(Player.Program.Find(popup + "DlgMonsterSummon_Preview/CheckMultiple"));
+        }
+
+        [Fact]
+        public void SoulStoneSummonSummonsTheStarmonOfEnoughStonesAndShowsIt()
+        {
+            string popup = OpenFromSummon("Soulstone", "DlgMonsterSummon_SoulStonePopup");
+            Assert.Equal("35/30", GameSession.Label(popup + "List/ScrollView/Cell_0/Count"));
+            Assert.Equal("Aquafin", GameSession.Label(popup + "Preview/Name"));
+
+            GameSession.Do("click", popup + "Preview/BtnSummon");
+            Assert.Equal("3,000", GameSession.Label(MessageBox + "/Dialog/BtnOk/Price/Price"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Info) != null, 5f));
+            Assert.Equal("Aquafin", GameSession.Label(Info + "/Info/Name"));
+        }
+
+        [Fact]
+        public void SoulStoneSummonWantsTheStonesItsStarmonTakes()
+        {
+            string popup = OpenFromSummon("Soulstone", "DlgMonsterSummon_SoulStonePopup");
+            GameSession.Do("click", popup + "List/ScrollView/Cell_1");
+            Assert.Equal("Leafling", GameSession.Label(popup + "Preview/Name"));
+            GameSession.Do("click", popup + "BtnSummon");
+            Assert.Equal(StringTable.Get("ustr.dlg.monster.summon.toast.no.soulstone"), GameSession.Label(Toast));
+            Assert.Null(Player.Program.Find(MessageBox));
+        }
     }
 }

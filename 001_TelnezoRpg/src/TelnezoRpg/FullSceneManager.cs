@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using Protocol;
 using UnityEngine;
 
@@ -19,6 +20,12 @@ namespace TelnezoRpg
 
         /// <summary>The scene of a monster got from its soul stones (or a chosen gift).</summary>
         public void SoulStone(MsgUserMonster userMonster)
+        {
+            StartCoroutine(CoPlay());
+        }
+
+        /// <summary>The scene of eggs hatching into the monsters got (the egg's cut scene and name).</summary>
+        public void Egg(MsgMonsterEggCutScene cutScene, string eggName, List<MsgUserMonster> userMonsters, uint eggItemUid = 0)
         {
             StartCoroutine(CoPlay());
         }

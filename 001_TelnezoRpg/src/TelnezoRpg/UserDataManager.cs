@@ -764,8 +764,26 @@ namespace TelnezoRpg
         public MsgUserMonthlyMonster UserMonthlyMonster { get { return Single<MsgUserMonthlyMonster>(); } }
 
         public string GetSummonBadgeText(MsgSummon.SummonType type) { return string.Empty; }
-        public string GetSummonByEggBadgeText() { return string.Empty; }
-        public string GetSummonBySoulStoneBadgeText() { return string.Empty; }
+        /// <summary>How many eggs the user holds, to hatch.</summary>
+        public string GetSummonByEggBadgeText()
+        {
+            long count = 0;
+            foreach (MsgUserItem egg in GetUserItemByType(MsgItem.ItemType.ItemTypeMonsterEgg))
+            {
+                count += egg.item_count;
+            }
+            return count.ToString();
+        }
+
+        /// <summary>How many monsters the user holds the soul stones of, to summon.</summary>
+        public string GetSummonBySoulStoneBadgeText()
+        {
+            return GetSoulstoneList().FindAll(x =>
+            {
+                MsgMonster monster = GameDataManager.instance.GetMonster(x.monster_uid);
+                return monster != null && x.soulstone >= monster.required_soulstone;
+            }).Count.ToString();
+        }
         public string GetSummonByStarEssenceBadgeText() { return string.Empty; }
 
         public bool IsGoldDungeonEvent { get { return false; } }

@@ -1,0 +1,105 @@
+using Protocol;
+using TelnezoRpg;
+using UnityEngine;
+
+/// <summary>
+/// The preview pane of the summon popups: the monster (or egg) that the chosen entry gives, and the
+/// summon button with its price and the check for a multiple summon. The popup fills the button
+/// through SetUpdateBtnSummon and is told a touch on it through SetOnSummon.
+/// </summary>
+public class DlgMonsterSummon_Preview : MonoBehaviour
+{
+    public delegate void DeleOnSummon(bool bMultipleSummon);
+    public delegate void DeleUpdateBtnSummon(DlgMonsterInven_PriceBtn btnSummon, bool bMultipleSummon);
+    public delegate void DeleUpdateBtnMultipleSummonCheck(CheckBox checkBox);
+
+    public DeleOnSummon SetOnSummon;
+    public DeleUpdateBtnSummon SetUpdateBtnSummon;
+    public DeleUpdateBtnMultipleSummonCheck SetUpdateBtnMultipleSummonCheck;
+
+    private MonsterItem mMonsterItem;
+    private UILabel mLblName;
+    private GameObject mGoEmpty;
+    private DlgMonsterInven_PriceBtn mBtnSummon;
+    private CheckBox mCheckMultiple;
+
+    private void Awake()
+    {
+        mMonsterItem = transform.Find("MonsterItem").GetComponent<MonsterItem>();
+        mLblName = transform.Find("Name").GetComponent<UILabel>();
+        mGoEmpty = transform.Find("Empty").gameObject;
+        mBtnSummon = transform.Find("BtnSummon").GetComponent<DlgMonsterInven_PriceBtn>();
+        mCheckMultiple = transform.Find("CheckMultiple").GetComponent<CheckBox>();
+        mCheckMultiple.SetBtnHandlerForSelf("OnBtnClick");
+        mCheckMultiple.SetOnBtnClick = (selected) => RefreshBtnSummon();
+        NGUITools.SetActive(mCheckMultiple.gameObject, false);
+        this.SetBtnHandler("BtnSummon", "OnBtnSummon");
+    }
+
+    private bool MultipleSummon
+    {
+        get { return NGUITools.GetActive(mCheckMultiple.gameObject) && mCheckMultiple.Selected; }
+    }
+
+    public void SetButtonTitle(string title)
+    {
+        mBtnSummon.SetTitle(title);
+    }
+
+    /// <summary>Shows the monster that the chosen entry gives.</summary>
+    public void SetData(MsgUserMonster userMonster)
+    {
+        MsgMonster monster = userMonster != null ? GameDataManager.instance.GetMonster(userMonster.monster_uid, true) : null;
+        mMonsterItem.SetData(userMonster);
+        mLblName.text = monster != null ? StringTable.Get(monster.name) : string.Empty;
+        Show();
+    }
+
+    /// <summary>Shows the egg that hatches (its monster is unknown until then).</summary>
+    public void SetData(MsgItem egg)
+    {
+        mMonsterItem.SetData(null, false, false, true);
+        mLblName.text = egg != null ? StringTable.Get(egg.name) : string.Empty;
+        Show();
+    }
+
+    private void Show()
+    {
+        ShowEmpty(false);
+        RefreshBtnSummon();
+        RefreshBtnMultipleSummonCheck();
+    }
+
+    public void ShowEmpty(bool empty)
+    {
+        NGUITools.SetActive(mGoEmpty, empty);
+        NGUITools.SetActive(mMonsterItem.gameObject, !empty);
+        NGUITools.SetActive(mLblName.gameObject, !empty);
+        NGUITools.SetActive(mBtnSummon.gameObject, !empty);
+    }
+
+    public void RefreshBtnSummon()
+    {
+        if (SetUpdateBtnSummon != null)
+        {
+            SetUpdateBtnSummon(mBtnSummon, MultipleSummon);
+        }
+    }
+
+    /// <summary>The popup decides whether the check shows; without its say the check stays hidden.</summary>
+    public void RefreshBtnMultipleSummonCheck()
+    {
+        if (SetUpdateBtnMultipleSummonCheck != null)
+        {
+            SetUpdateBtnMultipleSummonCheck(mCheckMultiple);
+        }
+    }
+
+    private void OnBtnSummon()
+    {
+        if (SetOnSummon != null)
+        {
+            SetOnSummon(MultipleSummon);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Base of the full scenes that show a monster got. The scene's summon-again button asks
+/// SetOnReSummonButton, which the popup that summoned sets, whether it may summon once more.
+/// </summary>
+public class FullSceneMonsterRelated : MonoBehaviour
+{
+    public delegate bool DeleOnReSummonButton();
+
+    public static DeleOnReSummonButton SetOnReSummonButton;
+}
