@@ -1,41 +1,26 @@
 using Protocol;
-using TelnezoRpg;
 using UnityEngine;
 
 /// <summary>
-/// A button that shows a price: the price's amount ("Price") and currency ("PriceIcon"), its title
-/// ("Title"). SetState enables it; SetDark only dims it, and it stays touchable.
+/// A button that buys with a price: its title in "Txt", the price (amount and currency icon) under
+/// "Price"; it can be switched off.
 /// </summary>
 public class DlgMonsterInven_PriceBtn : MonoBehaviour
 {
-    private MsgPrice mPrice;
-
-    public MsgPrice Price
+    public void SetText(string text)
     {
-        get { return mPrice; }
+        UIHelper.SetLabelText(transform, "Txt", text);
     }
 
-    /// <summary>Shows the price of count items (price times count).</summary>
+    /// <summary>The price of count times the one given.</summary>
     public void SetPrice(MsgPrice price, int count = 1)
     {
-        mPrice = price;
-        uint amount = price != null ? price.price * (uint)count : 0;
-        UIHelper.SetLabelText(transform, "Price", Utils.ToCurrency(amount));
-        transform.Find("PriceIcon").GetComponent<UISprite>().spriteName = price != null ? "icon_" + price.type.ToString().ToLowerInvariant() : string.Empty;
-    }
-
-    public void SetTitle(string title)
-    {
-        UIHelper.SetLabelText(transform, "Title", title);
+        MsgPrice total = new MsgPrice { type = price.type, price = price.price * (uint)count };
+        UIHelper.SetPriceUI(transform, "Price", total);
     }
 
     public void SetState(bool enable)
     {
         GetComponent<UIButton>().isEnabled = enable;
-    }
-
-    public void SetDark(bool dark)
-    {
-        GetComponent<UIWidget>().alpha = dark ? 0.5f : 1f;
     }
 }

@@ -43,7 +43,7 @@ public class DlgMonsterSummon_Preview : MonoBehaviour
 
     public void SetButtonTitle(string title)
     {
-        mBtnSummon.SetTitle(title);
+        mBtnSummon.SetText(title);
     }
 
     /// <summary>Shows the monster that the chosen entry gives.</summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TelnezoRpg;
 using UnityEngine;
 
@@ -51,6 +52,7 @@ public class LobbyScene : BaseScene
         mLbUserName = ui.transform.Find("UserInfo/LbName").GetComponent<UILabel>();
         mTopControl = NGUITools.AddChild(ui, Resources.Load("UI/Lobby/LobbyTopControl") as GameObject).GetComponent<LobbyTopControl>();
         MakeLobbyShip();
+        ShowCaptureFestivalNotice(ui);
         RefreshBadges(BadgeRefresh.All);
         CurrentFooterRequests = FooterRequests.MaintenanceTime;
         CheckShowPanel();
@@ -65,6 +67,25 @@ public class LobbyScene : BaseScene
         if (user != null)
         {
             mTopControl.RefreshAll();
+        }
+    }
+
+    /// <summary>The capture festival's banner: a touch opens the festival; its bonus ticket floats on it.</summary>
+    private void ShowCaptureFestivalNotice(GameObject ui)
+    {
+        CaptureFestivalNotice notice = ui.transform.Find("CaptureFestivalNotice").GetComponent<CaptureFestivalNotice>();
+        notice.SetOnTouch = () => Dialog.Create<DlgCaptureFestival>().SetData(new List<uint>());
+        notice.SetBtnHandlerForSelf("OnTouch");
+        notice.transform.Find("BonusTicket").GetComponent<DlgCaptureFestival_BonusTicket>();
+        notice.Show();
+    }
+
+    /// <summary>The festival's info, asked for by its lobby tag, opens the festival with the rewards it brings.</summary>
+    public void OnPacketRspSuperEvolutionFestivalInfo(Clover.HttpResponseCode httpCode, Protocol.Result resCode, Protocol.RspSuperEvolutionFestivalInfo rsp)
+    {
+        if (Clover.Check.IsRspOk(httpCode, resCode))
+        {
+            Dialog.Create<DlgSuperEvolutionFestival>().SetRewards(rsp.wish_gifts, rsp.share_gifts, rsp.super_evolution_complete_gift, rsp.super_evolution_monster_uid);
         }
     }
 
@@ -113,7 +134,12 @@ public class LobbyScene : BaseScene
 
     public void OnMissionDialogByExternal()
     {
-        Dialog.Create("DlgMission");
+        DlgMission dlg = (DlgMission)Dialog.Create("DlgMission");
+        Protocol.MsgUserQuest mission = UserDataManager.instance.UserMission;
+        if (mission != null)
+        {
+            dlg.SetData(mission.quest_uid);
+        }
     }
 
     public void OnBtnUserProfileByExternal()

@@ -7,6 +7,12 @@ using TelnezoRpg;
 
 public static class ProtoMsgExtensions
 {
+    /// <summary>When the running event ends, in Unix seconds.</summary>
+    public static long GetEventExpiredTime(this MsgRunningServerEvent e)
+    {
+        return (long)e.end_time;
+    }
+
     /// <summary>The equipment's price key: its equipment uid and tier, which fix its price settings.</summary>
     public static string HashKeyForEquipPrice(this MsgUserEquip ue)
     {
@@ -388,6 +394,13 @@ public static class ProtoMsgExtensions
         ret.support_monster_idx = m.support_monster_idx;
         ret.support_monster_uid = m.support_monster_uid;
         return ret;
+    }
+
+    /// <summary>The user's representative monster: as the server last sent it, else by its id alone.</summary>
+    public static MsgUserMonster ToUserMonster(this MsgUser m)
+    {
+        MsgUserMonster monster = UserDataManager.instance.GetFriendUserMonster(m.user_id, m.representative_monster_id);
+        return monster ?? new MsgUserMonster { id = m.representative_monster_id, user_id = m.user_id, is_friend = true };
     }
 
     public static uint total_gem(this MsgUser m)

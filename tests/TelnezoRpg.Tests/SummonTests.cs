@@ -241,7 +241,7 @@ namespace TelnezoRpg.Tests
             string popup = OpenFromSummon("Hatchery", "DlgMonsterSummon_HatcheryPopup");
             Assert.Equal("3", GameSession.Label(Dialogs + "DlgMonsterSummon(Clone)/Dialog/Buttons/Hatchery/TextBadge/Txt"));
             Assert.Equal("Meadow Egg", GameSession.Label(popup + "DlgMonsterSummon_Preview/Name"));
-            Assert.Equal("500", GameSession.Label(popup + "DlgMonsterSummon_Preview/BtnSummon/Price"));
+            Assert.Equal("500", GameSession.Label(popup + "DlgMonsterSummon_Preview/BtnSummon/Price/Price"));
 
             GameSession.Do("click", popup + "DlgMonsterSummon_Preview/BtnSummon");
             GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
