@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using Protocol;
 using UnityEngine;
 
@@ -23,8 +24,8 @@ namespace TelnezoRpg
             StartCoroutine(CoPlay());
         }
 
-        /// <summary>The scene of an egg hatching the monsters got.</summary>
-        public void Egg(MsgMonsterEggCutScene cutScene, string eggName, System.Collections.Generic.List<MsgUserMonster> userMonsters)
+        /// <summary>The scene of eggs hatching into the monsters got (the egg's cut scene and name).</summary>
+        public void Egg(MsgMonsterEggCutScene cutScene, string eggName, List<MsgUserMonster> userMonsters, uint eggItemUid = 0)
         {
             StartCoroutine(CoPlay());
         }
