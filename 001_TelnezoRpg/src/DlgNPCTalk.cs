@@ -1,34 +1,34 @@
-using System;
 using System.Collections.Generic;
 using TelnezoRpg;
-using UnityEngine;
 
 /// <summary>
-/// The NPC's talk: one line at a time in "Talk/Txt"; a touch on "BtnNext" shows the next line and
-/// after the last closes the dialog.
+/// The NPC talk dialog that NPCTalkManager opens: one line of the talk at a time in "Talk/Txt"; a
+/// touch on "BtnNext" shows the next line and after the last ends the talk, as "BtnSkip" does at once.
 /// </summary>
 public class DlgNPCTalk : Dialog
 {
     public static string Path = "UI/Common/DlgNPCTalk";
 
     private UILabel mTxt;
-    private List<uint> mTalks;
+    private List<uint> mTalks = new List<uint>();
     private int mIndex;
-    private Action mEnded;
 
     protected override void OnDialogInit()
     {
         mTxt = GetDialogChild("Talk/Txt").GetComponent<UILabel>();
+        SetDialogBtnHandler("BtnSkip", "OnBtnClose");
         SetDialogBtnHandler("BtnNext", "OnBtnNext");
     }
 
-    /// <summary>Shows the first of the lines (string uids); ended runs once the last is passed.</summary>
-    public void Play(List<uint> talks, Action ended)
+    /// <summary>The talk's lines (string uids); the first shows.</summary>
+    public void SetTalks(List<uint> talks)
     {
         mTalks = talks;
-        mEnded = ended;
         mIndex = 0;
-        mTxt.text = StringTable.Get(mTalks[0]);
+        if (mTalks.Count > 0)
+        {
+            mTxt.text = StringTable.Get(mTalks[0]);
+        }
     }
 
     private void OnBtnNext()
@@ -39,10 +39,6 @@ public class DlgNPCTalk : Dialog
             mTxt.text = StringTable.Get(mTalks[mIndex]);
             return;
         }
-        CloseDialog();
-        if (mEnded != null)
-        {
-            mEnded();
-        }
+        OnBtnClose();
     }
 }

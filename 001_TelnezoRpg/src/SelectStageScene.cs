@@ -11,6 +11,7 @@ public class SelectStageScene : BaseScene
 	{
 		None,
 		StarmonLab,
+		Clan,
 	}
 
 	/// <summary>The panel to open when the scene next starts.</summary>
@@ -23,4 +24,7 @@ public class SelectStageScene : BaseScene
 	public static ulong ShowDlgReadyGame_FriendDungeonFindHistoryId;
 
 	public static uint ShowDlgReadyGame_NextSubStageId;
+
+	/// <summary>The dungeon panel to open when the scene next starts.</summary>
+	public static DlgDungeon.PanelType ShowDungeonSubStagePanel;
 }
