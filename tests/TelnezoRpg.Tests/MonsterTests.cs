@@ -218,5 +218,22 @@ namespace TelnezoRpg.Tests
             Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgMessageBand(Clone)") != null, 5f), "no divided band");
             Assert.Equal("Divided!", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Title"));
         }
+            [Fact]
+        public void ExtendMonsterInvenPricesTheNextStepByTheStepsBoughtAndClosesOnABuy()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgExtendMonsterInven");
+            string dlg = Dialogs + "DlgExtendMonsterInven(Clone)/Dialog/Content/";
+            // 13 slots from a start of 3 in steps of 5: two steps bought, so the third price.
+            Assert.Equal("50", GameSession.Label(dlg + "NormalExtend/BtnBuy/Price/Price"));
+            Assert.Equal("5 slots", GameSession.Label(dlg + "NormalExtend/Count"));
+            // 300 - 13 missing, and (200 + 500 - 13) / 5 + 1 openings.
+            Assert.Equal("287 slots", GameSession.Label(dlg + "MaxExtend/Count"));
+            Assert.Equal("Opens all 138 remaining extensions at once.", GameSession.Label(dlg + "MaxExtend/Info/Label"));
+            Assert.Equal("All Monster Slots", GameSession.Label(dlg + "MaxExtend/BtnBuy/Txt"));
+
+            GameSession.Do("click", dlg + "NormalExtend/BtnBuy");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgExtendMonsterInven(Clone)") == null, 5f), "the dialog stayed open");
+        }
     }
 }
