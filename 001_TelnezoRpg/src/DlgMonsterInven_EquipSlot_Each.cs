@@ -1,7 +1,6 @@
 using UnityEngine;
-//using Clover.Setting;
 using Protocol;
-//using TelnezoRpg.Setting;
+using TelnezoRpg;
 
 /// <summary>
 /// One gear slot showing the equipped item's sprites, or an empty part background with a spare

@@ -182,6 +182,36 @@ public static class StringHelper
         return name.ToLowerInvariant();
     }
 
+    /// <summary>Background sprite of an empty equip slot: the part's thumbnail.</summary>
+    public static string EquipBgName(Protocol.EquipPartType part)
+    {
+        return EquipHelper.MakeEquipThumnailNmae(part);
+    }
+
+    /// <summary>Background sprite of an equipment, by its grade.</summary>
+    public static string EquipBgSpriteName(Protocol.MsgEquip equip, out UIAtlas atlas, out float scale)
+    {
+        atlas = null;
+        scale = 1f;
+        return "equip_bg_grade_" + equip.grade;
+    }
+
+    /// <summary>Sprite of an equipment: its table icon.</summary>
+    public static string EquipSpriteName(Protocol.MsgEquip equip, uint tier, out UIAtlas atlas, out float scale)
+    {
+        atlas = null;
+        scale = 1f;
+        return equip.icon;
+    }
+
+    /// <summary>Edge sprite of an equipment, by its rarity.</summary>
+    public static string EquipEdgeSpriteName(Protocol.MsgEquip equip, out UIAtlas atlas, out float scale)
+    {
+        atlas = null;
+        scale = 1f;
+        return "equip_edge_rare_" + equip.rare;
+    }
+
     /// <summary>Background sprite of a rune slot of the shape: rune_slot_SHAPE, SHAPE the shape's name in lower case.</summary>
     public static string RuneBgName(Protocol.MonsterRuneSlotShape shape)
     {

@@ -22,5 +22,9 @@ namespace Protocol
         /// </summary>
         [ProtoEnum( Name = "EPT_ALL", Value = 4 )]
         EPT_ALL = 4,
+        // the three parts in the monster's equip slots 1 to 3, under the inventory's names
+        EP_WEAPON = EPT_Artifact,
+        EP_SHOES = EPT_Magicstone,
+        EP_ARMOR = EPT_Essence,
     }
 }

@@ -235,5 +235,33 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", dlg + "NormalExtend/BtnBuy");
             Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgExtendMonsterInven(Clone)") == null, 5f), "the dialog stayed open");
         }
+            [Fact]
+        public void EquipSlotsShowTheEquippedPartsAndABadgeOfSparesOnAnEmptySlotAndHandOnATap()
+        {
+            GameSession.ToLobby();
+            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_EquipSlot"));
+            go.name = "EquipSlot";
+            DlgMonsterInven_EquipSlot slots = go.GetComponent<DlgMonsterInven_EquipSlot>();
+            MsgUserEquip tapped = null;
+            slots.SetOnBtnEquipSlot = (slot, userEquip) => { tapped = userEquip; return true; };
+
+            // No weapon on: the artifact placeholder, and a badge for the one spare artifact held.
+            slots.SetData(new MsgUserMonster { id = 78 });
+            Assert.Equal("icon_makeup_artifact", go.transform.Find("Equip0/Bg").GetComponent<UISprite>().spriteName);
+            Assert.False(go.transform.Find("Equip0/Equip").gameObject.activeSelf);
+            Assert.True(go.transform.Find("Equip0/New").gameObject.activeSelf);
+            Assert.Equal("1", go.transform.Find("Equip0/New/TxtBadge").GetComponent<UILabel>().text);
+            Assert.False(go.transform.Find("Equip1/New").gameObject.activeSelf);
+
+            slots.SetData(new MsgUserMonster { id = 78, equip_id1 = 1 });
+            Assert.Equal("equip_artifact_1", go.transform.Find("Equip0/Equip").GetComponent<UISprite>().spriteName);
+            Assert.Equal("equip_bg_grade_1", go.transform.Find("Equip0/Bg").GetComponent<UISprite>().spriteName);
+            Assert.False(go.transform.Find("Equip0/New").gameObject.activeSelf);
+
+            GameSession.Do("click", "EquipSlot/Equip0");
+            Assert.NotNull(tapped);
+            Assert.Equal(1UL, tapped.id);
+            Object.Destroy(go);
+        }
     }
 }
