@@ -33,4 +33,10 @@ public class DlgMonster3DInfo : Dialog
 	{
 		NGUITools.SetActive(GetDialogChild("BtnRune").gameObject, show);
 	}
+
+	/// <summary>Shows or hides the monster talk button.</summary>
+	public void SetBtnMonsterTalk(bool show)
+	{
+		NGUITools.SetActive(GetDialogChild("BtnMonsterTalk").gameObject, show);
+	}
 }

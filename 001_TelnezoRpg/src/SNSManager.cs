@@ -3,12 +3,23 @@ using TelnezoRpg;
 
 /// <summary>
 /// The SNS account (Game Center, Facebook, ...) the player signed in with. The sign-in services are
-/// stand-ins here that answer "not signed in", so no SNS is ever the signed-in one.
+/// stand-ins here that answer "not signed in": no SNS sign-in is tried or held, the player plays on
+/// the device alone (offline from any SNS) and has no SNS user id.
 /// </summary>
 public class SNSManager : MonoBehaviourSingleton<SNSManager>
 {
     public static AccountPlatformType LoggedInSNSType
     {
         get { return AccountPlatformType.APT_None; }
+    }
+
+    public static AccountPlatformType TryLoginType
+    {
+        get { return AccountPlatformType.OFFLINE; }
+    }
+
+    public string UserId
+    {
+        get { return string.Empty; }
     }
 }

@@ -122,6 +122,21 @@ public class UIInfiniteTableView : MonoBehaviour
         return item;
     }
 
+    /// <summary>Drops the last row's cell.</summary>
+    public void RemoveTailItem()
+    {
+        if (mList.Count == 0)
+        {
+            return;
+        }
+        UIInfiniteTableCellItem last = mList[mList.Count - 1];
+        mList.RemoveAt(mList.Count - 1);
+        if (last.Target != null)
+        {
+            Destroy(last.Target);
+        }
+    }
+
     /// <summary>Drops the first row's cell; the cells after it move up one row.</summary>
     public void RemoveFirstDynamicItem()
     {

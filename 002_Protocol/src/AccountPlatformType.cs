@@ -6,6 +6,8 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"APT_None", Value=1)]
     APT_None = 1,
     [global::ProtoBuf.ProtoEnum(Name=@"GC", Value=2)]
-    GC = 2
+    GC = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"OFFLINE", Value=3)]
+    OFFLINE = 3
   }
 }

@@ -209,6 +209,15 @@ namespace Protocol
       set { _cond_active_skill_status_effect_beyond = value; }
     }
 
+    private string _first_evolution_resource_name = "";
+    [global::ProtoBuf.ProtoMember(24, IsRequired = false, Name=@"first_evolution_resource_name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string first_evolution_resource_name
+    {
+      get { return _first_evolution_resource_name; }
+      set { _first_evolution_resource_name = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

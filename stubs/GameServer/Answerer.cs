@@ -34,6 +34,29 @@ namespace GameServer
             }
         }
 
+        /// <summary>
+        /// A page of the board at that path (messages/APP/BOARD/): the account file's "board_messages"
+        /// of that board, those scored at least score__gte when the query asks it, as JSON.
+        /// </summary>
+        public string Board(string path, string query)
+        {
+            string[] parts = path.Trim('/').Split('/');
+            string board = parts.Length >= 3 ? parts[2] : string.Empty;
+            string minScore = System.Web.HttpUtility.ParseQueryString(query ?? string.Empty)["score__gte"];
+            JArray results = new JArray();
+            lock (mLock)
+            {
+                foreach (JToken message in (JArray)mAccount["board_messages"] ?? new JArray())
+                {
+                    if ((string)message["board"] == board && (minScore == null || (long)message["score"] >= long.Parse(minScore)))
+                    {
+                        results.Add(message);
+                    }
+                }
+            }
+            return new JObject { ["count"] = results.Count, ["next"] = null, ["results"] = results }.ToString();
+        }
+
         public byte[] Answer(byte[] body)
         {
             Request request = ProtoBuf.Serializer.Deserialize<Request>(new MemoryStream(body));

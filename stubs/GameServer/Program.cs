@@ -10,8 +10,8 @@ namespace GameServer
 {
     /// <summary>
     /// Listens on 127.0.0.1 at the port of TELNEZO_SERVER (host:port, default 127.0.0.1:18080):
-    /// POST / answers a protobuf Request with a Response (see Answerer), GET /board/... answers an
-    /// empty board page, GET /patch/... answers the patch files shipped beside it (the bundle list
+    /// POST / answers a protobuf Request with a Response (see Answerer), GET /board/... answers a
+    /// board page of the account file's messages, GET /patch/... answers the patch files shipped beside it (the bundle list
     /// patch/version.json, whose urls are relative to it, and the files it names), GET /rank/NAME
     /// answers that ranking's rows (JSON, from the account file), and the chat
     /// WebSocket runs at the next port (/chat).
@@ -71,7 +71,7 @@ namespace GameServer
                 }
                 else if (request.Url.AbsolutePath.StartsWith("/board"))
                 {
-                    body = Encoding.UTF8.GetBytes("{\"count\":0,\"next\":null,\"results\":[]}");
+                    body = Encoding.UTF8.GetBytes(answerer.Board(request.Url.AbsolutePath.Substring("/board/".Length), request.Url.Query));
                     response.ContentType = "application/json";
                 }
                 else if (request.Url.AbsolutePath.StartsWith("/rank/"))

@@ -263,5 +263,43 @@ namespace TelnezoRpg.Tests
             Assert.Equal(1UL, tapped.id);
             Object.Destroy(go);
         }
+            private const string Talk = Dialogs + "DlgMonsterTalk(Clone)/Dialog/";
+
+        [Fact]
+        public void MonsterTalkListsTheBestMessagesFirstThenTheRecentOnesAndReloadsThemAfterAPost()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgMonsterTalk");
+            Assert.Equal("Flamepup", GameSession.Label(Talk + "MonsterInfo/BtnIcon/Name"));
+            // The board's best (score 10 or more) come first, marked, then all recent ones.
+            string list = Talk + "Messages/List/ScrollView/";
+            Assert.True(GameSession.Until(() => Player.Program.Find(list + "Cell_2") != null, 5f), "the messages did not come");
+            Assert.Equal("Best fire starter there is.", GameSession.Label(list + "Cell_0/MsgItem/TxtMsg"));
+            Assert.NotNull(Player.Program.Find(list + "Cell_0/MsgItem/Best"));
+            Assert.Null(Player.Program.Find(list + "Cell_1/MsgItem/Best"));
+            Assert.Equal("Evolve it early.", GameSession.Label(list + "Cell_2/MsgItem/TxtMsg"));
+            Assert.Equal("Lv. 3", GameSession.Label(list + "Cell_2/MsgItem/TxtLevel"));
+
+            // A post goes to the server; its answer loads the messages again.
+            Player.Program.Find(list + "Cell_2/MsgItem/TxtMsg").GetComponent<UILabel>().text = "";
+            GameSession.Do("type", Talk + "Input/Input/InputLabel Hello trainers");
+            Assert.Equal("", Player.Program.Find(Talk + "Input/Input/InputLabel").GetComponent<UIInput>().value);
+            Assert.True(GameSession.Until(() => GameSession.Label(list + "Cell_2/MsgItem/TxtMsg") == "Evolve it early.", 5f), "the messages were not loaded again");
+        }
+
+        [Fact]
+        public void MonsterTalkRefusesAMessageOverNinetyCharacters()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgMonsterTalk");
+            string list = Talk + "Messages/List/ScrollView/";
+            Assert.True(GameSession.Until(() => Player.Program.Find(list + "Cell_2") != null, 5f), "the messages did not come");
+            Player.Program.Find(list + "Cell_2/MsgItem/TxtMsg").GetComponent<UILabel>().text = "";
+            GameSession.Do("type", Talk + "Input/Input/InputLabel " + new string('a', 91));
+            Assert.Equal("A message is 90 characters at most.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            // Nothing was posted: no answer reloaded the list.
+            Player.Program.RunSeconds(1f);
+            Assert.Equal("", GameSession.Label(list + "Cell_2/MsgItem/TxtMsg"));
+        }
     }
 }

@@ -31,7 +31,7 @@ public class UIInput : MonoBehaviour
             if (label == null)
             {
                 UILabel[] own = GetComponents<UILabel>();
-                if (own.Length > 0) label = own[0];
+                label = own.Length > 0 ? own[0] : gameObject.AddComponent<UILabel>();
             }
             if (label != null) label.text = mValue.Length > 0 ? mValue : defaultText;
             Run(onChange);
