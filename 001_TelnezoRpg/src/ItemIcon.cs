@@ -27,6 +27,16 @@ public class ItemIcon : MonoBehaviour {
 		}
 	}
 
+	/// <summary>The item's icon (food in its own atlas) at the given scale; the text stays.</summary>
+	public void SetData(uint itemUid, float scale) {
+		Protocol.MsgItem item = TelnezoRpg.GameDataManager.instance.GetItem(itemUid);
+		if (item == null) {
+			return;
+		}
+		string atlasName = item.type == Protocol.MsgItem.ItemType.Food ? "UIAtlas/_icon_food" : "UIAtlas/_common";
+		SetData(atlasName, item.icon, string.Empty, new Vector3(scale, scale, 1f));
+	}
+
 	public void ShowIcon(bool bShow) {
 		// SetActive is only called when the state changes.
 		if (bShow != this.gameObject.activeSelf) {

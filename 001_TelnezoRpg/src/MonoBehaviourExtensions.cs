@@ -8,6 +8,17 @@ using UnityEngine;
 /// </summary>
 public static class MonoBehaviourExtensions
 {
+    /// <summary>Runs the action on the object when there is one (a destroyed engine object counts as none).</summary>
+    public static void IfDo<T>(this T target, Action<T> action) where T : class
+    {
+        UnityEngine.Object engineObject = target as UnityEngine.Object;
+        if (target == null || (!ReferenceEquals(engineObject, null) && engineObject == null))
+        {
+            return;
+        }
+        action(target);
+    }
+
     /// <summary>A world position as the main camera shows it on the screen, centred on the screen's middle (UI coordinates).</summary>
     public static Vector3 WorldToScreen(this MonoBehaviour target, Vector3 worldPosition)
     {

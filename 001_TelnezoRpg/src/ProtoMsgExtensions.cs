@@ -426,4 +426,33 @@ public static class ProtoMsgExtensions
     }
 
     
+    /// <summary>The pay back's currency is the game's: Korean won counts whole won, any other currency its amount.</summary>
+    private static bool IsKrw()
+    {
+        return GameDataManager.instance.GetCurrencyCode() == "KRW";
+    }
+
+    /// <summary>What the user paid this month, in the game's currency.</summary>
+    public static string GetPaymentByCurrencyCode(this MsgUserPaymentData m)
+    {
+        return IsKrw() ? m.amount_kr.ToString("N0") : m.amount.ToString("N2");
+    }
+
+    /// <summary>What a pay back tier asks to have been paid, in the game's currency.</summary>
+    public static string GetConditionByCurrencyCode(this MsgPayBackConditionData m)
+    {
+        return IsKrw() ? m.condition_kr.ToString("N0") : m.condition.ToString("N2");
+    }
+
+    /// <summary>True when the month's payment reaches the tier's condition.</summary>
+    public static bool IsAbleToReceivePayBack(this MsgUserPaymentData m, MsgPayBackConditionData condition)
+    {
+        return IsKrw() ? m.amount_kr >= condition.condition_kr : m.amount >= condition.condition;
+    }
+
+    /// <summary>True when the tier (its index in the pay back's rewards) was received.</summary>
+    public static bool IsAlreadyReceivedPayBack(this MsgUserPayBackData m, uint number)
+    {
+        return number < m.status.Count && m.status[(int)number];
+    }
 }

@@ -259,6 +259,76 @@ namespace TelnezoRpg.Tests
             Assert.False(list.Find("Cell_1/Contents/Item").gameObject.activeSelf);
         }
 
+        [Fact]
+        public void PayBackShowsTheMonthsPaymentAndATierThatIsReachedIsReceived()
+        {
+            GameSession.ToLobby();
+            UserDataManager.instance.UserPayBackData.status[0] = false;
+            DlgUserPayBack dlg = Dialog.Create<DlgUserPayBack>();
+            // The tiers are the prefab's, wired in its inspector: two of them here.
+            PayBackReward[] tiers = new PayBackReward[2];
+            for (int i = 0; i < tiers.Length; i++)
+            {
+                GameObject tier = Object.Instantiate(Resources.Load("UI/Lobby/PayBack/PayBackReward") as GameObject);
+                tier.transform.parent = dlg.desc_rewards.transform;
+                tiers[i] = tier.GetComponent<PayBackReward>();
+            }
+            dlg.desc_rewards.rewards = tiers;
+            dlg.SetData(GameDataManager.instance.PayBackData.GetPayBackData());
+            Player.Program.RunSeconds(0.2f);
+
+            Assert.Equal("Paid this month: 12.50", Text(dlg, "Dialog/Payment/Txt"));
+            // 12.50 paid: the 10.00 tier can be received, the 50.00 one not yet.
+            Assert.Equal("Pay 10.00", tiers[0].transform.Find("Txt").GetComponent<UILabel>().text);
+            Assert.True(tiers[0].isAble());
+            Assert.True(tiers[1].isDisable());
+            Assert.True(tiers[1].transform.Find("Reward/Sparkle").gameObject.activeSelf);
+
+            GameSession.Do("click", Path(tiers[0]) + "/BtnReceive");
+
+            Assert.True(tiers[0].isReceived());
+            Assert.True(tiers[0].transform.Find("Dark").gameObject.activeSelf);
+            Assert.True(tiers[0].transform.Find("BtnReceive/Complete").gameObject.activeSelf);
+        }
+
+        [Fact]
+        public void TheGachaShopOpensOnItsSummonPanelAndItsTabsSwitchPanels()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgGachaShop");
+            const string Gacha = "UIRoot/Container/DialogBase/DlgGachaShop(Clone)/Dialog/";
+            Assert.True(Player.Program.Find(Gacha + "Contents/SummonPanel").activeSelf);
+            Assert.Null(Player.Program.Find(Gacha + "Contents/EquipPanel"));
+
+            GameSession.Do("click", Gacha + "Btns/BtnEquip");
+
+            Assert.Null(Player.Program.Find(Gacha + "Contents/SummonPanel"));
+            Assert.True(Player.Program.Find(Gacha + "Contents/EquipPanel").activeSelf);
+        }
+
+        [Fact]
+        public void AnExplorationsFiveRewardIconsShowTheirItemsAndFewerIconsShowNone()
+        {
+            GameSession.ToLobby();
+            DescItemIcons desc = Object.Instantiate(Resources.Load("UI/Exploration/DescItemIcons") as GameObject).GetComponent<DescItemIcons>();
+            ItemIcon[] icons = new ItemIcon[5];
+            for (int i = 0; i < icons.Length; i++)
+            {
+                icons[i] = Object.Instantiate(Resources.Load("UI/Common/ItemIcon") as GameObject).GetComponent<ItemIcon>();
+            }
+            MsgExplorationSubData data = new MsgExplorationSubData { reward_uid1 = 3201, reward_uid2 = 3601, reward_uid3 = 3201, reward_uid4 = 3601, reward_uid5 = 3201 };
+
+            desc.items = new[] { icons[0], icons[1] };
+            desc.SetItems(data);
+            Assert.NotEqual("item_food_basic", icons[0].transform.Find("Reward").GetComponent<UISprite>().spriteName);
+
+            desc.items = icons;
+            desc.SetItems(data);
+            Assert.Equal("item_food_basic", icons[0].transform.Find("Reward").GetComponent<UISprite>().spriteName);
+            Assert.Equal("item_equip_material_artifact", icons[1].transform.Find("Reward").GetComponent<UISprite>().spriteName);
+            Object.Destroy(desc.gameObject);
+        }
+
         private static string Path(Component c)
         {
             string path = c.name;
