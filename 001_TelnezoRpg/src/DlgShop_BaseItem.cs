@@ -34,6 +34,17 @@ public class DlgShop_BaseItem : MonoBehaviour
 		mBtnBuy.onClick.Add(new EventDelegate(OnBtnBuy));
 	}
 
+	/// <summary>The row hears the purchase answers while it is shown.</summary>
+	protected virtual void OnEnable()
+	{
+		Client.instance.RegisterPacketHandler(this, 10);
+	}
+
+	protected virtual void OnDisable()
+	{
+		Client.instance.UnregisterPacketHandler(this);
+	}
+
 	public void SetItemParent(GameObject parent)
 	{
 		mParent = parent;

@@ -184,6 +184,16 @@ namespace Protocol {
       IT_CaptureFestival = 80,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_BattleZephy", Value=81)]
       IT_BattleZephy = 81,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_UseTelnezoEgg", Value=40)]
+      UseTelnezoEgg = 40,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_UseLotteryEgg", Value=41)]
+      UseLotteryEgg = 41,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_ButNewOpen", Value=42)]
+      ButNewOpen = 42,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_EggLotteryBoxReward", Value=43)]
+      EggLotteryBoxReward = 43,
+      // the same value under the name the game's scripts use
+      MonsterEgg = IT_MonsterEgg,
       // the same value under the name the game's scripts use
       GEM = IT_Gem,
       // the same value under the name the game's scripts use

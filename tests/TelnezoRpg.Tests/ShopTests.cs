@@ -329,6 +329,47 @@ namespace TelnezoRpg.Tests
             Object.Destroy(desc.gameObject);
         }
 
+        private static DlgShop_DefaultItem ShopRow(MsgShopItem item)
+        {
+            GameObject go = Object.Instantiate(Resources.Load("UI/Lobby/Shop/DlgShop_DefaultItem") as GameObject);
+            go.transform.parent = Player.Program.Find("UIRoot/Container").transform;
+            DlgShop_DefaultItem row = go.GetComponent<DlgShop_DefaultItem>();
+            row.SetData(item, 0);
+            return row;
+        }
+
+        [Fact]
+        public void AShopRowBuysItsItemOnceThePlayerAgreesToThePrice()
+        {
+            GameSession.ToLobby();
+            DlgShop_DefaultItem row = ShopRow(GameDataManager.instance.GetShopItem(8002));
+            Assert.Equal(string.Empty, Text(row, "LbTime"));
+
+            GameSession.Do("click", Path(row) + "/BtnBuy");
+            string box = "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/";
+            Assert.Equal("Buy " + GameSession.Label(Path(row) + "/LbName") + "?", GameSession.Label(box + "Message/Main"));
+            GameSession.Do("click", box + "BtnOk");
+
+            // The server's answer names this row's item: the row is shown afresh and can be bought again.
+            Assert.True(row.transform.Find("BtnBuy").GetComponent<UIButton>().isEnabled);
+            Object.Destroy(row.gameObject);
+        }
+
+        [Fact]
+        public void AShopRowWhoseItemOpensLaterCountsDownAndCannotBeBought()
+        {
+            GameSession.ToLobby();
+            MsgShopItem later = new MsgShopItem { uid = 8999, name = 18002, item_type = MsgShopItem.ItemType.IT_InstantGold, price = new MsgPrice { type = PriceType.GEM, price = 10 }, open_date = (ulong)(GameTime.ServerUtcNow + 90061) };
+            DlgShop_DefaultItem row = ShopRow(later);
+            Player.Program.RunSeconds(0.1f);
+            Assert.StartsWith("Available in 1d 01:01:0", Text(row, "LbTime"));
+
+            GameSession.Do("click", Path(row) + "/BtnBuy");
+
+            Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgMessageBox(Clone)"));
+            Object.Destroy(row.gameObject);
+        }
+
         private static string Path(Component c)
         {
             string path = c.name;
