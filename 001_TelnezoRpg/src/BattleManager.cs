@@ -110,6 +110,8 @@ public class BattleManager : MonoBehaviour
             ours = udm.GetUserMonsterList(true);
         for (int i = 0; i < ours.Count && i < 3; i++)
             AddMonster(ours[i], true);
+        if (BattleDataManager.instance.LinkBonus.Count > 0)
+            StartCoroutine(CoLinkBonus());
         mWave = 0;
         if (BattleDataManager.instance.WaveCount > 0)
             BattleDataManager.instance.LoadWave(mWave);
@@ -154,8 +156,24 @@ public class BattleManager : MonoBehaviour
     /// <summary>Seconds the rare monster's detection plays.</summary>
     public const float RareDetectedTime = 2f;
 
+    /// <summary>The notice of the link bonuses that work for our monsters; the battle waits until it closes.</summary>
+    private IEnumerator CoLinkBonus()
+    {
+        IsWaiting = true;
+        bool closed = false;
+        BattleNotiMonsterLinkSystem dlg = Dialog.Create<BattleNotiMonsterLinkSystem>();
+        dlg.SetLinkBonus(BattleDataManager.instance.LinkBonus);
+        dlg.SetOurTeamBMO(AllOurTeam);
+        dlg.SetOnDialogMsg = (string msg) => { closed = true; };
+        while (!closed)
+            yield return null;
+        IsWaiting = false;
+    }
+
     private IEnumerator CoRareMonsterDetected(List<GameObject> rares)
     {
+        while (IsWaiting)
+            yield return null;
         IsWaiting = true;
         foreach (GameObject go in rares)
         {

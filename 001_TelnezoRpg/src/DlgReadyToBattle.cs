@@ -63,6 +63,7 @@ public class DlgReadyToBattle : Dialog
 	{
 		if (Check.IsRspOk(httpCode, resCode))
 		{
+			BattleDataManager.instance.LinkBonus = rsp.list_link_bonus;
 			LoadingScene.SetNextScene(SceneName.BattleScene, false);
 			SceneManager.switchScene(SceneManager.SceneLoading);
 		}

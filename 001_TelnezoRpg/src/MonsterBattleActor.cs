@@ -100,6 +100,27 @@ public class MonsterBattleActor : MonoBehaviour
         }
     }
 
+    /// <summary>The rim colour a monster is lit with when a notice points at it.</summary>
+    public static readonly Color BattleDimmingColor = new Color(1f, 0.9f, 0.3f, 1f);
+
+    /// <summary>The rim colour the monster is lit with now (clear when none).</summary>
+    public Color RimColor { get; private set; }
+
+    /// <summary>Lights the monster's rim with the colour while it comes in and stays; it is off again as it goes out.</summary>
+    public void SetRimColorDimming(Color color, float inTime, float stayTime, float outTime)
+    {
+        StopCoroutine("CoRimColorDimming");
+        StartCoroutine(CoRimColorDimming(color, inTime, stayTime, outTime));
+    }
+
+    private System.Collections.IEnumerator CoRimColorDimming(Color color, float inTime, float stayTime, float outTime)
+    {
+        RimColor = color;
+        yield return new WaitForSeconds(inTime + stayTime);
+        RimColor = Color.clear;
+        yield return new WaitForSeconds(outTime);
+    }
+
     /// <summary>The HP bar over the monster: it moves as the HP changes.</summary>
     public BattleHPBar HPBar { get; set; }
 

@@ -69,6 +69,7 @@ public class MonsterSettingData
         attackValue = um.AttackValue();
         defenceValue = um.DefenceValue();
         hpValue = um.HpValue();
+        UserMonster = new TelnezoRpg.EncProto<MsgUserMonster>(um, false);
         monsterStat = new MonsterStat(this);
         MsgMonster m = TelnezoRpg.GameDataManager.instance.GetMonster(um.monster_uid);
         if (m != null)
@@ -91,6 +92,9 @@ public class MonsterSettingData
     public MsgStatusEffect ActiveSkillStatusEffectBeyond { get; private set; }
     public MsgMonsterSkill CondActiveSkill { get; private set; }
     public MsgStatusEffect CondActiveSkillStatusEffectBeyond { get; private set; }
+
+    /// <summary>The user's monster kept encoded in memory, as the battle's notices read it.</summary>
+    public TelnezoRpg.EncProto<MsgUserMonster> UserMonster { get; private set; }
 
     /// <summary>The stats that effects raise while the battle lasts.</summary>
     public MonsterStat monsterStat { get; private set; }

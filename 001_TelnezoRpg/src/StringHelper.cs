@@ -34,6 +34,18 @@ public static class StringHelper
         return "[" + hexColor + "]" + text + "[-]";
     }
 
+    /// <summary>The text of the monsters a link bonus works on.</summary>
+    public static string GetStringForLinkBonusTaget(uint target)
+    {
+        return TelnezoRpg.StringTable.Get(target);
+    }
+
+    /// <summary>The text of what a link bonus gives.</summary>
+    public static string GetStringForLinkBonusDesc(Protocol.MsgLinkBonus linkBonus)
+    {
+        return TelnezoRpg.StringTable.Get(linkBonus.desc);
+    }
+
     /// <summary>Lower-case hex MD5 of the text's UTF-8 bytes.</summary>
     public static string Md5(string text)
     {

@@ -144,6 +144,31 @@ public class Utils
 		return s.Replace("\n", strReplace);
 	}
 
+	/// <summary>The camera that draws the UI.</summary>
+	public static Camera FindUICam()
+	{
+		return GlobalGOHolder.UICamera.GetComponent<Camera>();
+	}
+
+	/// <summary>
+	/// Places a 3D effect where a UI position shows on the UI camera (plus offset), after a frame so
+	/// the UI has been laid out; keepFollowing keeps it there every frame while it lives.
+	/// </summary>
+	public static System.Collections.IEnumerator CorrectPosition(GameObject go, Camera uiCam, Vector3 uiPosition, Vector3 offset = default(Vector3), bool keepFollowing = true)
+	{
+		do
+		{
+			yield return null;
+			if (go == null || uiCam == null)
+			{
+				yield break;
+			}
+			Camera main = GlobalGOHolder.MainCamera.GetComponent<Camera>();
+			Vector3 screen = uiCam.WorldToScreenPoint(uiPosition);
+			go.transform.position = main.ScreenToWorldPoint(screen) + offset;
+		} while (keepFollowing);
+	}
+
 	public static bool IsRandomBetweenZeroAndOne(float val)
 	{
 		return IsRandomBetween(0, 1, val);

@@ -93,6 +93,15 @@ namespace Protocol
       set { _monster_count = value; }
     }
 
+    private uint _target;
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"target", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint target
+    {
+      get { return _target; }
+      set { _target = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

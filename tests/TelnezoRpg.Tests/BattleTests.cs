@@ -376,6 +376,14 @@ namespace TelnezoRpg.Tests
             Assert.Equal(new ulong[] { 1, 2, 3 }, bm.AllOurTeam.ConvertAll(b => b.settingData.userMonster.id).ToArray());
             Assert.Equal(2, bm.AllEnemyTeam.Count);
             Assert.Equal(200f, bm.AllEnemyTeam[0].battleActor.CurrHp);
+            // The link bonus the server's start named is noticed and lights the linked monsters;
+            // the battle waits for the notice.
+            const string Link = "UIRoot/Container/DialogBase/BattleNotiMonsterLinkSystem(Clone)/Dialog/LinkInfo/";
+            Assert.True(GameSession.Until(() => GameSession.Label(Link + "Name") == "Twin Flames", 5f));
+            Assert.Equal("Fire monsters: Attack +10%", GameSession.Label(Link + "Desc"));
+            Assert.Equal(MonsterBattleActor.BattleDimmingColor, bm.AllOurTeam[1].battleActor.RimColor);
+            Assert.True(bm.IsWaiting);
+            Assert.True(GameSession.Until(() => !bm.IsWaiting, 5f));
             GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
             Assert.True(bm.IsAuto);
             Assert.True(GameSession.Until(() => bm.CurrWave == 1, 20f));
@@ -393,6 +401,126 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Victory", GameSession.Label("UIRoot/Container/DialogBase/DlgGameResult(Clone)/Dialog/TxtResult"));
             GameSession.Do("click", "UIRoot/Container/DialogBase/DlgGameResult(Clone)/Dialog/BtnLobby");
             Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneManager.SceneLobby && GameObject.Find("LobbyScene") != null, 20f));
+        }
+
+        [Fact]
+        public void LostBattleRunsFasterAtTheChosenSpeedAndWaitsForThePlayerWithoutAuto()
+        {
+            ReadyToBattle(5102);
+            GameSession.Do("click", ReadyPath + "BtnBattle");
+            Assert.True(GameSession.Until(() => BattleOfTheScene() != null && !BattleOfTheScene().IsWaiting, 20f));
+            BattleManager bm = BattleOfTheScene();
+            GameSession.Do("wait", "2");
+            Assert.Equal(0, bm.CurrTurn); // no auto: the turns wait for the player's monsters
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnSpeed");
+            Assert.Equal("x2", GameSession.Label("UIRoot/Container/BattleUI/BtnSpeed/Label"));
+            Assert.Equal(1.5f, Time.timeScale);
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
+            Assert.Equal("AUTO ON", GameSession.Label("UIRoot/Container/BattleUI/BtnAuto/Label"));
+            Assert.True(GameSession.Until(() => GameSession.Label("UIRoot/Container/DialogBase/DlgGameResult(Clone)/Dialog/TxtResult") == "Defeat", 30f));
+            Assert.False(bm.IsWin);
+        }
+
+        [Fact]
+        public void EmptySlotStartsNoBattle()
+        {
+            MsgMonsterSlotData slot = UserDataManager.instance.GetMonsterSlotByIndex(DlgReadyToBattle.StorySlotIndex);
+            ulong[] kept = { slot.slot_1, slot.slot_2, slot.slot_3 };
+            ReadyToBattle(5101);
+            slot.slot_1 = slot.slot_2 = slot.slot_3 = 0;
+            try
+            {
+                GameSession.Do("click", ReadyPath + "BtnBattle");
+                Assert.Equal("Put monsters in your slot first.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+                GameSession.Do("wait", "3");
+                Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+            }
+            finally
+            {
+                slot.slot_1 = kept[0]; slot.slot_2 = kept[1]; slot.slot_3 = kept[2];
+            }
+        }
+
+        [Fact]
+        public void HpBarFollowsDamageAndHealAndTheBossHealsAndHitsBackOnItsCounts()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(100, 0, 1000), true);
+            var e = bm.AddMonster(Monster(0, 0, 1000), false);
+            UISprite hp = a.battleActor.HPBar.transform.Find("HpProgress").GetComponent<UISprite>();
+            UISprite white = a.battleActor.HPBar.transform.Find("HpProgressWhite").GetComponent<UISprite>();
+            bm.Attack(e, a); // no damage
+            e.settingData.attackValue = 250;
+            bm.Attack(e, a);
+            Assert.Equal(0.75f, hp.fillAmount);
+            Player.Program.RunSeconds(1f);
+            Assert.Equal(0.75f, white.fillAmount, 3); // the white trail follows the damage down
+            a.battleActor.HPHealByOnGoing(500);
+            Assert.Equal(1000f, a.battleActor.CurrHp); // no more than the monster's HP
+            Player.Program.RunSeconds(1.2f);
+            Assert.Equal(1f, hp.fillAmount, 3);
+
+            // A boss heals by its skill's part of its HP every cond_count turns, and its hit back
+            // puts the skill's effect on every cond_count-th attacker.
+            MsgStatusEffect heal = new MsgStatusEffect() { sub_type = MsgStatusEffect.StatusEffectSubType.status_boss_heal, v_float = 0.1f, boss_self = new MsgStatusEffectBossSelf() { cond = MsgStatusEffect.StatusEffectTriggerCond.cond_ongoning, cond_count = 2 } };
+            MsgStatusEffect hitBack = new MsgStatusEffect() { sub_type = MsgStatusEffect.StatusEffectSubType.status_boss_hit_back, turn = 2, boss_self = new MsgStatusEffectBossSelf() { cond = MsgStatusEffect.StatusEffectTriggerCond.cond_hit, cond_count = 2 } };
+            MonsterBattleActor_Boss boss = e.gameObject.AddComponent<MonsterBattleActor_Boss>();
+            boss.SetData(null, e.battleActor, e.settingData, bm);
+            boss.StatusEffects.Add(heal);
+            boss.StatusEffects.Add(hitBack);
+            bm.Attack(a, e);
+            Assert.Empty(a.settingData.StatusEffects);
+            bm.Attack(a, e);
+            Assert.Equal(MsgStatusEffect.StatusEffectSubType.status_boss_hit_back, a.settingData.StatusEffects[0].StatusEffect.sub_type);
+            Assert.Equal(800f, e.battleActor.CurrHp);
+            bm.StartCoroutine(boss.ApplyOngoing());
+            Player.Program.RunSeconds(0.1f);
+            Assert.Equal(800f, e.battleActor.CurrHp);
+            bm.StartCoroutine(boss.ApplyOngoing());
+            Player.Program.RunSeconds(0.1f);
+            Assert.Equal(900f, e.battleActor.CurrHp);
+        }
+
+        [Fact]
+        public void CutSceneStepsRunInTurnOverFramesAndTheEndFocusVisitsTheSurvivors()
+        {
+            BattleManager bm = NewBattle();
+            var a = bm.AddMonster(Monster(0, 0, 1000), true);
+            var b = bm.AddMonster(Monster(0, 0, 1000), true);
+            var e = bm.AddMonster(Monster(0, 0, 1000), false);
+            a.gameObject.transform.position = new Vector3(-2f, 0f, 0f);
+            b.gameObject.transform.position = new Vector3(2f, 0f, 0f);
+            e.gameObject.transform.position = new Vector3(0f, 0f, 6f);
+            GameObject go = new GameObject("CutSceneCamera");
+            go.transform.parent = bm.transform;
+            BattleCutSceneCamera cam = go.AddComponent<BattleCutSceneCamera>();
+            GameObject steps = new GameObject("Steps");
+            CutScene_SetPositionToMonster toEnemy = steps.AddComponent<CutScene_SetPositionToMonster>();
+            toEnemy.targetType = CutScene_Base.TargetType.EnemyOne;
+            toEnemy.toDelta = new Vector3(1f, 0f, 0f);
+            CutScene_LookAt look = steps.AddComponent<CutScene_LookAt>();
+            look.targetType = CutScene_Base.TargetType.MyOne;
+            look.moveType = CutScene_Base.MoveType.Instant;
+            look.time = 0.5f;
+
+            cam.PlayCutScene(null, new System.Collections.Generic.List<GameObject> { steps }, a.gameObject, new System.Collections.Generic.List<GameObject> { e.gameObject }, true);
+            // An enemy's cut scene mirrors the steps: the offset goes the other way.
+            Assert.Equal(new Vector3(-1f, 0f, 6f), cam.CutSceneCamera.transform.position);
+            Assert.True(cam.IsPlaying);
+            Player.Program.RunSeconds(0.1f);
+            Assert.Equal(a.gameObject.transform.position, go.transform.GetChild(0).GetComponent<CutScene_LookAt>().vecLookAtTarget);
+            Player.Program.RunSeconds(0.7f);
+            Assert.False(cam.IsPlaying);
+
+            // The end focus goes to each monster still standing, one after another.
+            b.battleActor.Damaged(new Damage(0, 1000, Damage.DamageType.Normal, e.battleActor));
+            CutSceneExt_MonsterBattleEndFocus focus = new GameObject("Focus").AddComponent<CutSceneExt_MonsterBattleEndFocus>();
+            focus.eachMonsterTime = 0.5f;
+            cam.PlayCutScene(new System.Collections.Generic.List<GameObject> { a.gameObject, b.gameObject }, new System.Collections.Generic.List<GameObject> { focus.gameObject }, null, null, false);
+            Player.Program.RunSeconds(0.2f);
+            Assert.Equal(a.gameObject.transform.position, cam.CutSceneCamera.transform.position);
+            Player.Program.RunSeconds(0.6f);
+            Assert.False(cam.IsPlaying);
         }
 
         [Fact]

@@ -89,6 +89,9 @@ namespace TelnezoRpg
 			}
 		}
 
+		/// <summary>The link bonuses of the user's monsters that the server's start of the battle named.</summary>
+		public System.Collections.Generic.List<MsgAvailableLinkBonus> LinkBonus { get; set; } = new System.Collections.Generic.List<MsgAvailableLinkBonus>();
+
 		/// <summary>The stage's monsters the next battle is fought against.</summary>
 		public System.Collections.Generic.List<MsgStageMonster> EnemyMonsters { get; } = new System.Collections.Generic.List<MsgStageMonster>();
 
