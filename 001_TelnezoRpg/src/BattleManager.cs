@@ -54,6 +54,23 @@ public class BattleManager : MonoBehaviour
         return bmo;
     }
 
+    /// <summary>The clan boss battle's two teams of ours: the first half of our monsters and the rest.</summary>
+    public List<BattleMonsterObject> ClanOurTeam1
+    {
+        get { return AllOurTeam.GetRange(0, (AllOurTeam.Count + 1) / 2); }
+    }
+
+    public List<BattleMonsterObject> ClanOurTeam2
+    {
+        get { return AllOurTeam.GetRange((AllOurTeam.Count + 1) / 2, AllOurTeam.Count / 2); }
+    }
+
+    /// <summary>The monsters of the team that are alive (or dead).</summary>
+    public List<BattleMonsterObject> MakeTeamMembersByCond(List<BattleMonsterObject> team, MonsterBattleActor.MonsterLifeState state)
+    {
+        return team.FindAll(b => b.battleActor.IsDead == (state == MonsterBattleActor.MonsterLifeState.Dead));
+    }
+
     /// <summary>The team of bmo, or the team it fights against.</summary>
     public List<BattleMonsterObject> GetTeam(BattleMonsterObject bmo, bool enemyOfIt)
     {
@@ -144,6 +161,8 @@ public class BattleManager : MonoBehaviour
                 MonsterBattleActor_Boss bossActor = bmo.gameObject.AddComponent<MonsterBattleActor_Boss>();
                 bossActor.SetData(sm, bmo.battleActor, bmo.settingData, this);
                 bmo.battleActor.HPBar.SetData(bmo.settingData, bossActor);
+                if (BattleDataManager.instance.IsClan)
+                    AddClanBoss(bmo, sm);
                 boss = bmo;
             }
         }
@@ -151,6 +170,21 @@ public class BattleManager : MonoBehaviour
             StartCoroutine(CoRareMonsterDetected(rares));
         if (boss != null)
             StartCoroutine(CoBossStart(boss));
+    }
+
+    /// <summary>
+    /// The clan's boss fights our two teams by its turns' pattern, with its own HP bar whose
+    /// gauge fills with the turns.
+    /// </summary>
+    private void AddClanBoss(BattleMonsterObject bmo, MsgStageMonster sm)
+    {
+        GameObject bar = NGUITools.AddChild(GlobalGOHolder.UIRootContainer, (GameObject)ResourceManager.instance.Load("Battle/ClanBossBattleHpBar"));
+        bar.name = "ClanBossBattleHpBar";
+        bmo.battleActor.HPBar = bar.GetComponent<ClanBossBattleHpBar>();
+        bmo.battleActor.HPBar.SetData(bmo.settingData, bmo.gameObject.GetComponent<MonsterBattleActor_Boss>());
+        MonsterBattleActor_ClanBoss clanBoss = bmo.gameObject.AddComponent<MonsterBattleActor_ClanBoss>();
+        clanBoss.SetData(sm, bmo.battleActor, bmo.settingData, this);
+        clanBoss.AddWave();
     }
 
     /// <summary>Seconds the rare monster's detection plays.</summary>
@@ -375,7 +409,13 @@ public class BattleManager : MonoBehaviour
         foreach (BattleMonsterObject a in AllOurTeam.ToArray())
             if (a.battleActor.MyTurn && !a.battleActor.IsDead) a.battleActor.Act(false);
         foreach (BattleMonsterObject a in AllEnemyTeam.ToArray())
-            AttackFirstAlive(a, AllOurTeam);
+        {
+            MonsterBattleActor_ClanBoss clanBoss = a.gameObject.GetComponent<MonsterBattleActor_ClanBoss>();
+            if (clanBoss != null && !a.battleActor.IsDead)
+                StartCoroutine(clanBoss.ActionByTurn());
+            else
+                AttackFirstAlive(a, AllOurTeam);
+        }
         foreach (BattleMonsterObject a in AllOurTeam.ToArray())
             if (!a.battleActor.IsDead) a.battleActor.OnTurnPassed();
         foreach (BattleMonsterObject a in AllEnemyTeam.ToArray())

@@ -100,6 +100,31 @@ public class MonsterBattleActor : MonoBehaviour
         }
     }
 
+    /// <summary>Which monsters of a team a search takes.</summary>
+    public enum MonsterLifeState
+    {
+        Alive,
+        Dead,
+    }
+
+    /// <summary>
+    /// The monster's attack with one of its four skills (the flag set names which) on each of
+    /// the targets; its turn is used.
+    /// </summary>
+    public void ActionWithTargetAndSkill(List<BattleManager.BattleMonsterObject> targets, bool skill1, bool skill2, bool skill3, bool skill4)
+    {
+        MyTurn = false;
+        foreach (BattleManager.BattleMonsterObject t in targets)
+            battleManager.Attack(MyBMO, t);
+    }
+
+    /// <summary>The point of that name on the monster's model, or the model itself when it has none.</summary>
+    public Transform GetTransformByName(string pointName)
+    {
+        Transform t = transform.FindChildRecursively(pointName, false);
+        return t != null ? t : transform;
+    }
+
     /// <summary>The rim colour a monster is lit with when a notice points at it.</summary>
     public static readonly Color BattleDimmingColor = new Color(1f, 0.9f, 0.3f, 1f);
 

@@ -185,6 +185,12 @@ public class MonsterBattleActor_Boss : MonoBehaviour
         return list;
     }
     
+    /// <summary>Takes back the attack and defence its add-status skills gave the boss.</summary>
+    public void ResetAddValues()
+    {
+        mMonsterSettingData.monsterStat.ResetAddValues();
+    }
+
     public void SetData(MsgStageMonster sm , MonsterBattleActor mba , MonsterSettingData msd , BattleManager bm)
     {
         mStageMonster = sm;

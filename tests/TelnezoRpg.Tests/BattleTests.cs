@@ -524,6 +524,35 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void ClanBossHitsOurFirstTeamThenTheSecondThenAllWhileItsGaugeFillsAndEmpties()
+        {
+            BattleManager bm = NewBattle();
+            var ours = new System.Collections.Generic.List<BattleManager.BattleMonsterObject>();
+            for (int i = 0; i < 4; i++)
+                ours.Add(bm.AddMonster(Monster(0, 0, 1000), true));
+            GameObject bar = NGUITools.AddChild(bm.gameObject, (GameObject)ResourceManager.instance.Load("Battle/ClanBossBattleHpBar"));
+            bar.name = "ClanBossBattleHpBar";
+            UISprite gauge = bar.transform.Find("MpProgress").GetComponent<UISprite>();
+            var boss = bm.AddMonster(Monster(100, 0, 100000), false);
+            MonsterBattleActor_ClanBoss clanBoss = boss.gameObject.AddComponent<MonsterBattleActor_ClanBoss>();
+            clanBoss.SetData(null, boss.battleActor, boss.settingData, bm);
+            clanBoss.AddWave();
+
+            bm.StartCoroutine(clanBoss.ActionByTurn());
+            Player.Program.RunSeconds(1.2f);
+            Assert.Equal(new float[] { 900, 900, 1000, 1000 }, ours.ConvertAll(b => b.battleActor.CurrHp).ToArray());
+            Assert.Equal(1f / 3f, gauge.fillAmount, 3);
+            bm.StartCoroutine(clanBoss.ActionByTurn());
+            Player.Program.RunSeconds(1.2f);
+            Assert.Equal(new float[] { 900, 900, 900, 900 }, ours.ConvertAll(b => b.battleActor.CurrHp).ToArray());
+            bm.StartCoroutine(clanBoss.ActionByTurn());
+            Player.Program.RunSeconds(1.6f);
+            Assert.Equal(new float[] { 800, 800, 800, 800 }, ours.ConvertAll(b => b.battleActor.CurrHp).ToArray());
+            // The third turn's skill spends the full gauge.
+            Assert.Equal(0f, gauge.fillAmount, 3);
+        }
+
+        [Fact]
         public void LobbySwitchesToTheBattleSceneThroughTheLoadingScene()
         {
             GameSession.ToLobby();
