@@ -553,6 +553,44 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void SequenceFiresItsEventsOverFramesAndItsCutScenePauseHoldsItUntilResumed()
+        {
+            GameSession.ToLobby();
+            GameObject go = new GameObject("Sequence");
+            WellFired.USSequencer sequencer = go.AddComponent<WellFired.USSequencer>();
+            sequencer.Duration = 2f;
+            bool finished = false;
+            sequencer.PlaybackFinished = (WellFired.USSequencer s) => { finished = true; };
+            WellFired.USCameraFov fov = new GameObject("Fov").AddComponent<WellFired.USCameraFov>();
+            fov.transform.parent = go.transform;
+            fov.camera = new GameObject("Cam").AddComponent<Camera>();
+            fov.camera.fieldOfView = 60f;
+            fov.beforeFov = 60f;
+            fov.afterFov = 30f;
+            fov.tweenTime = 0.3f;
+            fov.FireTime = 0.2f;
+            WellFired.USCutScenePause pause = new GameObject("Pause").AddComponent<WellFired.USCutScenePause>();
+            pause.transform.parent = go.transform;
+            pause.FireTime = 1f;
+
+            sequencer.Play();
+            Player.Program.RunSeconds(0.1f);
+            Assert.Equal(60f, fov.camera.fieldOfView);
+            Player.Program.RunSeconds(0.6f);
+            Assert.Equal(30f, fov.camera.fieldOfView);
+            Player.Program.RunSeconds(0.5f);
+            Assert.True(pause.IsFired);
+            Assert.False(sequencer.IsPlaying);
+            Player.Program.RunSeconds(1.5f);
+            Assert.False(finished);
+            pause.Resume();
+            Player.Program.RunSeconds(1.2f);
+            Assert.True(finished);
+            Assert.True(pause.IsResumed);
+            Object.Destroy(go);
+        }
+
+        [Fact]
         public void LobbySwitchesToTheBattleSceneThroughTheLoadingScene()
         {
             GameSession.ToLobby();

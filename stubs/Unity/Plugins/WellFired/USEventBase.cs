@@ -7,6 +7,9 @@ namespace WellFired
     {
         public USSequencer Sequence { get { return GetComponentInParent<USSequencer>(); } }
 
+        /// <summary>The sequence's time at which the event fires.</summary>
+        public float FireTime;
+
         public abstract void FireEvent();
 
         public abstract void ProcessEvent(float runningTime);

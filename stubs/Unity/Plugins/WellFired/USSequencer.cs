@@ -1,5 +1,5 @@
 // Stand-in for the uSequencer plug-in (WellFired.USSequencer): only the members the game's scripts call.
-// Playing advances RunningTime each frame; at Duration it stops and runs PlaybackFinished.
+// Playing advances RunningTime each frame and fires the events whose time it passes; at Duration it stops and runs PlaybackFinished.
 using UnityEngine;
 
 namespace WellFired
@@ -35,7 +35,15 @@ namespace WellFired
         private void Update()
         {
             if (!mIsPlaying) return;
+            float prev = mRunningTime;
             mRunningTime += Time.deltaTime;
+            // The events of its timelines fire as the running time passes theirs (one at time 0 on the first frame).
+            foreach (USEventBase e in GetComponentsInChildren<USEventBase>())
+            {
+                if (e.FireTime > mRunningTime || e.FireTime < prev || (e.FireTime == prev && prev > 0f)) continue;
+                e.FireEvent();
+                if (!mIsPlaying) return;
+            }
             if (mRunningTime < Duration) return;
             mRunningTime = Duration;
             mIsPlaying = false;
