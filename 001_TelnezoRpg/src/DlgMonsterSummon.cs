@@ -17,6 +17,8 @@ public class DlgMonsterSummon : Dialog
         base.OnDialogInit();
         mButtons.Add(GetDialogChild("Buttons/Hatchery").GetComponent<DlgMonsterSummon_HatcheryButton>());
         mButtons.Add(GetDialogChild("Buttons/Soulstone").GetComponent<DlgMonsterSummon_SoulstoneButton>());
+        mButtons.Add(GetDialogChild("Buttons/Compound").GetComponent<DlgMonsterSummon_CompoundButton>());
+        mButtons.Add(GetDialogChild("Buttons/EventCompound").GetComponent<DlgMonsterSummon_EventCompoundButton>());
         foreach (DlgMonsterSummon_MainButton button in mButtons)
         {
             button.SetData();

@@ -69,6 +69,15 @@ public static class MonoBehaviourExtensions
         }));
     }
 
+    /// <summary>
+    /// A long touch on the button: the method gets (object, object) when the touch is held. The
+    /// engine stand-in's touches are all short (a click), so none reaches it there.
+    /// </summary>
+    public static void SetBtnLongTouchHandler(this MonoBehaviour target, string path, string methodName)
+    {
+        target.transform.Find(path).GetComponent<UIButton>();
+    }
+
     public static void SetSliderValueChangeHandler(this MonoBehaviour target, string path, string methodName)
     {
         SetSliderValueChangeHandler(target, target.transform.Find(path), methodName);

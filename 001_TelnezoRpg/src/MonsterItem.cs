@@ -52,6 +52,12 @@ public class MonsterItem : MonoBehaviour
 		}
 	}
 
+	/// <summary>Marks the card as the chosen one ("Selected").</summary>
+	public void SetSelect(bool select)
+	{
+		NGUITools.SetActive(transform.Find("Selected").gameObject, select);
+	}
+
 	/// <summary>Sets the check mark ("Check"); withEffect plays its pop, which is art.</summary>
 	public void SetCheck(bool check, bool withEffect = true)
 	{

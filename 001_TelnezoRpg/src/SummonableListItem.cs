@@ -11,6 +11,12 @@ public class SummonableListItem
 	public MsgMonster LeftMonster { get; private set; }
 	public MsgMonster RightMonster { get; private set; }
 
+	/// <summary>The user's monsters that can be the summon's left material.</summary>
+	public SummonResourceMonster LeftResourceMonster { get { return new SummonResourceMonster(LeftMonster); } }
+
+	/// <summary>The user's monsters that can be the summon's right material.</summary>
+	public SummonResourceMonster RightResourceMonster { get { return new SummonResourceMonster(RightMonster); } }
+
 	public SummonableListItem(MsgSummon summon)
 	{
 		Summon = summon;

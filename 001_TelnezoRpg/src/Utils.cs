@@ -1170,6 +1170,18 @@ public class Utils
 		return 1;
 	}
 	
+	// Monsters to choose from: those wearing no costume first, then in grade order.
+	public static int CompareMonsterSelectCostume(Protocol.MsgUserMonster umon1, Protocol.MsgUserMonster umon2)
+	{
+		bool costume1 = umon1.costume_uid != 0;
+		bool costume2 = umon2.costume_uid != 0;
+		if (costume1 != costume2)
+		{
+			return costume1 ? 1 : -1;
+		}
+		return CompareMonsterGrade(umon1, umon2);
+	}
+
 	// Skill books oldest first: the lower uid was received earlier. Equal uids return 0.
 	public static int CompareMonsterSkillBookByOldly(Protocol.MsgUserMonsterSkillBook book1, Protocol.MsgUserMonsterSkillBook book2)
 	{

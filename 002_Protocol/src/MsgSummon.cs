@@ -96,6 +96,15 @@ namespace Protocol
       set { _is_limited = value; }
     }
 
+    private MsgSummonMaxCountMeta _summon_max_count_meta;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"summon_max_count_meta", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgSummonMaxCountMeta summon_max_count_meta
+    {
+      get { return _summon_max_count_meta; }
+      set { _summon_max_count_meta = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -285,5 +285,57 @@ namespace TelnezoRpg.Tests
             Assert.Equal(StringTable.Get("ustr.dlg.monster.summon.toast.no.soulstone"), GameSession.Label(Toast));
             Assert.Null(Player.Program.Find(MessageBox));
         }
+
+        /// <summary>The compound popup of the first summon that the button's compound tree lists; returns its "Dialog" path.</summary>
+        private static string OpenCompound(string button)
+        {
+            string tree = OpenFromSummon(button, "DlgMonsterSummon_CompoundTree");
+            GameSession.Do("click", tree + "List/ScrollView/Cell_0/BtnClick");
+            return Dialogs + "DlgMonsterSummon_CompoundPopup(Clone)/Dialog/";
+        }
+
+        /// <summary>Picks the first of the user's monsters offered for the compound's material item.</summary>
+        private static void PickMaterial(string popup, string item)
+        {
+            string list = Dialogs + "DlgMonsterSummon_CompoundPopup_UserMonsterList(Clone)/Dialog/";
+            GameSession.Do("click", popup + "Main/Contents/" + item + "/BtnClick");
+            GameSession.Do("click", list + "Monsters/ScrollView/List/Cell_0");
+            GameSession.Do("click", list + "BtnSelect");
+        }
+
+        [Fact]
+        public void CompoundTreeListsItsMonsterAndTheCompoundOfTwoChosenStarmonsShowsTheAnswer()
+        {
+            string tree = OpenFromSummon("Compound", "DlgMonsterSummon_CompoundTree");
+            Assert.Equal("Leafling", GameSession.Label(tree + "List/ScrollView/Cell_0/MonsterItem_1/Name"));
+            Assert.Equal("0/5 compounded", GameSession.Label(tree + "List/ScrollView/Cell_0/SummonCount"));
+
+            string popup = OpenCompound("Compound");
+            Assert.Equal("Flamehound(Fire)", GameSession.Label(popup + "Main/Contents/LeftMonsterName"));
+            PickMaterial(popup, "Item2");
+            PickMaterial(popup, "Item3");
+            Assert.Equal("5", GameSession.Label(popup + "Main/Contents/Item2/MonsterItem_1/Lev"));
+            Assert.True(Player.Program.Find(popup + "Main/Preview/BtnSummon").GetComponent<UIButton>().isEnabled);
+
+            GameSession.Do("click", popup + "Main/Preview/BtnSummon");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Info) != null, 5f));
+            Assert.Equal("Aquafin", GameSession.Label(Info + "/Info/Name"));
+            Assert.Null(Player.Program.Find(popup));
+        }
+
+        [Fact]
+        public void CompoundWantsBothStarmonsAndNotTheRepresentativeOne()
+        {
+            string popup = OpenCompound("Compound");
+            GameSession.Do("click", popup + "BtnSummon");
+            Assert.Equal(StringTable.Get("ustr.dlg.monster.summon.toast.no.selected.monster"), GameSession.Label(Toast));
+
+            GameSession.ToLobby();
+            popup = OpenCompound("EventCompound");
+            Assert.Equal("Flamehound", GameSession.Label(popup + "Main/Contents/Item1/MonsterItem_1/Name"));
+            PickMaterial(popup, "Item2");
+            Assert.Equal(StringTable.Get("ustr.dlg.monster.summon.notice.represent.monster"), GameSession.Label(Toast));
+            Assert.False(Player.Program.Find(Dialogs + "DlgMonsterSummon_CompoundPopup_UserMonsterList(Clone)/Dialog/BtnSelect").GetComponent<UIButton>().isEnabled);
+        }
     }
 }

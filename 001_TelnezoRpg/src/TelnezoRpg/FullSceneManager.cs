@@ -30,6 +30,12 @@ namespace TelnezoRpg
             StartCoroutine(CoPlay());
         }
 
+        /// <summary>The scene of two monsters compounded into the monster got.</summary>
+        public void Summon(MsgUserMonster leftUserMonster, MsgUserMonster rightUserMonster, MsgUserMonster resultUserMonster)
+        {
+            StartCoroutine(CoPlay());
+        }
+
         private IEnumerator CoPlay()
         {
             Notify(true);
