@@ -29,25 +29,6 @@ public class Utils
 		return (Protocol.EquipEffectType)index;
 	}
 
-	/// <summary>The camera that draws the shared UI.</summary>
-	public static Camera FindUICam()
-	{
-		return GlobalGOHolder.UICamera.GetComponent<Camera>();
-	}
-
-	/// <summary>
-	/// After a frame, places the object (drawn by the 3D camera) where the UI camera shows worldPos, moved
-	/// by offset.
-	/// </summary>
-	public static System.Collections.IEnumerator CorrectPosition(GameObject go, Camera uiCam, Vector3 worldPos, Vector3 offset)
-	{
-		yield return null;
-		if (go != null && uiCam != null)
-		{
-			go.transform.position = uiCam.ScreenToWorldPoint(uiCam.WorldToScreenPoint(worldPos)) + offset;
-		}
-	}
-
 	static Dialog.deleDialogMsg instantShopListener;
 	static Dialog.deleDialogMsg extendInvenListener;
 		
