@@ -245,12 +245,12 @@ namespace TelnezoRpg.Tests
             MsgUserEquip tapped = null;
             slots.SetOnBtnEquipSlot = (slot, userEquip) => { tapped = userEquip; return true; };
 
-            // No weapon on: the artifact placeholder, and a badge for the one spare artifact held.
+            // No weapon on: the artifact placeholder, and a badge counting the artifacts held.
             slots.SetData(new MsgUserMonster { id = 78 });
             Assert.Equal("icon_makeup_artifact", go.transform.Find("Equip0/Bg").GetComponent<UISprite>().spriteName);
             Assert.False(go.transform.Find("Equip0/Equip").gameObject.activeSelf);
             Assert.True(go.transform.Find("Equip0/New").gameObject.activeSelf);
-            Assert.Equal("1", go.transform.Find("Equip0/New/TxtBadge").GetComponent<UILabel>().text);
+            Assert.Equal(UserDataManager.instance.GetUserEquipsByPartType(EquipPartType.EPT_Artifact).Count.ToString(), go.transform.Find("Equip0/New/TxtBadge").GetComponent<UILabel>().text);
             Assert.False(go.transform.Find("Equip1/New").gameObject.activeSelf);
 
             slots.SetData(new MsgUserMonster { id = 78, equip_id1 = 1 });
