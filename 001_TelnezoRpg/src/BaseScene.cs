@@ -68,6 +68,16 @@ public class BaseScene : MonoBehaviour
         };
     }
 
+    /// <summary>Fades the screen out before a scene is laid over it (the fade is art: there is no screen here).</summary>
+    public void FadeIn(bool immediately)
+    {
+    }
+
+    /// <summary>Fades the screen back in (art, as FadeIn).</summary>
+    public void FadeOut(bool immediately)
+    {
+    }
+
     /// <summary>Turns the UI camera's touch handling on or off.</summary>
     public void UITouchEnable(bool enable)
     {

@@ -19,6 +19,12 @@ public static class MonoBehaviourExtensions
         action(target);
     }
 
+    /// <summary>Runs the action on the object.</summary>
+    public static void Do<T>(this T target, Action<T> action)
+    {
+        action(target);
+    }
+
     /// <summary>A world position as the main camera shows it on the screen, centred on the screen's middle (UI coordinates).</summary>
     public static Vector3 WorldToScreen(this MonoBehaviour target, Vector3 worldPosition)
     {

@@ -45,6 +45,20 @@ public class RewardUIHelper
 		mReward = new MsgReward { reward_type = (int)type, uid = gift.gift_uid, amount = gift.gift_amount };
 	}
 
+	/// <summary>An owned item, as many as the user holds.</summary>
+	public void Set(MsgUserItem userItem)
+	{
+		mReward = new MsgReward { reward_type = (int)MsgQuest.RewardType.ITEM, uid = userItem.item_uid, amount = userItem.item_count };
+	}
+
+	/// <summary>The icon's atlas and sprite, and the amount text as extra.</summary>
+	public void FillSimple(ref string atlasName, ref string spriteName, ref string extra)
+	{
+		string prefabName = string.Empty;
+		Vector3 localScale = Vector3.one;
+		Fill(ref prefabName, ref atlasName, ref spriteName, ref extra, ref localScale);
+	}
+
 	public void Fill(ref string prefabName, ref string atlasName, ref string spriteName, ref string iconText, ref Vector3 localScale)
 	{
 		string itemName = string.Empty;

@@ -29,6 +29,24 @@ public class Utils
 		return (Protocol.EquipEffectType)index;
 	}
 
+	/// <summary>Unlocked equipment before locked.</summary>
+	public static int CompareUserEquipByUnLocked(Protocol.MsgUserEquip x, Protocol.MsgUserEquip y)
+	{
+		return x.locked.CompareTo(y.locked);
+	}
+
+	/// <summary>True when two floats differ by less than a ten-thousandth.</summary>
+	public static bool IsEqual(float a, float b)
+	{
+		return Math.Abs(a - b) < 0.0001f;
+	}
+
+	/// <summary>The root that 3D effects shown over the UI are put under.</summary>
+	public static Transform UIEffectRoot()
+	{
+		return GlobalGOHolder.ThreeDRoot.transform;
+	}
+
 	static Dialog.deleDialogMsg instantShopListener;
 	static Dialog.deleDialogMsg extendInvenListener;
 		

@@ -69,6 +69,24 @@ namespace Protocol
       set { _unequip_price = value; }
     }
 
+    private uint _upgrade_need_exp;
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"upgrade_need_exp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint upgrade_need_exp
+    {
+      get { return _upgrade_need_exp; }
+      set { _upgrade_need_exp = value; }
+    }
+
+    private uint _upgrade_growup_exp;
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"upgrade_growup_exp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint upgrade_growup_exp
+    {
+      get { return _upgrade_growup_exp; }
+      set { _upgrade_growup_exp = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -20,6 +20,8 @@ namespace Protocol
       DOUBLE_SALE_OF_STARSTONE = 5,
       [global::ProtoBuf.ProtoEnum(Name=@"MON_ELEMENT_ARRANGEMENT_DISCOUNT", Value=6)]
       MON_ELEMENT_ARRANGEMENT_DISCOUNT = 6,
+      [global::ProtoBuf.ProtoEnum(Name=@"SECRETSHOP_CRYSTAL", Value=7)]
+      SECRETSHOP_CRYSTAL = 7,
     }
 
     private MsgRunningServerEvent.ServerEventType _event_type;

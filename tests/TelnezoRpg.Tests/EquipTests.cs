@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Protocol;
 using UnityEngine;
@@ -151,6 +152,116 @@ namespace TelnezoRpg.Tests
             // The attack module stands at the highest level: its enhance button is off.
             Assert.Equal("Lv.5", GameSession.Label(Ship + "Main/Contents/DlgShip_ModulePanel/Main/List/ScrollView/Cell_1/Title/TxtLev"));
             Assert.False(Player.Program.Find(Ship + "Main/Contents/DlgShip_ModulePanel/Main/List/ScrollView/Cell_1/Contents/BtnEnhance").GetComponent<UIButton>().isEnabled);
+        }
+
+        private const string Upgrade = "UIRoot/Container/DialogBase/DlgUpgradeEquip(Clone)/";
+
+        private static void OpenUpgrade(ulong userEquipId)
+        {
+            GameSession.ToLobby();
+            // As the equipment's detail opens it.
+            Dialog.Create<DlgUpgradeEquip>().SetUserEquip(UserDataManager.instance.GetUserEquip(userEquipId, false, false));
+            Player.Program.RunSeconds(0.5f);
+        }
+
+        [Fact]
+        public void UpgradingAnEquipWithTwoExpStonesRaisesItOneStepForTheirPrice()
+        {
+            OpenUpgrade(1);
+            Assert.Equal("EXP 0/100", GameSession.Label(Upgrade + "_lbExpState"));
+            // The two grade-1 stones (100 exp, 500 gold each): 200 exp crosses the first step's 100.
+            GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_0");
+            GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_1");
+
+            Assert.Equal("Step 1", GameSession.Label(Upgrade + "_lbNextTier"));
+            Assert.Equal("EXP 100/200", GameSession.Label(Upgrade + "_lbExpState"));
+            Assert.Equal("+ 1", GameSession.Label(Upgrade + "_lbDeltaLevel"));
+            Assert.Equal("1,000", GameSession.Label(Upgrade + "_btnUpgrade/Price"));
+
+            GameSession.Do("click", Upgrade + "Dialog/BtnUpgrade");
+            // The server took the upgrade: the result plays over the dialog.
+            Assert.True(Player.Program.Find(Upgrade + "_trCover") != null);
+            Assert.Null(Player.Program.Find(Upgrade + "_btnUpgrade"));
+        }
+
+        [Fact]
+        public void UpgradeAsksForMaterialsAndTakesNoneBeyondTheHighestStep()
+        {
+            OpenUpgrade(1);
+            const string toast = "UIRoot/Container/Toast(Clone)/Txt";
+            GameSession.Do("click", Upgrade + "Dialog/BtnUpgrade");
+            Assert.Equal("Choose the materials first.", GameSession.Label(toast));
+
+            // Two grade-2 stones (300 exp each) take the equipment to the highest step.
+            GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_2");
+            GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_3");
+            Assert.Equal("Max", GameSession.Label(Upgrade + "_lbNextTier"));
+            GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_0");
+            Assert.Equal("The equipment will reach its highest step.", GameSession.Label(toast));
+            Assert.False(Player.Program.Find(Upgrade + "_iTVMaterialList/Cell_0").GetComponent<CommonInvenItem>().IsCheck);
+            Assert.Equal("3,000", GameSession.Label(Upgrade + "_btnUpgrade/Price"));
+
+            // Taking a stone back lowers the prediction again.
+            GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_3");
+            Assert.Equal("Step 2", GameSession.Label(Upgrade + "_lbNextTier"));
+        }
+
+        private const string Result11 = "UIRoot/FullSceneEquip11Result(Clone)/";
+
+        /// <summary>
+        /// The eleven-draw result as the equipment scene lays it over its UI, with the slots of its prefab
+        /// (ten under Equips, the special one under SpecialEquip, and the middle one).
+        /// </summary>
+        private static void ShowResult(int equipCount)
+        {
+            GameSession.ToLobby();
+            GameObject shownBefore = Player.Program.Find("UIRoot/FullSceneEquip11Result(Clone)");
+            if (shownBefore != null)
+            {
+                Object.DestroyImmediate(shownBefore);
+            }
+            GameObject prefab = ResourceManager.instance.Load("UI/FullScene/FullSceneEquip11Result", null) as GameObject;
+            for (int i = 0; i < 10; i++)
+            {
+                prefab.transform.Find("Equips/EquipItemRoot" + i);
+            }
+            prefab.transform.Find("SpecialEquip/EquipItemRoot10");
+            prefab.transform.Find("Equips/EquipItemRootMiddle");
+
+            List<MsgEquipReward> rewards = new List<MsgEquipReward>();
+            for (int i = 0; i < equipCount; i++)
+            {
+                MsgUserEquip equip = new MsgUserEquip { id = 100UL + (ulong)i, equip_uid = 1, tier = 1 };
+                rewards.Add(new MsgEquipReward { grade = GameDataManager.instance.GetEquip(equip.equip_uid).grade, user_equip = equip });
+            }
+            FullSceneEquip11Result result = NGUITools.AddChild(GlobalGOHolder.UIRoot, prefab).GetComponent<FullSceneEquip11Result>();
+            result.SetUserItems(new List<MsgUserItem> { UserDataManager.instance.GetUserItemByUid(3631) });
+            result.SetUserEquips(rewards);
+            result.SetShopItem(8201, 0);
+            Player.Program.RunSeconds(3f);
+        }
+
+        [Fact]
+        public void ElevenDrawResultShowsEachEquipmentInItsSlotThenTheCrystalsAndTheCloseButton()
+        {
+            ShowResult(10);
+            Assert.NotNull(Player.Program.Find(Result11 + "Equips/EquipItemRoot0/FullSceneEquip11Result_EquipItem_Normal(Clone)"));
+            for (int i = 1; i <= 10; i++)
+            {
+                string slot = i < 10 ? "Equips/EquipItemRoot" + i : "SpecialEquip/EquipItemRoot10";
+                GameObject shown = Player.Program.Find(Result11 + slot).transform.GetChild(0).gameObject;
+                Assert.Equal(100UL + (ulong)(i - 1), shown.GetComponent<CommonInvenItem>().UserEquip.id);
+            }
+            Assert.Equal("15", GameSession.Label(Result11 + "Crystal/GainCrystal/Txt"));
+            GameSession.Do("click", Result11 + "FullSceneClose/Btn");
+        }
+
+        [Fact]
+        public void ElevenDrawResultDrawsNothingWhenTheRewardsOutnumberTheSlots()
+        {
+            ShowResult(11);
+            Assert.Null(Player.Program.Find(Result11 + "Equips/EquipItemRoot0/FullSceneEquip11Result_EquipItem_Normal(Clone)"));
+            Assert.Null(Player.Program.Find(Result11 + "FullSceneClose"));
         }
     }
 }
