@@ -65,6 +65,25 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void MaxExtendingTheMonsterInventoryWithCashChecksForPendingPurchasesAndGrantsNothing()
+        {
+            GameSession.ToLobby();
+            uint slots = UserDataManager.instance.User.MonsterInvenCnt;
+            GameSession.Do("open", "DlgExtendMonsterInven");
+            const string dlg = "UIRoot/Container/DialogBase/DlgExtendMonsterInven(Clone)/Dialog/Content/";
+            Assert.Equal("5,500", GameSession.Label(dlg + "MaxExtend/BtnBuy/Price/Price"));
+
+            GameSession.Do("click", dlg + "MaxExtend/BtnBuy");
+            Player.Program.RunSeconds(1f);
+
+            // The store never took the payment: no slot was added and the dialog stays.
+            Assert.Equal(slots, UserDataManager.instance.User.MonsterInvenCnt);
+            Assert.NotNull(Player.Program.Find(dlg + "MaxExtend/BtnBuy"));
+            Assert.Equal(0, LoadingPanel.StackCount);
+            Assert.Empty(StoreBilling.Unfinished());
+        }
+
+        [Fact]
         public void CashPurchaseEndsUnpaidAndGrantsNothing()
         {
             GameSession.ToLobby();
