@@ -8,6 +8,8 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"REVIEW_COUNT", Value=2)]
     REVIEW_COUNT = 2,
     [global::ProtoBuf.ProtoEnum(Name=@"UserMetaTypeIsClanCVCPartyJoined", Value=3)]
-    UserMetaTypeIsClanCVCPartyJoined = 3
+    UserMetaTypeIsClanCVCPartyJoined = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"UMT_IS_DONE_ARENA_DEFENSE_PLACEMENT", Value=4)]
+    UMT_IS_DONE_ARENA_DEFENSE_PLACEMENT = 4
   }
 }

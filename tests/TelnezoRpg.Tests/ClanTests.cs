@@ -512,5 +512,46 @@ namespace TelnezoRpg.Tests
             // Only the player's own setting may be edited.
             Assert.Null(Player.Program.Find(deck + "CVCMessage/BtnEdit"));
         }
+
+        private const string ArenaDeck = Dialogs + "DlgArena_DefensePanel_Deck(Clone)/Dialog/Contents/";
+
+        [Fact]
+        public void ArenaDefenseDeckSavesTheAddedMonster()
+        {
+            GameSession.ToLobby();
+            MsgMonsterSlotData saved = UserDataManager.instance.GetMonsterSlotByIndex(9);
+            try
+            {
+                GameSession.Do("open", "DlgArena_DefensePanel_Deck");
+                Assert.Equal("Flamepup", GameSession.Label(ArenaDeck + "Slot_0/Name"));
+                GameSession.Do("click", ArenaDeck + "UserMonster/List/ScrollView/Cell_1");
+                Assert.Equal("Flamehound", GameSession.Label(ArenaDeck + "Slot_1/Name"));
+
+                GameSession.Do("click", ArenaDeck + "BtnSubmit");
+                Assert.True(GameSession.Until(() => GameSession.Label(Toast) == "The defense deck is saved.", 5f));
+                Assert.Null(Player.Program.Find(ArenaDeck));
+                MsgMonsterSlotData slot = UserDataManager.instance.GetMonsterSlotByIndex(9);
+                Assert.Equal(1UL, slot.slot_1);
+                Assert.Equal(2UL, slot.slot_2);
+            }
+            finally
+            {
+                UserDataManager.instance.GetMonsterSlotByIndex(9).slot_2 = saved.slot_2;
+            }
+        }
+
+        [Fact]
+        public void AnEmptyArenaDefenseDeckIsNotSent()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgArena_DefensePanel_Deck");
+            // A touch on a slot takes its monster out.
+            GameSession.Do("click", ArenaDeck + "Slot_0");
+            Assert.Equal("", GameSession.Label(ArenaDeck + "Slot_0/Name"));
+            GameSession.Do("click", ArenaDeck + "BtnSubmit");
+            Assert.Equal("Place at least one monster.", GameSession.Label(Toast));
+            Assert.NotNull(Player.Program.Find(ArenaDeck));
+            Assert.Equal(1UL, UserDataManager.instance.GetMonsterSlotByIndex(9).slot_1);
+        }
     }
 }

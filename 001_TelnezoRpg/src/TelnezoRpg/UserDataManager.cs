@@ -182,7 +182,7 @@ namespace TelnezoRpg
             if (value is MsgUserMeta) { SetOrUpdateUserMeta((MsgUserMeta)value); return; }
             if (value is MsgUserBooster) { if (first) mBoosters.Clear(); mBoosters.Add((MsgUserBooster)value); return; }
             if (value is MsgRecommendMonsterParty) { if (first) mRecommendParties.Clear(); mRecommendParties.Add((MsgRecommendMonsterParty)value); return; }
-            if (value is MsgMonsterSlotData) { if (first) mMonsterSlots.Clear(); if (name == "monster_slots") mMonsterSlots.Add((MsgMonsterSlotData)value); return; }
+            if (value is MsgMonsterSlotData) { if (first) mMonsterSlots.Clear(); if (name == "monster_slots") mMonsterSlots.Add((MsgMonsterSlotData)value); else if (name == "monster_slot") Upsert(mMonsterSlots, (MsgMonsterSlotData)value, x => x.index); return; }
             if (value is MsgFriend)
             {
                 if (name == "friends") { if (first) mFriends.Clear(); mFriends.Add((MsgFriend)value); }
