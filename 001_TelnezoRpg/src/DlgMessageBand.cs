@@ -34,8 +34,15 @@ public class DlgMessageBand : Dialog
     /// <summary>Announces a monster: its name shows in the icon slot.</summary>
     public void SetData(string title, string desc, MsgUserMonster monster)
     {
-        SetTexts(title, desc, false);
-        SetIconText(StringTable.Get(GameDataManager.instance.GetMonster(monster.monster_uid).name));
+        SetData(title, desc, monster, true, false);
+    }
+
+    /// <summary>Announces a monster, or its soul stones: the monster's name shows in the icon slot.</summary>
+    public void SetData(string title, string desc, MsgUserMonster monster, bool isMonster, bool isSoulStone)
+    {
+        SetTexts(title, desc, isMonster);
+        string name = StringTable.Get(GameDataManager.instance.GetMonster(monster.monster_uid).name);
+        SetIconText(isSoulStone ? string.Format(StringTable.Get("ustr.soulstone.of"), name) : name);
     }
 
     /// <summary>Shows the caller's object in the icon slot at the given scale.</summary>

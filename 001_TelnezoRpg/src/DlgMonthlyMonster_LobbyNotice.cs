@@ -56,7 +56,7 @@ public class DlgMonthlyMonster_LobbyNotice : Dialog
             subTitleText = TelnezoRpg.StringTable.Get("ustr.lobby.monthly.monster.new.monster.relaeased");
 
             // Only this branch starts the NPC talk sequence.
-            NPCTalkManager.instance.PlayNPCTalkSequence(GameDataManager.instance.GetUidByString("npc.month.info.001"));
+            NPCTalkManager.instance.PlayNPCTalkSequence(TelnezoRpg.GameDataManager.instance.GetUidByString("npc.month.info.001"));
         }
         else
         {

@@ -56,6 +56,7 @@ public class LobbyScene : BaseScene
         ui.transform.Find("SuperEvolutionFestivalTag").GetComponent<SuperEvolutionFestivalTag>().SetData(SuperEvolutionFestivalTag.Type.SuperEvolutionFestival);
         ui.transform.Find("EventFestivalTag").GetComponent<SuperEvolutionFestivalTag>().SetData(SuperEvolutionFestivalTag.Type.EventFestival);
         ui.transform.Find("BingoEventNotice").GetComponent<BingoEventNotice>().SetData(UserDataManager.instance.UserBingoData);
+        ShowMonthlyMonsterNotice();
         RefreshBadges(BadgeRefresh.All);
         CurrentFooterRequests = FooterRequests.MaintenanceTime;
         CheckShowPanel();
@@ -81,6 +82,25 @@ public class LobbyScene : BaseScene
         notice.SetBtnHandlerForSelf("OnTouch");
         notice.transform.Find("BonusTicket").GetComponent<DlgCaptureFestival_BonusTicket>();
         notice.Show();
+    }
+
+    /// <summary>The monthly monster season's notice while one is open; its confirm opens the season's quests.</summary>
+    private void ShowMonthlyMonsterNotice()
+    {
+        Protocol.MsgMonthlyMonsterSeasonData season = GameDataManager.instance.GetMonthlyMonsterSeasonData(UserDataManager.instance.ConvertUtcToUserLocalTime(GameTime.ServerUtcNow));
+        if (season == null)
+        {
+            return;
+        }
+        DlgMonthlyMonster_LobbyNotice notice = Dialog.Create<DlgMonthlyMonster_LobbyNotice>();
+        notice.SetData(season);
+        notice.SetOnDeleBtnClick = (bool isConfirm) =>
+        {
+            if (isConfirm)
+            {
+                Dialog.Create<DlgMonthlyMonster_Quest>(false).SetData(season);
+            }
+        };
     }
 
     /// <summary>The festival's info, asked for by its lobby tag, opens the festival with the rewards it brings.</summary>

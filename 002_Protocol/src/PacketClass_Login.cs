@@ -688,6 +688,22 @@ namespace Protocol {
             set { _user_event_festival = value; }
         }
 
+        private MsgUserMonthlyMonster _user_monthly_monster;
+        [ProtoMember(74, IsRequired = false, Name=@"user_monthly_monster", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserMonthlyMonster user_monthly_monster
+        {
+            get { return _user_monthly_monster; }
+            set { _user_monthly_monster = value; }
+        }
+
+        private readonly List<MsgUserMonthlyMonsterQuest> _user_monthly_monster_quests = new List<MsgUserMonthlyMonsterQuest>();
+        [ProtoMember(75, Name=@"user_monthly_monster_quests", DataFormat = DataFormat.Default)]
+        public List<MsgUserMonthlyMonsterQuest> user_monthly_monster_quests
+        {
+            get { return _user_monthly_monster_quests; }
+        }
+
         /// <summary>
         /// Holds fields whose numbers this class does not declare. protobuf-net keeps their bytes
         /// here, so if the message is re-serialized they are written back out instead of being

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace TelnezoRpg.Tests
 {
-    /// <summary>Events and festivals: the capture and super evolution festivals, the event festival's shop, the bingo and its event's reward tiers.</summary>
+    /// <summary>Events and festivals: the capture and super evolution festivals, the event festival's shop, the monthly monster, the bingo and its event's reward tiers.</summary>
     public class EventsTests
     {
         private const string Bingo = "UIRoot/Container/DialogBase/DlgBingoEvent(Clone)";
@@ -14,6 +14,8 @@ namespace TelnezoRpg.Tests
         private const string Sef = "UIRoot/Container/DialogBase/DlgSuperEvolutionFestival(Clone)/Dialog";
         private const string Lobby = "UIRoot/Container/LobbyUI(Clone)";
         private const string EventFestival = "UIRoot/Container/DialogBase/DlgEventFestival(Clone)/Dialog";
+        private const string MonthlyNotice = "UIRoot/Container/DialogBase/DlgMonthlyMonster_LobbyNotice(Clone)/Dialog";
+        private const string MonthlyQuest = "UIRoot/Container/DialogBase/DlgMonthlyMonster_Quest(Clone)/Dialog";
         private const string Poll = "UIRoot/Container/DialogBase/DlgSuperEvolutionFestivalPoll(Clone)/Dialog";
 
         private static bool Active(string path)
@@ -223,6 +225,55 @@ namespace TelnezoRpg.Tests
             {
                 season.end_date = end;
             }
+        }
+
+        /// <summary>The lobby entered anew, where the open monthly monster season's notice shows.</summary>
+        private static void EnterLobbyWithTheMonthlyNotice()
+        {
+            // The start played again: patch, login and the lobby.
+            TelnezoRpg.SceneManager.CurrScene = string.Empty;
+            GameSession.ToLobby();
+            Assert.True(GameSession.Until(() => Active(MonthlyNotice), 20f), "the monthly monster notice did not show");
+        }
+
+        [Fact]
+        public void MonthlyMonsterNoticeOpensTheSeasonsQuestsWhoseRewardIsTaken()
+        {
+            EnterLobbyWithTheMonthlyNotice();
+            Assert.Equal("This month's Starmons are here!", GameSession.Label(MonthlyNotice + "/Anchor/Contents/Info/SubTitle"));
+
+            GameSession.Do("click", MonthlyNotice + "/Anchor/BtnConfirm");
+            if (Active("UIRoot/Container/DialogBase/DlgNPCTalk(Clone)"))
+            {
+                GameSession.Do("click", "UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/BtnNext");
+            }
+            GameSession.Do("wait", "1");
+
+            Assert.Equal("1/2 quests done", GameSession.Label(MonthlyQuest + "/TxtSubTitle"));
+            // The first quest not yet done shows: Leafling's.
+            Assert.Equal("Catch Leafling (1/5)", GameSession.Label(MonthlyQuest + "/Contents/Quests/RollingTwoObject/Curr/Item_0/Contents/Label"));
+            Assert.Equal("Monthly Starmon reward", GameSession.Label(Band + "/Dialog/Title"));
+            Assert.Equal("You received 100 Gems.", GameSession.Label(Band + "/Dialog/Desc"));
+        }
+
+        [Fact]
+        public void MonthlyMonsterNoticeCancelledOpensNoQuests()
+        {
+            EnterLobbyWithTheMonthlyNotice();
+
+            GameSession.Do("click", MonthlyNotice + "/Anchor/BtnCancel");
+
+            Assert.Null(Player.Program.Find(MonthlyNotice));
+            Assert.Null(Player.Program.Find(MonthlyQuest));
+        }
+
+        [Fact]
+        public void MonthlyMonsterBonusInfoListsTheSeasonsMonstersLeagueBonus()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgMonthlyMonster_BonusInfo");
+            string list = "UIRoot/Container/DialogBase/DlgMonthlyMonster_BonusInfo(Clone)/Dialog/Content/List/ScrollView";
+            Assert.Equal("League bonus x1.2", GameSession.Label(list + "/Cell_0/Normal/Bonus/Txt"));
         }
 
         [Fact]

@@ -15,5 +15,11 @@ namespace TelnezoRpg
 		{
 			return GameDataManager.IsClan(bt);
 		}
+
+		/// <summary>The monthly monster's league (arena) bonus, as its text shows it.</summary>
+		public static string ToLeagueBuffFormattedString(this MsgMonthlyMonsterData data)
+		{
+			return string.Format(StringTable.Get("ustr.monthly.monster.league.buff"), data.league_buff_multiply);
+		}
 	}
 }

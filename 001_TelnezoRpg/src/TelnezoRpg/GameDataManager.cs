@@ -1319,9 +1319,10 @@ namespace TelnezoRpg
 			return data != null ? data.quest_uids.ToList() : new List<uint>();
 		}
 
-		public MsgMonthlyMonsterSeasonData GetMonthlyMonsterSeasonData(DateTime time)
+		/// <summary>The season open at time (the user's local unix time).</summary>
+		public MsgMonthlyMonsterSeasonData GetMonthlyMonsterSeasonData(long time)
 		{
-			ulong t = ToUnix(time);
+			ulong t = (ulong)time;
 			return Find(mTables.monthly_monster_seasons, s => s.open_date <= t && t < s.close_date);
 		}
 
@@ -1340,9 +1341,9 @@ namespace TelnezoRpg
 		}
 
 		/// <summary>The monthly monsters of the group already released at time.</summary>
-		public List<MsgMonthlyMonsterData> GetValidMonthlyMonsterDatas(uint groupUid, DateTime time, bool showLog = true)
+		public List<MsgMonthlyMonsterData> GetValidMonthlyMonsterDatas(uint groupUid, long time, bool showLog = true)
 		{
-			ulong t = ToUnix(time);
+			ulong t = (ulong)time;
 			return GetAllMonthlyMonsterDatas(groupUid, showLog).Where(m => m.release_date <= t).ToList();
 		}
 

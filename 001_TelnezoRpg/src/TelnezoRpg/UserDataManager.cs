@@ -68,6 +68,7 @@ namespace TelnezoRpg
         private readonly List<MsgUserCVCMember> mEnemyClanCVCMembers = new List<MsgUserCVCMember>();
         private readonly List<MsgCaptureFestivalEventMessage> mCaptureFestivalEventMessages = new List<MsgCaptureFestivalEventMessage>();
         private readonly List<MsgSuperEvolutionFestival> mSuperEvolutionFestivals = new List<MsgSuperEvolutionFestival>();
+        private readonly Dictionary<uint, MsgUserMonthlyMonsterQuest> mUserMonthlyMonsterQuests = new Dictionary<uint, MsgUserMonthlyMonsterQuest>();
         private readonly Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>> mCVCBattleHistories = new Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>>
         {
             { CVCHistoryType.Attack, new List<MsgCVCHistoryItem>() },
@@ -154,6 +155,12 @@ namespace TelnezoRpg
                 if (first) mSuperEvolutionFestivals.Clear();
                 mSuperEvolutionFestivals.Add((MsgSuperEvolutionFestival)value);
                 SEFManager.instance.SetSuperEvolutionFestivals(mSuperEvolutionFestivals);
+                return;
+            }
+            if (value is MsgUserMonthlyMonsterQuest)
+            {
+                if (first) mUserMonthlyMonsterQuests.Clear();
+                mUserMonthlyMonsterQuests[((MsgUserMonthlyMonsterQuest)value).monster_uid] = (MsgUserMonthlyMonsterQuest)value;
                 return;
             }
             if (value is MsgUserSuperEvolutionFestival) { SEFManager.instance.SetUserSuperEvolutionFestival((MsgUserSuperEvolutionFestival)value); return; }
@@ -845,6 +852,8 @@ namespace TelnezoRpg
         public MsgPromise GetCurrentPromise() { return null; }
         public MsgUserMonster GetCurrentPromiseMonster() { return null; }
         public MsgUserMonthlyMonster UserMonthlyMonster { get { return Single<MsgUserMonthlyMonster>(); } }
+        /// <summary>The user's monthly monster quests by their monster.</summary>
+        public Dictionary<uint, MsgUserMonthlyMonsterQuest> UserMonthlyMonsterQuests { get { return mUserMonthlyMonsterQuests; } }
 
         public string GetSummonBadgeText(MsgSummon.SummonType type) { return string.Empty; }
         public string GetSummonByEggBadgeText() { return string.Empty; }

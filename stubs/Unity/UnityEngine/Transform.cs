@@ -148,6 +148,9 @@ namespace UnityEngine
 
         public Transform GetChild(int index)
         {
+            // A blank prefab's object carries the children asked for by index, as by Find.
+            while (gameObject.isBlank && index >= children.Count)
+                EngineHost.MakeBlankChild(this, "Item_" + children.Count);
             return children[index];
         }
 
