@@ -210,6 +210,27 @@ namespace TelnezoRpg
             if (value is MsgClan) { if (name == "clan") mSingles["clan"] = value; return; }
             if (value is MsgClanSeasonHistory) { mSingles["clan_season_history"] = value; return; }
             if (value is MsgCVCPhaseHistory) { mSingles[name] = value; return; }
+            if (value is MsgUserCVCMember)
+            {
+                List<MsgUserCVCMember> members = name == "enemy_cvc_member_list" ? mEnemyClanCVCMembers : mClanCVCMembers;
+                if (first) members.Clear();
+                members.Add((MsgUserCVCMember)value);
+                return;
+            }
+            if (value is MsgCVCCandidateMember)
+            {
+                List<MsgCVCCandidateMember> candidates = ClanDataManager.instance.CVCCandidateMembers;
+                if (first) candidates.Clear();
+                candidates.Add((MsgCVCCandidateMember)value);
+                return;
+            }
+            if (value is MsgCVCHistoryItem)
+            {
+                List<MsgCVCHistoryItem> histories = mCVCBattleHistories[name == "defence_histories" ? CVCHistoryType.Defence : CVCHistoryType.Attack];
+                if (first) histories.Clear();
+                histories.Add((MsgCVCHistoryItem)value);
+                return;
+            }
             if (value is MsgUserClanMember)
             {
                 if (name == "clan_member_data") mSingles["clan_member_data"] = value;
@@ -658,7 +679,9 @@ namespace TelnezoRpg
 
         public Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>> CVCBattleHistories { get { return mCVCBattleHistories; } }
 
-        public CVCSeasonState ClanCVCSeasonState { get; set; }
+        public CVCSeasonState ClanCVCSeasonState { get { MsgClan clan = Clan; return clan != null ? clan.cvc_season_state : default(CVCSeasonState); } }
+
+        public MsgCVCPhaseHistory UserClanCVCPhaseHistory { get { return Single<MsgCVCPhaseHistory>("user_clan_cvc_phase_history"); } }
 
         public ClanBattleSeasonState GetClanBattleSeasonState { get; set; }
 
@@ -856,8 +879,26 @@ namespace TelnezoRpg
         public Dictionary<uint, MsgUserMonthlyMonsterQuest> UserMonthlyMonsterQuests { get { return mUserMonthlyMonsterQuests; } }
 
         public string GetSummonBadgeText(MsgSummon.SummonType type) { return string.Empty; }
-        public string GetSummonByEggBadgeText() { return string.Empty; }
-        public string GetSummonBySoulStoneBadgeText() { return string.Empty; }
+        /// <summary>How many eggs the user holds, to hatch.</summary>
+        public string GetSummonByEggBadgeText()
+        {
+            long count = 0;
+            foreach (MsgUserItem egg in GetUserItemByType(MsgItem.ItemType.ItemTypeMonsterEgg))
+            {
+                count += egg.item_count;
+            }
+            return count.ToString();
+        }
+
+        /// <summary>How many monsters the user holds the soul stones of, to summon.</summary>
+        public string GetSummonBySoulStoneBadgeText()
+        {
+            return GetSoulstoneList().FindAll(x =>
+            {
+                MsgMonster monster = GameDataManager.instance.GetMonster(x.monster_uid);
+                return monster != null && x.soulstone >= monster.required_soulstone;
+            }).Count.ToString();
+        }
         public string GetSummonByStarEssenceBadgeText() { return string.Empty; }
 
         public bool IsGoldDungeonEvent { get { return false; } }
