@@ -657,7 +657,7 @@ namespace Protocol {
         }
 
         private readonly List<MsgUserClanMember> _clan_member_list = new List<MsgUserClanMember>();
-        [ProtoMember(72, Name=@"clan_member_list", DataFormat = DataFormat.Default)]
+        [ProtoMember(70, Name=@"clan_member_list", DataFormat = DataFormat.Default)]
         public List<MsgUserClanMember> clan_member_list
         {
             get { return _clan_member_list; }
@@ -714,7 +714,7 @@ namespace Protocol {
         }
 
         private MsgUserMonthlyMonster _user_monthly_monster;
-        [ProtoMember(74, IsRequired = false, Name=@"user_monthly_monster", DataFormat = DataFormat.Default)]
+        [ProtoMember(77, IsRequired = false, Name=@"user_monthly_monster", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
         public MsgUserMonthlyMonster user_monthly_monster
         {
@@ -723,7 +723,7 @@ namespace Protocol {
         }
 
         private readonly List<MsgUserMonthlyMonsterQuest> _user_monthly_monster_quests = new List<MsgUserMonthlyMonsterQuest>();
-        [ProtoMember(75, Name=@"user_monthly_monster_quests", DataFormat = DataFormat.Default)]
+        [ProtoMember(78, Name=@"user_monthly_monster_quests", DataFormat = DataFormat.Default)]
         public List<MsgUserMonthlyMonsterQuest> user_monthly_monster_quests
         {
             get { return _user_monthly_monster_quests; }
