@@ -9,4 +9,14 @@ public static class ServerEventHelper
     {
         return StringTable.Get("str.server.event." + e.event_type.ToString().ToLowerInvariant());
     }
+
+    /// <summary>A running event's title, or a booster's: the text of "str.booster.TYPE".</summary>
+    public static string GetEventTitleString(ClientUserBooster.UserBoostInfo e)
+    {
+        if (e.CurrServerEvent != null)
+        {
+            return GetEventTitleString(e.CurrServerEvent);
+        }
+        return StringTable.Get("str.booster." + e.BoostType.ToString().ToLowerInvariant());
+    }
 }

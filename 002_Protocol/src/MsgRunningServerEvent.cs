@@ -20,6 +20,16 @@ namespace Protocol
       DOUBLE_SALE_OF_STARSTONE = 5,
       [global::ProtoBuf.ProtoEnum(Name=@"MON_ELEMENT_ARRANGEMENT_DISCOUNT", Value=6)]
       MON_ELEMENT_ARRANGEMENT_DISCOUNT = 6,
+      [global::ProtoBuf.ProtoEnum(Name=@"battle_result_gold", Value=7)]
+      battle_result_gold = 7,
+      [global::ProtoBuf.ProtoEnum(Name=@"battle_result_monster_exp", Value=8)]
+      battle_result_monster_exp = 8,
+      [global::ProtoBuf.ProtoEnum(Name=@"inc_appear_monster_by_rare_type", Value=9)]
+      inc_appear_monster_by_rare_type = 9,
+      // the same values under the names the stage screen uses
+      SVREVT_BattleResultGold = battle_result_gold,
+      SVREVT_BattleResultMonsterExp = battle_result_monster_exp,
+      SVREVT_IncreaseAppearMonsterByRareType = inc_appear_monster_by_rare_type,
     }
 
     private MsgRunningServerEvent.ServerEventType _event_type;
@@ -46,6 +56,22 @@ namespace Protocol
       get { return _end_time; }
       set { _end_time = value; }
     }
+    /// <summary>The event's end, under the name the booster list reads it by.</summary>
+    public ulong end_date
+    {
+      get { return end_time; }
+      set { end_time = value; }
+    }
+
+    private uint _stage_uid;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"stage_uid", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint stage_uid
+    {
+      get { return _stage_uid; }
+      set { _stage_uid = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -729,6 +729,13 @@ namespace Protocol {
             get { return _user_monthly_monster_quests; }
         }
 
+        private readonly List<MsgRunningServerEvent> _running_server_events = new List<MsgRunningServerEvent>();
+        [ProtoMember(79, Name=@"running_server_events", DataFormat = DataFormat.Default)]
+        public List<MsgRunningServerEvent> running_server_events
+        {
+            get { return _running_server_events; }
+        }
+
         /// <summary>
         /// Holds fields whose numbers this class does not declare. protobuf-net keeps their bytes
         /// here, so if the message is re-serialized they are written back out instead of being

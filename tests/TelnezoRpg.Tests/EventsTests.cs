@@ -3,7 +3,7 @@ using Xunit;
 
 namespace TelnezoRpg.Tests
 {
-    /// <summary>Events and festivals: the capture and super evolution festivals, the event festival's shop, the monthly monster, the bingo and its event's reward tiers.</summary>
+    /// <summary>Events and festivals: the capture and super evolution festivals, the event festival's shop, the monthly monster, the server events, the bingo and its event's reward tiers.</summary>
     public class EventsTests
     {
         private const string Bingo = "UIRoot/Container/DialogBase/DlgBingoEvent(Clone)";
@@ -274,6 +274,39 @@ namespace TelnezoRpg.Tests
             GameSession.Do("open", "DlgMonthlyMonster_BonusInfo");
             string list = "UIRoot/Container/DialogBase/DlgMonthlyMonster_BonusInfo(Clone)/Dialog/Content/List/ScrollView";
             Assert.Equal("League bonus x1.2", GameSession.Label(list + "/Cell_0/Normal/Bonus/Txt"));
+        }
+
+        [Fact]
+        public void ServerEventsListTheRunningEventsWithTheirStagesAndTimeLeft()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgServerEvent_SelectStage");
+            string list = "UIRoot/Container/DialogBase/DlgServerEvent_SelectStage(Clone)/Dialog/List/ScrollView";
+            Assert.Equal("Gold x1.5 from battles", GameSession.Label(list + "/Cell_0/Item/EventDesc"));
+            Assert.Equal("Starting Meadow", GameSession.Label(list + "/Cell_0/Item/Region"));
+            // An event of no stage is one of all the stages.
+            Assert.Equal("All stages", GameSession.Label(list + "/Cell_1/Item/Region"));
+            Assert.EndsWith("left", GameSession.Label(list + "/Cell_1/RemainTime/Txt"));
+        }
+
+        [Fact]
+        public void ServerEventsThatHaveEndedAreNotListed()
+        {
+            GameSession.ToLobby();
+            Protocol.MsgRunningServerEvent gold = TelnezoRpg.ServerEventManager.instance.GetRunningEventByType(Protocol.MsgRunningServerEvent.ServerEventType.battle_result_gold);
+            ulong end = gold.end_time;
+            gold.end_time = 1000;
+            try
+            {
+                GameSession.Do("open", "DlgServerEvent_SelectStage");
+                string list = "UIRoot/Container/DialogBase/DlgServerEvent_SelectStage(Clone)/Dialog/List/ScrollView";
+                Assert.Equal("Double monster EXP", GameSession.Label(list + "/Cell_0/Item/EventDesc"));
+                Assert.Null(Player.Program.Find(list + "/Cell_1"));
+            }
+            finally
+            {
+                gold.end_time = end;
+            }
         }
 
         [Fact]

@@ -68,6 +68,7 @@ namespace TelnezoRpg
         private readonly List<MsgUserCVCMember> mEnemyClanCVCMembers = new List<MsgUserCVCMember>();
         private readonly List<MsgCaptureFestivalEventMessage> mCaptureFestivalEventMessages = new List<MsgCaptureFestivalEventMessage>();
         private readonly List<MsgSuperEvolutionFestival> mSuperEvolutionFestivals = new List<MsgSuperEvolutionFestival>();
+        private readonly List<MsgRunningServerEvent> mRunningServerEvents = new List<MsgRunningServerEvent>();
         private readonly Dictionary<uint, MsgUserMonthlyMonsterQuest> mUserMonthlyMonsterQuests = new Dictionary<uint, MsgUserMonthlyMonsterQuest>();
         private readonly Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>> mCVCBattleHistories = new Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>>
         {
@@ -155,6 +156,13 @@ namespace TelnezoRpg
                 if (first) mSuperEvolutionFestivals.Clear();
                 mSuperEvolutionFestivals.Add((MsgSuperEvolutionFestival)value);
                 SEFManager.instance.SetSuperEvolutionFestivals(mSuperEvolutionFestivals);
+                return;
+            }
+            if (value is MsgRunningServerEvent)
+            {
+                if (first) mRunningServerEvents.Clear();
+                mRunningServerEvents.Add((MsgRunningServerEvent)value);
+                ServerEventManager.instance.SetRunningEvents(mRunningServerEvents);
                 return;
             }
             if (value is MsgUserMonthlyMonsterQuest)
