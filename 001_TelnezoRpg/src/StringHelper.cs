@@ -19,7 +19,18 @@ public static class StringHelper
     /// <summary>The texture path of a ship's icon, by the ship's shop item: "UI/Ship/" and the ship's type.</summary>
     public static string GetShipIconPath(uint shopItemUid)
     {
-        return "UI/Ship/" + TelnezoRpg.GameDataManager.instance.GetUserShipTypeByUid(shopItemUid).ToString();
+        return GetShipIconPath(TelnezoRpg.GameDataManager.instance.GetUserShipTypeByUid(shopItemUid));
+    }
+
+    public static string GetShipIconPath(Protocol.ShipLobbyType shipType)
+    {
+        return "UI/Ship/" + shipType.ToString();
+    }
+
+    /// <summary>The message a defense deck carries when its owner wrote none.</summary>
+    public static string GetDefaultArenaMessage()
+    {
+        return TelnezoRpg.StringTable.Get("ustr.arena.default.message");
     }
 
     /// <summary>The text in NGUI's colour tags, e.g. "[FF0000]3[-]".</summary>
@@ -219,5 +230,17 @@ public static class StringHelper
             }
         }
         return string.Empty;
+    }
+
+    /// <summary>The ship module's name.</summary>
+    public static string GetStringShipModuleTitle(Protocol.ShipModuleType type)
+    {
+        return TelnezoRpg.StringTable.Get(string.Format("ustr.airship.module.{0}.title", (int)type));
+    }
+
+    /// <summary>The ship module's bonus text, with {0} for the amount.</summary>
+    public static string GetStringShipModuleDesc(Protocol.ShipModuleType type)
+    {
+        return TelnezoRpg.StringTable.Get(string.Format("ustr.airship.module.{0}.desc", (int)type));
     }
 }

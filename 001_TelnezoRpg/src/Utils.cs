@@ -29,6 +29,25 @@ public class Utils
 		return (Protocol.EquipEffectType)index;
 	}
 
+	/// <summary>The camera that draws the shared UI.</summary>
+	public static Camera FindUICam()
+	{
+		return GlobalGOHolder.UICamera.GetComponent<Camera>();
+	}
+
+	/// <summary>
+	/// After a frame, places the object (drawn by the 3D camera) where the UI camera shows worldPos, moved
+	/// by offset.
+	/// </summary>
+	public static System.Collections.IEnumerator CorrectPosition(GameObject go, Camera uiCam, Vector3 worldPos, Vector3 offset)
+	{
+		yield return null;
+		if (go != null && uiCam != null)
+		{
+			go.transform.position = uiCam.ScreenToWorldPoint(uiCam.WorldToScreenPoint(worldPos)) + offset;
+		}
+	}
+
 	static Dialog.deleDialogMsg instantShopListener;
 	static Dialog.deleDialogMsg extendInvenListener;
 		
@@ -266,6 +285,12 @@ public class Utils
 	}
 	
 	#region Sort Functions
+	/// <summary>Clan versus clan candidates, the best last season's score first.</summary>
+	public static int CompareCVCCandidateMemberByLastSeasonScore(Protocol.MsgCVCCandidateMember m1, Protocol.MsgCVCCandidateMember m2)
+	{
+		return m2.last_season_score.CompareTo(m1.last_season_score);
+	}
+
 	// Function Desc: 몬스터 목록 '최강 순' 비교 함수
 	// 비교 조건:  최강 순
 	//  1. 몬스터 ATK (내림차순)

@@ -227,8 +227,26 @@ namespace Protocol
       set { _v_float = value; }
     }
 
+    private MsgUidAndAmount _require_amount = null;
+    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"require_amount", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgUidAndAmount require_amount
+    {
+      get { return _require_amount; }
+      set { _require_amount = value; }
+    }
+
+    private uint _increase_exp;
+    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"increase_exp", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint increase_exp
+    {
+      get { return _increase_exp; }
+      set { _increase_exp = value; }
+    }
+
     private MsgItemTypeMonsterEgg _meta;
-    [global::ProtoBuf.ProtoMember(16, IsRequired = false, Name=@"meta", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(18, IsRequired = false, Name=@"meta", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public MsgItemTypeMonsterEgg meta
     {
@@ -237,7 +255,7 @@ namespace Protocol
     }
 
     private MsgPrice _use_price;
-    [global::ProtoBuf.ProtoMember(17, IsRequired = false, Name=@"use_price", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::ProtoBuf.ProtoMember(19, IsRequired = false, Name=@"use_price", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
     public MsgPrice use_price
     {
