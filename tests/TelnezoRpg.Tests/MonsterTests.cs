@@ -245,22 +245,25 @@ namespace TelnezoRpg.Tests
             MsgUserEquip tapped = null;
             slots.SetOnBtnEquipSlot = (slot, userEquip) => { tapped = userEquip; return true; };
 
-            // No weapon on: the artifact placeholder, and a badge for the one spare artifact held.
+            // No weapon on: the artifact placeholder, and a badge counting the artifacts held.
+            List<MsgUserEquip> artifacts = UserDataManager.instance.GetUserEquipsByPartType(EquipPartType.EPT_Artifact);
+            Assert.NotEmpty(artifacts);
             slots.SetData(new MsgUserMonster { id = 78 });
             Assert.Equal("icon_makeup_artifact", go.transform.Find("Equip0/Bg").GetComponent<UISprite>().spriteName);
             Assert.False(go.transform.Find("Equip0/Equip").gameObject.activeSelf);
             Assert.True(go.transform.Find("Equip0/New").gameObject.activeSelf);
-            Assert.Equal("1", go.transform.Find("Equip0/New/TxtBadge").GetComponent<UILabel>().text);
+            Assert.Equal(artifacts.Count.ToString(), go.transform.Find("Equip0/New/TxtBadge").GetComponent<UILabel>().text);
             Assert.False(go.transform.Find("Equip1/New").gameObject.activeSelf);
 
-            slots.SetData(new MsgUserMonster { id = 78, equip_id1 = 1 });
-            Assert.Equal("equip_artifact_1", go.transform.Find("Equip0/Equip").GetComponent<UISprite>().spriteName);
-            Assert.Equal("equip_bg_grade_1", go.transform.Find("Equip0/Bg").GetComponent<UISprite>().spriteName);
+            MsgEquip equip = GameDataManager.instance.GetEquip(artifacts[0].equip_uid);
+            slots.SetData(new MsgUserMonster { id = 78, equip_id1 = artifacts[0].id });
+            Assert.Equal(equip.icon, go.transform.Find("Equip0/Equip").GetComponent<UISprite>().spriteName);
+            Assert.Equal("equip_bg_grade_" + equip.grade, go.transform.Find("Equip0/Bg").GetComponent<UISprite>().spriteName);
             Assert.False(go.transform.Find("Equip0/New").gameObject.activeSelf);
 
             GameSession.Do("click", "EquipSlot/Equip0");
             Assert.NotNull(tapped);
-            Assert.Equal(1UL, tapped.id);
+            Assert.Equal(artifacts[0].id, tapped.id);
             Object.Destroy(go);
         }
             private const string Talk = Dialogs + "DlgMonsterTalk(Clone)/Dialog/";
