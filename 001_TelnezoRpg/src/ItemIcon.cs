@@ -27,6 +27,22 @@ public class ItemIcon : MonoBehaviour {
 		}
 	}
 
+	/// <summary>The owned item's icon with its count.</summary>
+	public void SetData(Protocol.MsgUserItem userItem, Vector3 localScale) {
+		Protocol.MsgItem item = TelnezoRpg.GameDataManager.instance.GetItem(userItem.item_uid);
+		SetData("UIAtlas/_common", item != null ? item.icon : string.Empty, userItem.item_count.ToString(), localScale);
+	}
+
+	/// <summary>The item's icon (food in its own atlas) at the given scale; the text stays.</summary>
+	public void SetData(uint itemUid, float scale) {
+		Protocol.MsgItem item = TelnezoRpg.GameDataManager.instance.GetItem(itemUid);
+		if (item == null) {
+			return;
+		}
+		string atlasName = item.type == Protocol.MsgItem.ItemType.Food ? "UIAtlas/_icon_food" : "UIAtlas/_common";
+		SetData(atlasName, item.icon, string.Empty, new Vector3(scale, scale, 1f));
+	}
+
 	public void ShowIcon(bool bShow) {
 		// SetActive is only called when the state changes.
 		if (bShow != this.gameObject.activeSelf) {

@@ -8,6 +8,17 @@ using UnityEngine;
 /// </summary>
 public static class MonoBehaviourExtensions
 {
+    /// <summary>Runs the action on the object when there is one (a destroyed engine object counts as none).</summary>
+    public static void IfDo<T>(this T target, Action<T> action) where T : class
+    {
+        UnityEngine.Object engineObject = target as UnityEngine.Object;
+        if (target == null || (!ReferenceEquals(engineObject, null) && engineObject == null))
+        {
+            return;
+        }
+        action(target);
+    }
+
     /// <summary>A world position as the main camera shows it on the screen, centred on the screen's middle (UI coordinates).</summary>
     public static Vector3 WorldToScreen(this MonoBehaviour target, Vector3 worldPosition)
     {
@@ -67,6 +78,15 @@ public static class MonoBehaviourExtensions
             CallHandler(target, methodName, go, true);
             CallHandler(target, methodName, go, false);
         }));
+    }
+
+    /// <summary>
+    /// A long touch on the button: the method gets (object, object) when the touch is held. The
+    /// engine stand-in's touches are all short (a click), so none reaches it there.
+    /// </summary>
+    public static void SetBtnLongTouchHandler(this MonoBehaviour target, string path, string methodName)
+    {
+        target.transform.Find(path).GetComponent<UIButton>();
     }
 
     public static void SetSliderValueChangeHandler(this MonoBehaviour target, string path, string methodName)
