@@ -48,6 +48,11 @@ public class DlgMessageBand : Dialog
         icon.transform.localScale = scale;
     }
 
+    public void SetData(string title, string desc, GameObject icon)
+    {
+        SetData(title, desc, icon, false);
+    }
+
     public void SetData(string title, string desc, GameObject icon, bool celebration)
     {
         SetData(title, desc, icon, Vector3.one, celebration);

@@ -36,7 +36,7 @@ public class NPCTalkManager : MonoBehaviourSingleton<NPCTalkManager>
         {
             created(dlg);
         }
-        dlg.Play(new List<uint>(sequence.talks), delegate ()
+        dlg.Play(sequence.talks.ConvertAll(talk => talk.text), delegate ()
         {
             CurrentNPCTalkUI = null;
             if (completed != null)

@@ -40,6 +40,12 @@ public static class QuestHelper
 		ShowRewardBox(string.Format(StringTable.Get("ustr.quest.reward.rune"), StringTable.Get(rune.name)), onClosed);
 	}
 
+	public static void ShowSkillBookDlg(MsgUserMonsterSkillBook skillBook, Action onClosed)
+	{
+		MsgMonster monster = GameDataManager.instance.GetMonster(skillBook.root_monster_uid, true);
+		ShowRewardBox(string.Format(StringTable.Get("ustr.quest.reward.skillbook"), StringTable.Get(monster.name)), onClosed);
+	}
+
 	private static void ShowRewardBox(string msg, Action onClosed)
 	{
 		DlgMessageBox.Create(msg, DlgMessageBox.MsgBoxType.Confirm).SetOnDialogMsg = (string dlgMsg) => onClosed();

@@ -20,23 +20,37 @@ public class RewardUIHelper
 		mReward = reward;
 	}
 
-	/// <summary>A gift as a reward: a monster gift gives its monster, a gem or gold uid that currency, any other uid its item.</summary>
+	/// <summary>A gift as a reward: a monster gift gives its monster, any other its uid's kind.</summary>
 	public void Set(MsgUserGift gift)
 	{
-		MsgQuest.RewardType type = MsgQuest.RewardType.ITEM;
-		if (gift.gift_type == MsgUserGift.GiftType.MONSTER || gift.gift_type == MsgUserGift.GiftType.INSTANT_MONSTER || gift.gift_type == MsgUserGift.GiftType.CUSTOM_MONSTER)
-		{
-			type = MsgQuest.RewardType.MONSTER;
-		}
-		else if (gift.gift_uid == (uint)SpecialUid.Gem || gift.gift_uid == (uint)SpecialUid.Clan_Reward_Gem || gift.gift_uid == (uint)SpecialUid.Clan_Reward_Free_Gem)
-		{
-			type = MsgQuest.RewardType.GEM;
-		}
-		else if (gift.gift_uid == (uint)SpecialUid.Gold)
-		{
-			type = MsgQuest.RewardType.GOLD;
-		}
+		bool monster = gift.gift_type == MsgUserGift.GiftType.MONSTER || gift.gift_type == MsgUserGift.GiftType.INSTANT_MONSTER || gift.gift_type == MsgUserGift.GiftType.CUSTOM_MONSTER;
+		MsgQuest.RewardType type = monster ? MsgQuest.RewardType.MONSTER : RewardTypeOfUid(gift.gift_uid);
 		mReward = new MsgReward { reward_type = (int)type, uid = gift.gift_uid, amount = gift.gift_amount };
+	}
+
+	/// <summary>A quest's reward.</summary>
+	public void Set(MsgQuest quest)
+	{
+		mReward = new MsgReward { reward_type = (int)quest.reward_type, uid = quest.reward_val_uid, amount = quest.reward_val };
+	}
+
+	/// <summary>A shop item's reward: the uid and amount it names, else the value alone; its kind from the uid.</summary>
+	public void Set(RewardDataType dataType, uint value, MsgUidAndAmount uidData)
+	{
+		uint uid = uidData != null ? uidData.uid : 0;
+		uint amount = uidData != null && uidData.amount > 0 ? uidData.amount : value;
+		MsgQuest.RewardType type = GameDataManager.instance.GetMonster(uid, true) != null ? MsgQuest.RewardType.MONSTER : RewardTypeOfUid(uid);
+		mReward = new MsgReward { reward_type = (int)type, uid = uid, amount = amount };
+	}
+
+	/// <summary>A gem or gold uid gives that currency, any other uid its item.</summary>
+	private static MsgQuest.RewardType RewardTypeOfUid(uint uid)
+	{
+		if (uid == (uint)SpecialUid.Gem || uid == (uint)SpecialUid.Clan_Reward_Gem || uid == (uint)SpecialUid.Clan_Reward_Free_Gem)
+		{
+			return MsgQuest.RewardType.GEM;
+		}
+		return uid == (uint)SpecialUid.Gold ? MsgQuest.RewardType.GOLD : MsgQuest.RewardType.ITEM;
 	}
 
 	public void Fill(ref string prefabName, ref string atlasName, ref string spriteName, ref string iconText, ref Vector3 localScale)

@@ -167,6 +167,12 @@ public static class StringHelper
     }
 
     /// <summary>The element's short name in lower case (fire, water, tree, light, dark, ...), used in sprite names.</summary>
+    /// <summary>The element's name as the player reads it.</summary>
+    public static string ElementName(Protocol.MonsterElementType et)
+    {
+        return StringTable.Get("str.monster.element." + MonsterElementName(et) + ".title");
+    }
+
     public static string MonsterElementName(Protocol.MonsterElementType et)
     {
         string name = et.ToString();

@@ -1356,4 +1356,24 @@ public class Utils
 			callback(text);
 		}
 	}
+	/// <summary>The camera that draws the UI.</summary>
+	public static Camera FindUICam() {
+		return GlobalGOHolder.UICamera.GetComponent<Camera>();
+	}
+
+	/// <summary>
+	/// Puts an effect on a UI position, plus the offset, once its frame has run; keepZ keeps the effect's
+	/// own depth.
+	/// </summary>
+	public static System.Collections.IEnumerator CorrectPosition(GameObject go, Camera uiCam, Vector3 uiPosition, Vector3 offset, bool keepZ = true) {
+		yield return null;
+		if (go == null) {
+			yield break;
+		}
+		Vector3 position = uiPosition + offset;
+		if (keepZ) {
+			position.z = go.transform.position.z;
+		}
+		go.transform.position = position;
+	}
 }

@@ -15,9 +15,9 @@ namespace Protocol
       set { _uid = value; }
     }
 
-    private readonly global::System.Collections.Generic.List<uint> _talks = new global::System.Collections.Generic.List<uint>();
-    [global::ProtoBuf.ProtoMember(2, Name=@"talks", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
-    public global::System.Collections.Generic.List<uint> talks
+    private readonly global::System.Collections.Generic.List<MsgNPCTalk> _talks = new global::System.Collections.Generic.List<MsgNPCTalk>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"talks", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgNPCTalk> talks
     {
       get { return _talks; }
     }

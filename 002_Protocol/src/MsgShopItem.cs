@@ -195,6 +195,8 @@ namespace Protocol {
       // the same value under the name the game's scripts use
       MonsterEgg = IT_MonsterEgg,
       // the same value under the name the game's scripts use
+      PROMISE_PACKAGE = IT_Promise_Package,
+      // the same value under the name the game's scripts use
       GEM = IT_Gem,
       // the same value under the name the game's scripts use
       GOLD = IT_Gold,
@@ -309,6 +311,9 @@ namespace Protocol {
       // the festival (event) shop, under the name the purchase managers use
       EVENT_SHOP = WT_Festival,
       SHOP_PACKAGE = WT_Package,
+      // the promise's own shop: the promise packages offered after a promise
+      [global::ProtoBuf.ProtoEnum(Name=@"WT_Promise", Value=15)]
+      PROMISE_SHOP = 15,
       // the in-game popups (inventory extension), under the name the game's scripts use
       INGAME = WT_Popup,
     }

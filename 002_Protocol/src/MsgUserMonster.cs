@@ -278,6 +278,14 @@ namespace Protocol
       set { _default_skill_level = value; }
     }
 
+    private uint _promise_uid;
+    [global::ProtoBuf.ProtoMember(35, IsRequired = false, Name=@"promise_uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint promise_uid
+    {
+      get { return _promise_uid; }
+      set { _promise_uid = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

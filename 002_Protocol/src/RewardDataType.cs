@@ -4,6 +4,8 @@ namespace Protocol
   public enum RewardDataType
   {
     [global::ProtoBuf.ProtoEnum(Name=@"RDT_None", Value=1)]
-    RDT_None = 1
+    RDT_None = 1,
+    [global::ProtoBuf.ProtoEnum(Name=@"CARD", Value=2)]
+    CARD = 2
   }
 }

@@ -370,6 +370,84 @@ namespace TelnezoRpg.Tests
             Object.Destroy(row.gameObject);
         }
 
+        [Fact]
+        public void APromisesReachedQuestGivesItsRewardInAMessageBand()
+        {
+            GameSession.ToLobby();
+            DlgPromise dlg = Dialog.Create<DlgPromise>();
+            dlg.SetData(UserDataManager.instance.GetCurrentPromise().uid);
+            Player.Program.RunSeconds(0.2f);
+            Assert.Equal("I'll grow strong with you!", Text(dlg, "Dialog/Comments/Item_0/Txt"));
+            // The first quest reached its goal: only it offers its reward; the next ones wait.
+            Assert.True(dlg.transform.Find("Dialog/Rewards/Item_0/BtnReward").GetComponent<UIButton>().isEnabled);
+            Assert.False(dlg.transform.Find("Dialog/Rewards/Item_2/BtnReward").gameObject.activeSelf);
+
+            GameSession.Do("click", Path(dlg) + "/Dialog/Rewards/Item_0/BtnReward");
+
+            string band = "UIRoot/Container/DialogBase/DlgMessageBand(Clone)/Dialog/";
+            Assert.Equal("Promise Reward", GameSession.Label(band + "Title"));
+        }
+
+        [Fact]
+        public void TheCurrentPromiseIsTheMarkedMonstersUntilAllItsQuestsAreRewarded()
+        {
+            GameSession.ToLobby();
+            MsgUserMonster monster = UserDataManager.instance.GetCurrentPromiseMonster();
+            Assert.Equal(3ul, monster.id);
+            LobbyPromiseTag tag = Object.Instantiate(Resources.Load("UI/Lobby/LobbyPromiseTag") as GameObject).GetComponent<LobbyPromiseTag>();
+            tag.SetData(monster);
+            Assert.Equal("Promise kept!", tag.transform.Find("Desc").GetComponent<UILabel>().text);
+
+            foreach (uint questUid in UserDataManager.instance.GetCurrentPromise().quest_uids)
+            {
+                UserDataManager.instance.GetUserQuest(questUid).rewarded = true;
+            }
+            Assert.True(UserDataManager.instance.IsPromiseOver(1));
+            Assert.Null(UserDataManager.instance.GetCurrentPromise());
+            foreach (uint questUid in GameDataManager.instance.GetPromise(1).quest_uids)
+            {
+                UserDataManager.instance.GetUserQuest(questUid).rewarded = false;
+            }
+            Object.Destroy(tag.gameObject);
+        }
+
+        [Fact]
+        public void APromisesScriptTellsItsStartAndATapTooShortDoesNotMakeThePromise()
+        {
+            GameSession.ToLobby();
+            DlgPromise_Script dlg = Dialog.Create<DlgPromise_Script>();
+            dlg.SetOnDialogPreRefresh = () => dlg.SetData(1);
+            Player.Program.RunSeconds(3f);
+            Assert.Equal("Will you make a promise with me?", Text(dlg, "Dialog/TxtMessage"));
+            Assert.True(dlg.transform.Find("Dialog/BtnConfirm").gameObject.activeSelf);
+
+            // A touch has to be held for three seconds; a tap leaves the promise unmade.
+            GameSession.Do("click", Path(dlg) + "/Dialog/BtnConfirm");
+
+            Assert.True(dlg.transform.Find("Dialog/BtnConfirm").gameObject.activeSelf);
+            Assert.Equal("Will you make a promise with me?", Text(dlg, "Dialog/TxtMessage"));
+            Assert.Equal(0f, dlg.transform.Find("Dialog/BtnConfirm/IconFill").GetComponent<UISprite>().fillAmount);
+        }
+
+        [Fact]
+        public void APromisePackageForCashGoesToTheStoreAndEndsUnpaid()
+        {
+            GameSession.ToLobby();
+            Assert.Equal(8201u, DlgPromise_Package.GetPromisPackageUid(9201));
+            ulong gem = UserDataManager.instance.User.Gem;
+            DlgPromise_Package dlg = Dialog.Create<DlgPromise_Package>();
+            dlg.SetData(8201);
+            Player.Program.RunSeconds(0.2f);
+            // The sale ends far later than its three days: the days are what is left.
+            Assert.StartsWith("3d", Text(dlg, "Dialog/Content/Buy/Timer/Txt"));
+
+            GameSession.Do("click", Path(dlg) + "/Dialog/Content/Buy/Button/BtnBuy");
+
+            Assert.Equal("The purchase was not completed. ", GameSession.Label("UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/Message/Main"));
+            Assert.Equal(gem, UserDataManager.instance.User.Gem);
+            Assert.Empty(Billing.StoreBilling.Unfinished());
+        }
+
         private static string Path(Component c)
         {
             string path = c.name;

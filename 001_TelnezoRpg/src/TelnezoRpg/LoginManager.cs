@@ -236,6 +236,7 @@ namespace TelnezoRpg
                 return;
             }
             LoginResult = true;
+            SNSManager.LoggedInSNSType = rsp.platform_type;
             Client.instance.RequestUserInfoDatas();
         }
 

@@ -830,7 +830,12 @@ namespace TelnezoRpg
         public bool IsPlayableClan() { return IsExistClan(); }
         public bool IsPurchasableClanEmblem() { return IsExistClan(); }
         public bool IsPurchasedClanEmblem(uint emblemUid) { return false; }
-        public bool IsPromiseOver(uint promiseUid) { return false; }
+        /// <summary>True when every quest of the promise had its reward taken (or is no longer the user's).</summary>
+        public bool IsPromiseOver(uint promiseUid)
+        {
+            MsgPromise promise = GameDataManager.instance.GetPromise(promiseUid);
+            return promise == null || promise.quest_uids.TrueForAll(uid => { MsgUserQuest quest = GetUserQuest(uid); return quest == null || quest.rewarded; });
+        }
         public bool IsCombiningAnyStone() { return false; }
         public long GetEndDateTimeSuperStoneCombining() { return 0; }
         public bool IsMonsterInvenMaxUpgraded { get { return false; } }
@@ -842,8 +847,17 @@ namespace TelnezoRpg
             MsgQuest quest = GameDataManager.instance.GetQuest(userQuest.quest_uid);
             return quest != null && quest.type == MsgQuest.QuestType.MISSION;
         }
-        public MsgPromise GetCurrentPromise() { return null; }
-        public MsgUserMonster GetCurrentPromiseMonster() { return null; }
+        /// <summary>The promise that the server marks on one of the user's monsters and that is not over yet.</summary>
+        public MsgPromise GetCurrentPromise()
+        {
+            MsgUserMonster monster = GetCurrentPromiseMonster();
+            return monster != null ? GameDataManager.instance.GetPromise(monster.promise_uid) : null;
+        }
+
+        public MsgUserMonster GetCurrentPromiseMonster()
+        {
+            return mMonsters.Find(x => x.promise_uid > 0 && !IsPromiseOver(x.promise_uid));
+        }
         public MsgUserMonthlyMonster UserMonthlyMonster { get { return Single<MsgUserMonthlyMonster>(); } }
 
         public string GetSummonBadgeText(MsgSummon.SummonType type) { return string.Empty; }

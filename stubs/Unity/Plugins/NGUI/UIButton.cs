@@ -4,6 +4,9 @@ using UnityEngine;
 
 public class UIButton : UIButtonColor
 {
+    /// <summary>The game's sound (its SoundManager's type) that a click plays; the game sets it.</summary>
+    public object soundType;
+
     public static UIButton current;
 
     public List<EventDelegate> onClick = new List<EventDelegate>();
