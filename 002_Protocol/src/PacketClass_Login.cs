@@ -657,7 +657,7 @@ namespace Protocol {
         }
 
         private readonly List<MsgUserClanMember> _clan_member_list = new List<MsgUserClanMember>();
-        [ProtoMember(72, Name=@"clan_member_list", DataFormat = DataFormat.Default)]
+        [ProtoMember(70, Name=@"clan_member_list", DataFormat = DataFormat.Default)]
         public List<MsgUserClanMember> clan_member_list
         {
             get { return _clan_member_list; }
