@@ -6,5 +6,6 @@ public class DlgDungeon : Dialog
 	public enum PanelType
 	{
 		AllDay,
+		Dragon,
 	}
 }

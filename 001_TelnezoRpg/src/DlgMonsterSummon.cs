@@ -19,6 +19,7 @@ public class DlgMonsterSummon : Dialog
         mButtons.Add(GetDialogChild("Buttons/Soulstone").GetComponent<DlgMonsterSummon_SoulstoneButton>());
         mButtons.Add(GetDialogChild("Buttons/Compound").GetComponent<DlgMonsterSummon_CompoundButton>());
         mButtons.Add(GetDialogChild("Buttons/EventCompound").GetComponent<DlgMonsterSummon_EventCompoundButton>());
+        mButtons.Add(GetDialogChild("Buttons/StarEssence").GetComponent<DlgMonsterSummon_StarEssenceHatcheryButton>());
         foreach (DlgMonsterSummon_MainButton button in mButtons)
         {
             button.SetData();

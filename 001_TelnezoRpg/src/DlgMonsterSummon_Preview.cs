@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Protocol;
 using TelnezoRpg;
 using UnityEngine;
@@ -60,6 +61,19 @@ public class DlgMonsterSummon_Preview : MonoBehaviour
     {
         mMonsterItem.SetData(null, false, false, true);
         mLblName.text = egg != null ? StringTable.Get(egg.name) : string.Empty;
+        Show();
+    }
+
+    /// <summary>Shows the monsters that may come out: the first one, and the names of all.</summary>
+    public void SetData(List<MsgUserMonster> userMonsters)
+    {
+        List<string> names = new List<string>();
+        foreach (MsgUserMonster userMonster in userMonsters)
+        {
+            names.Add(StringTable.Get(GameDataManager.instance.GetMonster(userMonster.monster_uid, true).name));
+        }
+        mMonsterItem.SetData(userMonsters.Count > 0 ? userMonsters[0] : null);
+        mLblName.text = string.Join(", ", names);
         Show();
     }
 

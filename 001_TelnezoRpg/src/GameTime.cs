@@ -60,6 +60,17 @@ public static class GameTime
         }
     }
 
+    /// <summary>The server's weekday as a dungeon's open day: SAT, SUN, else any time.</summary>
+    public static Protocol.MsgGeneralDungeonStageInfo.OpenDay GetDayOfWeekAsOpenDay()
+    {
+        switch (DTServerNow.DayOfWeek)
+        {
+            case DayOfWeek.Saturday: return Protocol.MsgGeneralDungeonStageInfo.OpenDay.SAT;
+            case DayOfWeek.Sunday: return Protocol.MsgGeneralDungeonStageInfo.OpenDay.SUN;
+            default: return Protocol.MsgGeneralDungeonStageInfo.OpenDay.OPEN_DAY_ANYTIME;
+        }
+    }
+
     public static DateTime GetDateTimeFromUnixTime(long unixTime)
     {
         return EpochDate.AddSeconds(unixTime);

@@ -12,6 +12,7 @@ public class SelectStageScene : BaseScene
 		None,
 		StarmonLab,
 		Clan,
+		Dungeon,
 	}
 
 	/// <summary>The panel to open when the scene next starts.</summary>

@@ -16,7 +16,11 @@ namespace Protocol
       [global::ProtoBuf.ProtoEnum(Name=@"OPEN_DAY_SUN", Value=3)]
       OPEN_DAY_SUN = 3,
       [global::ProtoBuf.ProtoEnum(Name=@"OPEN_DAY_WEEKEND", Value=4)]
-      OPEN_DAY_WEEKEND = 4
+      OPEN_DAY_WEEKEND = 4,
+      [global::ProtoBuf.ProtoEnum(Name=@"SAT", Value=5)]
+      SAT = 5,
+      [global::ProtoBuf.ProtoEnum(Name=@"SUN", Value=6)]
+      SUN = 6
     }
 
     private readonly global::System.Collections.Generic.List<MsgGeneralDungeonStageInfo.OpenDay> _open_days = new global::System.Collections.Generic.List<MsgGeneralDungeonStageInfo.OpenDay>();

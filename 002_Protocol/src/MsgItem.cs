@@ -263,6 +263,15 @@ namespace Protocol
       set { _use_price = value; }
     }
 
+    private MsgItemTypeStarEssence _star_essence_data;
+    [global::ProtoBuf.ProtoMember(20, IsRequired = false, Name=@"star_essence_data", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgItemTypeStarEssence star_essence_data
+    {
+      get { return _star_essence_data; }
+      set { _star_essence_data = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

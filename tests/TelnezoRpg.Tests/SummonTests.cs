@@ -337,5 +337,22 @@ namespace TelnezoRpg.Tests
             Assert.Equal(StringTable.Get("ustr.dlg.monster.summon.notice.represent.monster"), GameSession.Label(Toast));
             Assert.False(Player.Program.Find(Dialogs + "DlgMonsterSummon_CompoundPopup_UserMonsterList(Clone)/Dialog/BtnSelect").GetComponent<UIButton>().isEnabled);
         }
+
+        [Fact]
+        public void StarEssenceHatcheryListsItsStarmonsAndHatchesTheOneTheServerAnswers()
+        {
+            string popup = OpenFromSummon("StarEssence", "DlgStarEssenceHatchery");
+            Assert.Equal("[78FF00]150[-] / 100", GameSession.Label(popup + "Main/EssenceHatchery/Contents/StarEssence/TxtStarEssence"));
+            Assert.Equal("Flamepup, Aquafin", GameSession.Label(popup + "Main/Preview/Name"));
+            GameSession.Do("click", popup + "Main/EssenceHatchery/BtnMonstersInfo");
+            Assert.Equal("Aquafin", GameSession.Label(Dialogs + "DlgStarEssenceHatchery_Info(Clone)/Dialog/List/ScrollView/Cell_1/Name"));
+            GameSession.Do("click", Dialogs + "DlgStarEssenceHatchery_Info(Clone)/Dialog/BtnClose");
+
+            GameSession.Do("click", popup + "Main/Preview/BtnSummon");
+            Assert.Equal(StringTable.Get("ustr.summon.star.essence.sub.desc"), GameSession.Label(MessageBox + "/Dialog/Message/Sub"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Info) != null, 5f));
+            Assert.Equal("Aquafin", GameSession.Label(Info + "/Info/Name"));
+        }
     }
 }

@@ -36,6 +36,12 @@ namespace TelnezoRpg
             StartCoroutine(CoPlay());
         }
 
+        /// <summary>The scene of the star essence hatching the monster got.</summary>
+        public void SummonStarEssence(MsgMonsterEggCutScene cutScene, MsgUserMonster userMonster)
+        {
+            StartCoroutine(CoPlay());
+        }
+
         private IEnumerator CoPlay()
         {
             Notify(true);

@@ -473,6 +473,13 @@ namespace TelnezoRpg
 
         // ---- items, runes, equipment ----
 
+        /// <summary>The user's item kept encrypted in memory; null when the user holds none.</summary>
+        public EncProto<MsgUserItem> GetEncUserItemByUid(uint uid)
+        {
+            MsgUserItem item = GetUserItemByUid(uid, false);
+            return item != null ? new EncProto<MsgUserItem>(item) : null;
+        }
+
         public MsgUserItem GetUserItemByUid(uint uid, bool orEmpty = true)
         {
             MsgUserItem item = mItems.Find(x => x.item_uid == uid);
