@@ -45,6 +45,18 @@ public static class StringHelper
         return "[" + hexColor + "]" + text + "[-]";
     }
 
+    /// <summary>The text of the monsters a link bonus works on.</summary>
+    public static string GetStringForLinkBonusTaget(uint target)
+    {
+        return TelnezoRpg.StringTable.Get(target);
+    }
+
+    /// <summary>The text of what a link bonus gives.</summary>
+    public static string GetStringForLinkBonusDesc(Protocol.MsgLinkBonus linkBonus)
+    {
+        return TelnezoRpg.StringTable.Get(linkBonus.desc);
+    }
+
     /// <summary>Lower-case hex MD5 of the text's UTF-8 bytes.</summary>
     public static string Md5(string text)
     {
@@ -191,6 +203,36 @@ public static class StringHelper
             name = name.Substring(3);
         }
         return name.ToLowerInvariant();
+    }
+
+    /// <summary>Background sprite of an empty equip slot: the part's thumbnail.</summary>
+    public static string EquipBgName(Protocol.EquipPartType part)
+    {
+        return EquipHelper.MakeEquipThumnailNmae(part);
+    }
+
+    /// <summary>Background sprite of an equipment, by its grade.</summary>
+    public static string EquipBgSpriteName(Protocol.MsgEquip equip, out UIAtlas atlas, out float scale)
+    {
+        atlas = null;
+        scale = 1f;
+        return "equip_bg_grade_" + equip.grade;
+    }
+
+    /// <summary>Sprite of an equipment: its table icon.</summary>
+    public static string EquipSpriteName(Protocol.MsgEquip equip, uint tier, out UIAtlas atlas, out float scale)
+    {
+        atlas = null;
+        scale = 1f;
+        return equip.icon;
+    }
+
+    /// <summary>Edge sprite of an equipment, by its rarity.</summary>
+    public static string EquipEdgeSpriteName(Protocol.MsgEquip equip, out UIAtlas atlas, out float scale)
+    {
+        atlas = null;
+        scale = 1f;
+        return "equip_edge_rare_" + equip.rare;
     }
 
     /// <summary>Background sprite of a rune slot of the shape: rune_slot_SHAPE, SHAPE the shape's name in lower case.</summary>

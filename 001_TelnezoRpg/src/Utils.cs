@@ -29,23 +29,22 @@ public class Utils
 		return (Protocol.EquipEffectType)index;
 	}
 
-	/// <summary>The camera that draws the shared UI.</summary>
-	public static Camera FindUICam()
+	/// <summary>Unlocked equipment before locked.</summary>
+	public static int CompareUserEquipByUnLocked(Protocol.MsgUserEquip x, Protocol.MsgUserEquip y)
 	{
-		return GlobalGOHolder.UICamera.GetComponent<Camera>();
+		return x.locked.CompareTo(y.locked);
 	}
 
-	/// <summary>
-	/// After a frame, places the object (drawn by the 3D camera) where the UI camera shows worldPos, moved
-	/// by offset.
-	/// </summary>
-	public static System.Collections.IEnumerator CorrectPosition(GameObject go, Camera uiCam, Vector3 worldPos, Vector3 offset)
+	/// <summary>True when two floats differ by less than a ten-thousandth.</summary>
+	public static bool IsEqual(float a, float b)
 	{
-		yield return null;
-		if (go != null && uiCam != null)
-		{
-			go.transform.position = uiCam.ScreenToWorldPoint(uiCam.WorldToScreenPoint(worldPos)) + offset;
-		}
+		return Math.Abs(a - b) < 0.0001f;
+	}
+
+	/// <summary>The root that 3D effects shown over the UI are put under.</summary>
+	public static Transform UIEffectRoot()
+	{
+		return GlobalGOHolder.ThreeDRoot.transform;
 	}
 
 	static Dialog.deleDialogMsg instantShopListener;
@@ -161,6 +160,31 @@ public class Utils
 	public static string ReplaceNewLine(string s, string strReplace = " ")
 	{
 		return s.Replace("\n", strReplace);
+	}
+
+	/// <summary>The camera that draws the UI.</summary>
+	public static Camera FindUICam()
+	{
+		return GlobalGOHolder.UICamera.GetComponent<Camera>();
+	}
+
+	/// <summary>
+	/// Places a 3D effect where a UI position shows on the UI camera (plus offset), after a frame so
+	/// the UI has been laid out; keepFollowing keeps it there every frame while it lives.
+	/// </summary>
+	public static System.Collections.IEnumerator CorrectPosition(GameObject go, Camera uiCam, Vector3 uiPosition, Vector3 offset = default(Vector3), bool keepFollowing = true)
+	{
+		do
+		{
+			yield return null;
+			if (go == null || uiCam == null)
+			{
+				yield break;
+			}
+			Camera main = GlobalGOHolder.MainCamera.GetComponent<Camera>();
+			Vector3 screen = uiCam.WorldToScreenPoint(uiPosition);
+			go.transform.position = main.ScreenToWorldPoint(screen) + offset;
+		} while (keepFollowing);
 	}
 
 	public static bool IsRandomBetweenZeroAndOne(float val)
