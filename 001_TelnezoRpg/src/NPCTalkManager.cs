@@ -45,4 +45,10 @@ public class NPCTalkManager : MonoBehaviourSingleton<NPCTalkManager>
             }
         });
     }
+
+    /// <summary>Plays the introduction of that scene: the talk sequence "npc.introduce.SCENE" (SCENE in lower case).</summary>
+    public void PlayNPCTalkIntroduce(MsgNPCTalkTopic.Scene scene, NPCTalkCompleted completed)
+    {
+        PlayNPCTalkSequence(GameDataManager.instance.GetUidByString("npc.introduce." + scene.ToString().ToLowerInvariant()), completed);
+    }
 }

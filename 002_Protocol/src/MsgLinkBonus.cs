@@ -102,6 +102,15 @@ namespace Protocol
       set { _target = value; }
     }
 
+    private MsgLinkBonusSubTypeValue _sub_type_value = null;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"sub_type_value", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgLinkBonusSubTypeValue sub_type_value
+    {
+      get { return _sub_type_value; }
+      set { _sub_type_value = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

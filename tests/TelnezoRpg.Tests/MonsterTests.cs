@@ -304,5 +304,57 @@ namespace TelnezoRpg.Tests
             Player.Program.RunSeconds(1f);
             Assert.Equal("", GameSession.Label(list + "Cell_2/MsgItem/TxtMsg"));
         }
+            private const string LinkDictionary = Dialogs + "DlgLinkSystem_Dictionary(Clone)/Dialog/";
+
+        [Fact]
+        public void LinkDictionaryListsTheBonusesOfATabAndAHiddenOneOpensItsHint()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgLinkSystem_Dictionary");
+            // From the lobby the NPC introduces the links first.
+            Assert.Equal("Monsters that share something fight better side by side.", GameSession.Label(Dialogs + "DlgNPCTalk(Clone)/Dialog/Talk/Txt"));
+            GameSession.Do("click", Dialogs + "DlgNPCTalk(Clone)/Dialog/BtnNext");
+
+            Assert.Equal("Twin Flames", GameSession.Label(LinkDictionary + "Main/ScrollView/List/Cell_0/Title"));
+            Assert.Equal("Fire monsters", GameSession.Label(LinkDictionary + "Main/ScrollView/List/Cell_0/TxtTarget"));
+            Assert.Equal("x 2", GameSession.Label(LinkDictionary + "Main/ScrollView/List/Cell_0/Count/Txt"));
+            Assert.Equal("synergy_icon_element_type_fire", Player.Program.Find(LinkDictionary + "Main/ScrollView/List/Cell_0/BtnIcon/Icon").GetComponent<UISprite>().spriteName);
+            // A new bonus marks its tab.
+            Assert.Equal("N", GameSession.Label(LinkDictionary + "Main/Panel/BtnElement/TextBadge/Txt"));
+            Assert.Equal("Line up monsters that share a trait to link them.", GameSession.Label(LinkDictionary + "TxtNotice"));
+
+            GameSession.Do("click", LinkDictionary + "Main/Panel/BtnGender");
+            Assert.Null(Player.Program.Find(LinkDictionary + "Main/ScrollView/List/Cell_0"));
+            Assert.NotNull(Player.Program.Find(LinkDictionary + "Main/TxtEmpty"));
+
+            GameSession.Do("click", LinkDictionary + "Main/Panel/BtnHidden");
+            Assert.Equal("Secret Pact", GameSession.Label(LinkDictionary + "Main/ScrollView/List/Cell_0/Title"));
+            GameSession.Do("click", LinkDictionary + "Main/ScrollView/List/Cell_0/BtnIcon");
+            Assert.Equal("Three who were born on the same night.", GameSession.Label(Dialogs + "DlgLinkSystem_Dictionary_Hint(Clone)/Dialog/Message/Txt"));
+        }
+
+        [Fact]
+        public void ReadyToBattleShowsTheSlotsLinksWithTheirMonstersAndOpensTheDictionary()
+        {
+            GameSession.ToLobby();
+            List<MsgUserMonster> mine = UserDataManager.instance.GetUserMonsterList(true);
+            DlgLinkSystem_ReadyToBattle dlg = Dialog.Create<DlgLinkSystem_ReadyToBattle>();
+            MsgAvailableLinkBonus link = new MsgAvailableLinkBonus { link_bonus_uid = 9501 };
+            link.user_monster_ids.AddRange(new[] { mine[0].id, mine[1].id });
+            dlg.SetData(new MsgMonsterSlotData { index = 1, friend_slot_idx = -1 }, new List<MsgAvailableLinkBonus> { link });
+            Player.Program.RunSeconds(1f);
+            string row = Dialogs + "DlgLinkSystem_ReadyToBattle(Clone)/Dialog/Main/ScrollView/List/Cell_0/";
+            Assert.Equal("Twin Flames", GameSession.Label(row + "Left/Title"));
+            Assert.Equal("Attack +10%", GameSession.Label(row + "Left/TxtBonus"));
+            Assert.Null(Player.Program.Find(row + "Left/Hidden"));
+            // Two monsters: their two items and the one link between them.
+            Assert.NotNull(Player.Program.Find(row + "Right/Content/monster_2"));
+            Assert.Null(Player.Program.Find(row + "Right/Content/monster_3"));
+            Assert.NotNull(Player.Program.Find(row + "Right/Content/link_1"));
+            Assert.Null(Player.Program.Find(row + "Right/Content/link_2"));
+
+            GameSession.Do("click", Dialogs + "DlgLinkSystem_ReadyToBattle(Clone)/Dialog/Bg/BtnDictionary");
+            Assert.NotNull(Player.Program.Find(Dialogs + "DlgLinkSystem_Dictionary(Clone)"));
+        }
     }
 }

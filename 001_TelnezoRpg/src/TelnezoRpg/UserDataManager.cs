@@ -828,6 +828,13 @@ namespace TelnezoRpg
             return mFriendMonsters.Find(x => x.user_id == userId && (userMonsterId == 0 || x.id == userMonsterId));
         }
 
+        /// <summary>Whether the team slot of that index takes a friend's monster: its slot data names a friend.</summary>
+        public bool CanUseMonsterSlotFriendMonster(MonsterSlotIndex slotIndex)
+        {
+            MsgMonsterSlotData slot = GetMonsterSlotByIndex((int)slotIndex);
+            return slot != null && slot.friend_user_id != 0 && slot.friend_slot_idx >= 0;
+        }
+
         public MsgMonsterSlotData GetMonsterSlotByIndex(int index)
         {
             return mMonsterSlots.Find(x => x.index == (uint)index);
