@@ -673,7 +673,7 @@ namespace Protocol {
         }
 
         private readonly List<MsgSuperEvolutionFestival> _super_evolution_festivals = new List<MsgSuperEvolutionFestival>();
-        [ProtoMember(72, Name=@"super_evolution_festivals", DataFormat = DataFormat.Default)]
+        [ProtoMember(77, Name=@"super_evolution_festivals", DataFormat = DataFormat.Default)]
         public List<MsgSuperEvolutionFestival> super_evolution_festivals
         {
             get { return _super_evolution_festivals; }
@@ -711,6 +711,29 @@ namespace Protocol {
         {
             get { return _user_event_festival; }
             set { _user_event_festival = value; }
+        }
+
+        private MsgUserMonthlyMonster _user_monthly_monster;
+        [ProtoMember(77, IsRequired = false, Name=@"user_monthly_monster", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserMonthlyMonster user_monthly_monster
+        {
+            get { return _user_monthly_monster; }
+            set { _user_monthly_monster = value; }
+        }
+
+        private readonly List<MsgUserMonthlyMonsterQuest> _user_monthly_monster_quests = new List<MsgUserMonthlyMonsterQuest>();
+        [ProtoMember(78, Name=@"user_monthly_monster_quests", DataFormat = DataFormat.Default)]
+        public List<MsgUserMonthlyMonsterQuest> user_monthly_monster_quests
+        {
+            get { return _user_monthly_monster_quests; }
+        }
+
+        private readonly List<MsgRunningServerEvent> _running_server_events = new List<MsgRunningServerEvent>();
+        [ProtoMember(79, Name=@"running_server_events", DataFormat = DataFormat.Default)]
+        public List<MsgRunningServerEvent> running_server_events
+        {
+            get { return _running_server_events; }
         }
 
         /// <summary>
