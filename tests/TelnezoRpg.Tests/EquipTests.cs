@@ -177,7 +177,11 @@ namespace TelnezoRpg.Tests
             Assert.Equal("EXP 100/200", GameSession.Label(Upgrade + "_lbExpState"));
             Assert.Equal("+ 1", GameSession.Label(Upgrade + "_lbDeltaLevel"));
             Assert.Equal("1,000", GameSession.Label(Upgrade + "_btnUpgrade/Price"));
-            Assert.True(Player.Program.Find(Upgrade + "_btnUpgrade").GetComponent<UIButton>().isEnabled);
+
+            GameSession.Do("click", Upgrade + "Dialog/BtnUpgrade");
+            // The server took the upgrade: the result plays over the dialog.
+            Assert.True(Player.Program.Find(Upgrade + "_trCover") != null);
+            Assert.Null(Player.Program.Find(Upgrade + "_btnUpgrade"));
         }
 
         [Fact]
