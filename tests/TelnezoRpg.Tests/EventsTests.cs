@@ -97,10 +97,17 @@ namespace TelnezoRpg.Tests
             Assert.Equal("You can send a message again in a moment.", GameSession.Label(Toast));
         }
 
+        /// <summary>The start played again (patch, login, the lobby): the events as the server has them.</summary>
+        private static void LoginAgain()
+        {
+            TelnezoRpg.SceneManager.CurrScene = string.Empty;
+            GameSession.ToLobby();
+        }
+
         /// <summary>The festival's lobby tag asks for its info, which opens the festival.</summary>
         private static void OpenSuperEvolutionFestival()
         {
-            GameSession.ToLobby();
+            LoginAgain();
             GameSession.Do("click", Lobby + "/SuperEvolutionFestivalTag");
             Assert.True(GameSession.Until(() => Active(Sef + "/Main"), 5f));
             GameSession.Do("wait", "1");
@@ -149,7 +156,7 @@ namespace TelnezoRpg.Tests
         [Fact]
         public void SuperEvolutionFestivalTagOfAnEndedFestivalSaysGoodbyeAndHides()
         {
-            GameSession.ToLobby();
+            LoginAgain();
             Assert.Equal("Super Evolution Festival", GameSession.Label(Lobby + "/SuperEvolutionFestivalTag/_lblTitle"));
             System.Collections.Generic.List<Protocol.MsgSuperEvolutionFestival> seasons = new System.Collections.Generic.List<Protocol.MsgSuperEvolutionFestival> { SEFManager.instance.CurSeasonData };
             GameObject tag = Player.Program.Find(Lobby + "/SuperEvolutionFestivalTag");
@@ -230,9 +237,7 @@ namespace TelnezoRpg.Tests
         /// <summary>The lobby entered anew, where the open monthly monster season's notice shows.</summary>
         private static void EnterLobbyWithTheMonthlyNotice()
         {
-            // The start played again: patch, login and the lobby.
-            TelnezoRpg.SceneManager.CurrScene = string.Empty;
-            GameSession.ToLobby();
+            LoginAgain();
             Assert.True(GameSession.Until(() => Active(MonthlyNotice), 20f), "the monthly monster notice did not show");
         }
 
