@@ -8,10 +8,8 @@ using TelnezoRpg;
 /// </summary>
 public class SNSManager : MonoBehaviourSingleton<SNSManager>
 {
-    public static AccountPlatformType LoggedInSNSType
-    {
-        get { return AccountPlatformType.APT_None; }
-    }
+    /// <summary>The account platform that the login answered with.</summary>
+    public static AccountPlatformType LoggedInSNSType { get; set; }
 
     public static AccountPlatformType TryLoginType
     {

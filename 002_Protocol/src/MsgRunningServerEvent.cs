@@ -20,12 +20,14 @@ namespace Protocol
       DOUBLE_SALE_OF_STARSTONE = 5,
       [global::ProtoBuf.ProtoEnum(Name=@"MON_ELEMENT_ARRANGEMENT_DISCOUNT", Value=6)]
       MON_ELEMENT_ARRANGEMENT_DISCOUNT = 6,
-      [global::ProtoBuf.ProtoEnum(Name=@"battle_result_gold", Value=7)]
-      battle_result_gold = 7,
-      [global::ProtoBuf.ProtoEnum(Name=@"battle_result_monster_exp", Value=8)]
-      battle_result_monster_exp = 8,
-      [global::ProtoBuf.ProtoEnum(Name=@"inc_appear_monster_by_rare_type", Value=9)]
-      inc_appear_monster_by_rare_type = 9,
+      [global::ProtoBuf.ProtoEnum(Name=@"SECRETSHOP_CRYSTAL", Value=7)]
+      SECRETSHOP_CRYSTAL = 7,
+      [global::ProtoBuf.ProtoEnum(Name=@"battle_result_gold", Value=8)]
+      battle_result_gold = 8,
+      [global::ProtoBuf.ProtoEnum(Name=@"battle_result_monster_exp", Value=9)]
+      battle_result_monster_exp = 9,
+      [global::ProtoBuf.ProtoEnum(Name=@"inc_appear_monster_by_rare_type", Value=10)]
+      inc_appear_monster_by_rare_type = 10,
       // the same values under the names the stage screen uses
       SVREVT_BattleResultGold = battle_result_gold,
       SVREVT_BattleResultMonsterExp = battle_result_monster_exp,
