@@ -27,6 +27,12 @@ public class ItemIcon : MonoBehaviour {
 		}
 	}
 
+	/// <summary>The owned item's icon with its count.</summary>
+	public void SetData(Protocol.MsgUserItem userItem, Vector3 localScale) {
+		Protocol.MsgItem item = TelnezoRpg.GameDataManager.instance.GetItem(userItem.item_uid);
+		SetData("UIAtlas/_common", item != null ? item.icon : string.Empty, userItem.item_count.ToString(), localScale);
+	}
+
 	/// <summary>The item's icon (food in its own atlas) at the given scale; the text stays.</summary>
 	public void SetData(uint itemUid, float scale) {
 		Protocol.MsgItem item = TelnezoRpg.GameDataManager.instance.GetItem(itemUid);

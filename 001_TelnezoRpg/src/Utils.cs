@@ -144,6 +144,31 @@ public class Utils
 		return s.Replace("\n", strReplace);
 	}
 
+	/// <summary>The camera that draws the UI.</summary>
+	public static Camera FindUICam()
+	{
+		return GlobalGOHolder.UICamera.GetComponent<Camera>();
+	}
+
+	/// <summary>
+	/// Places a 3D effect where a UI position shows on the UI camera (plus offset), after a frame so
+	/// the UI has been laid out; keepFollowing keeps it there every frame while it lives.
+	/// </summary>
+	public static System.Collections.IEnumerator CorrectPosition(GameObject go, Camera uiCam, Vector3 uiPosition, Vector3 offset = default(Vector3), bool keepFollowing = true)
+	{
+		do
+		{
+			yield return null;
+			if (go == null || uiCam == null)
+			{
+				yield break;
+			}
+			Camera main = GlobalGOHolder.MainCamera.GetComponent<Camera>();
+			Vector3 screen = uiCam.WorldToScreenPoint(uiPosition);
+			go.transform.position = main.ScreenToWorldPoint(screen) + offset;
+		} while (keepFollowing);
+	}
+
 	public static bool IsRandomBetweenZeroAndOne(float val)
 	{
 		return IsRandomBetween(0, 1, val);
@@ -266,6 +291,12 @@ public class Utils
 	}
 	
 	#region Sort Functions
+	/// <summary>Clan versus clan candidates, the best last season's score first.</summary>
+	public static int CompareCVCCandidateMemberByLastSeasonScore(Protocol.MsgCVCCandidateMember m1, Protocol.MsgCVCCandidateMember m2)
+	{
+		return m2.last_season_score.CompareTo(m1.last_season_score);
+	}
+
 	// Function Desc: 몬스터 목록 '최강 순' 비교 함수
 	// 비교 조건:  최강 순
 	//  1. 몬스터 ATK (내림차순)
@@ -1170,6 +1201,18 @@ public class Utils
 		return 1;
 	}
 	
+	// Monsters to choose from: those wearing no costume first, then in grade order.
+	public static int CompareMonsterSelectCostume(Protocol.MsgUserMonster umon1, Protocol.MsgUserMonster umon2)
+	{
+		bool costume1 = umon1.costume_uid != 0;
+		bool costume2 = umon2.costume_uid != 0;
+		if (costume1 != costume2)
+		{
+			return costume1 ? 1 : -1;
+		}
+		return CompareMonsterGrade(umon1, umon2);
+	}
+
 	// Skill books oldest first: the lower uid was received earlier. Equal uids return 0.
 	public static int CompareMonsterSkillBookByOldly(Protocol.MsgUserMonsterSkillBook book1, Protocol.MsgUserMonsterSkillBook book2)
 	{
@@ -1355,25 +1398,5 @@ public class Utils
 		{
 			callback(text);
 		}
-	}
-	/// <summary>The camera that draws the UI.</summary>
-	public static Camera FindUICam() {
-		return GlobalGOHolder.UICamera.GetComponent<Camera>();
-	}
-
-	/// <summary>
-	/// Puts an effect on a UI position, plus the offset, once its frame has run; keepZ keeps the effect's
-	/// own depth.
-	/// </summary>
-	public static System.Collections.IEnumerator CorrectPosition(GameObject go, Camera uiCam, Vector3 uiPosition, Vector3 offset, bool keepZ = true) {
-		yield return null;
-		if (go == null) {
-			yield break;
-		}
-		Vector3 position = uiPosition + offset;
-		if (keepZ) {
-			position.z = go.transform.position.z;
-		}
-		go.transform.position = position;
 	}
 }

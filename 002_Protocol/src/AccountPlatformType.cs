@@ -5,7 +5,11 @@ namespace Protocol
   {
     [global::ProtoBuf.ProtoEnum(Name=@"APT_None", Value=1)]
     APT_None = 1,
-    [global::ProtoBuf.ProtoEnum(Name=@"Cmct", Value=2)]
-    Cmct = 2
+    [global::ProtoBuf.ProtoEnum(Name=@"GC", Value=2)]
+    GC = 2,
+    [global::ProtoBuf.ProtoEnum(Name=@"OFFLINE", Value=3)]
+    OFFLINE = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"Cmct", Value=4)]
+    Cmct = 4
   }
 }

@@ -673,10 +673,67 @@ namespace Protocol {
         }
 
         private readonly List<MsgSuperEvolutionFestival> _super_evolution_festivals = new List<MsgSuperEvolutionFestival>();
-        [ProtoMember(72, Name=@"super_evolution_festivals", DataFormat = DataFormat.Default)]
+        [ProtoMember(80, Name=@"super_evolution_festivals", DataFormat = DataFormat.Default)]
         public List<MsgSuperEvolutionFestival> super_evolution_festivals
         {
             get { return _super_evolution_festivals; }
+        }
+
+        private readonly List<MsgUserCVCMember> _cvc_member_list = new List<MsgUserCVCMember>();
+        [ProtoMember(73, Name=@"cvc_member_list", DataFormat = DataFormat.Default)]
+        public List<MsgUserCVCMember> cvc_member_list
+        {
+            get { return _cvc_member_list; }
+        }
+
+        private MsgCVCPhaseHistory _user_clan_cvc_phase_history;
+        [ProtoMember(74, IsRequired = false, Name=@"user_clan_cvc_phase_history", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgCVCPhaseHistory user_clan_cvc_phase_history
+        {
+            get { return _user_clan_cvc_phase_history; }
+            set { _user_clan_cvc_phase_history = value; }
+        }
+
+        private MsgCVCPhaseHistory _enemy_clan_cvc_phase_history;
+        [ProtoMember(75, IsRequired = false, Name=@"enemy_clan_cvc_phase_history", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgCVCPhaseHistory enemy_clan_cvc_phase_history
+        {
+            get { return _enemy_clan_cvc_phase_history; }
+            set { _enemy_clan_cvc_phase_history = value; }
+        }
+
+        private MsgUserEventFestival _user_event_festival;
+        [ProtoMember(76, IsRequired = false, Name=@"user_event_festival", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserEventFestival user_event_festival
+        {
+            get { return _user_event_festival; }
+            set { _user_event_festival = value; }
+        }
+
+        private MsgUserMonthlyMonster _user_monthly_monster;
+        [ProtoMember(77, IsRequired = false, Name=@"user_monthly_monster", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserMonthlyMonster user_monthly_monster
+        {
+            get { return _user_monthly_monster; }
+            set { _user_monthly_monster = value; }
+        }
+
+        private readonly List<MsgUserMonthlyMonsterQuest> _user_monthly_monster_quests = new List<MsgUserMonthlyMonsterQuest>();
+        [ProtoMember(78, Name=@"user_monthly_monster_quests", DataFormat = DataFormat.Default)]
+        public List<MsgUserMonthlyMonsterQuest> user_monthly_monster_quests
+        {
+            get { return _user_monthly_monster_quests; }
+        }
+
+        private readonly List<MsgRunningServerEvent> _running_server_events = new List<MsgRunningServerEvent>();
+        [ProtoMember(79, Name=@"running_server_events", DataFormat = DataFormat.Default)]
+        public List<MsgRunningServerEvent> running_server_events
+        {
+            get { return _running_server_events; }
         }
 
         /// <summary>

@@ -218,5 +218,88 @@ namespace TelnezoRpg.Tests
             Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgMessageBand(Clone)") != null, 5f), "no divided band");
             Assert.Equal("Divided!", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Title"));
         }
+            [Fact]
+        public void ExtendMonsterInvenPricesTheNextStepByTheStepsBoughtAndClosesOnABuy()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgExtendMonsterInven");
+            string dlg = Dialogs + "DlgExtendMonsterInven(Clone)/Dialog/Content/";
+            // 13 slots from a start of 3 in steps of 5: two steps bought, so the third price.
+            Assert.Equal("50", GameSession.Label(dlg + "NormalExtend/BtnBuy/Price/Price"));
+            Assert.Equal("5 slots", GameSession.Label(dlg + "NormalExtend/Count"));
+            // 300 - 13 missing, and (200 + 500 - 13) / 5 + 1 openings.
+            Assert.Equal("287 slots", GameSession.Label(dlg + "MaxExtend/Count"));
+            Assert.Equal("Opens all 138 remaining extensions at once.", GameSession.Label(dlg + "MaxExtend/Info/Label"));
+            Assert.Equal("All Monster Slots", GameSession.Label(dlg + "MaxExtend/BtnBuy/Txt"));
+
+            GameSession.Do("click", dlg + "NormalExtend/BtnBuy");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgExtendMonsterInven(Clone)") == null, 5f), "the dialog stayed open");
+        }
+            [Fact]
+        public void EquipSlotsShowTheEquippedPartsAndABadgeOfSparesOnAnEmptySlotAndHandOnATap()
+        {
+            GameSession.ToLobby();
+            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_EquipSlot"));
+            go.name = "EquipSlot";
+            DlgMonsterInven_EquipSlot slots = go.GetComponent<DlgMonsterInven_EquipSlot>();
+            MsgUserEquip tapped = null;
+            slots.SetOnBtnEquipSlot = (slot, userEquip) => { tapped = userEquip; return true; };
+
+            // No weapon on: the artifact placeholder, and a badge for the one spare artifact held.
+            slots.SetData(new MsgUserMonster { id = 78 });
+            Assert.Equal("icon_makeup_artifact", go.transform.Find("Equip0/Bg").GetComponent<UISprite>().spriteName);
+            Assert.False(go.transform.Find("Equip0/Equip").gameObject.activeSelf);
+            Assert.True(go.transform.Find("Equip0/New").gameObject.activeSelf);
+            Assert.Equal("1", go.transform.Find("Equip0/New/TxtBadge").GetComponent<UILabel>().text);
+            Assert.False(go.transform.Find("Equip1/New").gameObject.activeSelf);
+
+            slots.SetData(new MsgUserMonster { id = 78, equip_id1 = 1 });
+            Assert.Equal("equip_artifact_1", go.transform.Find("Equip0/Equip").GetComponent<UISprite>().spriteName);
+            Assert.Equal("equip_bg_grade_1", go.transform.Find("Equip0/Bg").GetComponent<UISprite>().spriteName);
+            Assert.False(go.transform.Find("Equip0/New").gameObject.activeSelf);
+
+            GameSession.Do("click", "EquipSlot/Equip0");
+            Assert.NotNull(tapped);
+            Assert.Equal(1UL, tapped.id);
+            Object.Destroy(go);
+        }
+            private const string Talk = Dialogs + "DlgMonsterTalk(Clone)/Dialog/";
+
+        [Fact]
+        public void MonsterTalkListsTheBestMessagesFirstThenTheRecentOnesAndReloadsThemAfterAPost()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgMonsterTalk");
+            Assert.Equal("Flamepup", GameSession.Label(Talk + "MonsterInfo/BtnIcon/Name"));
+            // The board's best (score 10 or more) come first, marked, then all recent ones.
+            string list = Talk + "Messages/List/ScrollView/";
+            Assert.True(GameSession.Until(() => Player.Program.Find(list + "Cell_2") != null, 5f), "the messages did not come");
+            Assert.Equal("Best fire starter there is.", GameSession.Label(list + "Cell_0/MsgItem/TxtMsg"));
+            Assert.NotNull(Player.Program.Find(list + "Cell_0/MsgItem/Best"));
+            Assert.Null(Player.Program.Find(list + "Cell_1/MsgItem/Best"));
+            Assert.Equal("Evolve it early.", GameSession.Label(list + "Cell_2/MsgItem/TxtMsg"));
+            Assert.Equal("Lv. 3", GameSession.Label(list + "Cell_2/MsgItem/TxtLevel"));
+
+            // A post goes to the server; its answer loads the messages again.
+            Player.Program.Find(list + "Cell_2/MsgItem/TxtMsg").GetComponent<UILabel>().text = "";
+            GameSession.Do("type", Talk + "Input/Input/InputLabel Hello trainers");
+            Assert.Equal("", Player.Program.Find(Talk + "Input/Input/InputLabel").GetComponent<UIInput>().value);
+            Assert.True(GameSession.Until(() => GameSession.Label(list + "Cell_2/MsgItem/TxtMsg") == "Evolve it early.", 5f), "the messages were not loaded again");
+        }
+
+        [Fact]
+        public void MonsterTalkRefusesAMessageOverNinetyCharacters()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgMonsterTalk");
+            string list = Talk + "Messages/List/ScrollView/";
+            Assert.True(GameSession.Until(() => Player.Program.Find(list + "Cell_2") != null, 5f), "the messages did not come");
+            Player.Program.Find(list + "Cell_2/MsgItem/TxtMsg").GetComponent<UILabel>().text = "";
+            GameSession.Do("type", Talk + "Input/Input/InputLabel " + new string('a', 91));
+            Assert.Equal("A message is 90 characters at most.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            // Nothing was posted: no answer reloaded the list.
+            Player.Program.RunSeconds(1f);
+            Assert.Equal("", GameSession.Label(list + "Cell_2/MsgItem/TxtMsg"));
+        }
     }
 }

@@ -383,6 +383,8 @@ namespace TelnezoRpg.Tests
             Assert.False(dlg.transform.Find("Dialog/Rewards/Item_2/BtnReward").gameObject.activeSelf);
 
             GameSession.Do("click", Path(dlg) + "/Dialog/Rewards/Item_0/BtnReward");
+            // The answer carries the account's new monster: its box comes first, then the band.
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/BtnOk");
 
             string band = "UIRoot/Container/DialogBase/DlgMessageBand(Clone)/Dialog/";
             Assert.Equal("Promise Reward", GameSession.Label(band + "Title"));
