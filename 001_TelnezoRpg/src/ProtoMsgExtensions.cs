@@ -10,7 +10,7 @@ public static class ProtoMsgExtensions
     /// <summary>When the running event ends, in Unix seconds.</summary>
     public static long GetEventExpiredTime(this MsgRunningServerEvent e)
     {
-        return (long)e.end_time;
+        return (long)e.end_date;
     }
 
     /// <summary>The equipment's price key: its equipment uid and tier, which fix its price settings.</summary>

@@ -20,6 +20,12 @@ namespace Protocol
       DOUBLE_SALE_OF_STARSTONE = 5,
       [global::ProtoBuf.ProtoEnum(Name=@"MON_ELEMENT_ARRANGEMENT_DISCOUNT", Value=6)]
       MON_ELEMENT_ARRANGEMENT_DISCOUNT = 6,
+      [global::ProtoBuf.ProtoEnum(Name=@"battle_result_monster_exp", Value=7)]
+      battle_result_monster_exp = 7,
+      [global::ProtoBuf.ProtoEnum(Name=@"battle_result_gold", Value=8)]
+      battle_result_gold = 8,
+      [global::ProtoBuf.ProtoEnum(Name=@"inc_appear_monster_by_rare_type", Value=9)]
+      inc_appear_monster_by_rare_type = 9,
     }
 
     private MsgRunningServerEvent.ServerEventType _event_type;
@@ -38,13 +44,21 @@ namespace Protocol
       get { return _val; }
       set { _val = value; }
     }
-    private ulong _end_time;
-    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"end_time", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    private ulong _end_date;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"end_date", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
     [global::System.ComponentModel.DefaultValue(default(ulong))]
-    public ulong end_time
+    public ulong end_date
     {
-      get { return _end_time; }
-      set { _end_time = value; }
+      get { return _end_date; }
+      set { _end_date = value; }
+    }
+    private uint _stage_uid;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"stage_uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint stage_uid
+    {
+      get { return _stage_uid; }
+      set { _stage_uid = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

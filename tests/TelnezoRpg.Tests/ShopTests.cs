@@ -450,6 +450,25 @@ namespace TelnezoRpg.Tests
             Assert.Empty(Billing.StoreBilling.Unfinished());
         }
 
+        [Fact]
+        public void AServerEventsExpBoostAtLeastTheUsersReplacesItAndTheUsersRareMonsterBoostWins()
+        {
+            GameSession.ToLobby();
+            ulong later = (ulong)(GameTime.ServerUtcNow + 3600);
+            var eventExp = new ClientUserBooster.UserBoostInfo(new MsgRunningServerEvent { event_type = MsgRunningServerEvent.ServerEventType.battle_result_monster_exp, val = 2f, end_date = later });
+            var userExp = new ClientUserBooster.UserBoostInfo(new MsgUserBooster { booster_type = BoosterType.battle_result_monster_exp, expire_date = later });
+            var eventRare = new ClientUserBooster.UserBoostInfo(new MsgRunningServerEvent { event_type = MsgRunningServerEvent.ServerEventType.inc_appear_monster_by_rare_type, end_date = later });
+            var userRare = new ClientUserBooster.UserBoostInfo(new MsgUserBooster { booster_type = BoosterType.inc_appear_monster_by_rare_type, expire_date = later });
+            var expired = new ClientUserBooster.UserBoostInfo(new MsgUserBooster { booster_type = BoosterType.battle_result_monster_exp, expire_date = 1 });
+            var boosts = new System.Collections.Generic.List<ClientUserBooster.UserBoostInfo> { eventExp, userExp, eventRare, userRare };
+
+            ClientUserBooster.EliminateRedundancy(boosts);
+
+            Assert.Equal(new[] { eventExp, userRare }, boosts);
+            Assert.True(expired.IsExpired);
+            Assert.False(userRare.IsExpired);
+        }
+
         private static string Path(Component c)
         {
             string path = c.name;
