@@ -20,6 +20,12 @@ public class RewardUIHelper
 		mReward = reward;
 	}
 
+	/// <summary>A quest's reward.</summary>
+	public void Set(MsgQuest quest)
+	{
+		mReward = new MsgReward { reward_type = (int)quest.reward_type, uid = quest.reward_val_uid, amount = quest.reward_val };
+	}
+
 	/// <summary>A gift as a reward: a monster gift gives its monster, any other its uid's kind.</summary>
 	public void Set(MsgUserGift gift)
 	{
@@ -28,10 +34,18 @@ public class RewardUIHelper
 		mReward = new MsgReward { reward_type = (int)type, uid = gift.gift_uid, amount = gift.gift_amount };
 	}
 
-	/// <summary>A quest's reward.</summary>
-	public void Set(MsgQuest quest)
+	/// <summary>An owned item, as many as the user holds.</summary>
+	public void Set(MsgUserItem userItem)
 	{
-		mReward = new MsgReward { reward_type = (int)quest.reward_type, uid = quest.reward_val_uid, amount = quest.reward_val };
+		mReward = new MsgReward { reward_type = (int)MsgQuest.RewardType.ITEM, uid = userItem.item_uid, amount = userItem.item_count };
+	}
+
+	/// <summary>The icon's atlas and sprite, and the amount text as extra.</summary>
+	public void FillSimple(ref string atlasName, ref string spriteName, ref string extra)
+	{
+		string prefabName = string.Empty;
+		Vector3 localScale = Vector3.one;
+		Fill(ref prefabName, ref atlasName, ref spriteName, ref extra, ref localScale);
 	}
 
 	/// <summary>A shop item's reward: the uid and amount it names, else the value alone; its kind from the uid.</summary>

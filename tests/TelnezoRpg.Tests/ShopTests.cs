@@ -370,10 +370,22 @@ namespace TelnezoRpg.Tests
             Object.Destroy(row.gameObject);
         }
 
+        /// <summary>The account's promise as the login gave it: on monster 3, its first quest reached.</summary>
+        private static void PromiseAsLoggedIn()
+        {
+            GameSession.ToLobby();
+            UserDataManager.instance.GetUserMonsterById(3).promise_uid = 1;
+            foreach (uint questUid in GameDataManager.instance.GetPromise(1).quest_uids)
+            {
+                UserDataManager.instance.GetUserQuest(questUid).rewarded = false;
+            }
+            UserDataManager.instance.GetUserQuest(9201).count = 1;
+        }
+
         [Fact]
         public void APromisesReachedQuestGivesItsRewardInAMessageBand()
         {
-            GameSession.ToLobby();
+            PromiseAsLoggedIn();
             DlgPromise dlg = Dialog.Create<DlgPromise>();
             dlg.SetData(UserDataManager.instance.GetCurrentPromise().uid);
             Player.Program.RunSeconds(0.2f);
@@ -393,7 +405,7 @@ namespace TelnezoRpg.Tests
         [Fact]
         public void TheCurrentPromiseIsTheMarkedMonstersUntilAllItsQuestsAreRewarded()
         {
-            GameSession.ToLobby();
+            PromiseAsLoggedIn();
             MsgUserMonster monster = UserDataManager.instance.GetCurrentPromiseMonster();
             Assert.Equal(3ul, monster.id);
             LobbyPromiseTag tag = Object.Instantiate(Resources.Load("UI/Lobby/LobbyPromiseTag") as GameObject).GetComponent<LobbyPromiseTag>();
@@ -406,10 +418,6 @@ namespace TelnezoRpg.Tests
             }
             Assert.True(UserDataManager.instance.IsPromiseOver(1));
             Assert.Null(UserDataManager.instance.GetCurrentPromise());
-            foreach (uint questUid in GameDataManager.instance.GetPromise(1).quest_uids)
-            {
-                UserDataManager.instance.GetUserQuest(questUid).rewarded = false;
-            }
             Object.Destroy(tag.gameObject);
         }
 

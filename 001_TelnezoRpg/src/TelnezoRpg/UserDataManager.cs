@@ -68,6 +68,8 @@ namespace TelnezoRpg
         private readonly List<MsgUserCVCMember> mEnemyClanCVCMembers = new List<MsgUserCVCMember>();
         private readonly List<MsgCaptureFestivalEventMessage> mCaptureFestivalEventMessages = new List<MsgCaptureFestivalEventMessage>();
         private readonly List<MsgSuperEvolutionFestival> mSuperEvolutionFestivals = new List<MsgSuperEvolutionFestival>();
+        private readonly List<MsgRunningServerEvent> mRunningServerEvents = new List<MsgRunningServerEvent>();
+        private readonly Dictionary<uint, MsgUserMonthlyMonsterQuest> mUserMonthlyMonsterQuests = new Dictionary<uint, MsgUserMonthlyMonsterQuest>();
         private readonly Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>> mCVCBattleHistories = new Dictionary<CVCHistoryType, List<MsgCVCHistoryItem>>
         {
             { CVCHistoryType.Attack, new List<MsgCVCHistoryItem>() },
@@ -156,6 +158,19 @@ namespace TelnezoRpg
                 SEFManager.instance.SetSuperEvolutionFestivals(mSuperEvolutionFestivals);
                 return;
             }
+            if (value is MsgRunningServerEvent)
+            {
+                if (first) mRunningServerEvents.Clear();
+                mRunningServerEvents.Add((MsgRunningServerEvent)value);
+                ServerEventManager.instance.SetRunningEvents(mRunningServerEvents);
+                return;
+            }
+            if (value is MsgUserMonthlyMonsterQuest)
+            {
+                if (first) mUserMonthlyMonsterQuests.Clear();
+                mUserMonthlyMonsterQuests[((MsgUserMonthlyMonsterQuest)value).monster_uid] = (MsgUserMonthlyMonsterQuest)value;
+                return;
+            }
             if (value is MsgUserSuperEvolutionFestival) { SEFManager.instance.SetUserSuperEvolutionFestival((MsgUserSuperEvolutionFestival)value); return; }
             if (value is MsgUserMonster)
             {
@@ -182,7 +197,7 @@ namespace TelnezoRpg
             if (value is MsgUserMeta) { SetOrUpdateUserMeta((MsgUserMeta)value); return; }
             if (value is MsgUserBooster) { if (first) mBoosters.Clear(); mBoosters.Add((MsgUserBooster)value); return; }
             if (value is MsgRecommendMonsterParty) { if (first) mRecommendParties.Clear(); mRecommendParties.Add((MsgRecommendMonsterParty)value); return; }
-            if (value is MsgMonsterSlotData) { if (first) mMonsterSlots.Clear(); if (name == "monster_slots") mMonsterSlots.Add((MsgMonsterSlotData)value); return; }
+            if (value is MsgMonsterSlotData) { if (first) mMonsterSlots.Clear(); if (name == "monster_slots") mMonsterSlots.Add((MsgMonsterSlotData)value); else if (name == "monster_slot") Upsert(mMonsterSlots, (MsgMonsterSlotData)value, x => x.index); return; }
             if (value is MsgFriend)
             {
                 if (name == "friends") { if (first) mFriends.Clear(); mFriends.Add((MsgFriend)value); }
@@ -472,6 +487,13 @@ namespace TelnezoRpg
         public List<MsgUserMonster> GetCachedLegendReviveMonsterList(MsgReviveMonster revive) { return new List<MsgUserMonster>(mMonsters); }
 
         // ---- items, runes, equipment ----
+
+        /// <summary>The user's item kept encrypted in memory; null when the user holds none.</summary>
+        public EncProto<MsgUserItem> GetEncUserItemByUid(uint uid)
+        {
+            MsgUserItem item = GetUserItemByUid(uid, false);
+            return item != null ? new EncProto<MsgUserItem>(item) : null;
+        }
 
         public MsgUserItem GetUserItemByUid(uint uid, bool orEmpty = true)
         {
@@ -882,6 +904,8 @@ namespace TelnezoRpg
             return mMonsters.Find(x => x.promise_uid > 0 && !IsPromiseOver(x.promise_uid));
         }
         public MsgUserMonthlyMonster UserMonthlyMonster { get { return Single<MsgUserMonthlyMonster>(); } }
+        /// <summary>The user's monthly monster quests by their monster.</summary>
+        public Dictionary<uint, MsgUserMonthlyMonsterQuest> UserMonthlyMonsterQuests { get { return mUserMonthlyMonsterQuests; } }
 
         public string GetSummonBadgeText(MsgSummon.SummonType type) { return string.Empty; }
         /// <summary>How many eggs the user holds, to hatch.</summary>
