@@ -370,10 +370,22 @@ namespace TelnezoRpg.Tests
             Object.Destroy(row.gameObject);
         }
 
+        /// <summary>The account's promise as the login gave it: on monster 3, its first quest reached.</summary>
+        private static void PromiseAsLoggedIn()
+        {
+            GameSession.ToLobby();
+            UserDataManager.instance.GetUserMonsterById(3).promise_uid = 1;
+            foreach (uint questUid in GameDataManager.instance.GetPromise(1).quest_uids)
+            {
+                UserDataManager.instance.GetUserQuest(questUid).rewarded = false;
+            }
+            UserDataManager.instance.GetUserQuest(9201).count = 1;
+        }
+
         [Fact]
         public void APromisesReachedQuestGivesItsRewardInAMessageBand()
         {
-            GameSession.ToLobby();
+            PromiseAsLoggedIn();
             DlgPromise dlg = Dialog.Create<DlgPromise>();
             dlg.SetData(UserDataManager.instance.GetCurrentPromise().uid);
             Player.Program.RunSeconds(0.2f);
@@ -383,6 +395,8 @@ namespace TelnezoRpg.Tests
             Assert.False(dlg.transform.Find("Dialog/Rewards/Item_2/BtnReward").gameObject.activeSelf);
 
             GameSession.Do("click", Path(dlg) + "/Dialog/Rewards/Item_0/BtnReward");
+            // The answer carries the account's new monster: its box comes first, then the band.
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/BtnOk");
 
             string band = "UIRoot/Container/DialogBase/DlgMessageBand(Clone)/Dialog/";
             Assert.Equal("Promise Reward", GameSession.Label(band + "Title"));
@@ -391,7 +405,7 @@ namespace TelnezoRpg.Tests
         [Fact]
         public void TheCurrentPromiseIsTheMarkedMonstersUntilAllItsQuestsAreRewarded()
         {
-            GameSession.ToLobby();
+            PromiseAsLoggedIn();
             MsgUserMonster monster = UserDataManager.instance.GetCurrentPromiseMonster();
             Assert.Equal(3ul, monster.id);
             LobbyPromiseTag tag = Object.Instantiate(Resources.Load("UI/Lobby/LobbyPromiseTag") as GameObject).GetComponent<LobbyPromiseTag>();
@@ -404,10 +418,6 @@ namespace TelnezoRpg.Tests
             }
             Assert.True(UserDataManager.instance.IsPromiseOver(1));
             Assert.Null(UserDataManager.instance.GetCurrentPromise());
-            foreach (uint questUid in GameDataManager.instance.GetPromise(1).quest_uids)
-            {
-                UserDataManager.instance.GetUserQuest(questUid).rewarded = false;
-            }
             Object.Destroy(tag.gameObject);
         }
 
@@ -446,6 +456,25 @@ namespace TelnezoRpg.Tests
             Assert.Equal("The purchase was not completed. ", GameSession.Label("UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/Message/Main"));
             Assert.Equal(gem, UserDataManager.instance.User.Gem);
             Assert.Empty(Billing.StoreBilling.Unfinished());
+        }
+
+        [Fact]
+        public void AServerEventsExpBoostAtLeastTheUsersReplacesItAndTheUsersRareMonsterBoostWins()
+        {
+            GameSession.ToLobby();
+            ulong later = (ulong)(GameTime.ServerUtcNow + 3600);
+            var eventExp = new ClientUserBooster.UserBoostInfo(new MsgRunningServerEvent { event_type = MsgRunningServerEvent.ServerEventType.battle_result_monster_exp, val = 2f, end_date = later });
+            var userExp = new ClientUserBooster.UserBoostInfo(new MsgUserBooster { booster_type = BoosterType.battle_result_monster_exp, expire_date = later });
+            var eventRare = new ClientUserBooster.UserBoostInfo(new MsgRunningServerEvent { event_type = MsgRunningServerEvent.ServerEventType.inc_appear_monster_by_rare_type, end_date = later });
+            var userRare = new ClientUserBooster.UserBoostInfo(new MsgUserBooster { booster_type = BoosterType.inc_appear_monster_by_rare_type, expire_date = later });
+            var expired = new ClientUserBooster.UserBoostInfo(new MsgUserBooster { booster_type = BoosterType.battle_result_monster_exp, expire_date = 1 });
+            var boosts = new System.Collections.Generic.List<ClientUserBooster.UserBoostInfo> { eventExp, userExp, eventRare, userRare };
+
+            ClientUserBooster.EliminateRedundancy(boosts);
+
+            Assert.Equal(new[] { eventExp, userRare }, boosts);
+            Assert.True(expired.IsExpired);
+            Assert.False(userRare.IsExpired);
         }
 
         private static string Path(Component c)

@@ -236,7 +236,6 @@ namespace TelnezoRpg
                 return;
             }
             LoginResult = true;
-            SNSManager.LoggedInSNSType = rsp.platform_type;
             Client.instance.RequestUserInfoDatas();
         }
 
