@@ -7,6 +7,8 @@ namespace TelnezoRpg.Tests
         [Fact]
         public void PatchAndLoginReachTheLobbyWithTheAccountsUser()
         {
+            Assert.NotEqual(0, GameSession.Port);
+            GameSession.FreshDevice();
             GameSession.ToLobby();
 
             Assert.NotNull(UnityEngine.GameObject.Find("SceneLoaderScene"));
