@@ -126,7 +126,7 @@ public class DlgClanManageLobby_Members_Item : MonoBehaviour
 						this.mBtnKickMembers.isEnabled = false;
 					}
 				}
-				else if (memberData.member_grade == Protocol.ClanMemberGrade.CMG_MEMBER)
+				else if (memberData.member_grade == Protocol.ClanMemberGrade.CMG_Apprentice)
 				{
 					showMasterIcon = true;
 					this.mBtnViceMasters.isEnabled = false;
@@ -184,7 +184,7 @@ public class DlgClanManageLobby_Members_Item : MonoBehaviour
 		if (this.mRowData != null && this.SetOnBtnSelect != null)
 		{
 			// A NORMAL row reports PromoteViceMaster nowhere. This branch only shows a toast.
-			if (this.mRowData.Member.member_grade == Protocol.ClanMemberGrade.CMG_MEMBER)
+			if (this.mRowData.Member.member_grade == Protocol.ClanMemberGrade.CMG_Apprentice)
 			{
 				Toast.Show(TelnezoRpg.StringTable.Get(string.Empty), Toast.ToastTimeType.Normal, false);
 			}
@@ -205,7 +205,7 @@ public class DlgClanManageLobby_Members_Item : MonoBehaviour
 			int days = (GameTime.DTServerUtcNow - dateTimeFromUnixTime).Days;
 			// This repeats the protection check at click time, because the list may have been
 			// drawn some time before the tap.
-			if (this.mRowData.Member.member_grade == Protocol.ClanMemberGrade.CMG_MEMBER && days < TelnezoRpg.GameDataManager.GetSetting("clan.apprentice.protection.period.from.ban", false).v_int)
+			if (this.mRowData.Member.member_grade == Protocol.ClanMemberGrade.CMG_Apprentice && days < TelnezoRpg.GameDataManager.GetSetting("clan.apprentice.protection.period.from.ban", false).v_int)
 			{
 				Toast.Show(TelnezoRpg.StringTable.Get(string.Empty), Toast.ToastTimeType.Normal, false);
 			}

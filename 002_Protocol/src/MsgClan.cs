@@ -54,6 +54,46 @@ namespace Protocol
       get { return _cvc_season_state; }
       set { _cvc_season_state = value; }
     }
+    private string _desc = "";
+    [global::ProtoBuf.ProtoMember(7, IsRequired = false, Name=@"desc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string desc
+    {
+      get { return _desc; }
+      set { _desc = value; }
+    }
+    private string _comment = "";
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"comment", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string comment
+    {
+      get { return _comment; }
+      set { _comment = value; }
+    }
+    private string _chatting_notice = "";
+    [global::ProtoBuf.ProtoMember(9, IsRequired = false, Name=@"chatting_notice", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string chatting_notice
+    {
+      get { return _chatting_notice; }
+      set { _chatting_notice = value; }
+    }
+    private uint _apprentice_count;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"apprentice_count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint apprentice_count
+    {
+      get { return _apprentice_count; }
+      set { _apprentice_count = value; }
+    }
+    private bool _is_banned;
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"is_banned", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool is_banned
+    {
+      get { return _is_banned; }
+      set { _is_banned = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

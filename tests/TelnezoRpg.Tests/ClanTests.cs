@@ -553,5 +553,35 @@ namespace TelnezoRpg.Tests
             Assert.NotNull(Player.Program.Find(ArenaDeck));
             Assert.Equal(1UL, UserDataManager.instance.GetMonsterSlotByIndex(9).slot_1);
         }
+
+        [Fact]
+        public void ClanManageLobbyShowsTheClanAppointsFromItsListAndOpensTheHandover()
+        {
+            GameSession.ToLobby();
+            MsgUserClanMember friend = Member(2);
+            string lobby = Dialogs + "DlgClanManageLobby(Clone)/Dialog/Main/";
+            try
+            {
+                GameSession.Do("open", "DlgClanManageLobby");
+                Assert.Equal("A friendly clan.", Player.Program.Find(lobby + "ClanInfo/Desc").GetComponent<UIInput>().value);
+                // Apprentices are counted apart from the members.
+                Assert.Equal("2/30", GameSession.Label(lobby + "Members/Info/Members/Count"));
+                Assert.Equal("1/5", GameSession.Label(lobby + "Members/Info/Apprentices/Count"));
+
+                string row = lobby + "Members/List/ScrollView/Cell_1/Member/";
+                Assert.Equal("Friend", GameSession.Label(row + "Meta/Name"));
+                GameSession.Do("click", row + "Btns/BtnViceMaster");
+                GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+                Assert.True(GameSession.Until(() => GameSession.Label(lobby + "Members/Info/ViceMasters/Count") == "1/3", 5f));
+                Assert.Equal("Withdraw vice master", GameSession.Label(row + "Btns/BtnViceMaster/Txt"));
+
+                GameSession.Do("click", lobby + "ClanInfo/Manage/BtnMasterHandover");
+                Assert.Equal("Rookie", GameSession.Label(Dialogs + "DlgClanManage_MasterHandover(Clone)/Dialog/Contents/List/ScrollView/Cell_0/Meta/Name"));
+            }
+            finally
+            {
+                friend.member_grade = ClanMemberGrade.CMG_MEMBER;
+            }
+        }
     }
 }

@@ -1121,9 +1121,22 @@ namespace TelnezoRpg
 		}
 
 		/// <summary>True while a clan season runs.</summary>
-		public bool CheckClanSeason()
+		/// <summary>Whether a clan season runs now; without one, showMessage toasts that it has ended and closeDialogs closes the open dialogs.</summary>
+		public bool CheckClanSeason(bool showMessage = false, bool closeDialogs = false)
 		{
-			return GetCurrentClanSeason() != null;
+			if (GetCurrentClanSeason() != null)
+			{
+				return true;
+			}
+			if (showMessage)
+			{
+				Toast.Show(StringTable.Get("ustr.clan.season.end"));
+			}
+			if (closeDialogs)
+			{
+				Dialog.Clear();
+			}
+			return false;
 		}
 
 		private static long Seconds(MsgClanSeasonBattle.BattleTime time)

@@ -135,8 +135,8 @@ namespace TelnezoRpg
 		public uint LastReviveMonsterUID { get { return (uint)GetULong("LastReviveMonsterUID"); } set { SetULong("LastReviveMonsterUID", value); } }
 		public long LastDarkContractPreShowLevel { get { return GetLong("LastDarkContractPreShowLevel"); } set { SetLong("LastDarkContractPreShowLevel", value); } }
 		public uint LastClanWallBoardSerial { get { return (uint)GetULong("LastClanWallBoardSerial"); } set { SetULong("LastClanWallBoardSerial", value); } }
-		public DateTime LastClanWallBoardShowDate { get { return GetDate("LastClanWallBoardShowDate"); } set { SetDate("LastClanWallBoardShowDate", value); } }
-		public DateTime LastClanLoginBonusShowDate { get { return GetDate("LastClanLoginBonusShowDate"); } set { SetDate("LastClanLoginBonusShowDate", value); } }
+		public long LastClanWallBoardShowDate { get { return GetLong("LastClanWallBoardShowDate"); } set { SetLong("LastClanWallBoardShowDate", value); } }
+		public long LastClanLoginBonusShowDate { get { return GetLong("LastClanLoginBonusShowDate"); } set { SetLong("LastClanLoginBonusShowDate", value); } }
 		public long LastEnterDateForFriend { get { return GetLong("LastEnterDateForFriend"); } set { SetLong("LastEnterDateForFriend", value); } }
 		public string LastestLupinDungeonSelectStage { get { return PlayerPrefs.GetString("LastestLupinDungeonSelectStage", ""); } set { PlayerPrefs.SetString("LastestLupinDungeonSelectStage", value); } }
 		public string LastestCVCStartSeasonAndPhase { get { return PlayerPrefs.GetString("LastestCVCStartSeasonAndPhase", ""); } set { PlayerPrefs.SetString("LastestCVCStartSeasonAndPhase", value); } }
