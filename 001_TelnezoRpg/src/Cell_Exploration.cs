@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using TelnezoRpg;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Card for one exploration continent. It redraws itself when the exploration state changes and

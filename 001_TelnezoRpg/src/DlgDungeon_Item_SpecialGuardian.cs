@@ -2,7 +2,6 @@ using Prime31;
 using Protocol;
 using TelnezoRpg;
 using UnityEngine;
-using UnityEngine.UI;
 
 
 /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Protocol;
 using TelnezoRpg;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// 루팡 콜렉션 던전

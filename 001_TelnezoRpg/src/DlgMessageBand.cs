@@ -46,6 +46,13 @@ public class DlgMessageBand : Dialog
         SetData(title, desc, icon, Vector3.one, celebration);
     }
 
+    /// <summary>Shows the monster's card in the icon slot; isEgg shows it as an egg.</summary>
+    public void SetData(string title, string desc, MsgUserMonster userMonster, bool isEgg, bool celebration)
+    {
+        SetTexts(title, desc, celebration);
+        GetIconSlot().Find("MonsterItem").GetComponent<MonsterItem>().SetData(userMonster, false, false, isEgg);
+    }
+
     /// <summary>Shows the sprite of that atlas in the icon slot; a zero scale keeps the sprite's own.</summary>
     public void SetData(string title, string desc, string atlasName, string spriteName, bool celebration = false, Vector3 scale = default(Vector3))
     {

@@ -23,4 +23,7 @@ public class SelectStageScene : BaseScene
 	public static ulong ShowDlgReadyGame_FriendDungeonFindHistoryId;
 
 	public static uint ShowDlgReadyGame_NextSubStageId;
+
+	/// <summary>The dungeon dialog's panel to show when the scene next opens the dialog.</summary>
+	public static DlgDungeon.PanelType ShowDungeonSubStagePanel = DlgDungeon.PanelType.Gold;
 }

@@ -35,6 +35,13 @@ namespace Protocol
       set { _unlockConditionClearSubStage = value; }
     }
 
+    private readonly global::System.Collections.Generic.List<MsgPrice> _hard_reset_prices = new global::System.Collections.Generic.List<MsgPrice>();
+    [global::ProtoBuf.ProtoMember(3, Name=@"hard_reset_prices")]
+    public global::System.Collections.Generic.List<MsgPrice> hard_reset_prices
+    {
+      get { return _hard_reset_prices; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

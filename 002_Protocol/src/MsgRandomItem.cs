@@ -15,13 +15,13 @@ namespace Protocol
       set { _uid = value; }
     }
 
-    private uint _count;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"count", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    private uint _amount;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"amount", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     [global::System.ComponentModel.DefaultValue(default(uint))]
-    public uint count
+    public uint amount
     {
-      get { return _count; }
-      set { _count = value; }
+      get { return _amount; }
+      set { _amount = value; }
     }
 
     private global::ProtoBuf.IExtension extensionObject;

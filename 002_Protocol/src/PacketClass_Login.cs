@@ -647,6 +647,49 @@ namespace Protocol {
             set { _user_bingo_event_data = value; }
         }
 
+        private MsgUserLupinDungeon _user_lupin_dungeon;
+        [ProtoMember(69, IsRequired = false, Name=@"user_lupin_dungeon", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserLupinDungeon user_lupin_dungeon
+        {
+            get { return _user_lupin_dungeon; }
+            set { _user_lupin_dungeon = value; }
+        }
+
+        private MsgUserColossusDungeonStageHistory _colossus_stage_history;
+        [ProtoMember(70, IsRequired = false, Name=@"colossus_stage_history", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserColossusDungeonStageHistory colossus_stage_history
+        {
+            get { return _colossus_stage_history; }
+            set { _colossus_stage_history = value; }
+        }
+
+        private MsgSpecialGuardianDungeonDate _special_guardian_dungeon_date;
+        [ProtoMember(71, IsRequired = false, Name=@"special_guardian_dungeon_date", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgSpecialGuardianDungeonDate special_guardian_dungeon_date
+        {
+            get { return _special_guardian_dungeon_date; }
+            set { _special_guardian_dungeon_date = value; }
+        }
+
+        private readonly List<MsgFriendDungeonFindHistory> _special_guardian_dungeons = new List<MsgFriendDungeonFindHistory>();
+        [ProtoMember(72, Name=@"special_guardian_dungeons", DataFormat = DataFormat.Default)]
+        public List<MsgFriendDungeonFindHistory> special_guardian_dungeons
+        {
+            get { return _special_guardian_dungeons; }
+        }
+
+        private MsgUserGoldDungeon _user_gold_dungeon;
+        [ProtoMember(73, IsRequired = false, Name=@"user_gold_dungeon", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserGoldDungeon user_gold_dungeon
+        {
+            get { return _user_gold_dungeon; }
+            set { _user_gold_dungeon = value; }
+        }
+
         /// <summary>
         /// Holds fields whose numbers this class does not declare. protobuf-net keeps their bytes
         /// here, so if the message is re-serialized they are written back out instead of being

@@ -100,5 +100,101 @@ namespace TelnezoRpg.Tests
             Assert.Equal(Dialog.DlgMsgNo, OpenAndAnswer("DlgDungeon_AutoStarter_Infinite", "auto_code:mBtnCancel"));
             Assert.Equal(Dialog.DlgMsgOk, OpenAndAnswer("DlgDungeon_AutoStarter_Infinite", "auto_code:mBtnBattle"));
         }
+
+        private const string Dialogs = "UIRoot/Container/DialogBase/";
+        private const string Dungeon = Dialogs + "DlgDungeon(Clone)/Dialog";
+        private const string Ready = Dialogs + "DlgReadyToBattle(Clone)/Dialog";
+
+        /// <summary>The battle scene is reached, and its own patch and login have run.</summary>
+        private static void InBattleScene()
+        {
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneName.BattleScene, 10f));
+            Player.Program.RunSeconds(5f);
+        }
+
+        private static void OpenDungeon(string tab)
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgDungeon");
+            GameSession.Do("click", Dungeon + "/Tabs/Btn" + tab);
+        }
+
+        [Fact]
+        public void GoldPanelShowsTheGoldLeftAndStartsItsBattleWithTheChosenMonsters()
+        {
+            OpenDungeon("Gold");
+            // A quarter of the boss's HP is left of a daily 5 gold doubled by the event.
+            Assert.Equal("3 gold left", GameSession.Label(Dungeon + "/Contents/Gold/Info/desc_Info1/MoneyInfo/Txt"));
+            Assert.Equal("x2", GameSession.Label(Dungeon + "/Contents/Gold/Info/desc_Info1/badge_event"));
+
+            GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
+            Assert.Equal("2/5", GameSession.Label(Ready + "/Bottom/MonsterSelectCnt"));
+            GameSession.Do("click", Ready + "/Bottom/UserMonsterList/Monster_2");
+            Assert.Equal("Aquafin", GameSession.Label(Ready + "/Content/Slots/Slot_2/MonsterItem/Name"));
+            GameSession.Do("click", Ready + "/Bottom/BtnBattle");
+
+            InBattleScene();
+            Protocol.MsgMonsterSlotData slot = UserDataManager.instance.SelectedMonsterSlot;
+            Assert.Equal(new ulong[] { 1, 2, 3, 0, 0 }, new[] { slot.slot_1, slot.slot_2, slot.slot_3, slot.slot_4, slot.slot_5 });
+            Assert.Equal(5101u, SelectStageScene.ShowDlgReadyGame_NextSubStageId);
+            Assert.Equal(Protocol.BattleType.BATTLE_TYPE_NORMAL, BattleDataManager.instance.CurrBattleType);
+        }
+
+        [Fact]
+        public void ReadyToBattleWithAnEmptyTeamOnlyAsksForAMonster()
+        {
+            OpenDungeon("Gold");
+            GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
+            // The team is the last one sent; each touch on its first slot takes that monster out.
+            for (int i = 0; i < DlgReadyToBattle.SlotMonsterMaxCnt && GameSession.Label(Ready + "/Bottom/MonsterSelectCnt") != "0/5"; i++)
+            {
+                GameSession.Do("click", Ready + "/Content/Slots/Slot_0/MonsterItem");
+            }
+            Assert.Equal("0/5", GameSession.Label(Ready + "/Bottom/MonsterSelectCnt"));
+
+            GameSession.Do("click", Ready + "/Bottom/BtnBattle");
+            Assert.Equal("Put at least one monster in your team.", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+        }
+
+        [Fact]
+        public void ColossusSoulStonesAreReceivedOnceTheClearsReachTheGoal()
+        {
+            OpenDungeon("Colossus");
+            Assert.Equal("1/1", GameSession.Label(Dungeon + "/Contents/Colossus/Main/SoulStone/ProgressBg/Lb"));
+            // The weekday's dungeon shows only on weekdays.
+            bool weekend = System.DateTime.Now.DayOfWeek == System.DayOfWeek.Saturday || System.DateTime.Now.DayOfWeek == System.DayOfWeek.Sunday;
+            Assert.Equal(weekend, Player.Program.Find(Dungeon + "/Contents/Colossus/Main/Dungeon") == null);
+
+            GameSession.Do("click", Dungeon + "/Contents/Colossus/Main/SoulStone/BtnReceive");
+            Assert.Equal("Leafling", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Icon/MonsterItem/Name"));
+            Assert.Equal("Soul stones owned: 10", GameSession.Label(Dungeon + "/Contents/Colossus/Main/SoulStone/LbRewardDesc"));
+        }
+
+        [Fact]
+        public void SpecialGuardianListsOnlyOpenDungeonsAndStartsAFriendDungeonBattle()
+        {
+            OpenDungeon("SpecialGuardian");
+            string list = Dungeon + "/Contents/SpecialGuardian/List/ScrollView/";
+            Assert.Equal("Aquafin's Lair", GameSession.Label(list + "Cell_0/Title"));
+            Assert.Equal("1/3", GameSession.Label(list + "Cell_0/BtnBattle/Count/Count"));
+            Assert.Null(Player.Program.Find(list + "Cell_1"));
+
+            GameSession.Do("click", list + "Cell_0/BtnBattle");
+            GameSession.Do("click", Ready + "/Bottom/BtnBattle");
+            InBattleScene();
+            Assert.True(BattleDataManager.instance.IsSpecialDungeon);
+            Assert.Equal(Protocol.BattleType.FriendDungeon, BattleDataManager.instance.CurrBattleType);
+            Assert.Equal(5021u, BattleDataManager.instance.FriendDungeonId);
+        }
+
+        [Fact]
+        public void SpecialGuardianDungeonIsAvailableUntilItsExpiryOnly()
+        {
+            long now = GameTime.GetUnixTimeFromDateTime(System.DateTime.UtcNow);
+            Assert.False(DlgDungeon_Item_SpecialGuardian.IsAvailableSpecialGuardianDungeon(null));
+            Assert.False(DlgDungeon_Item_SpecialGuardian.IsAvailableSpecialGuardianDungeon(new Protocol.MsgFriendDungeonFindHistory { expired_date = (ulong)(now - 60) }));
+            Assert.True(DlgDungeon_Item_SpecialGuardian.IsAvailableSpecialGuardianDungeon(new Protocol.MsgFriendDungeonFindHistory { expired_date = (ulong)(now + 60) }));
+        }
     }
 }

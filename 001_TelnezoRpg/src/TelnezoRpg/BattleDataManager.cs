@@ -52,6 +52,9 @@ namespace TelnezoRpg
 
 		public ulong FindUserId { get; set; }
 
+		/// <summary>Whether the battle is one of the special guardian dungeons.</summary>
+		public bool IsSpecialDungeon { get; set; }
+
 		/// <summary>Icons per row (and rows) of the monster icon atlas.</summary>
 		private const int MonsterIconGrid = 8;
 

@@ -1032,7 +1032,9 @@ namespace TelnezoRpg
 			{
 				return null;
 			}
-			return new EncProto<MsgUserMonster>(ConvertToDisplayMonster(monster, boss.lev, boss.grade), false);
+			MsgUserMonster userMonster = ConvertToDisplayMonster(monster, boss.lev, boss.grade);
+			userMonster.hp = boss.hp;
+			return new EncProto<MsgUserMonster>(userMonster, false);
 		}
 
 		public EncProto<MsgUserMonster> GetBossInLastBattle(MsgDungeonSubStage subStage)

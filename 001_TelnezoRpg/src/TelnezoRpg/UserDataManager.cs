@@ -199,7 +199,14 @@ namespace TelnezoRpg
                 history.Add((MsgScenarioBattleClearHistory)value);
                 return;
             }
-            if (value is MsgContract || value is MsgReviveMonsterData || value is MsgCaptureFestival)
+            if (value is MsgFriendDungeonFindHistory && name == "special_guardian_dungeons")
+            {
+                List<MsgFriendDungeonFindHistory> dungeons = Single<List<MsgFriendDungeonFindHistory>>(name);
+                if (dungeons == null || first) { dungeons = new List<MsgFriendDungeonFindHistory>(); mSingles[name] = dungeons; }
+                dungeons.Add((MsgFriendDungeonFindHistory)value);
+                return;
+            }
+            if (value is MsgContract || value is MsgReviveMonsterData || value is MsgCaptureFestival || value is MsgSpecialGuardianDungeonDate)
             {
                 mSingles[name] = value;
                 return;
@@ -696,6 +703,15 @@ namespace TelnezoRpg
         public bool IsEventQuestRewardable { get { return false; } }
 
         public MsgUserLupinDungeon UserLupinDungeon { get { return Single<MsgUserLupinDungeon>(); } }
+        public MsgSpecialGuardianDungeonDate GetSpecialDungeonDate() { return Single<MsgSpecialGuardianDungeonDate>("special_guardian_dungeon_date"); }
+
+        /// <summary>A copy of the special guardian dungeons of that date (none for another date).</summary>
+        public List<MsgFriendDungeonFindHistory> GetSpecialGuardianDungeon(uint dateId)
+        {
+            MsgSpecialGuardianDungeonDate date = GetSpecialDungeonDate();
+            List<MsgFriendDungeonFindHistory> dungeons = Single<List<MsgFriendDungeonFindHistory>>("special_guardian_dungeons");
+            return date != null && date.id == dateId && dungeons != null ? new List<MsgFriendDungeonFindHistory>(dungeons) : new List<MsgFriendDungeonFindHistory>();
+        }
         public MsgUserColossusDungeonStageHistory UserColossusDungeonStageHistory { get { return Single<MsgUserColossusDungeonStageHistory>(); } }
         public DayOfWeek SavedColossusDayOfWeek { get; set; }
 
@@ -768,12 +784,20 @@ namespace TelnezoRpg
         public string GetSummonBySoulStoneBadgeText() { return string.Empty; }
         public string GetSummonByStarEssenceBadgeText() { return string.Empty; }
 
-        public bool IsGoldDungeonEvent { get { return false; } }
-        public int GetGoldDungeonEventMultipleValue { get { return 1; } }
+        /// <summary>An event multiplies the gold dungeon's daily gold by more than one.</summary>
+        public bool IsGoldDungeonEvent { get { return GetGoldDungeonEventMultipleValue > 1; } }
+        public int GetGoldDungeonEventMultipleValue { get { MsgUserGoldDungeon gd = Single<MsgUserGoldDungeon>(); return gd != null && gd.event_multiple > 1 ? gd.event_multiple : 1; } }
         public uint GetGoldDungeonRemainTicket { get { return mUser != null ? mUser.DungeonTicket : 0; } }
-        public double GetGoldDungeonRemainBossHp { get { return 0; } }
-        /// <summary>Next refresh of the gold dungeon as yyyyMMddHHmmss (the next midnight, UTC).</summary>
-        public ulong GetGoldDungeonRefreshDate { get { return ulong.Parse(DateTime.UtcNow.Date.AddDays(1).ToString("yyyyMMddHHmmss")); } }
+        public double GetGoldDungeonRemainBossHp { get { MsgUserGoldDungeon gd = Single<MsgUserGoldDungeon>(); return gd != null ? gd.remain_boss_hp : 0; } }
+        /// <summary>Next refresh of the gold dungeon as yyyyMMddHHmmss (the server's, else the next midnight, UTC).</summary>
+        public ulong GetGoldDungeonRefreshDate
+        {
+            get
+            {
+                MsgUserGoldDungeon gd = Single<MsgUserGoldDungeon>();
+                return gd != null && gd.refresh_date != 0 ? gd.refresh_date : ulong.Parse(DateTime.UtcNow.Date.AddDays(1).ToString("yyyyMMddHHmmss"));
+            }
+        }
 
         public MsgRecommendMonsterParty GetRecommendMonsterParty(int battleType, int index)
         {

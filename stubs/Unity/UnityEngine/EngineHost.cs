@@ -51,7 +51,7 @@ namespace UnityEngine
             RunFrames((int)Math.Ceiling(seconds / Time.FrameStep - 0.001f));
         }
 
-        // One frame: posted work, scene loads, Start, Update, invokes, coroutines, LateUpdate,
+        // One frame: posted work, scene loads, Start, FixedUpdate (one fixed step a frame), Update, invokes, coroutines, LateUpdate,
         // end-of-frame coroutines, destroy queue, then the clock moves on one step.
         public static void RunFrame()
         {
@@ -68,6 +68,7 @@ namespace UnityEngine
                         StartCoroutine(b, routine, "Start");
                 }
             }
+            CallOnActive("FixedUpdate");
             CallOnActive("Update");
             RunInvokes();
             StepCoroutines(false);

@@ -1,0 +1,22 @@
+namespace Protocol
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MsgSpecialGuardianDungeonDate")]
+  public partial class MsgSpecialGuardianDungeonDate : global::ProtoBuf.IExtensible
+  {
+    public MsgSpecialGuardianDungeonDate() {}
+
+
+    private uint _id;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint id
+    {
+      get { return _id; }
+      set { _id = value; }
+    }
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+    { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+}
