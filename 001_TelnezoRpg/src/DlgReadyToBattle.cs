@@ -1,47 +1,42 @@
 using System.Collections.Generic;
+using Clover;
 using Protocol;
 using TelnezoRpg;
 using UnityEngine;
 
 /// <summary>
-/// Ready-to-battle dialog of a dungeon sub stage (or a found friend dungeon): the user's team of five
-/// chosen from the user's monsters, the energy the battle takes, and the battle button that sends the
-/// battle start and moves on to the battle through the loading scene.
+/// Ready to battle: the chosen stage (a dungeon's sub stage, or a found friend or special guardian
+/// dungeon) and the team of the user's monsters that fights it, taken from the user's slot and changed
+/// by touching the monsters of the list. The battle button asks the server to start the battle with
+/// the team; on its answer the game moves through the loading scene to the battle scene, which fights
+/// the stage's monsters with the team's.
 /// </summary>
 public class DlgReadyToBattle : Dialog
 {
 	public static string Path = "UI/SelectStage/DlgReadyToBattle";
 
+	/// <summary>The slot of the user's monsters that fights the story and the dungeons.</summary>
+	public const int StorySlotIndex = 0;
 	public const int SlotMonsterMaxCnt = 5;
 
 	private MsgDungeonSubStage mDungeonSubStage;
 	private MsgFriendDungeonFindHistory mFindHistory;
-	private readonly List<MsgUserMonster> mSlotMonsters = new List<MsgUserMonster>();
+	private List<MsgUserMonster> mTeam;
 
 	protected override void OnDialogInit()
 	{
-		SetDialogBtnHandler("Top/BtnBack", "OnBtnClose");
-		SetDialogBtnHandler("Bottom/BtnBattle", "OnBtnBattle");
-
-		// The team starts from the user's saved slot.
-		MsgMonsterSlotData saved = UserDataManager.instance.SelectedMonsterSlot ?? UserDataManager.instance.GetMonsterSlotByIndex(0);
-		if (saved != null)
-		{
-			foreach (ulong id in new ulong[] { saved.slot_1, saved.slot_2, saved.slot_3, saved.slot_4, saved.slot_5 })
-			{
-				MsgUserMonster um = id != 0 ? UserDataManager.instance.GetUserMonsterById(id) : null;
-				if (um != null)
-				{
-					mSlotMonsters.Add(um);
-				}
-			}
-		}
+		SetDialogBtnHandler("BtnClose", "OnBtnClose");
+		SetDialogBtnHandler("BtnBattle", "OnBtnBattle");
+		mTeam = BattleDataManager.instance.GetSlotMonsters(UserDataManager.instance.GetMonsterSlotByIndex(StorySlotIndex));
 	}
 
 	public void SetData(MsgDungeonSubStage subStage)
 	{
 		mDungeonSubStage = subStage;
-		mFindHistory = null;
+		MsgDungeonStage stage = GameDataManager.instance.GetDungeonStage(subStage.stage);
+		GetDialogChild("TxtStageName").GetComponent<UILabel>().text = stage != null ? StringTable.Get(stage.name) : string.Empty;
+		GetDialogChild("TxtEnergy").GetComponent<UILabel>().text = subStage.required_energy.ToString();
+		ShowTeam();
 	}
 
 	/// <summary>A found friend (or special guardian) dungeon: the battle is fought on its first sub stage.</summary>
@@ -49,62 +44,40 @@ public class DlgReadyToBattle : Dialog
 	{
 		mFindHistory = findHistory;
 		MsgDungeonStage stage = GameDataManager.instance.GetDungeonStage(findHistory.dungeon_uid);
-		mDungeonSubStage = stage != null && stage.substages.Count > 0 ? GameDataManager.instance.GetDungeonSubStage(stage.substages[0]) : null;
+		SetData(GameDataManager.instance.GetDungeonSubStage(stage.substages[0]));
 	}
 
-	protected override void OnDialogRefresh()
-	{
-		UIHelper.SetLabelText(GetDialogRoot(), "Bottom/BtnBattle/Energy", mDungeonSubStage != null ? mDungeonSubStage.required_energy.ToString() : string.Empty);
-		UpdateSlots();
-
-		List<MsgUserMonster> userMonsters = UserDataManager.instance.GetCachedUserMonsterList(UserDataManager.CachedUserMonsterList.SortRule.Grade);
-		for (int i = 0; i < userMonsters.Count; i++)
-		{
-			MonsterItem item = GetDialogChild("Bottom/UserMonsterList/Monster_" + i).GetComponent<MonsterItem>();
-			item.SetData(userMonsters[i], mSlotMonsters.Contains(userMonsters[i]), true);
-			item.SetOnBtnSelect = OnSelectUserMonster;
-		}
-	}
-
-	private void UpdateSlots()
+	/// <summary>The team's names in its slots, and the user's monsters with the team's marked.</summary>
+	private void ShowTeam()
 	{
 		for (int i = 0; i < SlotMonsterMaxCnt; i++)
 		{
-			MonsterItem item = GetDialogChild("Content/Slots/Slot_" + i).GetComponent<DlgReadyToBattle_UserMonsterItem>().GetMonsterItem;
-			item.SetData(i < mSlotMonsters.Count ? mSlotMonsters[i] : null, false, true);
-			item.SetOnBtnSelect = OnSelectSlotMonster;
+			UILabel lb = GetDialogChild("Monsters/Slot" + (i + 1)).GetComponent<UILabel>();
+			lb.text = i < mTeam.Count ? StringTable.Get(GameDataManager.instance.GetMonster(mTeam[i].monster_uid).name) : string.Empty;
 		}
-		UIHelper.SetLabelText(GetDialogRoot(), "Bottom/MonsterSelectCnt", string.Format("{0}/{1}", mSlotMonsters.Count, SlotMonsterMaxCnt));
+		List<MsgUserMonster> userMonsters = UserDataManager.instance.GetCachedUserMonsterList(UserDataManager.CachedUserMonsterList.SortRule.Grade);
+		for (int i = 0; i < userMonsters.Count; i++)
+		{
+			MonsterItem item = GetDialogChild("UserMonsterList/Monster_" + i).GetComponent<MonsterItem>();
+			item.SetData(userMonsters[i], mTeam.Contains(userMonsters[i]), true);
+			item.SetOnBtnSelect = OnSelectUserMonster;
+		}
+		GetDialogChild("MonsterSelectCnt").GetComponent<UILabel>().text = string.Format("{0}/{1}", mTeam.Count, SlotMonsterMaxCnt);
 	}
 
-	/// <summary>A monster of the list joins the team (or leaves it when already in); a full team takes no more.</summary>
+	/// <summary>A monster of the list joins the team, or leaves it when already in; a full team takes no more.</summary>
 	private bool OnSelectUserMonster(MonsterItem item, MsgUserMonster um)
 	{
-		if (um == null)
+		if (mTeam.Remove(um) == false)
 		{
-			return false;
-		}
-		if (mSlotMonsters.Remove(um) == false)
-		{
-			if (mSlotMonsters.Count >= SlotMonsterMaxCnt)
+			if (mTeam.Count >= SlotMonsterMaxCnt)
 			{
 				Toast.Show(StringTable.Get("ustr.battle.ready.slot.full"));
 				return false;
 			}
-			mSlotMonsters.Add(um);
+			mTeam.Add(um);
 		}
-		item.SetData(um, mSlotMonsters.Contains(um), true);
-		UpdateSlots();
-		return true;
-	}
-
-	private bool OnSelectSlotMonster(MonsterItem item, MsgUserMonster um)
-	{
-		if (um == null || mSlotMonsters.Remove(um) == false)
-		{
-			return false;
-		}
-		OnDialogRefresh();
+		ShowTeam();
 		return true;
 	}
 
@@ -114,53 +87,41 @@ public class DlgReadyToBattle : Dialog
 		{
 			return;
 		}
-		if (mSlotMonsters.Count == 0)
+		if (mTeam.Count == 0)
 		{
-			DlgMessageBox.Create(StringTable.Get("ustr.battle.ready.slot.empty"), DlgMessageBox.MsgBoxType.Confirm);
+			Toast.Show(StringTable.Get("ustr.dlg.ready.battle.empty.slot"));
 			return;
 		}
-		if (UserDataManager.instance.User.Energy < mDungeonSubStage.required_energy)
-		{
-			Utils.ShowCommonErrorDialog(Result.NOT_ENOUGH_ENERGY);
-			return;
-		}
-
-		MsgMonsterSlotData slot = new MsgMonsterSlotData();
 		ulong[] ids = new ulong[SlotMonsterMaxCnt];
-		for (int i = 0; i < mSlotMonsters.Count; i++)
+		for (int i = 0; i < mTeam.Count; i++)
 		{
-			ids[i] = mSlotMonsters[i].id;
+			ids[i] = mTeam[i].id;
 		}
-		slot.slot_1 = ids[0];
-		slot.slot_2 = ids[1];
-		slot.slot_3 = ids[2];
-		slot.slot_4 = ids[3];
-		slot.slot_5 = ids[4];
-		UserDataManager.instance.SelectedMonsterSlot = slot;
+		MsgMonsterSlotData slot = new MsgMonsterSlotData { index = StorySlotIndex, slot_1 = ids[0], slot_2 = ids[1], slot_3 = ids[2], slot_4 = ids[3], slot_5 = ids[4] };
 
 		MsgDungeonStage stage = GameDataManager.instance.GetDungeonStage(mDungeonSubStage.stage);
+		BattleType type = mFindHistory != null ? BattleType.FriendDungeon : stage != null ? stage.battle_type : BattleType.Dungeon;
+		UserDataManager.instance.SelectedMonsterSlot = slot;
+		BattleDataManager.instance.SetStage(type, mDungeonSubStage.uid, mDungeonSubStage.battles, mDungeonSubStage.boss_monster);
 		SelectStageScene.ShowDlgReadyGame_NextSubStageId = mDungeonSubStage.uid;
 		if (mFindHistory != null)
 		{
-			BattleDataManager.instance.CurrBattleStageInfo.CurrBattleType = BattleType.FriendDungeon;
 			BattleDataManager.instance.FriendDungeonId = mFindHistory.dungeon_uid;
 			BattleDataManager.instance.Friend_Dungeon_type = mFindHistory.type;
 			Client.instance.RequestFriendDungeonBattleStart(mFindHistory.dungeon_uid, mFindHistory.type, BattleDataManager.instance.FindUserId, slot);
 		}
 		else
 		{
-			BattleDataManager.instance.CurrBattleStageInfo.CurrBattleType = stage.battle_type;
-			Client.instance.RequestDungeonBattleStart(stage.battle_type, mDungeonSubStage.uid, slot);
+			Client.instance.RequestDungeonBattleStart(type, mDungeonSubStage.uid, slot);
 		}
 	}
 
-	/// <summary>A started battle moves on to the battle scene through the loading scene.</summary>
-	public void OnPacketRspBattleStart(Clover.HttpResponseCode httpCode, Result resCode, RspBattleStart rsp)
+	public void OnPacketRspBattleStart(HttpResponseCode httpCode, Result resCode, RspBattleStart rsp)
 	{
-		if (Clover.Check.IsRspOk(httpCode, resCode))
+		if (Check.IsRspOk(httpCode, resCode))
 		{
 			LoadingScene.SetNextScene(SceneName.BattleScene, false);
-			SceneManager.switchScene("LoadingScene");
+			SceneManager.switchScene(SceneManager.SceneLoading);
 		}
 		else
 		{

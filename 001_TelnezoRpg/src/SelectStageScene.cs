@@ -11,6 +11,7 @@ public class SelectStageScene : BaseScene
 	{
 		None,
 		StarmonLab,
+		Clan,
 	}
 
 	/// <summary>The panel to open when the scene next starts.</summary>
@@ -24,6 +25,6 @@ public class SelectStageScene : BaseScene
 
 	public static uint ShowDlgReadyGame_NextSubStageId;
 
-	/// <summary>The dungeon dialog's panel to show when the scene next opens the dialog.</summary>
-	public static DlgDungeon.PanelType ShowDungeonSubStagePanel = DlgDungeon.PanelType.Gold;
+	/// <summary>The dungeon panel to open when the scene next starts.</summary>
+	public static DlgDungeon.PanelType ShowDungeonSubStagePanel;
 }

@@ -140,6 +140,12 @@ public static class StringHelper
         return string.Format("icon_skillbook_{0}_{1}", skillBookGrade, (int)bornGrade);
     }
 
+    /// <summary>Texture name of a skill book in the shop, by the book's skill book grade and the monster's born grade.</summary>
+    public static string GetShopSkillBookIconName(uint skillBookGrade, Protocol.MonsterGrade bornGrade)
+    {
+        return string.Format("shop_skillbook_{0}_{1}", skillBookGrade, (int)bornGrade);
+    }
+
     /// <summary>
     /// Sprite name of another user's profile icon: the icon the user chose, or without one (uid 0 or
     /// unknown) the portrait of the user's character in its skin.
@@ -168,6 +174,20 @@ public static class StringHelper
             name = name.Substring(3);
         }
         return name.ToLowerInvariant();
+    }
+
+    /// <summary>Background sprite of a rune slot of the shape: rune_slot_SHAPE, SHAPE the shape's name in lower case.</summary>
+    public static string RuneBgName(Protocol.MonsterRuneSlotShape shape)
+    {
+        return "rune_slot_" + shape.ToString().ToLowerInvariant();
+    }
+
+    /// <summary>Sprite of a rune: its table icon, drawn at full scale from the shared atlas.</summary>
+    public static string RuneSpriteName(Protocol.MsgRune rune, out UIAtlas atlas, out float scale, Protocol.MsgUserRune userRune = null)
+    {
+        atlas = null;
+        scale = 1f;
+        return rune != null ? rune.icon : string.Empty;
     }
 
     /// <summary>A shop mark's badge text: the key str.shop.tag.NAME, NAME being the mark without MT_ in lower case (MT_New gives str.shop.tag.new).</summary>

@@ -42,8 +42,15 @@ namespace Protocol
       set { _required_energy = value; }
     }
 
+    private readonly global::System.Collections.Generic.List<MsgStageBattle> _battles = new global::System.Collections.Generic.List<MsgStageBattle>();
+    [global::ProtoBuf.ProtoMember(5, Name=@"battles", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgStageBattle> battles
+    {
+      get { return _battles; }
+    }
+
     private uint _name;
-    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
     [global::System.ComponentModel.DefaultValue(default(uint))]
     public uint name
     {

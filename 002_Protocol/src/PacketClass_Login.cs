@@ -647,8 +647,33 @@ namespace Protocol {
             set { _user_bingo_event_data = value; }
         }
 
+        private ClanBattleSeasonState _clan_battle_season_state = ClanBattleSeasonState.CBSS_CALC;
+        [ProtoMember(69, IsRequired = false, Name=@"clan_battle_season_state", DataFormat = DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(ClanBattleSeasonState.CBSS_CALC)]
+        public ClanBattleSeasonState clan_battle_season_state
+        {
+            get { return _clan_battle_season_state; }
+            set { _clan_battle_season_state = value; }
+        }
+
+        private readonly List<MsgUserClanMember> _clan_member_list = new List<MsgUserClanMember>();
+        [ProtoMember(70, Name=@"clan_member_list", DataFormat = DataFormat.Default)]
+        public List<MsgUserClanMember> clan_member_list
+        {
+            get { return _clan_member_list; }
+        }
+
+        private MsgCaptureFestival _capture_festival;
+        [ProtoMember(71, IsRequired = false, Name=@"capture_festival", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgCaptureFestival capture_festival
+        {
+            get { return _capture_festival; }
+            set { _capture_festival = value; }
+        }
+
         private MsgUserLupinDungeon _user_lupin_dungeon;
-        [ProtoMember(69, IsRequired = false, Name=@"user_lupin_dungeon", DataFormat = DataFormat.Default)]
+        [ProtoMember(72, IsRequired = false, Name=@"user_lupin_dungeon", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
         public MsgUserLupinDungeon user_lupin_dungeon
         {
@@ -657,7 +682,7 @@ namespace Protocol {
         }
 
         private MsgUserColossusDungeonStageHistory _colossus_stage_history;
-        [ProtoMember(70, IsRequired = false, Name=@"colossus_stage_history", DataFormat = DataFormat.Default)]
+        [ProtoMember(73, IsRequired = false, Name=@"colossus_stage_history", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
         public MsgUserColossusDungeonStageHistory colossus_stage_history
         {
@@ -666,7 +691,7 @@ namespace Protocol {
         }
 
         private MsgSpecialGuardianDungeonDate _special_guardian_dungeon_date;
-        [ProtoMember(71, IsRequired = false, Name=@"special_guardian_dungeon_date", DataFormat = DataFormat.Default)]
+        [ProtoMember(74, IsRequired = false, Name=@"special_guardian_dungeon_date", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
         public MsgSpecialGuardianDungeonDate special_guardian_dungeon_date
         {
@@ -675,14 +700,14 @@ namespace Protocol {
         }
 
         private readonly List<MsgFriendDungeonFindHistory> _special_guardian_dungeons = new List<MsgFriendDungeonFindHistory>();
-        [ProtoMember(72, Name=@"special_guardian_dungeons", DataFormat = DataFormat.Default)]
+        [ProtoMember(75, Name=@"special_guardian_dungeons", DataFormat = DataFormat.Default)]
         public List<MsgFriendDungeonFindHistory> special_guardian_dungeons
         {
             get { return _special_guardian_dungeons; }
         }
 
         private MsgUserGoldDungeon _user_gold_dungeon;
-        [ProtoMember(73, IsRequired = false, Name=@"user_gold_dungeon", DataFormat = DataFormat.Default)]
+        [ProtoMember(76, IsRequired = false, Name=@"user_gold_dungeon", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
         public MsgUserGoldDungeon user_gold_dungeon
         {

@@ -128,32 +128,33 @@ namespace TelnezoRpg.Tests
             Assert.Equal("x2", GameSession.Label(Dungeon + "/Contents/Gold/Info/desc_Info1/badge_event"));
 
             GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
-            Assert.Equal("2/5", GameSession.Label(Ready + "/Bottom/MonsterSelectCnt"));
-            GameSession.Do("click", Ready + "/Bottom/UserMonsterList/Monster_2");
-            Assert.Equal("Aquafin", GameSession.Label(Ready + "/Content/Slots/Slot_2/MonsterItem/Name"));
-            GameSession.Do("click", Ready + "/Bottom/BtnBattle");
+            Assert.Equal("3/5", GameSession.Label(Ready + "/MonsterSelectCnt"));
+            // The slot's first monster leaves the team.
+            GameSession.Do("click", Ready + "/UserMonsterList/Monster_0");
+            Assert.Equal("Flamehound", GameSession.Label(Ready + "/Monsters/Slot1"));
+            GameSession.Do("click", Ready + "/BtnBattle");
 
             InBattleScene();
             Protocol.MsgMonsterSlotData slot = UserDataManager.instance.SelectedMonsterSlot;
-            Assert.Equal(new ulong[] { 1, 2, 3, 0, 0 }, new[] { slot.slot_1, slot.slot_2, slot.slot_3, slot.slot_4, slot.slot_5 });
+            Assert.Equal(new ulong[] { 2, 3, 0, 0, 0 }, new[] { slot.slot_1, slot.slot_2, slot.slot_3, slot.slot_4, slot.slot_5 });
             Assert.Equal(5101u, SelectStageScene.ShowDlgReadyGame_NextSubStageId);
             Assert.Equal(Protocol.BattleType.BATTLE_TYPE_NORMAL, BattleDataManager.instance.CurrBattleType);
         }
 
         [Fact]
-        public void ReadyToBattleWithAnEmptyTeamOnlyAsksForAMonster()
+        public void ReadyToBattleWithAnEmptyTeamOnlyAsksForMonsters()
         {
             OpenDungeon("Gold");
             GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
-            // The team is the last one sent; each touch on its first slot takes that monster out.
-            for (int i = 0; i < DlgReadyToBattle.SlotMonsterMaxCnt && GameSession.Label(Ready + "/Bottom/MonsterSelectCnt") != "0/5"; i++)
+            for (int i = 0; i < 3; i++)
             {
-                GameSession.Do("click", Ready + "/Content/Slots/Slot_0/MonsterItem");
+                GameSession.Do("click", Ready + "/UserMonsterList/Monster_" + i);
             }
-            Assert.Equal("0/5", GameSession.Label(Ready + "/Bottom/MonsterSelectCnt"));
+            Assert.Equal("0/5", GameSession.Label(Ready + "/MonsterSelectCnt"));
 
-            GameSession.Do("click", Ready + "/Bottom/BtnBattle");
-            Assert.Equal("Put at least one monster in your team.", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            Player.Program.Run("click", Ready + "/BtnBattle");
+            Assert.Equal("Put monsters in your slot first.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            Player.Program.RunSeconds(1f);
             Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
         }
 
@@ -181,7 +182,7 @@ namespace TelnezoRpg.Tests
             Assert.Null(Player.Program.Find(list + "Cell_1"));
 
             GameSession.Do("click", list + "Cell_0/BtnBattle");
-            GameSession.Do("click", Ready + "/Bottom/BtnBattle");
+            GameSession.Do("click", Ready + "/BtnBattle");
             InBattleScene();
             Assert.True(BattleDataManager.instance.IsSpecialDungeon);
             Assert.Equal(Protocol.BattleType.FriendDungeon, BattleDataManager.instance.CurrBattleType);

@@ -104,5 +104,127 @@ namespace TelnezoRpg.Tests
             Assert.True(GameSession.Until(() => Player.Program.Find(Info) != null, 10f));
             Assert.True(dlg == null);
         }
+
+        private const string Toast = "UIRoot/Container/Toast(Clone)/Txt";
+
+        /// <summary>The skill book fusion of grade 1 (its first filter), with the owned books listed oldest first.</summary>
+        private static DlgSkillBookFusion OpenFusion()
+        {
+            DlgSkillBookFusion dlg = Open<DlgSkillBookFusion>();
+            GameSession.Do("click", PathIn(dlg, "Main/SkillBook/SkillBookList/BtnChecks/Check_0"));
+            return dlg;
+        }
+
+        [Fact]
+        public void SkillBookFusionFusesTheTwoChosenBooksAndShowsTheNewOne()
+        {
+            DlgSkillBookFusion dlg = OpenFusion();
+            string cells = PathIn(dlg, "Main/SkillBook/SkillBookList/ScrollView/");
+            Assert.Equal("Flamepup", GameSession.Label(cells + "Cell_0/Name"));
+            Assert.Equal("Leafling", GameSession.Label(cells + "Cell_2/Name"));
+
+            GameSession.Do("click", cells + "Cell_2");
+            GameSession.Do("click", cells + "Cell_0");
+            Assert.Equal("Leafling", GameSession.Label(PathIn(dlg, "Main/Fusion/LeftSkillBook/Name")));
+            Assert.Equal("Flamepup", GameSession.Label(PathIn(dlg, "Main/Fusion/RightSkillBook/Name")));
+
+            GameSession.Do("click", PathIn(dlg, "BtnFusion"));
+            string recved = Dialogs + "DlgShop_NewRandomSkillBookRecved(Clone)/Dialog/SkillBook/TxtName";
+            Assert.True(GameSession.Until(() => Player.Program.Find(recved) != null, 5f));
+            Assert.Equal("Leafling", GameSession.Label(recved));
+            // The server's used books: Aquafin's last copy went, so its card shows none.
+            Assert.Equal("0", GameSession.Label(cells + "Cell_1/Count"));
+        }
+
+        [Fact]
+        public void SkillBookFusionWantsTwoBooksAndAThirdOnlyAfterOneIsTakenOut()
+        {
+            DlgSkillBookFusion dlg = OpenFusion();
+            GameSession.Do("click", PathIn(dlg, "BtnFusion"));
+            Assert.Equal(StringTable.Get("ustr.fusion.select.skillbook.toast"), GameSession.Label(Toast));
+
+            string cells = PathIn(dlg, "Main/SkillBook/SkillBookList/ScrollView/");
+            GameSession.Do("click", cells + "Cell_0");
+            GameSession.Do("click", cells + "Cell_2");
+            GameSession.Do("click", cells + "Cell_1");
+            Assert.Equal(StringTable.Get("ustr.fusion.unselect.skillbook.toast"), GameSession.Label(Toast));
+            Assert.False(Player.Program.Find(cells + "Cell_1").GetComponent<DlgUpgradeMonsterSkill_Inven_SkillBookItem>().Check);
+            Assert.Equal("Leafling", GameSession.Label(PathIn(dlg, "Main/Fusion/RightSkillBook/Name")));
+        }
+
+        [Fact]
+        public void SkillBookFusionSavesTheChosenStarmonsOnlyWhenAllAreChosen()
+        {
+            DlgSkillBookFusion fusion = OpenFusion();
+            GameSession.Do("click", PathIn(fusion, "BtnSelectMonster"));
+            DlgSkillBookFusion_SelectMonster dlg = UnityEngine.Object.FindObjectsOfType<DlgSkillBookFusion_SelectMonster>()[0];
+            string cells = PathIn(dlg, "MonsterList/ScrollView/");
+            Assert.Equal("Aquafin", GameSession.Label(cells + "Cell_1/Name"));
+
+            GameSession.Do("click", cells + "Cell_1");
+            Assert.Equal("1 / 2 chosen", GameSession.Label(PathIn(dlg, "TxtCount")));
+            GameSession.Do("click", PathIn(dlg, "BtnSelectMonster"));
+            Assert.Equal(StringTable.Get("ustr.fusion.select.skillbook.toast"), GameSession.Label(Toast));
+            Assert.True(dlg != null);
+
+            GameSession.Do("click", cells + "Cell_0");
+            GameSession.Do("click", PathIn(dlg, "BtnSelectMonster"));
+            Assert.True(GameSession.Until(() => dlg == null, 5f));
+        }
+
+        [Fact]
+        public void SuperEvolutionStuffListShowsTheOwnedStoneItsStoryAndWhereItDrops()
+        {
+            DlgMonsterSuperEvolution dlg = Open<DlgMonsterSuperEvolution>();
+            GameSession.Do("click", PathIn(dlg, "Top/BtnTabStuffList"));
+            string panel = PathIn(dlg, "Main/StuffList/DlgMonsterSuperEvolutionStuffList(Clone)/");
+            Assert.Equal("4", GameSession.Label(panel + "Left/List/ScrollView/Cell_0/TxtCount"));
+            Assert.Equal("Star Core", GameSession.Label(panel + "Right/Title"));
+            Assert.StartsWith("A core found", GameSession.Label(panel + "Right/Desc/List/ScrollView/Cell_0/Container/TxtDesc"));
+            string area = panel + "Right/AcquisitionArea/List/ScrollView/Cell_0";
+            Assert.Equal("Starting Meadow", GameSession.Label(area + "/Name"));
+            Assert.Equal("Easy", GameSession.Label(area + "/Difficulty"));
+
+            GameSession.Do("click", panel + "Right/Btns/BtnToGotoShop");
+            Assert.Equal(StringTable.Get("ustr.dlg.user.info.setting.user.script.edit.not.available"), GameSession.Label(Toast));
+            GameSession.Do("click", area);
+            Assert.Equal(StringTable.Get("ustr.dlg.monster.dict.notice.move.or.not"), GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+        }
+
+        [Fact]
+        public void SuperEvolutionNoticeShowsTheEvolvedFormAndWantsTheUnlockStageCleared()
+        {
+            GameSession.ToLobby();
+            DlgMonsterSuperEvolution_NoticeInven dlg = Dialog.Create<DlgMonsterSuperEvolution_NoticeInven>();
+            dlg.SetData(UserDataManager.instance.GetUserMonsterById(1));
+            GameSession.Do("wait", "0.2");
+            Assert.Equal("Flamepup", GameSession.Label(PathIn(dlg, "Main/Center/Label")));
+            Assert.Equal(StringTable.Get(GameDataManager.instance.GetMonster(1002).name), GameSession.Label(PathIn(dlg, "Main/Left/Label")));
+            Assert.Null(Player.Program.Find(PathIn(dlg, "Main/Right/Label")));
+
+            GameSession.Do("click", PathIn(dlg, "Main/BtnConfirm"));
+            Assert.Contains("Starting Meadow", GameSession.Label(Toast));
+            Assert.True(dlg != null);
+            Assert.Empty(UnityEngine.Object.FindObjectsOfType<DlgMonsterSuperEvolution>());
+        }
+
+        [Fact]
+        public void SuperEvolutionSelectMonsterChecksTheTappedStarmonAndNotTheNextOne()
+        {
+            GameSession.ToLobby();
+            DlgMonsterSuperEvolutionSelectMonster dlg = Dialog.Create<DlgMonsterSuperEvolutionSelectMonster>();
+            dlg.SetData(UserDataManager.instance.GetSuperEvolutionCandidateMonsters(), GameDataManager.instance.GetSuperEvolutionPreviewMonsters(), null);
+            GameSession.Do("wait", "0.2");
+            string mine = PathIn(dlg, "Content/UserMonsters/ScrollView/");
+            string next = PathIn(dlg, "Content/PreviewMonsters/ScrollView/");
+            Assert.Equal("Flamepup", GameSession.Label(mine + "Cell_0/Name"));
+            Assert.Equal(StringTable.Get("ustr.super.evolution.who.is.next"), GameSession.Label(next + "Cell_1/Name"));
+
+            GameSession.Do("click", next + "Cell_1");
+            Assert.Equal(StringTable.Get("ustr.dlg.user.info.setting.user.script.edit.not.available"), GameSession.Label(Toast));
+            GameSession.Do("click", mine + "Cell_1");
+            Assert.True(Player.Program.Find(mine + "Cell_1").GetComponent<MonsterItem>().Check);
+            Assert.Equal(UserDataManager.instance.GetSuperEvolutionCandidateMonsters()[1].id, dlg.SelectedUserMonster.id);
+        }
     }
 }

@@ -317,6 +317,15 @@ namespace TelnezoRpg
             return Send(new Request { applyCVCReq = req });
         }
 
+        public uint RequestBattleEnd(BattleType battleType, uint stageUid, bool isWin)
+        {
+            ReqBattleEnd req = new ReqBattleEnd();
+            req.battle_type = battleType;
+            req.stage_uid = stageUid;
+            req.is_win = isWin;
+            return Send(new Request { battleEndReq = req });
+        }
+
         public uint RequestBingoData()
         {
             ReqUserBingoData req = new ReqUserBingoData();
@@ -392,6 +401,13 @@ namespace TelnezoRpg
             ReqChangeClanFestivalMessage req = new ReqChangeClanFestivalMessage();
             req.message = message ?? string.Empty;
             return Send(new Request { changeClanFestivalMessageReq = req });
+        }
+
+        public uint RequestChangeClanMaster(ulong userId)
+        {
+            ReqChangeClanMaster req = new ReqChangeClanMaster();
+            req.user_id = userId;
+            return Send(new Request { changeClanMasterReq = req });
         }
 
         public uint RequestChangeClanMemberGrade(ulong userId, ChangeClanMemberGradeType changeType)
@@ -1011,6 +1027,13 @@ namespace TelnezoRpg
             req.user_id = userId;
             req.user_monster_id = userMonsterId;
             return Send(new Request { userMonsterDetailInfoReq = req });
+        }
+
+        public uint RequestQuestReward(uint questUid)
+        {
+            ReqQuestReward req = new ReqQuestReward();
+            req.quest_uid = questUid;
+            return Send(new Request { questRewardReq = req });
         }
 
         public uint RequestUserShipModuleUpgrade(ShipModuleType moduleType, List<MsgUidAndAmount> materials)
