@@ -17,6 +17,7 @@ public class DlgDungeon : Dialog
 		Dragon,
 		Gold,
 		Colossus,
+		Lupin,
 	}
 
 	public static string Path = "UI/SelectStage/DlgDungeon";
@@ -27,6 +28,7 @@ public class DlgDungeon : Dialog
 		{ PanelType.SpecialGuardian, new KeyValuePair<Type, string>(typeof(DlgDungeon_Panel_SpecialGuardian), null) },
 		{ PanelType.Gold, new KeyValuePair<Type, string>(typeof(DlgDungeon_Panel_Gold), "gold.dungeon") },
 		{ PanelType.Colossus, new KeyValuePair<Type, string>(typeof(DlgDungeon_Panel_Colossus), null) },
+		{ PanelType.Lupin, new KeyValuePair<Type, string>(typeof(DlgDungeon_Panel_Lupin), null) },
 	};
 
 	protected override void OnDialogInit()
@@ -35,6 +37,7 @@ public class DlgDungeon : Dialog
 		SetDialogBtnHandler("Tabs/BtnSpecialGuardian", "OnBtnSpecialGuardian");
 		SetDialogBtnHandler("Tabs/BtnGold", "OnBtnGold");
 		SetDialogBtnHandler("Tabs/BtnColossus", "OnBtnColossus");
+		SetDialogBtnHandler("Tabs/BtnLupin", "OnBtnLupin");
 	}
 
 	protected override void OnDialogShow()
@@ -76,5 +79,10 @@ public class DlgDungeon : Dialog
 	private void OnBtnColossus()
 	{
 		SelectPanel(PanelType.Colossus);
+	}
+
+	private void OnBtnLupin()
+	{
+		SelectPanel(PanelType.Lupin);
 	}
 }

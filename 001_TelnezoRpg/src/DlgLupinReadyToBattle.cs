@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Component.UI;
-using Facebook.MiniJSON;
 using Protocol;
 using TelnezoRpg;
 using UnityEngine;

@@ -197,5 +197,37 @@ namespace TelnezoRpg.Tests
             Assert.False(DlgDungeon_Item_SpecialGuardian.IsAvailableSpecialGuardianDungeon(new Protocol.MsgFriendDungeonFindHistory { expired_date = (ulong)(now - 60) }));
             Assert.True(DlgDungeon_Item_SpecialGuardian.IsAvailableSpecialGuardianDungeon(new Protocol.MsgFriendDungeonFindHistory { expired_date = (ulong)(now + 60) }));
         }
+
+        private const string Lupin = Dialogs + "DlgLupinReadyToBattle(Clone)/Dialog";
+
+        [Fact]
+        public void LupinPanelShowsTheCluesAndRewardsAndOpensItsReadyToBattle()
+        {
+            OpenDungeon("Lupin");
+            string panel = Dungeon + "/Contents/Lupin";
+            Assert.Equal("3", GameSession.Label(panel + "/Info/Clue/Amount/Txt"));
+            Assert.Equal("2", GameSession.Label(panel + "/BtnBattle/Table/Ticket1/TxtNum"));
+            Assert.Equal("Leafling", GameSession.Label(panel + "/Info/Reward/List/Reward_01/Name"));
+            Assert.Null(Player.Program.Find(panel + "/Info/Reward/List/Reward_02"));
+
+            GameSession.Do("click", panel + "/BtnBattle");
+            // The boss of the user's boss level, and the user's monsters two a row.
+            Assert.Equal("Leafling", GameSession.Label(Lupin + "/Content/BossMonster/Name"));
+            Assert.Equal("Aquafin", GameSession.Label(Lupin + "/Bottom/UserMonsterList/ScrollView/Cell_1/MonsterItem1/Name"));
+            Assert.Equal("0/16", GameSession.Label(Lupin + "/Bottom/MonsterSelectCnt"));
+        }
+
+        [Fact]
+        public void LupinTeamsThatAreNotFullAreNeitherArrangedNorSent()
+        {
+            OpenDungeon("Lupin");
+            GameSession.Do("click", Dungeon + "/Contents/Lupin/BtnBattle");
+
+            Player.Program.Run("click", Lupin + "/Bottom/BtnAutoArrange");
+            Assert.Equal("Fill every team before the battle.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            GameSession.Do("click", Lupin + "/Bottom/Command/BtnBattle");
+            Assert.Equal("Fill every team before the battle.", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+        }
     }
 }

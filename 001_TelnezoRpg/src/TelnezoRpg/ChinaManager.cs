@@ -9,5 +9,24 @@ namespace TelnezoRpg
 		{
 			get { return false; }
 		}
+
+		/// <summary>Whether this is the Chinese release (it is not).</summary>
+		public static bool IsChina
+		{
+			get { return false; }
+		}
+
+		/// <summary>
+		/// In the Chinese release, draws the sprite from the Chinese atlas (the atlas's name with the
+		/// suffix); elsewhere the sprite keeps its atlas.
+		/// </summary>
+		public static void ChangeCNAtlas(UISprite sprite, string suffix, bool makePixelPerfect)
+		{
+			if (!IsChina || sprite == null || sprite.atlas == null)
+			{
+				return;
+			}
+			sprite.atlas = ResourceManager.instance.LoadUIAtlas(sprite.atlas.name + suffix);
+		}
 	}
 }
