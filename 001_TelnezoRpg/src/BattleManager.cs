@@ -297,7 +297,7 @@ public class BattleManager : MonoBehaviour
             return;
         }
         DlgGameResult dlg = Dialog.Create<DlgGameResult>();
-        dlg.SetData(new DlgGameResult.BattleEndInfo() { battleType = BattleDataManager.instance.CurrBattleType, isWin = rsp.is_win });
+        dlg.SetData(new DlgGameResult.BattleEndInfo() { battleType = BattleDataManager.instance.CurrBattleType, isWin = rsp.is_win, rewards_delta = rsp.rewards_delta });
     }
 
     /// <summary>

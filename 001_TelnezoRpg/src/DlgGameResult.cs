@@ -1,9 +1,12 @@
+using System.Collections.Generic;
 using Protocol;
 using TelnezoRpg;
 
 /// <summary>
 /// The result screen at the end of a battle: win or loss as the server answered the end, and
-/// the way back to the lobby.
+/// the way back to the lobby. After a gold dungeon battle its panel shows the gold won; after a story or
+/// dungeon battle the retry button (its energy price) starts the same battle again through the loading
+/// scene.
 /// </summary>
 public class DlgGameResult : Dialog
 {
@@ -14,6 +17,7 @@ public class DlgGameResult : Dialog
 	{
 		public BattleType battleType;
 		public bool isWin;
+		public List<MsgBattleRewardInfo> rewards_delta = new List<MsgBattleRewardInfo>();
 	}
 
 	public BattleEndInfo CurrBattleEndInfo { get; private set; }
@@ -35,6 +39,51 @@ public class DlgGameResult : Dialog
 	{
 		CurrBattleEndInfo = info;
 		GetDialogChild("TxtResult").GetComponent<UILabel>().text = StringTable.Get(info.isWin ? "ustr.battle.result.win" : "ustr.battle.result.lose");
+
+		BattleStageInfo stage = BattleDataManager.instance.CurrBattleStageInfo;
+		MsgDungeonSubStage gold = GameDataManager.instance.GetGoldDungeonSubStage();
+		DlgGameResultPanel_Panel3_GoldDungeon goldPanel = GetDialogChild("Panel3_GoldDungeon").GetComponent<DlgGameResultPanel_Panel3_GoldDungeon>();
+		goldPanel.SetParent(this);
+		bool showGold = gold != null && stage.SubStageUid == gold.uid && goldPanel.IsEnableToShow();
+		NGUITools.SetActive(goldPanel.gameObject, showGold);
+		if (showGold)
+		{
+			goldPanel.StartPanel();
+		}
+
+		bool retry = GameDataManager.IsStory(info.battleType) || GameDataManager.IsDungeon(info.battleType) || GameDataManager.IsFriendDungeon(info.battleType);
+		MsgDungeonSubStage subStage = GameDataManager.instance.GetDungeonSubStage(stage.SubStageUid);
+		DlgGameResult_Panel5_Button btnRetry = GetDialogChild("Panel5/BtnRetry").GetComponent<DlgGameResult_Panel5_Button>();
+		NGUITools.SetActive(btnRetry.gameObject, retry);
+		btnRetry.SetData(DlgGameResult_Panel5_Button.Type.Price1, SpecialUid.Energy, subStage != null ? subStage.required_energy : 0, SpecialUid.STARCHIP, 0, go => OnBtnRetry());
+	}
+
+	/// <summary>The result's effects stop once a panel of the result shows.</summary>
+	public void PopEffects(UnityEngine.GameObject panel)
+	{
+		NGUITools.SetActive(GetDialogChild("Effects").gameObject, false);
+	}
+
+	public void ShowPanelBg(bool show)
+	{
+		NGUITools.SetActive(GetDialogChild("PanelBg").gameObject, show);
+	}
+
+	public void ShowPanelResult(bool show)
+	{
+		NGUITools.SetActive(GetDialogChild("PanelResult").gameObject, show);
+	}
+
+	public void ShowPanelEffect(int index, bool show)
+	{
+		NGUITools.SetActive(GetDialogChild("PanelEffect" + index).gameObject, show);
+	}
+
+	/// <summary>The same battle again with the same team: the loading scene asks the server to start it.</summary>
+	private void OnBtnRetry()
+	{
+		LoadingScene.SetNextScene(SceneName.BattleScene, true);
+		SceneManager.switchScene(SceneManager.SceneLoading);
 	}
 
 	private void OnBtnLobby()

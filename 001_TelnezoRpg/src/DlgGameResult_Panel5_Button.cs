@@ -2,7 +2,6 @@ using UnityEngine;
 using Clover;
 using TelnezoRpg;
 using Protocol;
-using ProtocolHelper;
 
 
 

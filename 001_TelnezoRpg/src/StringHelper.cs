@@ -9,6 +9,19 @@ using UnityEngine;
 /// </summary>
 public static class StringHelper
 {
+    /// <summary>The currency icon's sprite of a currency uid (gold, gem, energy, star chip), empty for another uid.</summary>
+    public static string GetCurrencyByUid(uint uid)
+    {
+        switch ((Protocol.SpecialUid)uid)
+        {
+            case Protocol.SpecialUid.Gold: return "currency_icon_gold";
+            case Protocol.SpecialUid.Gem: return "currency_icon_gem";
+            case Protocol.SpecialUid.Energy: return "currency_icon_wing";
+            case Protocol.SpecialUid.STARCHIP: return "currency_icon_starchip";
+            default: return string.Empty;
+        }
+    }
+
     /// <summary>The name of the item with that uid, or empty when the game data has no such item.</summary>
     public static string GetItemNameByUID(uint itemUid)
     {

@@ -97,6 +97,18 @@ public class Utils
 
 	// 시작값과 끝값 사이에서의 랜덤값 반환
 
+	/// <summary>Whether the flag's bits are all set in the value.</summary>
+	public static bool IsMask<T>(T flag, T value) where T : System.Enum
+	{
+		return value.HasFlag(flag);
+	}
+
+	/// <summary>Whether the uid is one of the gem uids (bought, rewarded by a clan or free).</summary>
+	public static bool IsGem(Protocol.SpecialUid uid)
+	{
+		return uid == Protocol.SpecialUid.Gem || uid == Protocol.SpecialUid.Clan_Reward_Gem || uid == Protocol.SpecialUid.Clan_Reward_Free_Gem;
+	}
+
 	public static bool IsRandomBetween(float start, float end, float val)
 	{
 		float rnd = UnityEngine.Random.Range(start, end);

@@ -15,6 +15,13 @@ namespace Protocol
       set { _is_win = value; }
     }
 
+    private readonly global::System.Collections.Generic.List<MsgBattleRewardInfo> _rewards_delta = new global::System.Collections.Generic.List<MsgBattleRewardInfo>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"rewards_delta")]
+    public global::System.Collections.Generic.List<MsgBattleRewardInfo> rewards_delta
+    {
+      get { return _rewards_delta; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -16,6 +16,10 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"Clan_Reward_Gem", Value=100013)]
     Clan_Reward_Gem = 100013,
     [global::ProtoBuf.ProtoEnum(Name=@"Clan_Reward_Free_Gem", Value=100014)]
-    Clan_Reward_Free_Gem = 100014
+    Clan_Reward_Free_Gem = 100014,
+    [global::ProtoBuf.ProtoEnum(Name=@"STARCHIP", Value=100015)]
+    STARCHIP = 100015,
+    /// <summary>The Gem uid under the name the result buttons use.</summary>
+    GEM = Gem
   }
 }

@@ -229,5 +229,44 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Fill every team before the battle.", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
             Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
         }
+
+        private const string Result = Dialogs + "DlgGameResult(Clone)/Dialog";
+
+        [Fact]
+        public void GoldDungeonResultShowsTheGoldWonAndRetryStartsTheBattleAgain()
+        {
+            OpenDungeon("Gold");
+            GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
+            GameSession.Do("click", Ready + "/BtnBattle");
+            InBattleScene();
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Result) != null, 40f));
+            Player.Program.RunSeconds(2.5f);
+
+            Assert.Equal("3", GameSession.Label(Result + "/Panel3_GoldDungeon/GoldReward/lb_GoldAmount"));
+            Assert.Equal("x2", GameSession.Label(Result + "/Panel3_GoldDungeon/GoldReward/badge_event/Txt"));
+            // The retry costs the sub stage's energy; its second price stays hidden.
+            Assert.Equal("5", GameSession.Label(Result + "/Panel5/BtnRetry/_lblPrice1"));
+            Assert.Null(Player.Program.Find(Result + "/Panel5/BtnRetry/_price2"));
+
+            GameSession.Do("click", Result + "/Panel5/BtnRetry");
+            Assert.True(GameSession.Until(() => GameObject.Find("UIRoot/Container/BattleUI") != null && Player.Program.Find(Result) == null, 20f));
+            Player.Program.RunSeconds(5f);
+        }
+
+        [Fact]
+        public void GoldPanelLeavesOutArenaTicketsAndShowsOnlyWithARewardLeft()
+        {
+            GameSession.ToLobby();
+            Protocol.MsgDungeonSubStage gold = GameDataManager.instance.GetGoldDungeonSubStage();
+            BattleDataManager.instance.SetStage(Protocol.BattleType.BATTLE_TYPE_NORMAL, gold.uid, gold.battles, gold.boss_monster);
+            DlgGameResult dlg = Dialog.Create<DlgGameResult>();
+            DlgGameResult.BattleEndInfo info = new DlgGameResult.BattleEndInfo { battleType = Protocol.BattleType.BATTLE_TYPE_NORMAL, isWin = true };
+            info.rewards_delta.Add(new Protocol.MsgBattleRewardInfo { reward_type = 8, reward_delta = 1 });
+            dlg.SetData(info);
+            Player.Program.RunSeconds(0.5f);
+            Assert.Null(Player.Program.Find(Result + "/Panel3_GoldDungeon"));
+            dlg.CloseDialog();
+        }
     }
 }
