@@ -6,8 +6,8 @@ using UnityEngine;
 
 /// <summary>
 /// Ready to battle: the chosen stage (a dungeon's sub stage, or a found friend or special guardian
-/// dungeon) and the team of the user's monsters that fights it, taken from the user's slot and changed
-/// by touching the monsters of the list. The battle button asks the server to start the battle with
+/// dungeon) and the user's slot of monsters that fights it, changed by touching the monsters of the
+/// list. The battle button asks the server to start the battle with
 /// the team; on its answer the game moves through the loading scene to the battle scene, which fights
 /// the stage's monsters with the team's.
 /// </summary>
@@ -21,13 +21,16 @@ public class DlgReadyToBattle : Dialog
 
 	private MsgDungeonSubStage mDungeonSubStage;
 	private MsgFriendDungeonFindHistory mFindHistory;
-	private List<MsgUserMonster> mTeam;
 
 	protected override void OnDialogInit()
 	{
 		SetDialogBtnHandler("BtnClose", "OnBtnClose");
 		SetDialogBtnHandler("BtnBattle", "OnBtnBattle");
-		mTeam = BattleDataManager.instance.GetSlotMonsters(UserDataManager.instance.GetMonsterSlotByIndex(StorySlotIndex));
+	}
+
+	private static MsgMonsterSlotData Slot
+	{
+		get { return UserDataManager.instance.GetMonsterSlotByIndex(StorySlotIndex); }
 	}
 
 	public void SetData(MsgDungeonSubStage subStage)
@@ -47,36 +50,49 @@ public class DlgReadyToBattle : Dialog
 		SetData(GameDataManager.instance.GetDungeonSubStage(stage.substages[0]));
 	}
 
-	/// <summary>The team's names in its slots, and the user's monsters with the team's marked.</summary>
+	/// <summary>The slot's names in its places, and the user's monsters with the slot's marked.</summary>
 	private void ShowTeam()
 	{
+		List<MsgUserMonster> team = BattleDataManager.instance.GetSlotMonsters(Slot);
 		for (int i = 0; i < SlotMonsterMaxCnt; i++)
 		{
 			UILabel lb = GetDialogChild("Monsters/Slot" + (i + 1)).GetComponent<UILabel>();
-			lb.text = i < mTeam.Count ? StringTable.Get(GameDataManager.instance.GetMonster(mTeam[i].monster_uid).name) : string.Empty;
+			lb.text = i < team.Count ? StringTable.Get(GameDataManager.instance.GetMonster(team[i].monster_uid).name) : string.Empty;
 		}
 		List<MsgUserMonster> userMonsters = UserDataManager.instance.GetCachedUserMonsterList(UserDataManager.CachedUserMonsterList.SortRule.Grade);
 		for (int i = 0; i < userMonsters.Count; i++)
 		{
 			MonsterItem item = GetDialogChild("UserMonsterList/Monster_" + i).GetComponent<MonsterItem>();
-			item.SetData(userMonsters[i], mTeam.Contains(userMonsters[i]), true);
+			item.SetData(userMonsters[i], team.Contains(userMonsters[i]), true);
 			item.SetOnBtnSelect = OnSelectUserMonster;
 		}
-		GetDialogChild("MonsterSelectCnt").GetComponent<UILabel>().text = string.Format("{0}/{1}", mTeam.Count, SlotMonsterMaxCnt);
+		GetDialogChild("MonsterSelectCnt").GetComponent<UILabel>().text = string.Format("{0}/{1}", team.Count, SlotMonsterMaxCnt);
 	}
 
-	/// <summary>A monster of the list joins the team, or leaves it when already in; a full team takes no more.</summary>
+	/// <summary>A monster of the list joins the slot, or leaves it when already in; a full slot takes no more.</summary>
 	private bool OnSelectUserMonster(MonsterItem item, MsgUserMonster um)
 	{
-		if (mTeam.Remove(um) == false)
+		MsgMonsterSlotData slot = Slot;
+		List<MsgUserMonster> team = BattleDataManager.instance.GetSlotMonsters(slot);
+		if (team.Remove(um) == false)
 		{
-			if (mTeam.Count >= SlotMonsterMaxCnt)
+			if (team.Count >= SlotMonsterMaxCnt)
 			{
 				Toast.Show(StringTable.Get("ustr.battle.ready.slot.full"));
 				return false;
 			}
-			mTeam.Add(um);
+			team.Add(um);
 		}
+		ulong[] ids = new ulong[SlotMonsterMaxCnt];
+		for (int i = 0; i < team.Count; i++)
+		{
+			ids[i] = team[i].id;
+		}
+		slot.slot_1 = ids[0];
+		slot.slot_2 = ids[1];
+		slot.slot_3 = ids[2];
+		slot.slot_4 = ids[3];
+		slot.slot_5 = ids[4];
 		ShowTeam();
 		return true;
 	}
@@ -87,17 +103,12 @@ public class DlgReadyToBattle : Dialog
 		{
 			return;
 		}
-		if (mTeam.Count == 0)
+		MsgMonsterSlotData slot = Slot;
+		if (BattleDataManager.instance.GetSlotMonsters(slot).Count == 0)
 		{
 			Toast.Show(StringTable.Get("ustr.dlg.ready.battle.empty.slot"));
 			return;
 		}
-		ulong[] ids = new ulong[SlotMonsterMaxCnt];
-		for (int i = 0; i < mTeam.Count; i++)
-		{
-			ids[i] = mTeam[i].id;
-		}
-		MsgMonsterSlotData slot = new MsgMonsterSlotData { index = StorySlotIndex, slot_1 = ids[0], slot_2 = ids[1], slot_3 = ids[2], slot_4 = ids[3], slot_5 = ids[4] };
 
 		MsgDungeonStage stage = GameDataManager.instance.GetDungeonStage(mDungeonSubStage.stage);
 		BattleType type = mFindHistory != null ? BattleType.FriendDungeon : stage != null ? stage.battle_type : BattleType.Dungeon;
@@ -120,6 +131,7 @@ public class DlgReadyToBattle : Dialog
 	{
 		if (Check.IsRspOk(httpCode, resCode))
 		{
+			BattleDataManager.instance.LinkBonus = rsp.list_link_bonus;
 			LoadingScene.SetNextScene(SceneName.BattleScene, false);
 			SceneManager.switchScene(SceneManager.SceneLoading);
 		}

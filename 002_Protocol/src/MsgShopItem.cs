@@ -184,6 +184,18 @@ namespace Protocol {
       IT_CaptureFestival = 80,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_BattleZephy", Value=81)]
       IT_BattleZephy = 81,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_UserShip", Value=82)]
+      IT_UserShip = 82,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_UseTelnezoEgg", Value=40)]
+      UseTelnezoEgg = 40,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_UseLotteryEgg", Value=41)]
+      UseLotteryEgg = 41,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_ButNewOpen", Value=42)]
+      ButNewOpen = 42,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_EggLotteryBoxReward", Value=43)]
+      EggLotteryBoxReward = 43,
+      // the same value under the name the game's scripts use
+      MonsterEgg = IT_MonsterEgg,
       // the same value under the name the game's scripts use
       GEM = IT_Gem,
       // the same value under the name the game's scripts use
@@ -204,6 +216,8 @@ namespace Protocol {
       MAX_EXTEND_MONSTER_SLOT = IT_MaxExtendMonsterSlot,
       // the same value under the name the game's scripts use
       EXTEND_MONSTER_SLOT = IT_ExtendMonsterSlot,
+      // the ships, the shop's products, under the name the game's scripts use
+      PRODUCT = IT_UserShip,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_LevelupPackage2", Value=90)]
       IT_LevelupPackage2 = 90,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_StarterPackage1", Value=91)]
@@ -214,6 +228,12 @@ namespace Protocol {
       IT_StarterPackage3 = 93,
       [global::ProtoBuf.ProtoEnum(Name=@"EQUIPMENT", Value=94)]
       EQUIPMENT = 94,
+      // the egg shop items, under the name the festival shop uses
+      MonsterGacha = IT_MonsterEgg,
+      [global::ProtoBuf.ProtoEnum(Name=@"Attention", Value=95)]
+      Attention = 95,
+      [global::ProtoBuf.ProtoEnum(Name=@"AttentionMonsterGacha", Value=96)]
+      AttentionMonsterGacha = 96,
     }
   
     #endregion
@@ -301,6 +321,7 @@ namespace Protocol {
       SHOP_PACKAGE = WT_Package,
       // the in-game popups (inventory extension), under the name the game's scripts use
       INGAME = WT_Popup,
+      SHOP_PRODUCT = WT_Shop,
     }
   
     #endregion

@@ -384,5 +384,133 @@ namespace TelnezoRpg.Tests
                 me.member_grade = ClanMemberGrade.CMG_MASTER;
             }
         }
+
+        [Fact]
+        public void HistoryListsTheAccountsAttacksAndDefencesAndTheDefencesDetail()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgClanVersus_History");
+            string dlg = Dialogs + "DlgClanVersus_History(Clone)/Dialog/";
+            string list = dlg + "Contents/List/ScrollView/";
+            Assert.True(GameSession.Until(() => GameSession.Label(list + "Cell_1/RightInfo/Name") != null, 5f));
+            Assert.Equal("Raider", GameSession.Label(list + "Cell_0/RightInfo/Name"));
+            Assert.Equal("30", GameSession.Label(list + "Cell_0/ResultInfo/Attack/RewardInfo/Txt"));
+            Assert.Equal("Brute", GameSession.Label(list + "Cell_1/RightInfo/Name"));
+
+            GameSession.Do("click", dlg + "Btns/BtnDefence");
+            Assert.True(GameSession.Until(() => Player.Program.Find(list + "Cell_1") == null, 5f));
+            // The attacker lost, so the defence was won.
+            Assert.Equal("Win", GameSession.Label(list + "Cell_0/ResultInfo/Defence/ResultInfo/Txt"));
+
+            GameSession.Do("click", list + "Cell_0/BtnDetail");
+            string detail = Dialogs + "DlgClanVersus_History_Detail(Clone)/Dialog/";
+            Assert.True(GameSession.Until(() => Player.Program.Find(detail) != null, 5f));
+            Assert.Equal("Rivals", GameSession.Label(detail + "Top/ClanMeta/Enemy/Name"));
+            Assert.Equal("Hold the line", GameSession.Label(detail + "Top/UserMeta/Our/CvcMessage/Txt"));
+            Assert.Equal("Flamehound", GameSession.Label(detail + "Contents/MiddlePanel/EnemyTeams/Team1/Slot_0/Name"));
+        }
+
+        [Fact]
+        public void ShipBonusShowsTheClansBonusAndShipsOnlyDuringTheBattle()
+        {
+            GameSession.ToLobby();
+            MsgClan clan = UserDataManager.instance.Clan;
+            string dlg = Dialogs + "DlgClanVersus_ShipBonus(Clone)/Dialog/";
+            try
+            {
+                GameSession.Do("open", "DlgClanVersus_ShipBonus");
+                // The phase's 15 and the ship's own 15 for the season.
+                Assert.Equal("Ship bonus: 15(+15)%", GameSession.Label(dlg + "Info/Bonus/TxtAirSipBounus"));
+                Assert.Equal("Stormwing", GameSession.Label(dlg + "MemberList/ScrollView/Cell_0/Ship/TxtShipName"));
+                Assert.Equal("All allies +5%", GameSession.Label(dlg + "MemberList/ScrollView/Cell_0/ShipBonus"));
+                // Without a ship: the basic ship, and no bonus.
+                Assert.Equal("Basic Ship", GameSession.Label(dlg + "MemberList/ScrollView/Cell_1/Ship/TxtShipName"));
+                Assert.Equal("-", GameSession.Label(dlg + "MemberList/ScrollView/Cell_1/ShipBonus"));
+
+                GameSession.ToLobby();
+                clan.cvc_season_state = CVCSeasonState.PHASE_RESULT;
+                GameSession.Do("open", "DlgClanVersus_ShipBonus");
+                Assert.Equal("The ship bonus applies when the battle starts.", GameSession.Label(dlg + "Info/Bonus/TxtAirSipBounus"));
+            }
+            finally
+            {
+                clan.cvc_season_state = CVCSeasonState.BATTLE;
+            }
+        }
+
+        [Fact]
+        public void FestivalRewardInfoNamesTheFourGiftsFromTheGameData()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgGachaShop_ClanFestival_RewardInfo");
+            string gifts = Dialogs + "DlgGachaShop_ClanFestival_RewardInfo(Clone)/Dialog/Main/Gifts/";
+            Assert.Equal("Small clan gift", GameSession.Label(gifts + "1/Title"));
+            Assert.Equal("Opened gifts fill the hero essence gauge.", GameSession.Label(gifts + "2/Desc2"));
+            // The two eggs share their description.
+            Assert.Equal(GameSession.Label(gifts + "2/Desc"), GameSession.Label(gifts + "3/Desc"));
+            Assert.Equal("Legend festival egg", GameSession.Label(gifts + "4/Title"));
+        }
+
+        private const string Selection = Dialogs + "DlgClanVersus_Selection(Clone)/Dialog/";
+
+        /// <summary>The selection as the battlefield opens it: once the server has listed the candidates.</summary>
+        private static void OpenSelection()
+        {
+            GameSession.ToLobby();
+            Client.instance.RequestCVCCandidateList();
+            Assert.True(GameSession.Until(() => ClanDataManager.instance.CVCCandidateMembers.Count == 3, 5f));
+            GameSession.Do("open", "DlgClanVersus_Selection");
+        }
+
+        [Fact]
+        public void SelectionEntersThePickedMembersForTheChosenCount()
+        {
+            OpenSelection();
+            string list = Selection + "ClanMemberList/ScrollView/";
+            // The best last season first.
+            Assert.Equal("Friend", GameSession.Label(list + "Cell_0/TxtName"));
+            Assert.Equal("Player", GameSession.Label(list + "Cell_1/TxtName"));
+            Assert.Equal("icon_league_silver", Player.Program.Find(list + "Cell_1/ArenaGrade").GetComponent<UISprite>().spriteName);
+
+            GameSession.Do("click", Selection + "Bottom/CandidateCount/Sel-1");
+            GameSession.Do("click", list + "Cell_0");
+            GameSession.Do("click", list + "Cell_1");
+            Assert.NotNull(Player.Program.Find(list + "Cell_0/Check/Icon"));
+            GameSession.Do("click", Selection + "Bottom/BtnSubmit");
+
+            Assert.True(GameSession.Until(() => GameSession.Label(Toast) == "The members are entered.", 5f));
+        }
+
+        [Fact]
+        public void SelectionTakesOnlyMembersWithADefenseDeckAndNoMoreThanTheCount()
+        {
+            OpenSelection();
+            string list = Selection + "ClanMemberList/ScrollView/";
+            // No count chosen yet: a pick does nothing.
+            GameSession.Do("click", list + "Cell_0");
+            Assert.Null(Player.Program.Find(list + "Cell_0/Check/Icon"));
+
+            GameSession.Do("click", Selection + "Bottom/CandidateCount/Sel-1");
+            GameSession.Do("click", list + "Cell_2");
+            Assert.Equal("This member has set no defense deck.", GameSession.Label(Toast));
+
+            GameSession.Do("click", list + "Cell_0");
+            GameSession.Do("click", Selection + "Bottom/BtnSubmit");
+            Assert.Equal("Pick 2 members to enter.", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+        }
+
+        [Fact]
+        public void ACandidatesThumbnailShowsTheirDefenseDeckToRead()
+        {
+            OpenSelection();
+            GameSession.Do("click", Selection + "ClanMemberList/ScrollView/Cell_1/Thumbnail");
+            string deck = Dialogs + "DlgClanVersus_DefenseDeck(Clone)/Dialog/";
+            Assert.True(GameSession.Until(() => Player.Program.Find(deck) != null, 5f));
+            Assert.Equal("Player", GameSession.Label(deck + "UserProfile/TxtName"));
+            Assert.Equal("Hold the line", Player.Program.Find(deck + "CVCMessage").GetComponent<UIInput>().value);
+            // Only the player's own setting may be edited.
+            Assert.Null(Player.Program.Find(deck + "CVCMessage/BtnEdit"));
+        }
     }
 }

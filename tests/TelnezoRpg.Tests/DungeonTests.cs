@@ -129,16 +129,30 @@ namespace TelnezoRpg.Tests
 
             GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
             Assert.Equal("3/5", GameSession.Label(Ready + "/MonsterSelectCnt"));
-            // The slot's first monster leaves the team.
-            GameSession.Do("click", Ready + "/UserMonsterList/Monster_0");
-            Assert.Equal("Flamehound", GameSession.Label(Ready + "/Monsters/Slot1"));
-            GameSession.Do("click", Ready + "/BtnBattle");
+            try
+            {
+                // The slot's first monster leaves it.
+                GameSession.Do("click", Ready + "/UserMonsterList/Monster_0");
+                Assert.Equal("Flamehound", GameSession.Label(Ready + "/Monsters/Slot1"));
+                GameSession.Do("click", Ready + "/BtnBattle");
 
-            InBattleScene();
-            Protocol.MsgMonsterSlotData slot = UserDataManager.instance.SelectedMonsterSlot;
-            Assert.Equal(new ulong[] { 2, 3, 0, 0, 0 }, new[] { slot.slot_1, slot.slot_2, slot.slot_3, slot.slot_4, slot.slot_5 });
-            Assert.Equal(5101u, SelectStageScene.ShowDlgReadyGame_NextSubStageId);
-            Assert.Equal(Protocol.BattleType.BATTLE_TYPE_NORMAL, BattleDataManager.instance.CurrBattleType);
+                InBattleScene();
+                Protocol.MsgMonsterSlotData slot = UserDataManager.instance.SelectedMonsterSlot;
+                Assert.Equal(new ulong[] { 2, 3, 0, 0, 0 }, new[] { slot.slot_1, slot.slot_2, slot.slot_3, slot.slot_4, slot.slot_5 });
+                Assert.Equal(5101u, SelectStageScene.ShowDlgReadyGame_NextSubStageId);
+                Assert.Equal(Protocol.BattleType.BATTLE_TYPE_NORMAL, BattleDataManager.instance.CurrBattleType);
+            }
+            finally
+            {
+                RestoreSlot();
+            }
+        }
+
+        /// <summary>The account's slot, as the other tests expect it.</summary>
+        private static void RestoreSlot()
+        {
+            Protocol.MsgMonsterSlotData slot = UserDataManager.instance.GetMonsterSlotByIndex(DlgReadyToBattle.StorySlotIndex);
+            slot.slot_1 = 1; slot.slot_2 = 2; slot.slot_3 = 3; slot.slot_4 = 0; slot.slot_5 = 0;
         }
 
         [Fact]
@@ -146,16 +160,23 @@ namespace TelnezoRpg.Tests
         {
             OpenDungeon("Gold");
             GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
-            for (int i = 0; i < 3; i++)
+            try
             {
-                GameSession.Do("click", Ready + "/UserMonsterList/Monster_" + i);
-            }
-            Assert.Equal("0/5", GameSession.Label(Ready + "/MonsterSelectCnt"));
+                for (int i = 0; i < 3; i++)
+                {
+                    GameSession.Do("click", Ready + "/UserMonsterList/Monster_" + i);
+                }
+                Assert.Equal("0/5", GameSession.Label(Ready + "/MonsterSelectCnt"));
 
-            Player.Program.Run("click", Ready + "/BtnBattle");
-            Assert.Equal("Put monsters in your slot first.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
-            Player.Program.RunSeconds(1f);
-            Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+                Player.Program.Run("click", Ready + "/BtnBattle");
+                Assert.Equal("Put monsters in your slot first.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+                Player.Program.RunSeconds(1f);
+                Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+            }
+            finally
+            {
+                RestoreSlot();
+            }
         }
 
         [Fact]

@@ -28,6 +28,9 @@ namespace TelnezoRpg
 			CurrBattleStageInfo = new BattleStageInfo();
 		}
 
+		/// <summary>The enemy clan's member the player is about to attack in a clan versus clan battle.</summary>
+		public MsgUserCVCMember CVCEnemyMember { get; set; }
+
 		public BattleType CurrBattleType
 		{
 			get { return CurrBattleStageInfo.CurrBattleType; }
@@ -91,6 +94,9 @@ namespace TelnezoRpg
 				mMonsterIconTex = null;
 			}
 		}
+
+		/// <summary>The link bonuses of the user's monsters that the server's start of the battle named.</summary>
+		public System.Collections.Generic.List<MsgAvailableLinkBonus> LinkBonus { get; set; } = new System.Collections.Generic.List<MsgAvailableLinkBonus>();
 
 		/// <summary>The stage's monsters the next battle is fought against.</summary>
 		public System.Collections.Generic.List<MsgStageMonster> EnemyMonsters { get; } = new System.Collections.Generic.List<MsgStageMonster>();
