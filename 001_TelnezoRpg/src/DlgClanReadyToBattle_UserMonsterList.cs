@@ -21,19 +21,33 @@ public class DlgClanReadyToBattle_UserMonsterList
 		}
 
 		/// <summary>Fills the first empty place of the row; false when the row is full.</summary>
-		public bool AddUserMonster(MsgUserMonster um)
+		public bool AddUserMonster(MsgUserMonster um, bool used = false)
 		{
 			if (um1 == null)
 			{
 				um1 = um;
+				used1 = used;
 				return true;
 			}
 			if (um2 == null)
 			{
 				um2 = um;
+				used2 = used;
 				return true;
 			}
 			return false;
+		}
+
+		public void SetUsed(ulong monsterId, bool used)
+		{
+			if (um1 != null && um1.id == monsterId)
+			{
+				used1 = used;
+			}
+			else if (um2 != null && um2.id == monsterId)
+			{
+				used2 = used;
+			}
 		}
 
 		public void SetCheck(MsgUserMonster um, bool check)

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Protocol;
+using TelnezoRpg;
 
 /// <summary>
 /// Holds the five expedition slots: the on-screen ready items and the slot ids sent to the server,

@@ -4,6 +4,7 @@ using TelnezoRpg;
 using WebSocketSharp;
 using Protocol;
 using System.Collections.Generic;
+using System.Linq;
 
 public class DlgStarmonLab_ExplorationPanel : DlgStarmonLab_BasePanel
 {

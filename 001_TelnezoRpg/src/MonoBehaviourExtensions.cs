@@ -9,6 +9,13 @@ using UnityEngine;
 public static class MonoBehaviourExtensions
 {
     /// <summary>Runs the action on the object when there is one (a destroyed engine object counts as none).</summary>
+    /// <summary>Runs the action on the target (a null target included) and gives the target back.</summary>
+    public static T Do<T>(this T target, Action<T> action)
+    {
+        action(target);
+        return target;
+    }
+
     public static void IfDo<T>(this T target, Action<T> action) where T : class
     {
         UnityEngine.Object engineObject = target as UnityEngine.Object;

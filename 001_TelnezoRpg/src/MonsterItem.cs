@@ -17,7 +17,13 @@ public class MonsterItem : MonoBehaviour
 	/// <summary>Told a long touch on the card (the monster's detail in most lists).</summary>
 	public OnDeleBtnLongTouch SetOnBtnLongTouch;
 
-	private MsgUserMonster mUserMonster;
+	protected MsgUserMonster mUserMonster;
+	protected MsgMonster mMonster;
+	/// <summary>The card's content and its selection mark, as the prefab holds them.</summary>
+	protected Transform mTrContent;
+	protected Transform mTrSelect;
+	/// <summary>Whether the card shows a monster; an empty card takes no touch in the lists that ask.</summary>
+	protected bool mIsVisible;
 
 	private bool mCheck;
 
@@ -36,9 +42,21 @@ public class MonsterItem : MonoBehaviour
 	/// Shows the monster. isSelected marks the card, showLevel shows the level, isEgg shows it as an
 	/// egg (name hidden), showElement shows the element.
 	/// </summary>
+	private void Awake()
+	{
+		Init();
+	}
+
+	protected virtual void Init()
+	{
+		mTrContent = transform.Find("Content");
+		mTrSelect = transform.Find("Select");
+	}
+
 	public void SetData(MsgUserMonster userMonster, bool isSelected = false, bool showLevel = false, bool isEgg = false, bool showElement = false)
 	{
 		mUserMonster = userMonster;
+		mIsVisible = userMonster != null;
 		MsgMonster monster = userMonster == null ? null : GameDataManager.instance.GetMonster(userMonster.monster_uid, true);
 		UIHelper.SetLabelText(transform, "Name", (monster == null || isEgg) ? string.Empty : StringTable.Get(monster.name));
 		UIHelper.SetLabelText(transform, "Lev", (userMonster != null && showLevel) ? userMonster.lev.ToString() : string.Empty);
@@ -60,6 +78,11 @@ public class MonsterItem : MonoBehaviour
 
 	private void OnClick()
 	{
+		OnBtnClick();
+	}
+
+	public virtual void OnBtnClick()
+	{
 		if (SetOnBtnSelect != null)
 		{
 			SetOnBtnSelect(this, mUserMonster);
@@ -70,6 +93,12 @@ public class MonsterItem : MonoBehaviour
 	public void SetSelect(bool isSelected)
 	{
 		NGUITools.SetActive(transform.Find("Selected").gameObject, isSelected);
+	}
+
+	/// <summary>Shows the card's monster again (after its data changed).</summary>
+	public void Refresh()
+	{
+		SetData(mUserMonster, false, true);
 	}
 
 	/// <summary>Sets the check mark ("Check"); withEffect plays its pop, which is art.</summary>

@@ -9,6 +9,12 @@ using UnityEngine;
 /// </summary>
 public static class StringHelper
 {
+    /// <summary>The key that names the uid in the game data's uid table (empty for an unnamed uid).</summary>
+    public static string ToStringByUID(this uint uid)
+    {
+        return TelnezoRpg.GameDataManager.instance.GetStrByUid(uid);
+    }
+
     /// <summary>The currency icon's sprite of a currency uid (gold, gem, energy, star chip), empty for another uid.</summary>
     public static string GetCurrencyByUid(uint uid)
     {

@@ -25,7 +25,7 @@ public class UIInfiniteTableView : MonoBehaviour
 
     private CellHeightDelegate mOnCellHeight;
 
-    /// <summary>The cell template (the prefab's child "Template", kept hidden).</summary>
+    /// <summary>The cell template (the prefab's child "Template", kept hidden beside the table).</summary>
     public GameObject TemplatePrefab
     {
         get
@@ -37,6 +37,8 @@ public class UIInfiniteTableView : MonoBehaviour
                 {
                     mTemplatePrefab = t.gameObject;
                     mTemplatePrefab.SetActive(false);
+                    // Kept beside the table, not among its cells: a walk over the table's rows meets cells only.
+                    t.parent = transform.parent;
                 }
             }
             return mTemplatePrefab;
@@ -152,6 +154,16 @@ public class UIInfiniteTableView : MonoBehaviour
         foreach (UIInfiniteTableCellItem item in mList)
         {
             item.Index--;
+        }
+    }
+
+    /// <summary>Scrolls so that the row of that index shows.</summary>
+    public void ScrollToNearByIndex(int index, bool animated)
+    {
+        UIScrollView scrollView = GetComponent<UIScrollView>();
+        if (scrollView != null && mList.Count > 1)
+        {
+            scrollView.SetDragAmount(0f, Mathf.Clamp01((float)index / (mList.Count - 1)));
         }
     }
 

@@ -15,6 +15,15 @@ namespace Protocol
       set { _stage_uid = value; }
     }
 
+    private uint _clear_count;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"clear_count", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint clear_count
+    {
+      get { return _clear_count; }
+      set { _clear_count = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

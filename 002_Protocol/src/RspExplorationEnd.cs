@@ -13,13 +13,11 @@ namespace Protocol
       get { return _exploration; }
       set { _exploration = value; }
     }
-    private MsgExplorationSubData _rewards = null;
-    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"rewards", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    [global::System.ComponentModel.DefaultValue(null)]
-    public MsgExplorationSubData rewards
+    private readonly global::System.Collections.Generic.List<MsgBattleRewardInfo> _rewards = new global::System.Collections.Generic.List<MsgBattleRewardInfo>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"rewards", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgBattleRewardInfo> rewards
     {
       get { return _rewards; }
-      set { _rewards = value; }
     }
     private bool _over_good;
     [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"over_good", DataFormat = global::ProtoBuf.DataFormat.Default)]

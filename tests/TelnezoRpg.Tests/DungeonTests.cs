@@ -289,5 +289,63 @@ namespace TelnezoRpg.Tests
             Assert.Null(Player.Program.Find(Result + "/Panel3_GoldDungeon"));
             dlg.CloseDialog();
         }
+
+        private const string Lab = Dialogs + "DlgStarmonLab(Clone)/Dialog/Contents/Exploration/mITVList/";
+        private const string Exploration = Dialogs + "DlgReadyToExploration(Clone)/Dialog";
+
+        [Fact]
+        public void ExplorationStartedWithATeamFromTheLabGivesItsRewardsWhenDone()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgStarmonLab");
+            Assert.Equal("Whisper Forest", GameSession.Label(Lab + "Cell_0/m_LbTitle"));
+            GameSession.Do("click", Lab + "Cell_0/m_BtnExploration");
+            Assert.Equal("Whisper Forest", GameSession.Label(Exploration + "/Top/Title/TxtTitle"));
+
+            GameSession.Do("click", Exploration + "/Bottom/BtnAutoArrange");
+            Assert.Equal("Flamepup", GameSession.Label(Exploration + "/Content/ReadyUserMonsters/Monster_0/Name"));
+            GameSession.Do("click", Exploration + "/Content/Period/TwoHour");
+            GameSession.Do("click", Exploration + "/Bottom/Command/BtnExploration");
+
+            // The server's exploration has ended: its rewards wait, and receiving them shows them.
+            GameSession.Do("click", Exploration + "/Being/CommandDark/BtnExplorationEnd");
+            Assert.Equal("300", GameSession.Label(Dialogs + "DlgRandomRewards(Clone)/Rewards/RewardList/RewardItemRoot_0/(Clone)/Reward/Stuff/Item/Count"));
+            Assert.Equal("2", GameSession.Label(Dialogs + "DlgRandomRewards(Clone)/Rewards/RewardList/RewardItemRoot_1/(Clone)/Reward/Stuff/Item/Count"));
+        }
+
+        [Fact]
+        public void AreaWhoseOpeningStageIsNotClearedStaysLocked()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgStarmonLab");
+            Assert.NotNull(Player.Program.Find(Lab + "Cell_1/m_lock_sprite"));
+            GameSession.Do("click", Lab + "Cell_1/m_BtnExploration");
+            Assert.Null(Player.Program.Find(Exploration));
+        }
+
+        [Fact]
+        public void ExplorationStateFollowsTheOpeningStageTheEndAndTheReward()
+        {
+            GameSession.ToLobby();
+            Protocol.MsgExplorationSubData forest = GameDataManager.instance.GetExplorationSubDatas()[9501];
+            Protocol.MsgUserExploration kept = forest.GetUserExplorationData();
+            try
+            {
+                Assert.Equal(Protocol.ExplorationState.NOT_OPEN, GameDataManager.instance.GetExplorationSubDatas()[9502].GetExplorationState());
+                UserDataManager.instance.UpdateUserExploration(9501, null);
+                Assert.Equal(Protocol.ExplorationState.SEARCH, forest.GetExplorationState());
+                Protocol.MsgUserExploration run = new Protocol.MsgUserExploration { uid_target_region = 9501, end_date = (ulong)(GameTime.ServerUtcNow + 600) };
+                UserDataManager.instance.UpdateUserExploration(9501, run);
+                Assert.Equal(Protocol.ExplorationState.WALKING, forest.GetExplorationState());
+                run.end_date = (ulong)(GameTime.ServerUtcNow - 1);
+                Assert.Equal(Protocol.ExplorationState.AVAIABLE_TO_RECEIVE, forest.GetExplorationState());
+                run.receive_reward = true;
+                Assert.Equal(Protocol.ExplorationState.ALREADY_EXPLORATION_REWARD, forest.GetExplorationState());
+            }
+            finally
+            {
+                UserDataManager.instance.UpdateUserExploration(9501, kept);
+            }
+        }
     }
 }

@@ -133,7 +133,7 @@ namespace TelnezoRpg
 			public List<MsgExplorationSubData> exploration_sub_datas = new List<MsgExplorationSubData>();
 			public List<MsgExplorationRewardTable> exploration_reward_tables = new List<MsgExplorationRewardTable>();
 			public List<MsgExplorationStartAddedRate> exploration_start_added_rates = new List<MsgExplorationStartAddedRate>();
-			public List<uint> exploration_lucky_items = new List<uint>();
+			public Dictionary<uint, uint> exploration_lucky_items = new Dictionary<uint, uint>();
 			public List<MsgPayBackData> pay_backs = new List<MsgPayBackData>();
 			public Dictionary<string, uint> item_type_max = new Dictionary<string, uint>();
 			public List<uint> max_extend_storage_shop_uids = new List<uint>();
@@ -171,7 +171,7 @@ namespace TelnezoRpg
 		public List<MsgClanBattleReward> ClanBattleRewards { get { return mTables.clan_battle_rewards; } }
 		public List<uint> ClanRewardGrades { get { return mTables.clan_reward_grades; } }
 		public List<uint> ClanRewardTiers { get { return mTables.clan_reward_tiers; } }
-		public List<uint> ExplorationLuckyItems { get { return mTables.exploration_lucky_items; } }
+		public Dictionary<uint, uint> ExplorationLuckyItems { get { return mTables.exploration_lucky_items; } }
 		public Dictionary<uint, MsgExplorationRewardTable> MsgExplorationRewardTables { get; private set; }
 		public Dictionary<uint, MsgExplorationStartAddedRate> MsgExplorationStartAddedRates { get; private set; }
 		public PayBackTable PayBackData { get; private set; }

@@ -237,6 +237,14 @@ namespace TelnezoRpg
                 history.Add((MsgScenarioBattleClearHistory)value);
                 return;
             }
+            if (value is MsgUserExplorationData)
+            {
+                foreach (MsgUserExploration exploration in ((MsgUserExplorationData)value).datas_exploration)
+                {
+                    UpdateUserExploration(exploration.uid_target_region, exploration);
+                }
+                return;
+            }
             if (value is MsgFriendDungeonFindHistory && name == "special_guardian_dungeons")
             {
                 List<MsgFriendDungeonFindHistory> dungeons = Single<List<MsgFriendDungeonFindHistory>>(name);
@@ -416,7 +424,22 @@ namespace TelnezoRpg
 
         public List<MsgUserMonster> GetCachedUserMonsterList_WithOutExploration(CachedUserMonsterList.SortRule rule)
         {
-            return GetCachedUserMonsterList(rule);
+            return GetCachedUserMonsterList_WithOutExploration(rule, 0);
+        }
+
+        /// <summary>The user's monsters less those out on another exploration than that one (its own team stays in).</summary>
+        public List<MsgUserMonster> GetCachedUserMonsterList_WithOutExploration(CachedUserMonsterList.SortRule rule, uint explorationUid)
+        {
+            HashSet<ulong> away = new HashSet<ulong>();
+            foreach (KeyValuePair<string, object> single in mSingles)
+            {
+                MsgUserExploration exploration = single.Value as MsgUserExploration;
+                if (exploration != null && single.Key != "exploration:" + explorationUid && !exploration.receive_reward)
+                {
+                    away.UnionWith(exploration.uids_used_monster.ConvertAll(x => (ulong)x));
+                }
+            }
+            return GetCachedUserMonsterList(rule).FindAll(m => !away.Contains(m.id));
         }
 
         public bool IsRepresentUserMonster(MsgUserMonster userMonster)

@@ -129,7 +129,13 @@ namespace UnityEngine
                     if (ReferenceEquals(child, null))
                         continue;
                     child.gameObject.wiredDepth = wiredDepth + 1;
-                    f.SetValue(c, ft == typeof(GameObject) ? (object)child.gameObject : ft == typeof(Transform) ? child : child.gameObject.GetComponent(ft));
+                    object value = ft == typeof(GameObject) ? (object)child.gameObject : ft == typeof(Transform) ? child : child.gameObject.GetComponent(ft);
+                    f.SetValue(c, value);
+                    // A wired button (m_BtnX) calls its owner's OnBtnX, as the prefab's button event does.
+                    string method = "On" + f.Name.TrimStart('m', '_');
+                    if (value is UIButton && c is MonoBehaviour && method.StartsWith("OnBtn", StringComparison.Ordinal)
+                        && c.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+                        ((UIButton)value).onClick.Add(new EventDelegate((MonoBehaviour)c, method));
                 }
             }
         }
