@@ -8,6 +8,8 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"GC", Value=2)]
     GC = 2,
     [global::ProtoBuf.ProtoEnum(Name=@"OFFLINE", Value=3)]
-    OFFLINE = 3
+    OFFLINE = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"Cmct", Value=4)]
+    Cmct = 4
   }
 }

@@ -657,7 +657,7 @@ namespace Protocol {
         }
 
         private readonly List<MsgUserClanMember> _clan_member_list = new List<MsgUserClanMember>();
-        [ProtoMember(72, Name=@"clan_member_list", DataFormat = DataFormat.Default)]
+        [ProtoMember(70, Name=@"clan_member_list", DataFormat = DataFormat.Default)]
         public List<MsgUserClanMember> clan_member_list
         {
             get { return _clan_member_list; }
@@ -673,7 +673,7 @@ namespace Protocol {
         }
 
         private MsgUserLupinDungeon _user_lupin_dungeon;
-        [ProtoMember(77, IsRequired = false, Name=@"user_lupin_dungeon", DataFormat = DataFormat.Default)]
+        [ProtoMember(80, IsRequired = false, Name=@"user_lupin_dungeon", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
         public MsgUserLupinDungeon user_lupin_dungeon
         {
@@ -682,7 +682,7 @@ namespace Protocol {
         }
 
         private MsgUserColossusDungeonStageHistory _colossus_stage_history;
-        [ProtoMember(78, IsRequired = false, Name=@"colossus_stage_history", DataFormat = DataFormat.Default)]
+        [ProtoMember(81, IsRequired = false, Name=@"colossus_stage_history", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
         public MsgUserColossusDungeonStageHistory colossus_stage_history
         {
@@ -691,7 +691,7 @@ namespace Protocol {
         }
 
         private MsgSpecialGuardianDungeonDate _special_guardian_dungeon_date;
-        [ProtoMember(79, IsRequired = false, Name=@"special_guardian_dungeon_date", DataFormat = DataFormat.Default)]
+        [ProtoMember(82, IsRequired = false, Name=@"special_guardian_dungeon_date", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
         public MsgSpecialGuardianDungeonDate special_guardian_dungeon_date
         {
@@ -700,14 +700,14 @@ namespace Protocol {
         }
 
         private readonly List<MsgFriendDungeonFindHistory> _special_guardian_dungeons = new List<MsgFriendDungeonFindHistory>();
-        [ProtoMember(80, Name=@"special_guardian_dungeons", DataFormat = DataFormat.Default)]
+        [ProtoMember(83, Name=@"special_guardian_dungeons", DataFormat = DataFormat.Default)]
         public List<MsgFriendDungeonFindHistory> special_guardian_dungeons
         {
             get { return _special_guardian_dungeons; }
         }
 
         private MsgUserGoldDungeon _user_gold_dungeon;
-        [ProtoMember(81, IsRequired = false, Name=@"user_gold_dungeon", DataFormat = DataFormat.Default)]
+        [ProtoMember(84, IsRequired = false, Name=@"user_gold_dungeon", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]
         public MsgUserGoldDungeon user_gold_dungeon
         {
@@ -716,7 +716,7 @@ namespace Protocol {
         }
 
         private readonly List<MsgSuperEvolutionFestival> _super_evolution_festivals = new List<MsgSuperEvolutionFestival>();
-        [ProtoMember(70, Name=@"super_evolution_festivals", DataFormat = DataFormat.Default)]
+        [ProtoMember(72, Name=@"super_evolution_festivals", DataFormat = DataFormat.Default)]
         public List<MsgSuperEvolutionFestival> super_evolution_festivals
         {
             get { return _super_evolution_festivals; }
@@ -754,6 +754,29 @@ namespace Protocol {
         {
             get { return _user_event_festival; }
             set { _user_event_festival = value; }
+        }
+
+        private MsgUserMonthlyMonster _user_monthly_monster;
+        [ProtoMember(77, IsRequired = false, Name=@"user_monthly_monster", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserMonthlyMonster user_monthly_monster
+        {
+            get { return _user_monthly_monster; }
+            set { _user_monthly_monster = value; }
+        }
+
+        private readonly List<MsgUserMonthlyMonsterQuest> _user_monthly_monster_quests = new List<MsgUserMonthlyMonsterQuest>();
+        [ProtoMember(78, Name=@"user_monthly_monster_quests", DataFormat = DataFormat.Default)]
+        public List<MsgUserMonthlyMonsterQuest> user_monthly_monster_quests
+        {
+            get { return _user_monthly_monster_quests; }
+        }
+
+        private readonly List<MsgRunningServerEvent> _running_server_events = new List<MsgRunningServerEvent>();
+        [ProtoMember(79, Name=@"running_server_events", DataFormat = DataFormat.Default)]
+        public List<MsgRunningServerEvent> running_server_events
+        {
+            get { return _running_server_events; }
         }
 
         /// <summary>

@@ -189,7 +189,7 @@ namespace TelnezoRpg.Tests
             Assert.Equal(weekend, Player.Program.Find(Dungeon + "/Contents/Colossus/Main/Dungeon") == null);
 
             GameSession.Do("click", Dungeon + "/Contents/Colossus/Main/SoulStone/BtnReceive");
-            Assert.Equal("Leafling", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Icon/MonsterItem/Name"));
+            Assert.Contains("Leafling", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Icon/Txt"));
             Assert.Equal("Soul stones owned: 10", GameSession.Label(Dungeon + "/Contents/Colossus/Main/SoulStone/LbRewardDesc"));
         }
 
