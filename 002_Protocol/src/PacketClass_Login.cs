@@ -672,6 +672,49 @@ namespace Protocol {
             set { _capture_festival = value; }
         }
 
+        private MsgUserLupinDungeon _user_lupin_dungeon;
+        [ProtoMember(80, IsRequired = false, Name=@"user_lupin_dungeon", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserLupinDungeon user_lupin_dungeon
+        {
+            get { return _user_lupin_dungeon; }
+            set { _user_lupin_dungeon = value; }
+        }
+
+        private MsgUserColossusDungeonStageHistory _colossus_stage_history;
+        [ProtoMember(81, IsRequired = false, Name=@"colossus_stage_history", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserColossusDungeonStageHistory colossus_stage_history
+        {
+            get { return _colossus_stage_history; }
+            set { _colossus_stage_history = value; }
+        }
+
+        private MsgSpecialGuardianDungeonDate _special_guardian_dungeon_date;
+        [ProtoMember(82, IsRequired = false, Name=@"special_guardian_dungeon_date", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgSpecialGuardianDungeonDate special_guardian_dungeon_date
+        {
+            get { return _special_guardian_dungeon_date; }
+            set { _special_guardian_dungeon_date = value; }
+        }
+
+        private readonly List<MsgFriendDungeonFindHistory> _special_guardian_dungeons = new List<MsgFriendDungeonFindHistory>();
+        [ProtoMember(83, Name=@"special_guardian_dungeons", DataFormat = DataFormat.Default)]
+        public List<MsgFriendDungeonFindHistory> special_guardian_dungeons
+        {
+            get { return _special_guardian_dungeons; }
+        }
+
+        private MsgUserGoldDungeon _user_gold_dungeon;
+        [ProtoMember(84, IsRequired = false, Name=@"user_gold_dungeon", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgUserGoldDungeon user_gold_dungeon
+        {
+            get { return _user_gold_dungeon; }
+            set { _user_gold_dungeon = value; }
+        }
+
         private readonly List<MsgSuperEvolutionFestival> _super_evolution_festivals = new List<MsgSuperEvolutionFestival>();
         [ProtoMember(72, Name=@"super_evolution_festivals", DataFormat = DataFormat.Default)]
         public List<MsgSuperEvolutionFestival> super_evolution_festivals

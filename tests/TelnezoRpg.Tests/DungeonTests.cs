@@ -100,5 +100,252 @@ namespace TelnezoRpg.Tests
             Assert.Equal(Dialog.DlgMsgNo, OpenAndAnswer("DlgDungeon_AutoStarter_Infinite", "auto_code:mBtnCancel"));
             Assert.Equal(Dialog.DlgMsgOk, OpenAndAnswer("DlgDungeon_AutoStarter_Infinite", "auto_code:mBtnBattle"));
         }
+
+        private const string Dialogs = "UIRoot/Container/DialogBase/";
+        private const string Dungeon = Dialogs + "DlgDungeon(Clone)/Dialog";
+        private const string Ready = Dialogs + "DlgReadyToBattle(Clone)/Dialog";
+
+        /// <summary>The battle scene is reached, and its own patch and login have run.</summary>
+        private static void InBattleScene()
+        {
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneName.BattleScene, 10f));
+            Player.Program.RunSeconds(5f);
+        }
+
+        private static void OpenDungeon(string tab)
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgDungeon");
+            GameSession.Do("click", Dungeon + "/Tabs/Btn" + tab);
+        }
+
+        [Fact]
+        public void GoldPanelShowsTheGoldLeftAndStartsItsBattleWithTheChosenMonsters()
+        {
+            OpenDungeon("Gold");
+            // A quarter of the boss's HP is left of a daily 5 gold doubled by the event.
+            Assert.Equal("3 gold left", GameSession.Label(Dungeon + "/Contents/Gold/Info/desc_Info1/MoneyInfo/Txt"));
+            Assert.Equal("x2", GameSession.Label(Dungeon + "/Contents/Gold/Info/desc_Info1/badge_event"));
+
+            GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
+            Assert.Equal("3/5", GameSession.Label(Ready + "/MonsterSelectCnt"));
+            try
+            {
+                // The slot's first monster leaves it.
+                GameSession.Do("click", Ready + "/UserMonsterList/Monster_0");
+                Assert.Equal("Flamehound", GameSession.Label(Ready + "/Monsters/Slot1"));
+                GameSession.Do("click", Ready + "/BtnBattle");
+
+                InBattleScene();
+                Protocol.MsgMonsterSlotData slot = UserDataManager.instance.SelectedMonsterSlot;
+                Assert.Equal(new ulong[] { 2, 3, 0, 0, 0 }, new[] { slot.slot_1, slot.slot_2, slot.slot_3, slot.slot_4, slot.slot_5 });
+                Assert.Equal(5101u, SelectStageScene.ShowDlgReadyGame_NextSubStageId);
+                Assert.Equal(Protocol.BattleType.BATTLE_TYPE_NORMAL, BattleDataManager.instance.CurrBattleType);
+            }
+            finally
+            {
+                RestoreSlot();
+            }
+        }
+
+        /// <summary>The account's slot, as the other tests expect it.</summary>
+        private static void RestoreSlot()
+        {
+            Protocol.MsgMonsterSlotData slot = UserDataManager.instance.GetMonsterSlotByIndex(DlgReadyToBattle.StorySlotIndex);
+            slot.slot_1 = 1; slot.slot_2 = 2; slot.slot_3 = 3; slot.slot_4 = 0; slot.slot_5 = 0;
+        }
+
+        [Fact]
+        public void ReadyToBattleWithAnEmptyTeamOnlyAsksForMonsters()
+        {
+            OpenDungeon("Gold");
+            GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
+            try
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    GameSession.Do("click", Ready + "/UserMonsterList/Monster_" + i);
+                }
+                Assert.Equal("0/5", GameSession.Label(Ready + "/MonsterSelectCnt"));
+
+                Player.Program.Run("click", Ready + "/BtnBattle");
+                Assert.Equal("Put monsters in your slot first.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+                Player.Program.RunSeconds(1f);
+                Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+            }
+            finally
+            {
+                RestoreSlot();
+            }
+        }
+
+        [Fact]
+        public void ColossusSoulStonesAreReceivedOnceTheClearsReachTheGoal()
+        {
+            OpenDungeon("Colossus");
+            Assert.Equal("1/1", GameSession.Label(Dungeon + "/Contents/Colossus/Main/SoulStone/ProgressBg/Lb"));
+            // The weekday's dungeon shows only on weekdays.
+            bool weekend = System.DateTime.Now.DayOfWeek == System.DayOfWeek.Saturday || System.DateTime.Now.DayOfWeek == System.DayOfWeek.Sunday;
+            Assert.Equal(weekend, Player.Program.Find(Dungeon + "/Contents/Colossus/Main/Dungeon") == null);
+
+            GameSession.Do("click", Dungeon + "/Contents/Colossus/Main/SoulStone/BtnReceive");
+            Assert.Contains("Leafling", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Icon/Txt"));
+            Assert.Equal("Soul stones owned: 10", GameSession.Label(Dungeon + "/Contents/Colossus/Main/SoulStone/LbRewardDesc"));
+        }
+
+        [Fact]
+        public void SpecialGuardianListsOnlyOpenDungeonsAndStartsAFriendDungeonBattle()
+        {
+            OpenDungeon("SpecialGuardian");
+            string list = Dungeon + "/Contents/SpecialGuardian/List/ScrollView/";
+            Assert.Equal("Aquafin's Lair", GameSession.Label(list + "Cell_0/Title"));
+            Assert.Equal("1/3", GameSession.Label(list + "Cell_0/BtnBattle/Count/Count"));
+            Assert.Null(Player.Program.Find(list + "Cell_1"));
+
+            GameSession.Do("click", list + "Cell_0/BtnBattle");
+            GameSession.Do("click", Ready + "/BtnBattle");
+            InBattleScene();
+            Assert.True(BattleDataManager.instance.IsSpecialDungeon);
+            Assert.Equal(Protocol.BattleType.FriendDungeon, BattleDataManager.instance.CurrBattleType);
+            Assert.Equal(5021u, BattleDataManager.instance.FriendDungeonId);
+        }
+
+        [Fact]
+        public void SpecialGuardianDungeonIsAvailableUntilItsExpiryOnly()
+        {
+            long now = GameTime.GetUnixTimeFromDateTime(System.DateTime.UtcNow);
+            Assert.False(DlgDungeon_Item_SpecialGuardian.IsAvailableSpecialGuardianDungeon(null));
+            Assert.False(DlgDungeon_Item_SpecialGuardian.IsAvailableSpecialGuardianDungeon(new Protocol.MsgFriendDungeonFindHistory { expired_date = (ulong)(now - 60) }));
+            Assert.True(DlgDungeon_Item_SpecialGuardian.IsAvailableSpecialGuardianDungeon(new Protocol.MsgFriendDungeonFindHistory { expired_date = (ulong)(now + 60) }));
+        }
+
+        private const string Lupin = Dialogs + "DlgLupinReadyToBattle(Clone)/Dialog";
+
+        [Fact]
+        public void LupinPanelShowsTheCluesAndRewardsAndOpensItsReadyToBattle()
+        {
+            OpenDungeon("Lupin");
+            string panel = Dungeon + "/Contents/Lupin";
+            Assert.Equal("3", GameSession.Label(panel + "/Info/Clue/Amount/Txt"));
+            Assert.Equal("2", GameSession.Label(panel + "/BtnBattle/Table/Ticket1/TxtNum"));
+            Assert.Equal("Leafling", GameSession.Label(panel + "/Info/Reward/List/Reward_01/Name"));
+            Assert.Null(Player.Program.Find(panel + "/Info/Reward/List/Reward_02"));
+
+            GameSession.Do("click", panel + "/BtnBattle");
+            // The boss of the user's boss level, and the user's monsters two a row.
+            Assert.Equal("Leafling", GameSession.Label(Lupin + "/Content/BossMonster/Name"));
+            Assert.Equal("Aquafin", GameSession.Label(Lupin + "/Bottom/UserMonsterList/ScrollView/Cell_1/MonsterItem1/Name"));
+            Assert.Equal("0/16", GameSession.Label(Lupin + "/Bottom/MonsterSelectCnt"));
+        }
+
+        [Fact]
+        public void LupinTeamsThatAreNotFullAreNeitherArrangedNorSent()
+        {
+            OpenDungeon("Lupin");
+            GameSession.Do("click", Dungeon + "/Contents/Lupin/BtnBattle");
+
+            Player.Program.Run("click", Lupin + "/Bottom/BtnAutoArrange");
+            Assert.Equal("Fill every team before the battle.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            GameSession.Do("click", Lupin + "/Bottom/Command/BtnBattle");
+            Assert.Equal("Fill every team before the battle.", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+        }
+
+        private const string Result = Dialogs + "DlgGameResult(Clone)/Dialog";
+
+        [Fact]
+        public void GoldDungeonResultShowsTheGoldWonAndRetryStartsTheBattleAgain()
+        {
+            OpenDungeon("Gold");
+            GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
+            GameSession.Do("click", Ready + "/BtnBattle");
+            InBattleScene();
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Result) != null, 40f));
+            Player.Program.RunSeconds(2.5f);
+
+            Assert.Equal("3", GameSession.Label(Result + "/Panel3_GoldDungeon/GoldReward/lb_GoldAmount"));
+            Assert.Equal("x2", GameSession.Label(Result + "/Panel3_GoldDungeon/GoldReward/badge_event/Txt"));
+            // The retry costs the sub stage's energy; its second price stays hidden.
+            Assert.Equal("5", GameSession.Label(Result + "/Panel5/BtnRetry/_lblPrice1"));
+            Assert.Null(Player.Program.Find(Result + "/Panel5/BtnRetry/_price2"));
+
+            GameSession.Do("click", Result + "/Panel5/BtnRetry");
+            Assert.True(GameSession.Until(() => GameObject.Find("UIRoot/Container/BattleUI") != null && Player.Program.Find(Result) == null, 20f));
+            Player.Program.RunSeconds(5f);
+        }
+
+        [Fact]
+        public void GoldPanelLeavesOutArenaTicketsAndShowsOnlyWithARewardLeft()
+        {
+            GameSession.ToLobby();
+            Protocol.MsgDungeonSubStage gold = GameDataManager.instance.GetGoldDungeonSubStage();
+            BattleDataManager.instance.SetStage(Protocol.BattleType.BATTLE_TYPE_NORMAL, gold.uid, gold.battles, gold.boss_monster);
+            DlgGameResult dlg = Dialog.Create<DlgGameResult>();
+            DlgGameResult.BattleEndInfo info = new DlgGameResult.BattleEndInfo { battleType = Protocol.BattleType.BATTLE_TYPE_NORMAL, isWin = true };
+            info.rewards_delta.Add(new Protocol.MsgBattleRewardInfo { reward_type = 8, reward_delta = 1 });
+            dlg.SetData(info);
+            Player.Program.RunSeconds(0.5f);
+            Assert.Null(Player.Program.Find(Result + "/Panel3_GoldDungeon"));
+            dlg.CloseDialog();
+        }
+
+        private const string Lab = Dialogs + "DlgStarmonLab(Clone)/Dialog/Contents/Exploration/mITVList/";
+        private const string Exploration = Dialogs + "DlgReadyToExploration(Clone)/Dialog";
+
+        [Fact]
+        public void ExplorationStartedWithATeamFromTheLabGivesItsRewardsWhenDone()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgStarmonLab");
+            Assert.Equal("Whisper Forest", GameSession.Label(Lab + "Cell_0/m_LbTitle"));
+            GameSession.Do("click", Lab + "Cell_0/m_BtnExploration");
+            Assert.Equal("Whisper Forest", GameSession.Label(Exploration + "/Top/Title/TxtTitle"));
+
+            GameSession.Do("click", Exploration + "/Bottom/BtnAutoArrange");
+            Assert.Equal("Flamepup", GameSession.Label(Exploration + "/Content/ReadyUserMonsters/Monster_0/Name"));
+            GameSession.Do("click", Exploration + "/Content/Period/TwoHour");
+            GameSession.Do("click", Exploration + "/Bottom/Command/BtnExploration");
+
+            // The server's exploration has ended: its rewards wait, and receiving them shows them.
+            GameSession.Do("click", Exploration + "/Being/CommandDark/BtnExplorationEnd");
+            Assert.Equal("300", GameSession.Label(Dialogs + "DlgRandomRewards(Clone)/Rewards/RewardList/RewardItemRoot_0/(Clone)/Reward/Stuff/Item/Count"));
+            Assert.Equal("2", GameSession.Label(Dialogs + "DlgRandomRewards(Clone)/Rewards/RewardList/RewardItemRoot_1/(Clone)/Reward/Stuff/Item/Count"));
+        }
+
+        [Fact]
+        public void AreaWhoseOpeningStageIsNotClearedStaysLocked()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgStarmonLab");
+            Assert.NotNull(Player.Program.Find(Lab + "Cell_1/m_lock_sprite"));
+            GameSession.Do("click", Lab + "Cell_1/m_BtnExploration");
+            Assert.Null(Player.Program.Find(Exploration));
+        }
+
+        [Fact]
+        public void ExplorationStateFollowsTheOpeningStageTheEndAndTheReward()
+        {
+            GameSession.ToLobby();
+            Protocol.MsgExplorationSubData forest = GameDataManager.instance.GetExplorationSubDatas()[9501];
+            Protocol.MsgUserExploration kept = forest.GetUserExplorationData();
+            try
+            {
+                Assert.Equal(Protocol.ExplorationState.NOT_OPEN, GameDataManager.instance.GetExplorationSubDatas()[9502].GetExplorationState());
+                UserDataManager.instance.UpdateUserExploration(9501, null);
+                Assert.Equal(Protocol.ExplorationState.SEARCH, forest.GetExplorationState());
+                Protocol.MsgUserExploration run = new Protocol.MsgUserExploration { uid_target_region = 9501, end_date = (ulong)(GameTime.ServerUtcNow + 600) };
+                UserDataManager.instance.UpdateUserExploration(9501, run);
+                Assert.Equal(Protocol.ExplorationState.WALKING, forest.GetExplorationState());
+                run.end_date = (ulong)(GameTime.ServerUtcNow - 1);
+                Assert.Equal(Protocol.ExplorationState.AVAIABLE_TO_RECEIVE, forest.GetExplorationState());
+                run.receive_reward = true;
+                Assert.Equal(Protocol.ExplorationState.ALREADY_EXPLORATION_REWARD, forest.GetExplorationState());
+            }
+            finally
+            {
+                UserDataManager.instance.UpdateUserExploration(9501, kept);
+            }
+        }
     }
 }
