@@ -673,7 +673,7 @@ namespace Protocol {
         }
 
         private readonly List<MsgSuperEvolutionFestival> _super_evolution_festivals = new List<MsgSuperEvolutionFestival>();
-        [ProtoMember(77, Name=@"super_evolution_festivals", DataFormat = DataFormat.Default)]
+        [ProtoMember(72, Name=@"super_evolution_festivals", DataFormat = DataFormat.Default)]
         public List<MsgSuperEvolutionFestival> super_evolution_festivals
         {
             get { return _super_evolution_festivals; }
