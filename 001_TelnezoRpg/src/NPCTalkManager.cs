@@ -36,7 +36,7 @@ public class NPCTalkManager : MonoBehaviourSingleton<NPCTalkManager>
         {
             created(dlg);
         }
-        dlg.Play(new List<uint>(sequence.talks), delegate ()
+        dlg.Play(sequence.talks.ConvertAll(talk => talk.text), delegate ()
         {
             CurrentNPCTalkUI = null;
             if (completed != null)
@@ -44,5 +44,11 @@ public class NPCTalkManager : MonoBehaviourSingleton<NPCTalkManager>
                 completed();
             }
         });
+    }
+
+    /// <summary>Plays the introduction of that scene: the talk sequence "npc.introduce.SCENE" (SCENE in lower case).</summary>
+    public void PlayNPCTalkIntroduce(MsgNPCTalkTopic.Scene scene, NPCTalkCompleted completed)
+    {
+        PlayNPCTalkSequence(GameDataManager.instance.GetUidByString("npc.introduce." + scene.ToString().ToLowerInvariant()), completed);
     }
 }

@@ -237,7 +237,7 @@ namespace TelnezoRpg.Tests
             FullSceneEquip11Result result = NGUITools.AddChild(GlobalGOHolder.UIRoot, prefab).GetComponent<FullSceneEquip11Result>();
             result.SetUserItems(new List<MsgUserItem> { UserDataManager.instance.GetUserItemByUid(3631) });
             result.SetUserEquips(rewards);
-            result.SetShopItem(8201, 0);
+            result.SetShopItem(8291, 0);
             Player.Program.RunSeconds(3f);
         }
 

@@ -370,6 +370,113 @@ namespace TelnezoRpg.Tests
             Object.Destroy(row.gameObject);
         }
 
+        /// <summary>The account's promise as the login gave it: on monster 3, its first quest reached.</summary>
+        private static void PromiseAsLoggedIn()
+        {
+            GameSession.ToLobby();
+            UserDataManager.instance.GetUserMonsterById(3).promise_uid = 1;
+            foreach (uint questUid in GameDataManager.instance.GetPromise(1).quest_uids)
+            {
+                UserDataManager.instance.GetUserQuest(questUid).rewarded = false;
+            }
+            UserDataManager.instance.GetUserQuest(9201).count = 1;
+        }
+
+        [Fact]
+        public void APromisesReachedQuestGivesItsRewardInAMessageBand()
+        {
+            PromiseAsLoggedIn();
+            DlgPromise dlg = Dialog.Create<DlgPromise>();
+            dlg.SetData(UserDataManager.instance.GetCurrentPromise().uid);
+            Player.Program.RunSeconds(0.2f);
+            Assert.Equal("I'll grow strong with you!", Text(dlg, "Dialog/Comments/Item_0/Txt"));
+            // The first quest reached its goal: only it offers its reward; the next ones wait.
+            Assert.True(dlg.transform.Find("Dialog/Rewards/Item_0/BtnReward").GetComponent<UIButton>().isEnabled);
+            Assert.False(dlg.transform.Find("Dialog/Rewards/Item_2/BtnReward").gameObject.activeSelf);
+
+            GameSession.Do("click", Path(dlg) + "/Dialog/Rewards/Item_0/BtnReward");
+            // The answer carries the account's new monster: its box comes first, then the band.
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/BtnOk");
+
+            string band = "UIRoot/Container/DialogBase/DlgMessageBand(Clone)/Dialog/";
+            Assert.Equal("Promise Reward", GameSession.Label(band + "Title"));
+        }
+
+        [Fact]
+        public void TheCurrentPromiseIsTheMarkedMonstersUntilAllItsQuestsAreRewarded()
+        {
+            PromiseAsLoggedIn();
+            MsgUserMonster monster = UserDataManager.instance.GetCurrentPromiseMonster();
+            Assert.Equal(3ul, monster.id);
+            LobbyPromiseTag tag = Object.Instantiate(Resources.Load("UI/Lobby/LobbyPromiseTag") as GameObject).GetComponent<LobbyPromiseTag>();
+            tag.SetData(monster);
+            Assert.Equal("Promise kept!", tag.transform.Find("Desc").GetComponent<UILabel>().text);
+
+            foreach (uint questUid in UserDataManager.instance.GetCurrentPromise().quest_uids)
+            {
+                UserDataManager.instance.GetUserQuest(questUid).rewarded = true;
+            }
+            Assert.True(UserDataManager.instance.IsPromiseOver(1));
+            Assert.Null(UserDataManager.instance.GetCurrentPromise());
+            Object.Destroy(tag.gameObject);
+        }
+
+        [Fact]
+        public void APromisesScriptTellsItsStartAndATapTooShortDoesNotMakeThePromise()
+        {
+            GameSession.ToLobby();
+            DlgPromise_Script dlg = Dialog.Create<DlgPromise_Script>();
+            dlg.SetOnDialogPreRefresh = () => dlg.SetData(1);
+            Player.Program.RunSeconds(3f);
+            Assert.Equal("Will you make a promise with me?", Text(dlg, "Dialog/TxtMessage"));
+            Assert.True(dlg.transform.Find("Dialog/BtnConfirm").gameObject.activeSelf);
+
+            // A touch has to be held for three seconds; a tap leaves the promise unmade.
+            GameSession.Do("click", Path(dlg) + "/Dialog/BtnConfirm");
+
+            Assert.True(dlg.transform.Find("Dialog/BtnConfirm").gameObject.activeSelf);
+            Assert.Equal("Will you make a promise with me?", Text(dlg, "Dialog/TxtMessage"));
+            Assert.Equal(0f, dlg.transform.Find("Dialog/BtnConfirm/IconFill").GetComponent<UISprite>().fillAmount);
+        }
+
+        [Fact]
+        public void APromisePackageForCashGoesToTheStoreAndEndsUnpaid()
+        {
+            GameSession.ToLobby();
+            Assert.Equal(8201u, DlgPromise_Package.GetPromisPackageUid(9201));
+            ulong gem = UserDataManager.instance.User.Gem;
+            DlgPromise_Package dlg = Dialog.Create<DlgPromise_Package>();
+            dlg.SetData(8201);
+            Player.Program.RunSeconds(0.2f);
+            // The sale ends far later than its three days: the days are what is left.
+            Assert.StartsWith("3d", Text(dlg, "Dialog/Content/Buy/Timer/Txt"));
+
+            GameSession.Do("click", Path(dlg) + "/Dialog/Content/Buy/Button/BtnBuy");
+
+            Assert.Equal("The purchase was not completed. ", GameSession.Label("UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/Message/Main"));
+            Assert.Equal(gem, UserDataManager.instance.User.Gem);
+            Assert.Empty(Billing.StoreBilling.Unfinished());
+        }
+
+        [Fact]
+        public void AServerEventsExpBoostAtLeastTheUsersReplacesItAndTheUsersRareMonsterBoostWins()
+        {
+            GameSession.ToLobby();
+            ulong later = (ulong)(GameTime.ServerUtcNow + 3600);
+            var eventExp = new ClientUserBooster.UserBoostInfo(new MsgRunningServerEvent { event_type = MsgRunningServerEvent.ServerEventType.battle_result_monster_exp, val = 2f, end_date = later });
+            var userExp = new ClientUserBooster.UserBoostInfo(new MsgUserBooster { booster_type = BoosterType.battle_result_monster_exp, expire_date = later });
+            var eventRare = new ClientUserBooster.UserBoostInfo(new MsgRunningServerEvent { event_type = MsgRunningServerEvent.ServerEventType.inc_appear_monster_by_rare_type, end_date = later });
+            var userRare = new ClientUserBooster.UserBoostInfo(new MsgUserBooster { booster_type = BoosterType.inc_appear_monster_by_rare_type, expire_date = later });
+            var expired = new ClientUserBooster.UserBoostInfo(new MsgUserBooster { booster_type = BoosterType.battle_result_monster_exp, expire_date = 1 });
+            var boosts = new System.Collections.Generic.List<ClientUserBooster.UserBoostInfo> { eventExp, userExp, eventRare, userRare };
+
+            ClientUserBooster.EliminateRedundancy(boosts);
+
+            Assert.Equal(new[] { eventExp, userRare }, boosts);
+            Assert.True(expired.IsExpired);
+            Assert.False(userRare.IsExpired);
+        }
+
         private static string Path(Component c)
         {
             string path = c.name;

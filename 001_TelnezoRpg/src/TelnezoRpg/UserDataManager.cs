@@ -850,6 +850,13 @@ namespace TelnezoRpg
             return mFriendMonsters.Find(x => x.user_id == userId && (userMonsterId == 0 || x.id == userMonsterId));
         }
 
+        /// <summary>Whether the team slot of that index takes a friend's monster: its slot data names a friend.</summary>
+        public bool CanUseMonsterSlotFriendMonster(MonsterSlotIndex slotIndex)
+        {
+            MsgMonsterSlotData slot = GetMonsterSlotByIndex((int)slotIndex);
+            return slot != null && slot.friend_user_id != 0 && slot.friend_slot_idx >= 0;
+        }
+
         public MsgMonsterSlotData GetMonsterSlotByIndex(int index)
         {
             return mMonsterSlots.Find(x => x.index == (uint)index);
@@ -875,7 +882,12 @@ namespace TelnezoRpg
         public bool IsPlayableClan() { return IsExistClan(); }
         public bool IsPurchasableClanEmblem() { return IsExistClan(); }
         public bool IsPurchasedClanEmblem(uint emblemUid) { return false; }
-        public bool IsPromiseOver(uint promiseUid) { return false; }
+        /// <summary>True when every quest of the promise had its reward taken (or is no longer the user's).</summary>
+        public bool IsPromiseOver(uint promiseUid)
+        {
+            MsgPromise promise = GameDataManager.instance.GetPromise(promiseUid);
+            return promise == null || promise.quest_uids.TrueForAll(uid => { MsgUserQuest quest = GetUserQuest(uid); return quest == null || quest.rewarded; });
+        }
         public bool IsCombiningAnyStone() { return false; }
         public long GetEndDateTimeSuperStoneCombining() { return 0; }
         public bool IsMonsterInvenMaxUpgraded { get { return false; } }
@@ -887,8 +899,17 @@ namespace TelnezoRpg
             MsgQuest quest = GameDataManager.instance.GetQuest(userQuest.quest_uid);
             return quest != null && quest.type == MsgQuest.QuestType.MISSION;
         }
-        public MsgPromise GetCurrentPromise() { return null; }
-        public MsgUserMonster GetCurrentPromiseMonster() { return null; }
+        /// <summary>The promise that the server marks on one of the user's monsters and that is not over yet.</summary>
+        public MsgPromise GetCurrentPromise()
+        {
+            MsgUserMonster monster = GetCurrentPromiseMonster();
+            return monster != null ? GameDataManager.instance.GetPromise(monster.promise_uid) : null;
+        }
+
+        public MsgUserMonster GetCurrentPromiseMonster()
+        {
+            return mMonsters.Find(x => x.promise_uid > 0 && !IsPromiseOver(x.promise_uid));
+        }
         public MsgUserMonthlyMonster UserMonthlyMonster { get { return Single<MsgUserMonthlyMonster>(); } }
         /// <summary>The user's monthly monster quests by their monster.</summary>
         public Dictionary<uint, MsgUserMonthlyMonsterQuest> UserMonthlyMonsterQuests { get { return mUserMonthlyMonsterQuests; } }
