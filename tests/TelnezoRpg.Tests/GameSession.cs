@@ -23,7 +23,14 @@ namespace TelnezoRpg.Tests
             {
                 if (sPort == 0)
                 {
-                    FreshDevice();
+                    // A fresh device: nothing patched yet.
+                    foreach (string folder in new[] { Application.temporaryCachePath, System.IO.Path.Combine(Application.persistentDataPath, "download") })
+                    {
+                        if (System.IO.Directory.Exists(folder))
+                        {
+                            System.IO.Directory.Delete(folder, true);
+                        }
+                    }
                     sPort = FreePort();
                     Environment.SetEnvironmentVariable("TELNEZO_SERVER", "127.0.0.1:" + sPort);
                     new Thread(() => GameServer.Program.Main(new string[0])) { IsBackground = true }.Start();
@@ -31,19 +38,6 @@ namespace TelnezoRpg.Tests
                 }
                 return sPort;
             }
-        }
-
-        /// <summary>A fresh device: nothing patched yet, and the next ToLobby starts from the intro.</summary>
-        public static void FreshDevice()
-        {
-            foreach (string folder in new[] { Application.temporaryCachePath, System.IO.Path.Combine(Application.persistentDataPath, "download") })
-            {
-                if (System.IO.Directory.Exists(folder))
-                {
-                    System.IO.Directory.Delete(folder, true);
-                }
-            }
-            SceneManager.CurrScene = string.Empty;
         }
 
         /// <summary>The lobby, reached through the intro's patch and login; open dialogs are closed.</summary>

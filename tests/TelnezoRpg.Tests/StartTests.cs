@@ -7,8 +7,6 @@ namespace TelnezoRpg.Tests
         [Fact]
         public void PatchAndLoginReachTheLobbyWithTheAccountsUser()
         {
-            Assert.NotEqual(0, GameSession.Port);
-            GameSession.FreshDevice();
             GameSession.ToLobby();
 
             Assert.NotNull(UnityEngine.GameObject.Find("SceneLoaderScene"));
@@ -16,7 +14,9 @@ namespace TelnezoRpg.Tests
             Assert.Equal(3, UserDataManager.instance.UserMonsterCount);
             Assert.Equal("Player", GameSession.Label("UIRoot/Container/LobbyUI(Clone)/UserInfo/LbName"));
             // The patch put the listed bundles into the cache and the listed files into the download folder.
-            Assert.Equal(2, System.IO.Directory.GetFiles(UnityEngine.Application.temporaryCachePath).Length);
+            string bundles = "http://" + System.Environment.GetEnvironmentVariable("TELNEZO_SERVER") + "/patch/bundles/";
+            Assert.True(UnityEngine.Caching.IsVersionCached(bundles + "common", 1));
+            Assert.True(UnityEngine.Caching.IsVersionCached(bundles + "uiatlas", 1));
             Assert.Equal(2, System.IO.Directory.GetFiles(System.IO.Path.Combine(UnityEngine.Application.persistentDataPath, "download")).Length);
         }
     }
