@@ -23,6 +23,7 @@ namespace TelnezoRpg
         private readonly Dictionary<string, List<RecvHandlerDelegate>> mHandlers =
             new Dictionary<string, List<RecvHandlerDelegate>>(StringComparer.OrdinalIgnoreCase);
         private readonly ConcurrentQueue<string> mReceived = new ConcurrentQueue<string>();
+        private readonly ConcurrentQueue<string> mUnsent = new ConcurrentQueue<string>();
         private WebSocket mSocket;
 
         public List<ChatItem> ChatList { get; } = new List<ChatItem>();
@@ -74,13 +75,21 @@ namespace TelnezoRpg
         /// <summary>Opens the socket (and joins the current room) when it is not open.</summary>
         public void VerifyingConnection()
         {
-            if (mSocket != null && mSocket.ReadyState == WebSocketState.Open)
+            if (mSocket != null && (mSocket.ReadyState == WebSocketState.Open || mSocket.ReadyState == WebSocketState.Connecting))
             {
                 return;
             }
             WebSocket socket = new WebSocket(ChatUrl);
             socket.OnMessage += (sender, e) => mReceived.Enqueue(e.Data);
-            socket.OnOpen += (sender, e) => SendLine("join", string.Empty);
+            socket.OnOpen += (sender, e) =>
+            {
+                SendLine("join", string.Empty);
+                string unsent;
+                while (mUnsent.TryDequeue(out unsent))
+                {
+                    socket.Send(unsent);
+                }
+            };
             mSocket = socket;
             Task.Run(() => socket.Connect());
         }
@@ -100,7 +109,7 @@ namespace TelnezoRpg
 
         private void SendLine(string ev, string message)
         {
-            if (mSocket == null || mSocket.ReadyState != WebSocketState.Open)
+            if (mSocket == null)
             {
                 return;
             }
@@ -111,7 +120,15 @@ namespace TelnezoRpg
             line["id"] = user != null ? user.UserId.ToString() : string.Empty;
             line["name"] = user != null ? user.Name : string.Empty;
             line["msg"] = message ?? string.Empty;
-            mSocket.Send(line.ToString(Newtonsoft.Json.Formatting.None));
+            if (mSocket.ReadyState == WebSocketState.Open)
+            {
+                mSocket.Send(line.ToString(Newtonsoft.Json.Formatting.None));
+            }
+            else if (mSocket.ReadyState == WebSocketState.Connecting)
+            {
+                // Lines typed while the socket opens go out after the room is joined.
+                mUnsent.Enqueue(line.ToString(Newtonsoft.Json.Formatting.None));
+            }
         }
 
         void Update()
