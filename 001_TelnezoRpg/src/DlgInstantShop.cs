@@ -21,6 +21,14 @@ public class DlgInstantShop : Dialog {
         return dlg;
     }
 
+    /// <summary>Lists only the items of this type that are sold at that place.</summary>
+    public static DlgInstantShop Create(Protocol.MsgShopItem.ItemType shopItem, Protocol.MsgShopItem.WhereType where) {
+        var dlg = Create(shopItem);
+        dlg.mWhere = where;
+        return dlg;
+    }
+    Protocol.MsgShopItem.WhereType? mWhere;
+
     protected override void OnDialogInit() {
         SetDialogBtnHandler("BtnClose", "OnBtnClose");
         SetDialogBtnHandler("Bottom/Kr/BtnRetrieve", "OnBtnRetrieve");
@@ -36,7 +44,7 @@ public class DlgInstantShop : Dialog {
     protected override void OnDialogShow() {
         // The item list is reloaded on every show, so changing ShopItem between shows changes what
         // is listed.
-        List<uint> list = TelnezoRpg.GameDataManager.instance.GetShopItemByItemType(mShopItem);
+        List<uint> list = mWhere.HasValue ? TelnezoRpg.GameDataManager.instance.GetShopItemByItemType(mShopItem, mWhere.Value) : TelnezoRpg.GameDataManager.instance.GetShopItemByItemType(mShopItem);
         // The bottom bar with the cancellation button shows only for CASH items when the string
         // table is Korean; every other type or language hides it.
         bool traning = (mShopItem == Protocol.MsgShopItem.ItemType.CASH && TelnezoRpg.StringTable.IsKorean());

@@ -6,7 +6,6 @@ using UnityEngine;
 
 using Clover;
 using Protocol;
-using Protocol.Serializer;
 
 using TelnezoRpg;
 

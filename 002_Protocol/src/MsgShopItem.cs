@@ -47,7 +47,16 @@ namespace Protocol {
       INSTANT_BUY = CT_InstantGold,
       // the festival (event) shop's and the energy refills' items, under the names the purchase managers use
       EVENT = CT_Festival,
-      stamina_re = CT_Etc
+      stamina_re = CT_Etc,
+      // the same values under the names the lobby's shop banners use
+      PACKAGE = CT_Package,
+      GEM = CT_Cash,
+      GOLD = CT_InstantGold,
+      SPECIAL = CT_ItemBundle,
+      [global::ProtoBuf.ProtoEnum(Name=@"CT_UserShip", Value=15)]
+      USER_SHIP = 15,
+      [global::ProtoBuf.ProtoEnum(Name=@"CT_MateriaSetItem", Value=16)]
+      MATERIA_SET_ITEM = 16
     }
   
     #endregion
@@ -236,6 +245,14 @@ namespace Protocol {
       Attention = 95,
       [global::ProtoBuf.ProtoEnum(Name=@"AttentionMonsterGacha", Value=96)]
       AttentionMonsterGacha = 96,
+      // the same values under the names the package shop and the lobby's shop banners use
+      SHOP_PACKAGE = IT_PremiumPackage,
+      SHOP_ITEM_LEVELUP_PACKAGE = IT_LevelupPackage,
+      SHOP_ITEM_ADVENTURE_PACKAGE = IT_AdventurePackage,
+      // the time-limited set offered once (the promise package, bought through DlgPromise_Package)
+      MATERIA_TYPE_SET_ITEM_FIREWORK = IT_Promise_Package,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_ModuleUpgrade", Value=97)]
+      MATERIA_TYPE_MODULE_UPGRADE = 97,
     }
   
     #endregion
@@ -327,6 +344,10 @@ namespace Protocol {
       // the in-game popups (inventory extension), under the name the game's scripts use
       INGAME = WT_Popup,
       SHOP_PRODUCT = WT_Shop,
+      [global::ProtoBuf.ProtoEnum(Name=@"WT_FeverTimeSupportSetItem", Value=16)]
+      SHOP_FEVERTIME_SUPPORT_SET_ITEM = 16,
+      [global::ProtoBuf.ProtoEnum(Name=@"WT_Materia", Value=17)]
+      SHOP_MATERIA = 17,
     }
   
     #endregion

@@ -440,6 +440,29 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void APackageShopPackageIsBoughtWithGemsAndACashOneEndsUnpaid()
+        {
+            GameSession.ToLobby();
+            ulong gem = UserDataManager.instance.User.Gem;
+            string shop = "UIRoot/Container/DialogBase/DlgPackageShop(Clone)/Dialog/";
+            string box = "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/";
+            GameSession.Do("open", "DlgPackageShop");
+            Assert.True(GameSession.Until(() => GameSession.Label(shop + "Tabs/Tab1/Txt") != null, 10f));
+            Assert.Equal("Junior Package", GameSession.Label(shop + "Tabs/Tab0/Txt"));
+
+            GameSession.Do("click", shop + "Contents/JuniorPanel/Bottom/PurchaseBtn");
+            Assert.Equal("Junior Package", GameSession.Label(box + "Title"));
+            GameSession.Do("click", box + "BtnOk");
+            Assert.True(GameSession.Until(() => GameSession.Label("UIRoot/Container/Toast(Clone)/Txt") == "The package's reward was sent to your gift box.", 10f));
+
+            GameSession.Do("click", shop + "Tabs/Tab1");
+            GameSession.Do("click", shop + "Contents/JuniorPanel/Bottom/PurchaseBtn");
+            Assert.True(GameSession.Until(() => GameSession.Label(box + "Message/Main") == "The purchase was not completed. ", 10f));
+            Assert.Equal(gem, UserDataManager.instance.User.Gem);
+            Assert.Empty(Billing.StoreBilling.Unfinished());
+        }
+
+        [Fact]
         public void APromisePackageForCashGoesToTheStoreAndEndsUnpaid()
         {
             GameSession.ToLobby();

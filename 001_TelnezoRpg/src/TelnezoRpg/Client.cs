@@ -791,6 +791,11 @@ namespace TelnezoRpg
             return Send(new Request { receivePackageReward = req });
         }
 
+        public uint RequestPackageItemData()
+        {
+            return Send(new Request { packageItemData = new ReqPackageItemData() });
+        }
+
         public uint RequestPromisePackageCheck(uint packageUid)
         {
             ReqPromisePackageCheck req = new ReqPromisePackageCheck();

@@ -54,6 +54,7 @@ namespace TelnezoRpg
         private readonly List<MsgUserShip> mShips = new List<MsgUserShip>();
         private readonly List<MsgUserShipModuleUpgrade> mShipModules = new List<MsgUserShipModuleUpgrade>();
         private readonly List<MsgUserShopMeta> mShopMetas = new List<MsgUserShopMeta>();
+        private readonly List<PackageItemData> mPackageItems = new List<PackageItemData>();
         private readonly List<MsgUserShopItemBundle> mShopItemBundles = new List<MsgUserShopItemBundle>();
         private readonly List<MsgUserSummonMonster> mSummonMonsters = new List<MsgUserSummonMonster>();
         private readonly List<MsgUserMeta> mMetas = new List<MsgUserMeta>();
@@ -191,6 +192,7 @@ namespace TelnezoRpg
             if (value is MsgUserMonsterCostume) { Upsert(mCostumes, (MsgUserMonsterCostume)value, x => x.uid); return; }
             if (value is MsgUserShip) { Upsert(mShips, (MsgUserShip)value, x => x.shop_item_uid); return; }
             if (value is MsgUserShipModuleUpgrade) { Upsert(mShipModules, (MsgUserShipModuleUpgrade)value, x => (ulong)x.module_type); return; }
+            if (value is PackageItemData) { Upsert(mPackageItems, (PackageItemData)value, x => x.shop_item_uid); return; }
             if (value is MsgUserShopMeta) { Upsert(mShopMetas, (MsgUserShopMeta)value, x => x.shop_item_uid); return; }
             if (value is MsgUserShopItemBundle) { Upsert(mShopItemBundles, (MsgUserShopItemBundle)value, x => x.shop_item_uid); return; }
             if (value is MsgUserSummonMonster) { Upsert(mSummonMonsters, (MsgUserSummonMonster)value, x => x.summon_uid); return; }
@@ -644,6 +646,11 @@ namespace TelnezoRpg
         }
 
         // ---- shop, ships ----
+
+        public PackageItemData GetUserPackageItemByItemUid(uint shopItemUid)
+        {
+            return mPackageItems.Find(x => x.shop_item_uid == shopItemUid);
+        }
 
         public MsgUserShopMeta GetUserShopMetaByItemUid(uint shopItemUid)
         {
