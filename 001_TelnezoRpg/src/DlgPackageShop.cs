@@ -21,7 +21,10 @@ public class DlgPackageShop : Dialog
 	protected override void OnDialogInit()
 	{
 		SetDialogBtnHandler("BtnClose", "OnBtnClose");
+		AddPanel<DlgPackageShop_StarterPanel>("StarterPanel");
 		AddPanel<DlgPackageShop_JuniorPanel>("JuniorPanel");
+		AddPanel<DlgPackageShop_ListsPanel>("ListsPanel");
+		AddPanel<DlgPackageShop_MonsterPanel>("MonsterPanel");
 
 		// The cash packages stand under the event category, whose items the store knows.
 		List<uint> uids = GameDataManager.instance.GetShopItemByCategoryType(MsgShopItem.CategoryType.PACKAGE, MsgShopItem.WhereType.SHOP_PACKAGE, true);
@@ -31,7 +34,7 @@ public class DlgPackageShop : Dialog
 			MsgShopItem item = GameDataManager.instance.GetShopItem(uid);
 			if (item == null || GetPanel(item) == null)
 				continue;
-			PackageCateItem cate = new PackageCateItem(item, mCateItems.Count);
+			PackageCateItem cate = MakeCateItem(item, mCateItems.Count);
 			mCateItems.Add(cate);
 			Transform tab = GetDialogChild("Tabs/Tab" + cate.index);
 			UIHelper.SetLabelText(tab, "Txt", cate.name);
@@ -40,6 +43,34 @@ public class DlgPackageShop : Dialog
 			btn.onClick.Add(new EventDelegate(() => Select(cate)));
 		}
 		Client.instance.RequestPackageItemData();
+	}
+
+	/// <summary>
+	/// A package's tab: its texts are the string ids that its descMsgKey lists, its pictures the
+	/// "icon=x,y[,px,py]" entries that its illust lists (name and size), each list split by '|'.
+	/// </summary>
+	private static PackageCateItem MakeCateItem(MsgShopItem item, int index)
+	{
+		PackageCateItem cate = new PackageCateItem(item, index);
+		if (string.IsNullOrEmpty(item.descMsgKey) == false)
+			cate.strUids = item.descMsgKey.Split('|');
+		string[] illusts = string.IsNullOrEmpty(item.illust) ? new string[0] : item.illust.Split('|');
+		cate.strIcons = new string[illusts.Length];
+		cate.iconSize = new string[illusts.Length];
+		for (int i = 0; i < illusts.Length; ++i)
+		{
+			string[] parts = illusts[i].Split('=');
+			cate.strIcons[i] = parts[0];
+			cate.iconSize[i] = parts.Length > 1 ? parts[1] : "1,1";
+		}
+		List<MsgStarterPackageReward> rewards = null;
+		if (item.item_type == MsgShopItem.ItemType.SHOP_ITEM_LEVELUP_PACKAGE && item.levelup_package != null)
+			rewards = item.levelup_package.levelup_rewards;
+		else if (item.item_type == MsgShopItem.ItemType.SHOP_ITEM_ADVENTURE_PACKAGE && item.adventure_package != null)
+			rewards = item.adventure_package.adventure_rewards;
+		if (rewards != null)
+			cate.packageReward = rewards.ConvertAll(x => x.reward);
+		return cate;
 	}
 
 	private void AddPanel<T>(string name) where T : DlgPackageShop_BasePanel
@@ -55,7 +86,14 @@ public class DlgPackageShop : Dialog
 		string name = null;
 		switch (item.item_type)
 		{
+			case MsgShopItem.ItemType.IT_StarterPackage:
+			case MsgShopItem.ItemType.IT_StarterPackage1:
+			case MsgShopItem.ItemType.IT_StarterPackage2:
+			case MsgShopItem.ItemType.IT_StarterPackage3: name = "StarterPanel"; break;
 			case MsgShopItem.ItemType.IT_JuniorPackage: name = "JuniorPanel"; break;
+			case MsgShopItem.ItemType.SHOP_ITEM_LEVELUP_PACKAGE:
+			case MsgShopItem.ItemType.SHOP_ITEM_ADVENTURE_PACKAGE: name = "ListsPanel"; break;
+			case MsgShopItem.ItemType.IT_MonsterPackage: name = "MonsterPanel"; break;
 		}
 		DlgPackageShop_BasePanel panel;
 		return name != null && mPanels.TryGetValue(name, out panel) ? panel : null;
@@ -130,6 +168,22 @@ public class DlgPackageShop : Dialog
 	{
 		if (rsp == null || mSelected == null || rsp.shop_item_uid != mSelected.item.uid)
 			return;
+		if (Clover.Check.IsRspOk(httpCode, resCode))
+		{
+			Toast.Show(StringTable.Get("ustr.package.popup.15days.reward.obtained1"));
+			Client.instance.RequestPackageItemData();
+		}
+	}
+
+	/// <summary>A package's list row took its reward: the rows are shown afresh.</summary>
+	public void OnPacketRspQuestReward(HttpResponseCode httpCode, Result resCode, RspQuestReward rsp)
+	{
+		if (Clover.Check.IsRspOk(httpCode, resCode))
+			Client.instance.RequestPackageItemData();
+	}
+
+	public void OnPacketRspReceivePackageReward(HttpResponseCode httpCode, Result resCode, RspReceivePackageReward rsp)
+	{
 		if (Clover.Check.IsRspOk(httpCode, resCode))
 		{
 			Toast.Show(StringTable.Get("ustr.package.popup.15days.reward.obtained1"));

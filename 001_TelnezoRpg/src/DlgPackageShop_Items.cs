@@ -67,6 +67,8 @@ public class PackageCateItem : PackageBaseItem {
 	public MsgShopItem		item;
 	public RestrictType		type;
 	public string[]			strUids;
+	public string[]			strIcons;
+	public string[]			iconSize;
 	public List<MsgPackageReward> packageReward = new List<MsgPackageReward>();
 
 	public PackageCateItem.OnDeleUpdate		OnUpdateBadge = ( PackageCateItem cateItem, PackageItemData upi ) => {};

@@ -15,6 +15,25 @@ public class RewardUIHelper
 
 	private MsgReward mReward;
 
+	public enum RewardType { None = 0, Gem, Gold, Item, Monster }
+
+	/// <summary>The kind of the reward set last.</summary>
+	public RewardType CurrRewardType
+	{
+		get
+		{
+			if (mReward == null)
+				return RewardType.None;
+			switch ((MsgQuest.RewardType)mReward.reward_type)
+			{
+			case MsgQuest.RewardType.GEM: return RewardType.Gem;
+			case MsgQuest.RewardType.GOLD: return RewardType.Gold;
+			case MsgQuest.RewardType.MONSTER: return RewardType.Monster;
+			default: return RewardType.Item;
+			}
+		}
+	}
+
 	public void Set(MsgReward reward)
 	{
 		mReward = reward;

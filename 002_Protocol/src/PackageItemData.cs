@@ -37,11 +37,19 @@ namespace Protocol
       get { return _repurchasable_time; }
       set { _repurchasable_time = value; }
     }
-    private readonly global::System.Collections.Generic.List<MsgPackageReward> _receive_reward = new global::System.Collections.Generic.List<MsgPackageReward>();
+    private readonly global::System.Collections.Generic.List<int> _receive_reward = new global::System.Collections.Generic.List<int>();
     [global::ProtoBuf.ProtoMember(5, Name=@"receive_reward", DataFormat = global::ProtoBuf.DataFormat.Default)]
-    public global::System.Collections.Generic.List<MsgPackageReward> receive_reward
+    public global::System.Collections.Generic.List<int> receive_reward
     {
       get { return _receive_reward; }
+    }
+    private uint _purchase_count;
+    [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"purchase_count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint purchase_count
+    {
+      get { return _purchase_count; }
+      set { _purchase_count = value; }
     }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

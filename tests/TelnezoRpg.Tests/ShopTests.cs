@@ -439,15 +439,74 @@ namespace TelnezoRpg.Tests
             Assert.Equal(0f, dlg.transform.Find("Dialog/BtnConfirm/IconFill").GetComponent<UISprite>().fillAmount);
         }
 
+        private const string PackageShop = "UIRoot/Container/DialogBase/DlgPackageShop(Clone)/Dialog/";
+
+        /// <summary>The package shop opened from the lobby on the tab of that index, once the user's package states came.</summary>
+        private static void OpenPackageShopTab(int tab)
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgPackageShop");
+            Assert.True(GameSession.Until(() => UserDataManager.instance.GetUserPackageItemByItemUid(9801) != null && GameSession.Label(PackageShop + "Tabs/Tab4/Txt") != null, 10f));
+            GameSession.Do("click", PackageShop + "Tabs/Tab" + tab);
+        }
+
+        [Fact]
+        public void AStarterPackageShowsItsRewardsAndOneAlreadyBoughtIsRefused()
+        {
+            OpenPackageShopTab(1);
+            string panel = PackageShop + "Contents/StarterPanel/";
+            Assert.Equal("Begin your journey!", GameSession.Label(panel + "Upper/Txt"));
+            Assert.Equal("x50,000", GameSession.Label(panel + "Middle/Bonuses/Bonus-2/Desc/numbers"));
+            Assert.Equal("Only once per account", GameSession.Label(panel + "Middle/ShopBar/Desc/Txt"));
+            Assert.Equal(new Vector3(1.2f, 1.2f, 1f), Player.Program.Find(panel + "Middle/Reward/ImgReward/Main").transform.localScale);
+
+            PackageItemData state = UserDataManager.instance.GetUserPackageItemByItemUid(9803);
+            state.package_item_state = PackageItemState.IS_BUY_Y;
+            try
+            {
+                GameSession.Do("click", panel + "Middle/ShopBar/BtnBuy");
+                Assert.Equal("You already bought this package.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+                Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgMessageBox(Clone)"));
+            }
+            finally
+            {
+                state.package_item_state = PackageItemState.Unpurchased;
+            }
+            GameSession.Do("click", panel + "Middle/ShopBar/BtnBuy");
+            Assert.Equal("Buy Starter Package?", GameSession.Label("UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/Message/Main"));
+        }
+
+        [Fact]
+        public void ALevelupPackagesReachedFreeRowIsOpenAndItsPaidRowsWaitForThePurchase()
+        {
+            OpenPackageShopTab(2);
+            string lists = PackageShop + "Contents/ListsPanel/ShopLists/";
+            Assert.Equal("Reach level 5", GameSession.Label(lists + "Left/List/ScrollView/Cell_0/Txt"));
+            Assert.True(Player.Program.Find(lists + "Left/List/ScrollView/Cell_0/BtnReward").GetComponent<UIButton>().isEnabled);
+            Assert.False(Player.Program.Find(lists + "Right/List/ScrollView/Cell_1/BtnReward").GetComponent<UIButton>().isEnabled);
+            Assert.True(Player.Program.Find(lists + "Right/BtnBuy").GetComponent<UIButton>().isEnabled);
+        }
+
+        [Fact]
+        public void AMonsterPackageCountsItsPurchasesTowardItsTwoBonuses()
+        {
+            OpenPackageShopTab(3);
+            string panel = PackageShop + "Contents/MonsterPanel/";
+            Assert.Equal("Flamepup(Fire) x1", GameSession.Label(panel + "Upper/Content/Reward/TxtMonsterName"));
+            Assert.Equal("Bought 6/10", GameSession.Label(panel + "Lower/BoughtCount"));
+            Assert.NotNull(Player.Program.Find(panel + "Lower/Left/Reward/Complete"));
+            Assert.Null(Player.Program.Find(panel + "Lower/Right/Reward/Complete"));
+            // Bought before and open again: it can be bought once more.
+            Assert.True(Player.Program.Find(panel + "Upper/Content/BtnBuy").GetComponent<UIButton>().isEnabled);
+        }
+
         [Fact]
         public void APackageShopPackageIsBoughtWithGemsAndACashOneEndsUnpaid()
         {
-            GameSession.ToLobby();
+            OpenPackageShopTab(0);
             ulong gem = UserDataManager.instance.User.Gem;
-            string shop = "UIRoot/Container/DialogBase/DlgPackageShop(Clone)/Dialog/";
+            string shop = PackageShop;
             string box = "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/";
-            GameSession.Do("open", "DlgPackageShop");
-            Assert.True(GameSession.Until(() => GameSession.Label(shop + "Tabs/Tab1/Txt") != null, 10f));
             Assert.Equal("Junior Package", GameSession.Label(shop + "Tabs/Tab0/Txt"));
 
             GameSession.Do("click", shop + "Contents/JuniorPanel/Bottom/PurchaseBtn");
@@ -455,7 +514,7 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", box + "BtnOk");
             Assert.True(GameSession.Until(() => GameSession.Label("UIRoot/Container/Toast(Clone)/Txt") == "The package's reward was sent to your gift box.", 10f));
 
-            GameSession.Do("click", shop + "Tabs/Tab1");
+            GameSession.Do("click", shop + "Tabs/Tab4");
             GameSession.Do("click", shop + "Contents/JuniorPanel/Bottom/PurchaseBtn");
             Assert.True(GameSession.Until(() => GameSession.Label(box + "Message/Main") == "The purchase was not completed. ", 10f));
             Assert.Equal(gem, UserDataManager.instance.User.Gem);

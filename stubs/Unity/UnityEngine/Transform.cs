@@ -83,6 +83,11 @@ namespace UnityEngine
             return rotation * new Vector3(vector.x * s.x, vector.y * s.y, vector.z * s.z);
         }
 
+        public Vector3 TransformVector(float x, float y, float z)
+        {
+            return TransformVector(new Vector3(x, y, z));
+        }
+
         public void Translate(Vector3 translation)
         {
             Translate(translation, Space.Self);
