@@ -16,11 +16,11 @@ public class Common_Button_Tab : MonoBehaviour
         transform.Find("Txt").GetComponent<UILabel>().text = StringTable.Get(key);
     }
 
-    /// <summary>Shows the tab as selected (isActive) or not.</summary>
-    public void SetActive(bool isActive)
+    /// <summary>Shows the tab as selected (bActive) or not.</summary>
+    public void SetActive(bool bActive)
     {
-        transform.Find("Bg").GetComponent<UISprite>().spriteName = isActive ? SPRITE_SELECTED : SPRITE_UNSELECTED;
-        transform.Find("Txt").GetComponent<UILabel>().color = isActive ? ColorHelper._3 : ColorHelper._8;
+        transform.Find("Bg").GetComponent<UISprite>().spriteName = bActive ? SPRITE_SELECTED : SPRITE_UNSELECTED;
+        transform.Find("Txt").GetComponent<UILabel>().color = bActive ? ColorHelper._3 : ColorHelper._8;
     }
 
     /// <summary>The badge shows the text, and is hidden when the text is empty or show is false.</summary>

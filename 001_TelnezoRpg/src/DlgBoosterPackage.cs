@@ -551,7 +551,7 @@ public class DlgBoosterPackage : Dialog
 				MonsterItem component = goMonster.GetComponent<MonsterItem>();
 				MonsterStatWeightType type = MonsterStatWeightType.BALANCE;
 				MsgUserMonster bean = GameDataManager.instance.ConvertToDisplayMonster(msgMonster, 0u, msgMonster.born_grade, type, 0u, 0u, 0u, 0u);
-				component.SetData(bean, bSelect: false, bHighlight: false, item.data_type == RewardDataType.ONLY_MONSTER, bGradeAni: true);
+				component.SetData(bean, false, false, item.data_type == RewardDataType.ONLY_MONSTER);
 			}
 			else
 			{
@@ -700,6 +700,10 @@ public class DlgBoosterPackage : Dialog
 
 	public void OnBtnBuy()
 	{
+		if (!IsEnableToBuy())
+		{
+			return;
+		}
 		// Checked against server time before sending, so a countdown that ran out while the dialog
 		// was open gets a refresh instead of a request.
 		if (mIsEvent[mSelectedIndex])
@@ -768,7 +772,7 @@ public class DlgBoosterPackage : Dialog
 					}
 				};
 			}
-			else if (selectedItem.price.type == PriceType.CASH)
+			else if (selectedItem.price.type == PriceType.CASH || selectedItem.price.type == PriceType.KRW)
 			{
 				LoadingPanel.Show(true);
 				IAPManager.instance.CheckPendingTransaction(bCheckGuestAccount: true, delegate(bool hasPendingTransaction)
@@ -786,8 +790,8 @@ public class DlgBoosterPackage : Dialog
 			}
 			else
 			{
-				string title = string.Format(StringTable.Get("ustr.shop.buy.confirm"));
 				string str = Utils.ReplaceNewLine(StringTable.Get(selectedItem.name), " ");
+				string title = string.Format(StringTable.Get("ustr.shop.buy.confirm"), str);
 				DlgMessageBox dlgMessageBox2 = DlgMessageBox.CreateBuyBox(title, string.Empty, str, selectedItem, DlgMessageBox.MsgBoxType.CancelableBuy);
 				dlgMessageBox2.SetOnDialogMsg = delegate(string msg)
 				{

@@ -74,7 +74,7 @@ public class LobbyBoosterPackageShopIcon : MonoBehaviour
         if (txtMsg != null)
         {
             string str = StringTable.Get(selectedInfo.stringUid);
-            txtMsg.text = TelnezoRpg.Utils.ReplaceNewLine(str, " ");
+            txtMsg.text = Utils.ReplaceNewLine(str, " ");
         }
 
         UISprite icon = this.transform.Find("Banner/Icon").GetComponent<UISprite>();

@@ -57,6 +57,7 @@ public class LobbyScene : BaseScene
         ui.transform.Find("EventFestivalTag").GetComponent<SuperEvolutionFestivalTag>().SetData(SuperEvolutionFestivalTag.Type.EventFestival);
         ui.transform.Find("BingoEventNotice").GetComponent<BingoEventNotice>().SetData(UserDataManager.instance.UserBingoData);
         ShowMonthlyMonsterNotice();
+        ShowShopNotices(ui);
         RefreshBadges(BadgeRefresh.All);
         CurrentFooterRequests = FooterRequests.MaintenanceTime;
         CheckShowPanel();
@@ -82,6 +83,18 @@ public class LobbyScene : BaseScene
         notice.SetBtnHandlerForSelf("OnTouch");
         notice.transform.Find("BonusTicket").GetComponent<DlgCaptureFestival_BonusTicket>();
         notice.Show();
+    }
+
+    /// <summary>
+    /// The package banner, on the package shop's package that closes soonest (a touch opens it in the
+    /// package shop), and the support packages' shop icon.
+    /// </summary>
+    private void ShowShopNotices(GameObject ui)
+    {
+        ShopPackageNotice notice = ui.transform.Find("ShopPackageNotice").GetComponent<ShopPackageNotice>();
+        notice.mFilterList.Add(new ShopPackageNotice.ShopFilter { useItemType = false, cateFlag = 1u << ((int)Protocol.MsgShopItem.CategoryType.PACKAGE - 1) });
+        LobbyBoosterPackageShopIcon booster = ui.transform.Find("BoosterPackageShopIcon").GetComponent<LobbyBoosterPackageShopIcon>();
+        booster.SetBtnHandlerForSelf("OnClickByExternal");
     }
 
     /// <summary>The monthly monster season's notice while one is open; its confirm opens the season's quests.</summary>

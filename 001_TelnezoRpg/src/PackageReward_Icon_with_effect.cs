@@ -8,6 +8,11 @@ using UnityEngine;
 /// </summary>
 public class PackageReward_Icon_with_effect : MonoBehaviour
 {
+	public void SetData(MsgUserGift gift)
+	{
+		SetData(null, gift);
+	}
+
 	public void SetData(MsgQuest quest, MsgUserGift gift)
 	{
 		RewardUIHelper helper = new RewardUIHelper();

@@ -53,6 +53,12 @@ public class RewardUIHelper
 		mReward = new MsgReward { reward_type = (int)type, uid = gift.gift_uid, amount = gift.gift_amount };
 	}
 
+	/// <summary>A bundle's special reward.</summary>
+	public void Set(MsgShopItemBundleSpecialReward reward)
+	{
+		mReward = new MsgReward { reward_type = (int)reward.reward_type, uid = reward.reward_val_uid, amount = reward.reward_val };
+	}
+
 	/// <summary>An owned item, as many as the user holds.</summary>
 	public void Set(MsgUserItem userItem)
 	{

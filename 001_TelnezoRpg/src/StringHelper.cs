@@ -28,6 +28,19 @@ public static class StringHelper
         }
     }
 
+    /// <summary>The name of a currency uid (gold, gem, energy, star chip), empty for another uid.</summary>
+    public static string ToCurrencyFromSpecialUID(uint uid)
+    {
+        switch ((Protocol.SpecialUid)uid)
+        {
+            case Protocol.SpecialUid.Gold: return StringTable.Get("ustr.gold");
+            case Protocol.SpecialUid.Gem: return StringTable.Get("ustr.gem");
+            case Protocol.SpecialUid.Energy: return StringTable.Get("ustr.energy");
+            case Protocol.SpecialUid.STARCHIP: return StringTable.Get("ustr.starchip");
+            default: return string.Empty;
+        }
+    }
+
     /// <summary>The name of the item with that uid, or empty when the game data has no such item.</summary>
     public static string GetItemNameByUID(uint itemUid)
     {

@@ -10,6 +10,8 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"OFFLINE", Value=3)]
     OFFLINE = 3,
     [global::ProtoBuf.ProtoEnum(Name=@"Cmct", Value=4)]
-    Cmct = 4
+    Cmct = 4,
+    // the guest account, under the name the support packages use
+    GUEST = Cmct
   }
 }

@@ -253,6 +253,9 @@ namespace Protocol {
       MATERIA_TYPE_SET_ITEM_FIREWORK = IT_Promise_Package,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_ModuleUpgrade", Value=97)]
       MATERIA_TYPE_MODULE_UPGRADE = 97,
+      // the support package sold for a period, which no stage unlocks
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_BoosterPackagePeriod", Value=98)]
+      BOOSTER_PACKAGE_PERIOD = 98,
     }
   
     #endregion

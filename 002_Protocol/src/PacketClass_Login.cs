@@ -108,6 +108,13 @@ namespace Protocol {
             get { return _user_shop_metas; }
         }
 	
+        private readonly List<MsgUserShopItemBundle> _user_shop_item_bundles = new List<MsgUserShopItemBundle>();
+        [ProtoMember(98, Name=@"user_shop_item_bundles", DataFormat = DataFormat.Default)]
+        public List<MsgUserShopItemBundle> user_shop_item_bundles
+        {
+            get { return _user_shop_item_bundles; }
+        }
+	
         private readonly List<MsgFriend> _friends = new List<MsgFriend>();
         [ProtoMember(12, Name=@"friends", DataFormat = DataFormat.Default)]
         public List<MsgFriend> friends

@@ -273,6 +273,8 @@ namespace Protocol
         [ProtoBuf.ProtoEnumAttribute(Name = "PACKAGE", Value = 5)] PACKAGE = 5,
         [ProtoBuf.ProtoEnumAttribute(Name = "TYPE_MAIN_EVENT_FESTIVAL", Value = 6)] TYPE_MAIN_EVENT_FESTIVAL = 6,
         [ProtoBuf.ProtoEnumAttribute(Name = "LOBBY", Value = 7)] LOBBY = 7,
+        // the same value under the name the support packages use
+        NORMAL = IST_Normal_Shop,
     }
     #endregion
     

@@ -501,6 +501,63 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void TheLobbysPackageBannerOpensItsPackageInThePackageShopAndItsCloseHidesItInTheLobby()
+        {
+            GameSession.ToLobby();
+            string banner = "UIRoot/Container/LobbyUI(Clone)/ShopPackageNotice";
+            Assert.Equal("Junior Package", GameSession.Label(banner + "/Title"));
+            GameSession.Do("click", banner);
+            Assert.True(GameSession.Until(() => Player.Program.Find(PackageShop + "Contents/JuniorPanel") != null, 10f));
+
+            try
+            {
+                GameSession.Do("click", banner + "/BtnClose");
+                Assert.Null(Player.Program.Find(banner));
+                Assert.False(UserDataManager.instance.ShowPackageBanner);
+            }
+            finally
+            {
+                UserDataManager.instance.ShowPackageBanner = true;
+            }
+        }
+
+        [Fact]
+        public void ASupportPackageIsBoughtOnceItsStageIsClearedAndACashOneEndsUnpaid()
+        {
+            GameSession.ToLobby();
+            string booster = "UIRoot/Container/DialogBase/DlgBoosterPackage(Clone)/Dialog/";
+            GameSession.Do("click", "UIRoot/Container/LobbyUI(Clone)/BoosterPackageShopIcon");
+            Assert.Equal("Fire Super Stone Shard x 3", GameSession.Label(booster + "Contents/Main/Name"));
+            Assert.Equal("Bought 0/3: a bonus Starmon each time!", GameSession.Label(booster + "Contents/Main/Limited/Txt"));
+            Assert.Equal("Need a hand? I've got supplies.", GameSession.Label("UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/Talk/Txt"));
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/BtnNext");
+
+            // The unlock stage is not cleared yet: no purchase is offered.
+            GameSession.Do("click", booster + "Contents/BtnBuy");
+            Assert.Equal("Clear the hard stage to unlock support packages.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgMessageBox(Clone)"));
+
+            GameDataManager.instance.UpdateUserStageDifficulty(9831, StageDifficultyType.SDT_HARD, true);
+            GameSession.Do("click", booster + "Contents/BtnBuy");
+            string box = "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/";
+            Assert.Equal("Buy Benedict's Support?", GameSession.Label(box + "Message/Main"));
+            GameSession.Do("click", box + "BtnOk");
+            Assert.True(GameSession.Until(() => GameSession.Label("UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/Talk/Txt") == "Pleasure doing business!", 10f));
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/BtnNext");
+
+            // The monthly bundle counts what was bought of its limit this month.
+            GameSession.Do("click", booster + "BTNs/Common_Button_Tab_1");
+            Assert.Equal("5 a month (3/5)", GameSession.Label(booster + "Contents/Main/Limited/Txt"));
+
+            ulong gem = UserDataManager.instance.User.Gem;
+            GameSession.Do("click", booster + "BTNs/Common_Button_Tab_2");
+            GameSession.Do("click", booster + "Contents/BtnBuy");
+            Assert.True(GameSession.Until(() => GameSession.Label(box + "Message/Main") == "The purchase was not completed. ", 10f));
+            Assert.Equal(gem, UserDataManager.instance.User.Gem);
+            Assert.Empty(Billing.StoreBilling.Unfinished());
+        }
+
+        [Fact]
         public void APackageShopPackageIsBoughtWithGemsAndACashOneEndsUnpaid()
         {
             OpenPackageShopTab(0);

@@ -3,9 +3,9 @@ using UnityEngine;
 
 public static class NGUITools
 {
-    public static void SetActive(GameObject go, bool state)
+    public static void SetActive(GameObject go, bool active)
     {
-        if (go != null) go.SetActive(state);
+        if (go != null) go.SetActive(active);
     }
 
     public static bool GetActive(GameObject go)
