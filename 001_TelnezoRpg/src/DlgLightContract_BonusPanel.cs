@@ -216,7 +216,7 @@ public class DlgLightContract_BonusPanel : MonoBehaviour
 			if (monster != null)
 			{
 				MsgUserMonster userMonster = TelnezoRpg.GameDataManager.instance.ConvertToDisplayMonster(monster, 0u, monster.born_grade, bonus_item.instant_monster_meta.stat_weight_type, 0u, 0u, 0u, 0u);
-				dlgMessageBand.SetData(TelnezoRpg.StringTable.Get("ustr.contract.light"), TelnezoRpg.StringTable.Get("ustr.lobby.quest.completed.toast.msg"), userMonster, showBtnOk: false, showBtnCancel: false);
+				dlgMessageBand.SetData(TelnezoRpg.StringTable.Get("ustr.contract.light"), TelnezoRpg.StringTable.Get("ustr.lobby.quest.completed.toast.msg"), userMonster, false, false);
 			}
 		}
 		else if (bonus_item.item_type == MsgShopItem.ItemType.GOLD || bonus_item.item_type == MsgShopItem.ItemType.GEM || bonus_item.item_type == MsgShopItem.ItemType.CURRENCY_ARENA_POINT || bonus_item.item_type == MsgShopItem.ItemType.ENERGY || bonus_item.item_type == MsgShopItem.ItemType.ITEM || bonus_item.item_type == MsgShopItem.ItemType.FOOD || bonus_item.item_type == MsgShopItem.ItemType.EGG || bonus_item.item_type == MsgShopItem.ItemType.CURRENCY_ARENA_TICKET)

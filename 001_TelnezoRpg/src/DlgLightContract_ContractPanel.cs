@@ -81,9 +81,9 @@ public class DlgLightContract_ContractPanel : MonoBehaviour
 
 	#endregion
 
-	public void Show(bool isShow)
+	public void Show(bool show)
 	{
-		NGUITools.SetActive(transform.gameObject, isShow);
+		NGUITools.SetActive(transform.gameObject, show);
 	}
 
 	public void SetData(MsgContractorSeason cs)

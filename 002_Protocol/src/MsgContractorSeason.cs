@@ -24,6 +24,20 @@ namespace Protocol
       set { _name = value; }
     }
 
+    private readonly global::System.Collections.Generic.List<MsgContractor> _contractors = new global::System.Collections.Generic.List<MsgContractor>();
+    [global::ProtoBuf.ProtoMember(3, Name=@"contractors", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgContractor> contractors
+    {
+      get { return _contractors; }
+    }
+    private string _ext_img = "";
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"ext_img", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string ext_img
+    {
+      get { return _ext_img; }
+      set { _ext_img = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -76,6 +76,14 @@ namespace Protocol
         get { return _uid_data; }
         set { _uid_data = value; }
       }
+      private MsgShopItem.ItemType _item_type = MsgShopItem.ItemType.IT_Gem;
+      [global::ProtoBuf.ProtoMember(6, IsRequired = false, Name=@"item_type", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+      [global::System.ComponentModel.DefaultValue(MsgShopItem.ItemType.IT_Gem)]
+      public MsgShopItem.ItemType item_type
+      {
+        get { return _item_type; }
+        set { _item_type = value; }
+      }
 
       private global::ProtoBuf.IExtension extensionObject;
       global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

@@ -256,6 +256,25 @@ namespace Protocol {
       // the support package sold for a period, which no stage unlocks
       [global::ProtoBuf.ProtoEnum(Name=@"IT_BoosterPackagePeriod", Value=98)]
       BOOSTER_PACKAGE_PERIOD = 98,
+      // the daily bonus rewards of the contracts, under the names the contracts use
+      MONSTER = IT_Monster,
+      MONSTER_GRADE = IT_Monster,
+      HATCH_MONSTER = IT_InstantMonster,
+      INSTANT_MONSTER_GRADE = IT_InstantMonster,
+      EGG = IT_MonsterEgg,
+      FOOD = IT_Food,
+      CURRENCY = IT_Gold,
+      CURRENCY_ARENA_TICKET = IT_ArenaTicket,
+      DRAGON_TICKET = IT_DungeonTicket,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_Item", Value=99)]
+      ITEM = 99,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_ArenaPoint", Value=100)]
+      ARENA_POINT = 100,
+      CURRENCY_ARENA_POINT = ARENA_POINT,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_Material", Value=101)]
+      MATERIAL = 101,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_Coin", Value=102)]
+      COIN = 102,
     }
   
     #endregion

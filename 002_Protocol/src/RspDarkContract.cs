@@ -5,6 +5,15 @@ namespace Protocol
   {
     public RspDarkContract() {}
 
+    private MsgContract _dark_contract = null;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"dark_contract", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgContract dark_contract
+    {
+      get { return _dark_contract; }
+      set { _dark_contract = value; }
+    }
+
 
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)

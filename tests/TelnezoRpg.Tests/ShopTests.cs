@@ -558,6 +558,59 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void ALightContractIsSignedWithTheChosenContractorAndItsNextLevelsBonusIsTaken()
+        {
+            GameSession.ToLobby();
+            string light = "UIRoot/Container/DialogBase/DlgLightContract(Clone)/Dialog/";
+            string box = "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/";
+            GameSession.Do("open", "DlgLightContract");
+            GameSession.Do("click", light + "ContractPanel/View_1");
+            Assert.Equal("Each level brings a gift.", GameSession.Label(light + "ContractPanel/Desc/Txt_1"));
+            Assert.Null(Player.Program.Find(light + "ContractPanel/View_0/Selected"));
+
+            // Cancelled: nothing is signed.
+            GameSession.Do("click", light + "ContractPanel/BtnContract");
+            Assert.Equal("Sign a contract with Aquafin?", GameSession.Label(box + "Message/Main"));
+            GameSession.Do("click", box + "BtnClose");
+            Assert.NotNull(Player.Program.Find(light + "ContractPanel"));
+            Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgContract_Script(Clone)"));
+
+            GameSession.Do("click", light + "ContractPanel/BtnContract");
+            GameSession.Do("click", box + "BtnOk");
+            string script = "UIRoot/Container/DialogBase/DlgContract_Script(Clone)/Dialog/";
+            Assert.True(GameSession.Until(() => GameSession.Label(script + "TxtMessage") == "Flamepup signed the contract with you!", 10f));
+            GameSession.Do("click", script + "BtnClose");
+
+            Assert.Equal("2/11", GameSession.Label(light + "BonusPanel/Info/Gauge/Txt"));
+            Assert.NotNull(Player.Program.Find(light + "BonusPanel/Rewards/Reward_1/Completed"));
+            Assert.NotNull(Player.Program.Find(light + "BonusPanel/Rewards/Reward_2/NextTag"));
+            GameSession.Do("click", light + "BonusPanel/BtnGetBonus");
+            Assert.True(GameSession.Until(() => GameSession.Label("UIRoot/Container/DialogBase/DlgMessageBand(Clone)/Dialog/Desc") == "You received 30 Gems.", 10f));
+            Assert.Equal("3/11", GameSession.Label(light + "BonusPanel/Info/Gauge/Txt"));
+        }
+
+        [Fact]
+        public void ADarkContractsBonusIsTakenOnceADay()
+        {
+            GameSession.ToLobby();
+            MsgContract contract = UserDataManager.instance.DarkContract;
+            contract.last_reward_date = (ulong)GameTime.ServerUtcNow;
+            try
+            {
+                DlgDarkContract dlg = Dialog.Create<DlgDarkContract>();
+                dlg.SetPanelType(DlgDarkContract.PanelType.BonusPanel);
+                string bonus = Path(dlg) + "/Dialog/BonusPanel/";
+                Assert.True(GameSession.Until(() => GameSession.Label(bonus + "Info/Gauge/Txt") == "4/10", 10f));
+                Assert.Equal("Flamehound", GameSession.Label(bonus + "Rewards/Reward_9/TxtName"));
+                Assert.False(Player.Program.Find(bonus + "BtnGetBonus").GetComponent<UIButton>().isEnabled);
+            }
+            finally
+            {
+                contract.last_reward_date = 0;
+            }
+        }
+
+        [Fact]
         public void APackageShopPackageIsBoughtWithGemsAndACashOneEndsUnpaid()
         {
             OpenPackageShopTab(0);

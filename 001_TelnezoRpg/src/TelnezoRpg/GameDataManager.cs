@@ -379,6 +379,12 @@ namespace TelnezoRpg
 			return MonsterMap.TryGetValue(uid, out monster) ? monster : null;
 		}
 
+		/// <summary>The monster as shown at level 0, in the grade it is born with.</summary>
+		public MsgUserMonster ConvertToDisplayMonster(MsgMonster monster)
+		{
+			return ConvertToDisplayMonster(monster, 0);
+		}
+
 		/// <summary>The monster as shown at that level, in the grade it is born with.</summary>
 		public MsgUserMonster ConvertToDisplayMonster(MsgMonster monster, uint lev)
 		{
