@@ -185,12 +185,54 @@ namespace TelnezoRpg.Tests
             OpenDungeon("Colossus");
             Assert.Equal("1/1", GameSession.Label(Dungeon + "/Contents/Colossus/Main/SoulStone/ProgressBg/Lb"));
             // The weekday's dungeon shows only on weekdays.
-            bool weekend = System.DateTime.Now.DayOfWeek == System.DayOfWeek.Saturday || System.DateTime.Now.DayOfWeek == System.DayOfWeek.Sunday;
-            Assert.Equal(weekend, Player.Program.Find(Dungeon + "/Contents/Colossus/Main/Dungeon") == null);
+            Assert.Equal(Weekend, Player.Program.Find(Dungeon + "/Contents/Colossus/Main/Dungeon") == null);
 
             GameSession.Do("click", Dungeon + "/Contents/Colossus/Main/SoulStone/BtnReceive");
             Assert.Contains("Leafling", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Icon/Txt"));
             Assert.Equal("Soul stones owned: 10", GameSession.Label(Dungeon + "/Contents/Colossus/Main/SoulStone/LbRewardDesc"));
+        }
+
+        [Fact]
+        public void ColossusSoulStonesAreNotAskedForBeforeTheGoal()
+        {
+            GameSession.ToLobby();
+            Protocol.MsgUserColossusDungeonStageHistory history = UserDataManager.instance.UserColossusDungeonStageHistory;
+            history.rewardable_clear_count = 0;
+            try
+            {
+                OpenDungeon("Colossus");
+                Assert.Equal("0/1", GameSession.Label(Dungeon + "/Contents/Colossus/Main/SoulStone/ProgressBg/Lb"));
+                GameSession.Do("click", Dungeon + "/Contents/Colossus/Main/SoulStone/BtnReceive");
+                Assert.Null(Player.Program.Find(Dialogs + "DlgMessageBand(Clone)"));
+            }
+            finally
+            {
+                history.rewardable_clear_count = 1;
+            }
+        }
+
+        private static bool Weekend
+        {
+            get { return GameTime.DTUserNow.DayOfWeek == System.DayOfWeek.Saturday || GameTime.DTUserNow.DayOfWeek == System.DayOfWeek.Sunday; }
+        }
+
+        [Fact]
+        public void ColossusStartsTheDaysDungeonBattleOnWeekdaysOnly()
+        {
+            OpenDungeon("Colossus");
+            string ready = Dialogs + "DlgColossusReadyToBattle(Clone)/Dialog";
+            GameSession.Do("click", Dungeon + "/Contents/Colossus/Main/Dungeon/BtnBattle");
+            if (Weekend)
+            {
+                Assert.Null(Player.Program.Find(ready));
+                return;
+            }
+            Assert.Equal("Colossus Shadow", GameSession.Label(ready + "/TxtStageName"));
+            GameSession.Do("click", ready + "/BtnBattle");
+            InBattleScene();
+            Assert.Equal(Protocol.BattleType.Dungeon, BattleDataManager.instance.CurrBattleType);
+            // The weekday's own dungeon: Monday's 5111 to Friday's 5115.
+            Assert.Equal(5110u + (uint)GameTime.DTUserNow.DayOfWeek, SelectStageScene.ShowDlgReadyGame_NextSubStageId);
         }
 
         [Fact]
