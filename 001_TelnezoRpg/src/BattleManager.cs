@@ -30,6 +30,11 @@ public class BattleManager : MonoBehaviour
     public bool IsBattleEnd { get; private set; }
     public bool IsWin { get; private set; }
 
+    public BattleTimeScale CurrBattleTimeScale
+    {
+        get { return GetComponent<BattleTimeScale>(); }
+    }
+
     public BattleMonsterObject AddMonster(MsgUserMonster um, bool ourTeam)
     {
         BattleMonsterObject bmo = new BattleMonsterObject();
@@ -121,6 +126,7 @@ public class BattleManager : MonoBehaviour
         mStageIndex = NGUITools.AddChild(ui, (GameObject)ResourceManager.instance.Load("Battle/BattleStageIndex")).GetComponent<BattleStageIndex>();
         RefreshButtons();
 
+        BattleDataManager.instance.BattleEndReport = new BattleEndReport();
         UserDataManager udm = UserDataManager.instance;
         List<MsgUserMonster> ours = BattleDataManager.instance.GetSlotMonsters(udm.SelectedMonsterSlot);
         if (ours.Count == 0)
@@ -348,6 +354,13 @@ public class BattleManager : MonoBehaviour
             Utils.ShowCommonErrorDialog(resCode);
             return;
         }
+        if (BattleDataManager.instance.IsLupinDungeon && rsp.lupin_dungeon != null)
+        {
+            DlgLupinBattleResult lupin = Dialog.Create<DlgLupinBattleResult>();
+            lupin.SetOnDialogMsg = msg => SceneManager.switchScene(SceneManager.SceneLobby);
+            lupin.SetData(rsp.lupin_dungeon, this);
+            return;
+        }
         DlgGameResult dlg = Dialog.Create<DlgGameResult>();
         dlg.SetData(new DlgGameResult.BattleEndInfo() { battleType = BattleDataManager.instance.CurrBattleType, isWin = rsp.is_win, rewards_delta = rsp.rewards_delta });
     }
@@ -390,6 +403,8 @@ public class BattleManager : MonoBehaviour
         int value = Mathf.Max(0, (int)(attacker.settingData.AttackValueApplyedBuff() * Mathf.Max(0f, mul) - defence));
         Damage dmg = new Damage(0, value, Damage.DamageType.Normal, attacker.battleActor);
         target.battleActor.Damaged(dmg);
+        if (attacker.isOurTeam)
+            BattleDataManager.instance.BattleEndReport.AddDamage(attacker.settingData.userMonster.id, value);
         MonsterBattleActor_Boss targetBoss = target.gameObject.GetComponent<MonsterBattleActor_Boss>();
         if (targetBoss != null && targetBoss.ApplyHit(attacker.battleActor))
             targetBoss.ApplyOngoingHpDec(attacker.battleActor);

@@ -31,6 +31,13 @@ namespace Protocol
       get { return _rewards; }
     }
 
+    private readonly global::System.Collections.Generic.List<MsgLupinDungeonRewardMust> _reward_musts = new global::System.Collections.Generic.List<MsgLupinDungeonRewardMust>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"reward_musts", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgLupinDungeonRewardMust> reward_musts
+    {
+      get { return _reward_musts; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -9,6 +9,10 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"RGrade_R", Value=2)]
     RGrade_R = 2,
     [global::ProtoBuf.ProtoEnum(Name=@"RGrade_SR", Value=3)]
-    RGrade_SR = 3
+    RGrade_SR = 3,
+    [global::ProtoBuf.ProtoEnum(Name=@"RANK_4", Value=4)]
+    RANK_4 = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"RANK_5", Value=5)]
+    RANK_5 = 5
   }
 }

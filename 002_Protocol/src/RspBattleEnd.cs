@@ -22,6 +22,15 @@ namespace Protocol
       get { return _rewards_delta; }
     }
 
+    private MsgRspBattleEndLupinDungeon _lupin_dungeon = null;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"lupin_dungeon", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgRspBattleEndLupinDungeon lupin_dungeon
+    {
+      get { return _lupin_dungeon; }
+      set { _lupin_dungeon = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -293,6 +293,41 @@ namespace TelnezoRpg.Tests
             Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
         }
 
+        private const string LupinResult = Dialogs + "DlgLupinBattleResult(Clone)/Dialog";
+
+        [Fact]
+        public void LupinBattleEndShowsTheScoreThenTheRewardsAndGoesBackToTheLobby()
+        {
+            // The Lupin battle, fought against the gold dungeon's monsters.
+            GameSession.ToLobby();
+            Protocol.MsgDungeonSubStage gold = GameDataManager.instance.GetGoldDungeonSubStage();
+            BattleDataManager.instance.SetStage(Protocol.BattleType.Lupin_Battle, gold.uid, gold.battles, gold.boss_monster);
+            LoadingScene.SetNextScene(SceneName.BattleScene, false);
+            SceneManager.switchScene(SceneManager.SceneLoading);
+            InBattleScene();
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
+            Assert.True(GameSession.Until(() => Player.Program.Find(LupinResult) != null, 40f));
+            Assert.Null(Player.Program.Find(Result));
+
+            // Our monsters ranked by the damage they dealt, and the grades the score reached.
+            string place = LupinResult + "/TopRanker/Monsters/Place-";
+            System.Func<int, long> damage = i => long.Parse(GameSession.Label(place + i + "/Damage"), System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture);
+            Assert.True(damage(1) >= damage(2) && damage(2) > 0);
+            Assert.NotNull(Player.Program.Find(LupinResult + "/RewardGradePanel/DlgClanBattleResult_RewardGradeItem:1/Reached"));
+            Assert.Null(Player.Program.Find(LupinResult + "/RewardGradePanel/DlgClanBattleResult_RewardGradeItem:2/Reached"));
+
+            // The score counts up, then a touch moves on to the rewards, the grade's sure one first.
+            Assert.True(GameSession.Until(() => Player.Program.Find(LupinResult + "/Touch") != null, 10f));
+            Assert.Equal("12,000", GameSession.Label(LupinResult + "/ScorePanel/TotalScore"));
+            GameSession.Do("click", LupinResult + "/Touch/TouchBg");
+            Assert.Null(Player.Program.Find(LupinResult + "/ScorePanel"));
+            Assert.True(GameSession.Until(() => Player.Program.Find(LupinResult + "/Touch") != null, 10f));
+            Assert.Equal("300", GameSession.Label(LupinResult + "/RewardPanel/RewardItemRoot_0/FullSceneGuildResult_MonsterItem_Normal(Clone)/RewardItem/Stuff/Item/Count"));
+
+            GameSession.Do("click", LupinResult + "/Touch/TouchBg");
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneManager.SceneLobby, 20f));
+        }
+
         private const string Result = Dialogs + "DlgGameResult(Clone)/Dialog";
 
         [Fact]

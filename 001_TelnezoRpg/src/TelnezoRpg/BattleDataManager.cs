@@ -42,6 +42,9 @@ namespace TelnezoRpg
 			get { return GameDataManager.IsClan(CurrBattleType); }
 		}
 
+		/// <summary>The damage meters of the battle being fought, new at each battle's start.</summary>
+		public BattleEndReport BattleEndReport { get; set; } = new BattleEndReport();
+
 		public bool IsLupinDungeon
 		{
 			get { return CurrBattleType == BattleType.Lupin_Battle; }
