@@ -253,6 +253,26 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void SpecialGuardianDungeonThatExpiredWhileListedIsNotEntered()
+        {
+            OpenDungeon("SpecialGuardian");
+            Protocol.MsgFriendDungeonFindHistory listed = UserDataManager.instance.GetSpecialGuardianDungeon(UserDataManager.instance.GetSpecialDungeonDate().id)[0];
+            ulong kept = listed.expired_date;
+            listed.expired_date = (ulong)(GameTime.GetUnixTimeFromDateTime(System.DateTime.UtcNow) - 60);
+            try
+            {
+                Player.Program.Run("click", Dungeon + "/Contents/SpecialGuardian/List/ScrollView/Cell_0/BtnBattle");
+                Assert.Equal("This dungeon has closed.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+                Player.Program.RunSeconds(1f);
+                Assert.Null(Player.Program.Find(Ready));
+            }
+            finally
+            {
+                listed.expired_date = kept;
+            }
+        }
+
+        [Fact]
         public void SpecialGuardianDungeonIsAvailableUntilItsExpiryOnly()
         {
             long now = GameTime.GetUnixTimeFromDateTime(System.DateTime.UtcNow);
