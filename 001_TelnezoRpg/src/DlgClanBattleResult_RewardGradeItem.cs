@@ -3,7 +3,7 @@ using Protocol;
 
 /// <summary>
 /// A row of a boss battle result's reward grades: the grade, its reward's amount, and a mark when the
-/// battle's score reached that grade.
+/// battle reached that grade.
 /// </summary>
 public class DlgClanBattleResult_RewardGradeItem : MonoBehaviour
 {
@@ -11,6 +11,6 @@ public class DlgClanBattleResult_RewardGradeItem : MonoBehaviour
 	{
 		transform.Find("Grade").GetComponent<UILabel>().text = rewardGrade.grade.ToString();
 		transform.Find("Amount").GetComponent<UILabel>().text = rewardGrade.reward != null ? rewardGrade.reward.amount.ToString() : string.Empty;
-		NGUITools.SetActive(transform.Find("Reached").gameObject, score > 0 && rewardGrade.grade <= reachedGrade);
+		NGUITools.SetActive(transform.Find("Reached").gameObject, rewardGrade.grade <= reachedGrade);
 	}
 }
