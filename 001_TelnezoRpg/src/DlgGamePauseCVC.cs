@@ -2,8 +2,6 @@ using UnityEngine;
 using Clover;
 using TelnezoRpg;
 using Protocol;
-using Protocol.Serializer;
-using ProtocolHelper;
 
 public class DlgGamePauseCVC : DlgGamePause
 {

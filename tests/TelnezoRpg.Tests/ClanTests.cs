@@ -583,5 +583,26 @@ namespace TelnezoRpg.Tests
                 friend.member_grade = ClanMemberGrade.CMG_MEMBER;
             }
         }
+
+        [Fact]
+        public void PauseGivesUpTheRoundOnlyOnceConfirmed()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgGamePauseCVC");
+            string pause = Dialogs + "DlgGamePauseCVC(Clone)";
+            string sent = null;
+            Player.Program.Find(pause).GetComponent<DlgGamePauseCVC>().SetOnDialogMsg = msg => sent = msg;
+
+            GameSession.Do("click", pause + "/Dialog/Btns/BtnOneRoundGiveUp");
+            Assert.Equal("Give up this round?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnCancel");
+            Assert.Null(sent);
+            Assert.NotNull(Player.Program.Find(pause));
+
+            GameSession.Do("click", pause + "/Dialog/Btns/BtnOneRoundGiveUp");
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+            Assert.Equal("BtnOneRoundGiveUp", sent);
+            Assert.Null(Player.Program.Find(pause));
+        }
     }
 }
