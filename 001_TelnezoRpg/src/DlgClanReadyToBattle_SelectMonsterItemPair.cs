@@ -43,6 +43,22 @@ public class DlgClanReadyToBattle_SelectMonsterItemPair : MonoBehaviour
 		return false;
 	}
 
+	/// <summary>Marks the row's monster of that id as used (or not); false when it is not in the row.</summary>
+	public bool SetUsedMonsterItem(ulong monsterId, bool used)
+	{
+		for (int i = 1; i <= 2; i++)
+		{
+			MonsterItem item = Item(i);
+			if (item.UserMonster != null && item.UserMonster.id == monsterId)
+			{
+				mPair.SetUsed(monsterId, used);
+				SetUserMonsterPair(mPair);
+				return true;
+			}
+		}
+		return false;
+	}
+
 	private MonsterItem Item(int i)
 	{
 		return transform.Find("MonsterItem" + i).GetComponent<DlgClanReadyToBattle_ReadyMonsterItem>();

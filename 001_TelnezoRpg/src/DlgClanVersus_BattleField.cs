@@ -754,7 +754,7 @@ public class DlgClanVersus_BattleField : Dialog
 	{
 		if (Check.IsRspOk(httpCode, resCode))
 		{
-			DlgClanManage dlgClanManage = Dialog.Create<DlgClanManage> ();
+			DlgClanManageLobby dlgClanManage = Dialog.Create<DlgClanManageLobby> ();
 			dlgClanManage.SetOnDialogPreRefresh = () => 
 			{
 				dlgClanManage.SetData();

@@ -167,7 +167,7 @@ public class DlgClanVersus_ReadyToBattle : Dialog
     /// </summary>
     bool CheckWing()
     {
-        SValue energy = GameDataManager.GetSetting("clan.battle.vs.energy.cost", false);
+        MsgSetting energy = GameDataManager.GetSetting("clan.battle.vs.energy.cost", false);
         uint useEnerygy = (uint)energy.v_int;
 
         if (UserDataManager.instance.User.Energy < useEnerygy)

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Protocol;
-using ClientCommon;
 using TelnezoRpg;
-using Assets.scripts.UnifiedData;
 
 /// <summary>
 /// ギルド対戦準備画面モンスターリスト

@@ -28,6 +28,10 @@ public class GameDataConstants
     public static TelnezoRpg.EncData<float> BattleColossusRemainDeckHealDivider;
     public static TelnezoRpg.EncData<float> BattleColossusRemainDeckHealMax;
 
+    /// クラン対戦 1ラウンドの制限時間(秒)とラウンド数
+    public static TelnezoRpg.EncData<int> ClanVsClanBattleTimeCheck;
+    public static TelnezoRpg.EncData<int> ClanVsClanBattleRound;
+
     /// <summary>
     /// Must run after game settings are available and before any battle code reads these fields.
     /// </summary>
@@ -59,5 +63,8 @@ public class GameDataConstants
         GameDataConstants.BattleColossusRemainDeckHealConstant = new TelnezoRpg.EncData<float>(TelnezoRpg.GameDataManager.GetSetting("dungeon.colossus.remain.deck.heal.constant", false).v_float);
         GameDataConstants.BattleColossusRemainDeckHealDivider = new TelnezoRpg.EncData<float>(TelnezoRpg.GameDataManager.GetSetting("dungeon.colossus.remain.deck.heal.divider", false).v_float);
         GameDataConstants.BattleColossusRemainDeckHealMax = new TelnezoRpg.EncData<float>(TelnezoRpg.GameDataManager.GetSetting("dungeon.colossus.remain.deck.heal.max", false).v_float);
+
+        GameDataConstants.ClanVsClanBattleTimeCheck = new TelnezoRpg.EncData<int>(TelnezoRpg.GameDataManager.GetSetting("clan.battle.vs.time.check", false).v_int);
+        GameDataConstants.ClanVsClanBattleRound = new TelnezoRpg.EncData<int>(TelnezoRpg.GameDataManager.GetSetting("clan.battle.vs.round", false).v_int);
     }
 }

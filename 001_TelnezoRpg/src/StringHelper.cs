@@ -49,9 +49,14 @@ public static class StringHelper
     /// <summary>The mark of a clan member's grade: the master's, a vice master's, or none.</summary>
     public static string GetClanMasterIcon(Protocol.MsgUserClanMember member)
     {
-        if (member.member_grade == Protocol.ClanMemberGrade.CMG_MASTER)
+        return GetClanMasterIcon(member.member_grade);
+    }
+
+    public static string GetClanMasterIcon(Protocol.ClanMemberGrade grade)
+    {
+        if (grade == Protocol.ClanMemberGrade.CMG_MASTER)
             return "icon_clan_master";
-        return member.member_grade == Protocol.ClanMemberGrade.CMG_VICE_MASTER ? "icon_clan_vicemaster" : string.Empty;
+        return grade == Protocol.ClanMemberGrade.CMG_VICE_MASTER ? "icon_clan_vicemaster" : string.Empty;
     }
 
     /// <summary>The message a defense deck carries when its owner wrote none.</summary>

@@ -15,6 +15,10 @@ public class TutorialBase : MonoBehaviour
     public virtual TutorialStep CurrTutorialStep { get { return TutorialManager.instance.CurrTutorialStep; } }
     public virtual TutorialStep NextTutorialStep { get { return CurrTutorialStep; } }
 
+    /// <summary>The panel that covers the screen while a tutorial points at a button, and whether it was told to go on.</summary>
+    protected TutorialPanel mTutorialPanel;
+    protected bool mTutorialCont;
+
     public void Run(deleOnEnd onEnd)
     {
         StartCoroutine(CoRunAndEnd(onEnd));
@@ -34,6 +38,55 @@ public class TutorialBase : MonoBehaviour
         {
             yield return null;
         }
+    }
+
+    /// <summary>
+    /// Waits until the open dialog of that object name shows the button of that name, then until the
+    /// player touches it; showPanel shows the tutorial panel meanwhile.
+    /// </summary>
+    protected IEnumerator ShowAndWaitButtonClick(string dialogName, string buttonName, bool showPanel)
+    {
+        return ShowAndWaitButtonClick(dialogName, null, buttonName, showPanel);
+    }
+
+    /// <summary>As above, the button being found under the dialog's object named parentName.</summary>
+    protected IEnumerator ShowAndWaitButtonClick(string dialogName, string parentName, string buttonName, bool showPanel)
+    {
+        Transform button = null;
+        while (button == null)
+        {
+            Transform dialog = GlobalGOHolder.UIDialogBase.transform.Find(dialogName);
+            Transform parent = dialog == null || parentName == null ? dialog : FindDescendant(dialog, parentName);
+            button = parent == null ? null : FindDescendant(parent, buttonName);
+            if (button == null)
+            {
+                yield return null;
+            }
+        }
+        if (mTutorialPanel != null)
+        {
+            NGUITools.SetActive(mTutorialPanel.gameObject, showPanel);
+        }
+        bool clicked = false;
+        button.GetComponent<UIButton>().onClick.Add(new EventDelegate(() => clicked = true));
+        while (!clicked)
+        {
+            yield return null;
+        }
+    }
+
+    private static Transform FindDescendant(Transform parent, string name)
+    {
+        for (int i = 0; i < parent.childCount; i++)
+        {
+            Transform child = parent.GetChild(i);
+            Transform found = child.name == name ? child : FindDescendant(child, name);
+            if (found != null)
+            {
+                return found;
+            }
+        }
+        return null;
     }
 
     /// <summary>

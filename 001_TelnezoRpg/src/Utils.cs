@@ -147,6 +147,11 @@ public class Utils
 	{
 		return x - (x / y) * y;
 	}
+
+	public static long Modulus (long x, long y)
+	{
+		return x - (x / y) * y;
+	}
 	
 	/// <summary>
 	/// The font is loaded from the "common" asset bundle. Until that bundle is loaded the label is
@@ -323,6 +328,12 @@ public class Utils
 	#region Sort Functions
 	/// <summary>Clan versus clan candidates, the best last season's score first.</summary>
 	public static int CompareCVCCandidateMemberByLastSeasonScore(Protocol.MsgCVCCandidateMember m1, Protocol.MsgCVCCandidateMember m2)
+	{
+		return m2.last_season_score.CompareTo(m1.last_season_score);
+	}
+
+	/// <summary>Clan versus clan members, the best last season's score first.</summary>
+	public static int CompareUserCVCMemberByLastSeasonScore(Protocol.MsgUserCVCMember m1, Protocol.MsgUserCVCMember m2)
 	{
 		return m2.last_season_score.CompareTo(m1.last_season_score);
 	}

@@ -13,10 +13,10 @@ namespace Protocol
       get { return _user_id; }
       set { _user_id = value; }
     }
-    private MsgUserMonsterSlot _monster_slot = null;
+    private MsgUserCVCMonsterSlot _monster_slot = null;
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"monster_slot", DataFormat = global::ProtoBuf.DataFormat.Default)]
     [global::System.ComponentModel.DefaultValue(null)]
-    public MsgUserMonsterSlot monster_slot
+    public MsgUserCVCMonsterSlot monster_slot
     {
       get { return _monster_slot; }
       set { _monster_slot = value; }

@@ -94,6 +94,22 @@ namespace Protocol
       get { return _is_banned; }
       set { _is_banned = value; }
     }
+    private uint _member_count;
+    [global::ProtoBuf.ProtoMember(12, IsRequired = false, Name=@"member_count", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint member_count
+    {
+      get { return _member_count; }
+      set { _member_count = value; }
+    }
+    private string _public_key = "";
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"public_key", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string public_key
+    {
+      get { return _public_key; }
+      set { _public_key = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

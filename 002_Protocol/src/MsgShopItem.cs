@@ -47,6 +47,7 @@ namespace Protocol {
       INSTANT_BUY = CT_InstantGold,
       // the festival (event) shop's and the energy refills' items, under the names the purchase managers use
       EVENT = CT_Festival,
+      CT_CLAN_SHOP = CT_Clan,
       stamina_re = CT_Etc
     }
   
@@ -318,6 +319,7 @@ namespace Protocol {
       WT_Etc = 50,
       // the same value under the name the game's scripts use
       GLOBAL_SHOP = WT_Shop,
+      WT_CLAN = WT_Clan,
       // the festival (event) shop, under the name the purchase managers use
       EVENT_SHOP = WT_Festival,
       SHOP_PACKAGE = WT_Package,

@@ -747,6 +747,31 @@ namespace Protocol {
             set { _enemy_clan_cvc_phase_history = value; }
         }
 
+        private MsgCVCPhaseHistory _user_clan_cvc_prev_phase_history;
+        [ProtoMember(90, IsRequired = false, Name=@"user_clan_cvc_prev_phase_history", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgCVCPhaseHistory user_clan_cvc_prev_phase_history
+        {
+            get { return _user_clan_cvc_prev_phase_history; }
+            set { _user_clan_cvc_prev_phase_history = value; }
+        }
+
+        private MsgCVCPhaseHistory _enemy_clan_cvc_prev_phase_history;
+        [ProtoMember(91, IsRequired = false, Name=@"enemy_clan_cvc_prev_phase_history", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgCVCPhaseHistory enemy_clan_cvc_prev_phase_history
+        {
+            get { return _enemy_clan_cvc_prev_phase_history; }
+            set { _enemy_clan_cvc_prev_phase_history = value; }
+        }
+
+        private readonly List<MsgUserCVCMember> _enemy_cvc_member_list = new List<MsgUserCVCMember>();
+        [ProtoMember(92, Name=@"enemy_cvc_member_list", DataFormat = DataFormat.Default)]
+        public List<MsgUserCVCMember> enemy_cvc_member_list
+        {
+            get { return _enemy_cvc_member_list; }
+        }
+
         private MsgUserEventFestival _user_event_festival;
         [ProtoMember(76, IsRequired = false, Name=@"user_event_festival", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]

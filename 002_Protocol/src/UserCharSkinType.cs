@@ -7,5 +7,7 @@ namespace Protocol
     UCS_Skin1 = 1,
     // the first skin, under the name the game's scripts use
     Default = UCS_Skin1,
+    [global::ProtoBuf.ProtoEnum(Name=@"USER_CHAR_SKIN_TYPE_FEMALE", Value=2)]
+    USER_CHAR_SKIN_TYPE_FEMALE = 2,
   }
 }

@@ -10,6 +10,10 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"UserMetaTypeIsClanCVCPartyJoined", Value=3)]
     UserMetaTypeIsClanCVCPartyJoined = 3,
     [global::ProtoBuf.ProtoEnum(Name=@"UMT_IS_DONE_ARENA_DEFENSE_PLACEMENT", Value=4)]
-    UMT_IS_DONE_ARENA_DEFENSE_PLACEMENT = 4
+    UMT_IS_DONE_ARENA_DEFENSE_PLACEMENT = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"CLAN_VS_CLAN_COMPLETE_TUTORIAL", Value=5)]
+    CLAN_VS_CLAN_COMPLETE_TUTORIAL = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"CLAN_VS_TUTORIAL_DEFENSE_REGIST", Value=6)]
+    CLAN_VS_TUTORIAL_DEFENSE_REGIST = 6
   }
 }

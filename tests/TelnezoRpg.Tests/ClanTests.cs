@@ -416,8 +416,10 @@ namespace TelnezoRpg.Tests
             GameSession.ToLobby();
             MsgClan clan = UserDataManager.instance.Clan;
             string dlg = Dialogs + "DlgClanVersus_ShipBonus(Clone)/Dialog/";
+            CVCSeasonState before = clan.cvc_season_state;
             try
             {
+                clan.cvc_season_state = CVCSeasonState.BATTLE;
                 GameSession.Do("open", "DlgClanVersus_ShipBonus");
                 // The phase's 15 and the ship's own 15 for the season.
                 Assert.Equal("Ship bonus: 15(+15)%", GameSession.Label(dlg + "Info/Bonus/TxtAirSipBounus"));
@@ -434,7 +436,7 @@ namespace TelnezoRpg.Tests
             }
             finally
             {
-                clan.cvc_season_state = CVCSeasonState.BATTLE;
+                clan.cvc_season_state = before;
             }
         }
 
@@ -603,6 +605,138 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
             Assert.Equal("BtnOneRoundGiveUp", sent);
             Assert.Null(Player.Program.Find(pause));
+        }
+
+        private const string Field = Dialogs + "DlgClanVersus_BattleField(Clone)/Dialog/";
+        private const string Ready = Dialogs + "DlgClanVersus_ReadyToBattle(Clone)/Dialog/";
+
+        /// <summary>The battlefield as the clan's screen opens it, today's board notice and phase banner already seen.</summary>
+        private static void OpenBattleField()
+        {
+            GameSession.ToLobby();
+            SettingDataManager.instance.LastClanWallBoardShowDate = GameTime.ServerUtcNow;
+            SettingDataManager.instance.LastestCVCStartSeasonAndPhase = "11";
+            GameSession.Do("open", "DlgClanVersus_BattleField");
+        }
+
+        [Fact]
+        public void BattleFieldShowsBothClansAndAnEnemyShipOpensItsReadyToBattle()
+        {
+            OpenBattleField();
+            Assert.Equal("Clan", GameSession.Label(Field + "Control/Top/Panel/My/TxtClanName"));
+            Assert.Equal("Ship bonus: 15(+15)%", GameSession.Label(Field + "Control/Top/Panel/My/TxtAirSipBounus"));
+            Assert.Equal("Rivals", GameSession.Label(Field + "Control/Top/Panel/Enemy/TxtClanName"));
+            Assert.Equal("12", GameSession.Label(Field + "Control/Top/Panel/My/Gauge/Txt"));
+            // The phase's one battle so far among the members entered.
+            Assert.Equal("1 / " + UserDataManager.instance.UserClanCVCMemberList.Count, GameSession.Label(Field + "Control/Bottom/Gauge/TxtCount"));
+            string enemy = Field + "Main/Contents/ScrollView/Enemy/";
+            Assert.Equal("Raider", GameSession.Label(enemy + "Ship_0/Meta/Name"));
+            Assert.Equal("Brute", GameSession.Label(enemy + "Ship_1/Meta/Name"));
+
+            GameSession.Do("click", enemy + "Ship_0");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Ready) != null, 10f));
+            Assert.Equal("Raider", GameSession.Label(Ready + "Content/VersusInfo/EnemyInfo/User/Nick"));
+            Assert.Equal("Here we come", GameSession.Label(Ready + "Content/VersusInfo/EnemyInfo/User/Msg/Label"));
+            // Five places a round in the enemy's deck: the second round starts at its sixth id.
+            string teams = Ready + "Content/MiddlePanel/EnemyTeams/";
+            Assert.Equal("Flamehound", GameSession.Label(teams + "Team1/MonsterItem1/Name"));
+            Assert.Equal("Flamepup", GameSession.Label(teams + "Team1/MonsterItem2/Name"));
+            Assert.Equal("Aquafin", GameSession.Label(teams + "Team2/MonsterItem1/Name"));
+            Assert.Equal("Flamepup", GameSession.Label(Ready + "Bottom/UserMonsterList/ScrollView/Cell_0/MonsterItem1/Name"));
+
+            GameSession.Do("click", Ready + "Bottom/Command/BtnBattle");
+            Assert.Equal("Your teams are not full. Battle anyway?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+            Assert.Null(Player.Program.Find(MessageBox));
+        }
+
+        [Fact]
+        public void AShipWithoutEnergyOrNoBattleLeftOpensNoReadyToBattle()
+        {
+            OpenBattleField();
+            MsgUserCVCMember me = UserDataManager.instance.UserClanMyCVCMember;
+            uint left = me.remain_battle_count;
+            string enemy = Field + "Main/Contents/ScrollView/Enemy/";
+            try
+            {
+                GameSession.Do("click", enemy + "Ship_1");
+                Assert.Equal("This ship has no energy left.", GameSession.Label(Toast));
+
+                me.remain_battle_count = 0;
+                GameSession.Do("click", enemy + "Ship_0");
+                Assert.True(GameSession.Until(() => Player.Program.Find(MessageBox) != null, 10f));
+                Assert.Equal("You have used all your battles for this phase.", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+                Assert.Null(Player.Program.Find(Ready));
+            }
+            finally
+            {
+                me.remain_battle_count = left;
+            }
+        }
+
+        [Fact]
+        public void AfterAPhaseTheBattleFieldShowsItsResultWithTheBonusAndGoesOnWhenTouched()
+        {
+            GameSession.ToLobby();
+            MsgClan clan = UserDataManager.instance.Clan;
+            MsgCVCPhaseHistory mine = UserDataManager.instance.UserClanCVCPrevPhaseHistory;
+            CVCSeasonState before = clan.cvc_season_state;
+            uint phase = mine.phase;
+            string result = Dialogs + "DlgClanVersus_PhaseResult(Clone)/Dialog/Panel/";
+            try
+            {
+                clan.cvc_season_state = CVCSeasonState.PHASE_RESULT;
+                // The phase that closed last in the clan's time, not yet shown.
+                mine.phase = GameDataManager.instance.GetPrevClanVsPhaseIdx(clan.timezone);
+                SettingDataManager.instance.LastestCVCResultSeasonAndPhase = "0";
+                OpenBattleField();
+                Assert.True(GameSession.Until(() => Player.Program.Find(result + "Touch") != null, 15f));
+                Assert.Equal("Clan", GameSession.Label(result + "Me/Contents/ClanName"));
+                // Score and the two members' bonus: 300 and 10 for the win, 240 and 2 for the loss.
+                Assert.Equal("310", GameSession.Label(result + "Me/Contents/Scores/TotalScore/Txt"));
+                Assert.Equal("Rivals", GameSession.Label(result + "Enemy/Contents/ClanName"));
+                Assert.Equal("242", GameSession.Label(result + "Enemy/Contents/Scores/TotalScore/Txt"));
+
+                GameSession.Do("click", result + "Touch/TouchBg");
+                Assert.True(GameSession.Until(() => Player.Program.Find(result) == null, 5f));
+                Assert.NotNull(Player.Program.Find(Field));
+            }
+            finally
+            {
+                clan.cvc_season_state = before;
+                mine.phase = phase;
+            }
+        }
+
+        [Fact]
+        public void TheClanVersusTutorialLeadsFromTheBattleTypeToTheDefenseDeck()
+        {
+            GameSession.ToLobby();
+            string talk = Dialogs + "DlgNPCTalk(Clone)/Dialog/";
+            string select = Dialogs + "DlgClan_SelectBattleType(Clone)";
+            List<string> sent = new List<string>();
+            GameSession.Do("open", "DlgClan_SelectBattleType");
+            Assert.Equal("Clans fight clans with their air ships. Pick the clan battle.", GameSession.Label(talk + "Talk/Txt"));
+            GameSession.Do("click", talk + "BtnNext");
+            Player.Program.Find(select).GetComponent<DlgClan_SelectBattleType>().SetOnDialogMsg = msg => sent.Add(msg);
+
+            GameSession.Do("click", select + "/Dialog/Content/BtnVsClan");
+            Assert.Equal(new[] { DlgClan_SelectBattleType.DlgMsgClan, Dialog.DlgMsgClose }, sent);
+            Assert.Null(Player.Program.Find(select));
+
+            // The clan's screen answers the choice with the battlefield.
+            OpenBattleField();
+            Assert.True(GameSession.Until(() => GameSession.Label(talk + "Talk/Txt") == "First set the deck that defends your ship.", 10f));
+            GameSession.Do("click", talk + "BtnNext");
+            // The tutorial opens the defense deck even while the battle runs.
+            GameSession.Do("click", Field + "Control/BottomLeft/BtnDefenseDeck");
+            string deck = Dialogs + "DlgClanVersus_DefenseDeck(Clone)";
+            Assert.NotNull(Player.Program.Find(deck));
+
+            // Left without saving, the tutorial ends and takes the battlefield with it.
+            GameSession.Do("click", deck + "/Dialog/BtnClose");
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Field) == null, 5f));
         }
     }
 }

@@ -742,6 +742,13 @@ namespace TelnezoRpg
 			return GetShopItemByCategoryType(category, where, true).Count > 0;
 		}
 
+		/// <summary>True if an item on sale there, priced in priceType, is one the user can pay for.</summary>
+		public bool HasAvailableToBuyShopItem(MsgShopItem.CategoryType category, MsgShopItem.WhereType where, PriceType priceType)
+		{
+			return GetShopItemByCategoryType(category, where, true).Select(uid => GetShopItem(uid))
+				.Any(i => i != null && i.price != null && i.price.type == priceType && UserDataManager.instance.IsAvailableToBuy(i.price));
+		}
+
 		public MsgShopItem GetShopItemByAppStorePid(AppStore store, string productId)
 		{
 			return mTables.shop_items.FirstOrDefault(i => GetAppStorePidOfShopItemByAppStore(store, i) == productId);

@@ -139,8 +139,8 @@ namespace TelnezoRpg
 		public long LastClanLoginBonusShowDate { get { return GetLong("LastClanLoginBonusShowDate"); } set { SetLong("LastClanLoginBonusShowDate", value); } }
 		public long LastEnterDateForFriend { get { return GetLong("LastEnterDateForFriend"); } set { SetLong("LastEnterDateForFriend", value); } }
 		public string LastestLupinDungeonSelectStage { get { return PlayerPrefs.GetString("LastestLupinDungeonSelectStage", ""); } set { PlayerPrefs.SetString("LastestLupinDungeonSelectStage", value); } }
-		public string LastestCVCStartSeasonAndPhase { get { return PlayerPrefs.GetString("LastestCVCStartSeasonAndPhase", ""); } set { PlayerPrefs.SetString("LastestCVCStartSeasonAndPhase", value); } }
-		public string LastestCVCResultSeasonAndPhase { get { return PlayerPrefs.GetString("LastestCVCResultSeasonAndPhase", ""); } set { PlayerPrefs.SetString("LastestCVCResultSeasonAndPhase", value); } }
+		public string LastestCVCStartSeasonAndPhase { get { return PlayerPrefs.GetString("LastestCVCStartSeasonAndPhase", "0"); } set { PlayerPrefs.SetString("LastestCVCStartSeasonAndPhase", value); } }
+		public string LastestCVCResultSeasonAndPhase { get { return PlayerPrefs.GetString("LastestCVCResultSeasonAndPhase", "0"); } set { PlayerPrefs.SetString("LastestCVCResultSeasonAndPhase", value); } }
 
 		// ---- last choices in dialogs -------------------------------------------------------
 

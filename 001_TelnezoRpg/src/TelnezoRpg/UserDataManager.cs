@@ -425,6 +425,24 @@ namespace TelnezoRpg
             return mMonsters.Find(x => x.id == id);
         }
 
+        /// <summary>
+        /// One round's deck of a clan versus clan slot (five places a round, the fifth hidden): the
+        /// monster in each place, from the user's own monsters when isMine, else from monsters; an
+        /// empty place or an id that neither holds is null. Added to result when one is given.
+        /// </summary>
+        public List<MsgArenaMonster> GetArenaMonsterListFromCVCMonsterSlot(bool isMine, int round, MsgUserCVCMonsterSlot slot, List<MsgUserMonster> monsters, List<MsgArenaMonster> result)
+        {
+            const int perRound = 5;
+            List<MsgArenaMonster> list = result ?? new List<MsgArenaMonster>();
+            for (int i = (round - 1) * perRound; i < round * perRound && i < slot.monster_ids.Count; i++)
+            {
+                ulong id = slot.monster_ids[i];
+                MsgUserMonster monster = id == 0 ? null : isMine ? GetUserMonsterById(id) : monsters.Find(x => x.id == id);
+                list.Add(monster == null ? null : new MsgArenaMonster { monster = monster });
+            }
+            return list;
+        }
+
         public List<MsgUserMonster> GetUserMonsterList(bool includeLocked, bool includeExploring = true)
         {
             return new List<MsgUserMonster>(mMonsters);
@@ -727,6 +745,9 @@ namespace TelnezoRpg
         public CVCSeasonState ClanCVCSeasonState { get { MsgClan clan = Clan; return clan != null ? clan.cvc_season_state : default(CVCSeasonState); } }
 
         public MsgCVCPhaseHistory UserClanCVCPhaseHistory { get { return Single<MsgCVCPhaseHistory>("user_clan_cvc_phase_history"); } }
+        /// <summary>The two clans' histories of the phase that ended last, for its result.</summary>
+        public MsgCVCPhaseHistory UserClanCVCPrevPhaseHistory { get { return Single<MsgCVCPhaseHistory>("user_clan_cvc_prev_phase_history"); } }
+        public MsgCVCPhaseHistory EnemyClanCVCPrevPhaseHistory { get { return Single<MsgCVCPhaseHistory>("enemy_clan_cvc_prev_phase_history"); } }
 
         public ClanBattleSeasonState GetClanBattleSeasonState { get; set; }
 
@@ -1001,8 +1022,9 @@ namespace TelnezoRpg
             return mClanMembers.FindAll(x => x.member_grade.ToString().ToUpperInvariant().Contains("VICE"));
         }
 
-        public uint PrevPhaseCVCMemberCount { get; set; }
-        public uint PrevEnemyPhaseCVCMemberCount { get; set; }
+        /// <summary>How many members each clan entered in the phase that ended last, from its history.</summary>
+        public uint PrevPhaseCVCMemberCount { get { MsgCVCPhaseHistory h = UserClanCVCPrevPhaseHistory; return h != null ? h.cvc_member_count : 0; } }
+        public uint PrevEnemyPhaseCVCMemberCount { get { MsgCVCPhaseHistory h = EnemyClanCVCPrevPhaseHistory; return h != null ? h.cvc_member_count : 0; } }
         public double UserClanTimezone { get { return mUser != null ? mUser.TimeZone / 3600.0 : 0; } }
 
         public ShipLobbyType SelectedUserShip { get; set; }
@@ -1102,8 +1124,32 @@ namespace TelnezoRpg
             return new MsgUserSkillBookSelectionSlot();
         }
 
-        public MsgCVCPhaseBonusPoint GetPhaseBonusPointByCondition(bool enemy) { return null; }
-        public MsgCVCPhaseBonusPoint GetPhaseBonusPointByMemberCount(int memberCount, uint seasonIdx) { return null; }
+        /// <summary>The bonus row of the running phase for one side: by the count of members it entered and its season.</summary>
+        public MsgCVCPhaseBonusPoint GetPhaseBonusPointByCondition(bool enemy)
+        {
+            MsgCVCPhaseHistory history = enemy ? EnemyClanCVCPhaseHistory : UserClanCVCPhaseHistory;
+            MsgClanSeason season = GameDataManager.instance.GetCurrentClanSeason();
+            uint seasonIdx = history != null ? history.cvc_season_idx : season != null ? season.idx : 0;
+            return GetPhaseBonusPointByMemberCount((enemy ? mEnemyClanCVCMembers : mClanCVCMembers).Count, seasonIdx);
+        }
+
+        /// <summary>
+        /// The bonus row for that member count: one made for the season first, else one for every
+        /// season (max_cvc_season_idx 9999); null when the table has none.
+        /// </summary>
+        public MsgCVCPhaseBonusPoint GetPhaseBonusPointByMemberCount(int memberCount, uint seasonIdx)
+        {
+            MsgCVCPhaseBonusPoint found = null;
+            foreach (MsgCVCPhaseBonusPoint p in GameDataManager.instance.CVCPhaseBonusPoint)
+            {
+                if (p.member_count == memberCount && (p.max_cvc_season_idx == seasonIdx || p.max_cvc_season_idx >= 9999)
+                    && (found == null || p.max_cvc_season_idx < found.max_cvc_season_idx))
+                {
+                    found = p;
+                }
+            }
+            return found;
+        }
 
         public SocketType SelectedSocketType { get; set; }
         public ChannelType SelectedChannelType { get; set; }
