@@ -738,5 +738,26 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
             Assert.True(GameSession.Until(() => Player.Program.Find(Field) == null, 5f));
         }
+
+        [Fact]
+        public void TheClanLobbyRanksTheClansWithOursAndListsThePastWinners()
+        {
+            OpenBattleField();
+            GameSession.Do("click", Field + "Control/BottomRight/BtnClanShop");
+            string panel = Dialogs + "DlgClanLobby(Clone)/Dialog/Panels/CVCRankPanel/";
+            string first = panel + "List/ScrollView/Cell_0/";
+            Assert.True(GameSession.Until(() => GameSession.Label(first + "ClanName/Name") == "Rivals", 10f));
+            Assert.Equal("9", GameSession.Label(first + "BattleInfo/Win"));
+            Assert.Equal("900", GameSession.Label(first + "Score/Txt"));
+            Assert.Equal("Clan", GameSession.Label(panel + "List/ScrollView/Cell_1/ClanName/Name"));
+            Assert.True(GameSession.Until(() => GameSession.Label(panel + "Ranking/Label") == "2", 10f));
+
+            GameSession.Do("click", panel + "BtnPrevWinner");
+            // A past winner shows its season and the score it won with, without the battle counts.
+            Assert.True(GameSession.Until(() => GameSession.Label(first + "WonOrder") == "3", 10f));
+            Assert.Equal("1150", GameSession.Label(first + "Score/Txt"));
+            Assert.Null(Player.Program.Find(first + "BattleInfo"));
+            Assert.Null(Player.Program.Find(panel + "List/ScrollView/Cell_1"));
+        }
     }
 }

@@ -19,26 +19,52 @@ namespace TelnezoRpg
 
         public void ReqCaptureFestivalRank(Action<bool, List<RankUser>> callback)
         {
-            string url = Client.ServerUrl + "rank/capture_festival";
+            Req("capture_festival", callback, row => { RankUser ranker = new RankUser(); ranker.SetData(row); return ranker; });
+        }
+
+        /// <summary>The clans' clan versus clan ranking of the running season.</summary>
+        public void ReqCVCRank(Action<bool, List<RankClan>> callback)
+        {
+            Req("cvc", callback, row => { RankClan ranker = new CVCRankClan(); ranker.SetData(row); return ranker; });
+        }
+
+        /// <summary>The user's own clan's row of that ranking.</summary>
+        public void ReqCVCMyClanRank(Action<bool, List<RankClan>> callback)
+        {
+            Req("cvc_my_clan", callback, row => { RankClan ranker = new CVCRankClan(); ranker.SetData(row); return ranker; });
+        }
+
+        /// <summary>The winners of the past seasons, each with its season's round.</summary>
+        public void ReqCVCPrevWinners(Action<bool, List<RankClan>> callback)
+        {
+            Req("cvc_prev_winners", callback, row =>
+            {
+                CVCPrevWinner winner = new CVCPrevWinner();
+                winner.SetData(row, row.HasField("round") ? (uint)row.GetField("round").f : 0);
+                return winner;
+            });
+        }
+
+        private void Req<T>(string name, Action<bool, List<T>> callback, Func<JSONObject, T> read)
+        {
+            string url = Client.ServerUrl + "rank/" + name;
             Task.Run(async () =>
             {
-                List<RankUser> rankers = null;
+                List<T> rankers = null;
                 try
                 {
                     JSONObject rows = new JSONObject(await sHttp.GetStringAsync(url));
-                    rankers = new List<RankUser>();
+                    rankers = new List<T>();
                     foreach (JSONObject row in rows.list)
                     {
-                        RankUser ranker = new RankUser();
-                        ranker.SetData(row);
-                        rankers.Add(ranker);
+                        rankers.Add(read(row));
                     }
                 }
                 catch (Exception)
                 {
                     rankers = null;
                 }
-                mAnswers.Enqueue(() => callback(rankers != null, rankers ?? new List<RankUser>()));
+                mAnswers.Enqueue(() => callback(rankers != null, rankers ?? new List<T>()));
             });
         }
 
