@@ -70,6 +70,13 @@ public class MonsterItem : MonoBehaviour
 		get { return mUserMonster == null ? null : GameDataManager.instance.GetMonster(mUserMonster.monster_uid, true); }
 	}
 
+	/// <summary>Shows or hides the card's status marks ("Status") and grade stars ("Grade").</summary>
+	public void ShowMonsterStatus(bool showStatus, bool showGrade)
+	{
+		NGUITools.SetActive(transform.Find("Status").gameObject, showStatus);
+		NGUITools.SetActive(transform.Find("Grade").gameObject, showGrade);
+	}
+
 	/// <summary>Marks the card as barred ("Ban"), e.g. a monster whose evolution line is already in the deck.</summary>
 	public void SetBan(bool ban)
 	{

@@ -47,6 +47,13 @@ public static class StringHelper
     }
 
     /// <summary>The mark of a clan member's grade: the master's, a vice master's, or none.</summary>
+    /// <summary>The arena league's mark for that many winning points.</summary>
+    public static string GetLeagueMarkByWinningPoint(uint winningPoint)
+    {
+        Protocol.MsgArenaGrade grade = TelnezoRpg.GameDataManager.instance.GetArenaGradeByWinningPoint(winningPoint);
+        return grade != null ? grade.icon : string.Empty;
+    }
+
     public static string GetClanMasterIcon(Protocol.MsgUserClanMember member)
     {
         return GetClanMasterIcon(member.member_grade);

@@ -759,5 +759,24 @@ namespace TelnezoRpg.Tests
             Assert.Null(Player.Program.Find(first + "BattleInfo"));
             Assert.Null(Player.Program.Find(panel + "List/ScrollView/Cell_1"));
         }
+
+        [Fact]
+        public void ArenaRankingListsTheRankersWithTheirLeagueAndThePastWinnersBySeason()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgArena");
+            string list = Dialogs + "DlgArena(Clone)/Dialog/Panels/RankPanel/List/ScrollView/";
+            Assert.True(GameSession.Until(() => GameSession.Label(list + "Cell_0/Status/TxtName") == "Mira", 10f));
+            // The first is the champion whatever the points; the others by their points.
+            Assert.Equal("icon_league_champion", Player.Program.Find(list + "Cell_0/Grade").GetComponent<UISprite>().spriteName);
+            Assert.Equal("Flamehound", GameSession.Label(list + "Cell_0/Deck/MonsterItem_0/Name"));
+            Assert.Equal("4", GameSession.Label(list + "Cell_1/Rank/TxtRank"));
+            Assert.Equal("icon_league_silver", Player.Program.Find(list + "Cell_1/Grade").GetComponent<UISprite>().spriteName);
+
+            GameSession.Do("click", Dialogs + "DlgArena(Clone)/Dialog/Panels/RankPanel/BtnHistory");
+            Assert.True(GameSession.Until(() => GameSession.Label(list + "Cell_0/Status/TxtName") == "Toma", 10f));
+            Assert.Equal("2", GameSession.Label(list + "Cell_0/Rank/TxtRank"));
+            Assert.Null(Player.Program.Find(list + "Cell_1"));
+        }
     }
 }

@@ -22,6 +22,18 @@ namespace TelnezoRpg
             Req("capture_festival", callback, row => { RankUser ranker = new RankUser(); ranker.SetData(row); return ranker; });
         }
 
+        /// <summary>The arena's rankers of the running season.</summary>
+        public void ReqArenaRank(Action<bool, List<RankUser>> callback)
+        {
+            Req("arena", callback, row => { RankUser ranker = new RankUser(); ranker.SetData(row); return ranker; });
+        }
+
+        /// <summary>The arena's winners of the past seasons.</summary>
+        public void ReqArenaPrevWinners(Action<bool, List<RankUser>> callback)
+        {
+            Req("arena_prev_winners", callback, row => { RankUser winner = new ArenaPrevWinner(); winner.SetData(row); return winner; });
+        }
+
         /// <summary>The clans' clan versus clan ranking of the running season.</summary>
         public void ReqCVCRank(Action<bool, List<RankClan>> callback)
         {
