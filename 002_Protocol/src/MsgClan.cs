@@ -110,6 +110,14 @@ namespace Protocol
       get { return _public_key; }
       set { _public_key = value; }
     }
+    private string _clan_festival_message = "";
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"clan_festival_message", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue("")]
+    public string clan_festival_message
+    {
+      get { return _clan_festival_message; }
+      set { _clan_festival_message = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

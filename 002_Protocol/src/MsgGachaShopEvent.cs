@@ -24,6 +24,13 @@ namespace Protocol
       CLAN_TICKET = 3,
     }
 
+    private MsgUidAndAmount _reward = null;
+    [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"reward", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public MsgUidAndAmount reward
+    {
+      get { return _reward; }
+      set { _reward = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

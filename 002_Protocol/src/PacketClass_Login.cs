@@ -772,6 +772,15 @@ namespace Protocol {
             get { return _enemy_cvc_member_list; }
         }
 
+        private MsgGachaShopEvent _curr_gacha_shop_event;
+        [ProtoMember(93, IsRequired = false, Name=@"curr_gacha_shop_event", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgGachaShopEvent curr_gacha_shop_event
+        {
+            get { return _curr_gacha_shop_event; }
+            set { _curr_gacha_shop_event = value; }
+        }
+
         private MsgUserEventFestival _user_event_festival;
         [ProtoMember(76, IsRequired = false, Name=@"user_event_festival", DataFormat = DataFormat.Default)]
         [global::System.ComponentModel.DefaultValue(null)]

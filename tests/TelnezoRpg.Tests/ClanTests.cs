@@ -778,5 +778,39 @@ namespace TelnezoRpg.Tests
             Assert.Equal("2", GameSession.Label(list + "Cell_0/Rank/TxtRank"));
             Assert.Null(Player.Program.Find(list + "Cell_1"));
         }
+
+        [Fact]
+        public void ClanFestivalShowsItsMembersGiftsAndTheSummonsReward()
+        {
+            GameSession.ToLobby();
+            // As the gacha shop's festival hands over the festival's data before the first refresh.
+            DlgGachaShop_ClanFestival festival = Dialog.Create<DlgGachaShop_ClanFestival>();
+            List<MsgClanFestivalGiftSendData> members = new List<MsgClanFestivalGiftSendData>
+            {
+                new MsgClanFestivalGiftSendData { user_id = 1, name = "Player", is_master = true, send_gift_count = 4 },
+                new MsgClanFestivalGiftSendData { user_id = 2, name = "Friend", send_gift_count = 2 },
+            };
+            List<MsgClanFestivalGift> gifts = new List<MsgClanFestivalGift>
+            {
+                new MsgClanFestivalGift { id = 1, clan_festival_gift_uid = 3111, sender_name = "Friend", sender_lev = 8 },
+            };
+            festival.SetData(99, 1, 30, (ulong)(GameTime.ServerUtcNow + 3600), members, gifts);
+            Player.Program.RunSeconds(1f);
+            string dlg = Dialogs + "DlgGachaShop_ClanFestival(Clone)/Dialog/";
+
+            Assert.Equal("Clan", GameSession.Label(dlg + "Title/TxtTitle"));
+            Assert.Equal("Player", GameSession.Label(dlg + "Master/Profile/Name"));
+            // The master's own empty word asks for one.
+            Assert.Equal("Write a word for your clan.", GameSession.Label(dlg + "Master/Message/Txt"));
+            // The total counts the members' gifts, not the number handed over.
+            Assert.Equal("6", GameSession.Label(dlg + "ClanMemberList/Clan/TxtAmount"));
+            Assert.Equal("Friend", GameSession.Label(dlg + "ClanMemberList/Clan/List/ScrollView/Cell_1/Btn/Name"));
+            Assert.Equal("Friend", GameSession.Label(dlg + "GiftList/Clan/List/ScrollView/Cell_0/Name"));
+            Assert.Null(Player.Program.Find(dlg + "GiftList/TxtEmpty"));
+            // One of the festival's three rewards taken; 30 of the 60 essences toward the next.
+            Assert.Equal("1/3 compounded", GameSession.Label(dlg + "Summon/PanelContents/TxtLimit"));
+            Assert.Equal("Festival egg", GameSession.Label(dlg + "Summon/PanelContents/Desc/TxtTitle"));
+            Assert.Equal("30/60", GameSession.Label(dlg + "Summon/PanelContents/Amount/TxtCount"));
+        }
     }
 }

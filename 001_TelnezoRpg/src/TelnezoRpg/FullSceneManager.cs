@@ -42,6 +42,12 @@ namespace TelnezoRpg
             StartCoroutine(CoPlay());
         }
 
+        /// <summary>The scene of the clan festival's hero essence summoning its reward.</summary>
+        public void SummonHeroEssence()
+        {
+            StartCoroutine(CoPlay());
+        }
+
         private IEnumerator CoPlay()
         {
             Notify(true);

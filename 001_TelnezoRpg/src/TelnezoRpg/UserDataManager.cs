@@ -267,7 +267,7 @@ namespace TelnezoRpg
                 dungeons.Add((MsgFriendDungeonFindHistory)value);
                 return;
             }
-            if (value is MsgContract || value is MsgReviveMonsterData || value is MsgCaptureFestival || value is MsgSpecialGuardianDungeonDate)
+            if (value is MsgContract || value is MsgReviveMonsterData || value is MsgCaptureFestival || value is MsgSpecialGuardianDungeonDate || value is MsgGachaShopEvent)
             {
                 mSingles[name] = value;
                 return;
@@ -745,6 +745,8 @@ namespace TelnezoRpg
         public CVCSeasonState ClanCVCSeasonState { get { MsgClan clan = Clan; return clan != null ? clan.cvc_season_state : default(CVCSeasonState); } }
 
         public MsgCVCPhaseHistory UserClanCVCPhaseHistory { get { return Single<MsgCVCPhaseHistory>("user_clan_cvc_phase_history"); } }
+        /// <summary>The gacha shop's running festival (its kind and the reward a summon gives).</summary>
+        public MsgGachaShopEvent CurrGachaShopEvent { get { return Single<MsgGachaShopEvent>("curr_gacha_shop_event"); } }
         /// <summary>The two clans' histories of the phase that ended last, for its result.</summary>
         public MsgCVCPhaseHistory UserClanCVCPrevPhaseHistory { get { return Single<MsgCVCPhaseHistory>("user_clan_cvc_prev_phase_history"); } }
         public MsgCVCPhaseHistory EnemyClanCVCPrevPhaseHistory { get { return Single<MsgCVCPhaseHistory>("enemy_clan_cvc_prev_phase_history"); } }
