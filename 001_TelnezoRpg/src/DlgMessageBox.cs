@@ -100,6 +100,19 @@ public class DlgMessageBox : Dialog
         go.transform.localPosition = Vector3.zero;
     }
 
+    /// <summary>A currency's small icon and a text (a price) in the box, under its "Custom" child.</summary>
+    public void AddSmallIconAndText(SpecialUid uid, string text)
+    {
+        string prefab = "UI/Common/Common_SmallIconAndText", atlas = string.Empty, sprite = string.Empty, amount = string.Empty;
+        RewardUIHelper helper = new RewardUIHelper();
+        helper.Set(new MsgUserGift { gift_uid = (uint)uid });
+        helper.FillSimple(ref atlas, ref sprite, ref amount);
+        GameObject go = (GameObject)Object.Instantiate(Resources.Load(prefab));
+        go.transform.Find("Icon").GetComponent<UISprite>().spriteName = sprite;
+        go.transform.Find("Txt").GetComponent<UILabel>().text = text;
+        AddCustomUI(go);
+    }
+
     public void SetMessage(string msg)
     {
         SetLabel("Message/Main", msg);

@@ -19,5 +19,9 @@ namespace Protocol
     ACTION_EQUIP = 7,
     [global::ProtoBuf.ProtoEnum(Name=@"ACTION_UNEQUIP", Value=3)]
     ACTION_UNEQUIP = UnEquip,
+    [global::ProtoBuf.ProtoEnum(Name=@"MRUA_SELL_DIALOG", Value=4)]
+    MRUA_SELL_DIALOG = Sell,
+    [global::ProtoBuf.ProtoEnum(Name=@"MRUA_UNEQUIP_DIALOG", Value=3)]
+    MRUA_UNEQUIP_DIALOG = UnEquip,
   }
 }

@@ -20,6 +20,8 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"STARCHIP", Value=100015)]
     STARCHIP = 100015,
     /// <summary>The Gem uid under the name the result buttons use.</summary>
-    GEM = Gem
+    GEM = Gem,
+    /// <summary>The Gold uid under the name the equip detail's sell box uses.</summary>
+    SU_Gold = Gold
   }
 }

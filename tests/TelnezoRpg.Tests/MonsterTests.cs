@@ -356,5 +356,77 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", Dialogs + "DlgLinkSystem_ReadyToBattle(Clone)/Dialog/Bg/BtnDictionary");
             Assert.NotNull(Player.Program.Find(Dialogs + "DlgLinkSystem_Dictionary(Clone)"));
         }
+
+        [Fact]
+        public void TheInfoTabsSlotsOpenTheEquipDetailWhichEquipsAndUnequipsAndRefusesTheWrongSlot()
+        {
+            GameSession.ToLobby();
+            MsgUserEquip artifact = UserDataManager.instance.GetUserEquipsByPartType(EquipPartType.EPT_Artifact)[0];
+            MsgUserMonster monster = new MsgUserMonster { id = 1, monster_uid = 1001, rune_slot_shape1 = MonsterRuneSlotShape.RUNE_SLOT_SHAPE_A, rune_slot_id1 = 1 };
+            GameObject info = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_MonsterInfo_Equip"));
+            info.name = "Info";
+            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_EquipDetail"));
+            go.name = "EquipDetail";
+            DlgMonsterInven_EquipDetail detail = go.GetComponent<DlgMonsterInven_EquipDetail>();
+            // The inventory's part: a tap on an equip slot opens the detail of what it holds, else of a spare.
+            info.GetComponent<DlgMonsterInven_MonsterInfo_Equip>().SetData(monster, (slot, userRune) => true, (slot, userEquip) =>
+            {
+                detail.SetData(userEquip == null ? DlgMonsterInven_EquipDetail.Type.Unequip : DlgMonsterInven_EquipDetail.Type.Equip, userEquip ?? artifact, monster, slot.Index);
+                return true;
+            });
+            Assert.Equal("rune_red_1", info.transform.Find("RuneSlot/Rune0/Rune").GetComponent<UISprite>().spriteName);
+
+            // A harmless mistake: the artifact offered for the shoes slot.
+            GameSession.Do("click", "Info/EquipSlot/Equip1");
+            Assert.Equal("Old Artifact", GameSession.Label("EquipDetail/Contents/Title"));
+            GameSession.Do("click", "EquipDetail/Contents/NotEquippedBtns/BtnEquip");
+            Assert.Equal("This gear does not fit that slot.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            Assert.Null(Player.Program.Find(Dialogs + "DlgMessageBox(Clone)"));
+
+            GameSession.Do("click", "Info/EquipSlot/Equip0");
+            GameSession.Do("click", "EquipDetail/Contents/NotEquippedBtns/BtnEquip");
+            Assert.Equal("Equip this gear?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => !go.activeSelf, 10f), "the detail stayed open after equipping");
+
+            // Worn (the inventory redraws the tab): taking it off costs the setting's unequip price.
+            monster.equip_id1 = artifact.id;
+            info.GetComponent<DlgMonsterInven_MonsterInfo_Equip>().SetData(monster, (slot, userRune) => true, (slot, userEquip) =>
+            {
+                detail.SetData(DlgMonsterInven_EquipDetail.Type.Equip, userEquip, monster, slot.Index);
+                return true;
+            });
+            GameSession.Do("click", "Info/EquipSlot/Equip0");
+            Assert.True(Player.Program.Find("EquipDetail/Contents/EquippedBtns/BtnUnequip") != null);
+            GameSession.Do("click", "EquipDetail/Contents/EquippedBtns/BtnUnequip");
+            Assert.Equal("100", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk/Price/Price"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => !go.activeSelf, 10f), "the detail stayed open after unequipping");
+            Object.Destroy(info);
+            Object.Destroy(go);
+        }
+
+        [Fact]
+        public void ALockedGearIsNotSoldAndAnUnlockedOnesSaleIsPricedInGold()
+        {
+            GameSession.ToLobby();
+            MsgUserEquip artifact = UserDataManager.instance.GetUserEquipsByPartType(EquipPartType.EPT_Artifact)[0];
+            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_EquipDetail"));
+            go.name = "EquipDetail";
+            MsgUserEquip locked = new MsgUserEquip { id = artifact.id, equip_uid = artifact.equip_uid, tier = 1, locked = true };
+            go.GetComponent<DlgMonsterInven_EquipDetail>().SetData(DlgMonsterInven_EquipDetail.Type.Unequip, locked, null, 0, true);
+            Assert.Equal("button_206", Player.Program.Find("EquipDetail/Contents/BtnEquipLock/Bg").GetComponent<UISprite>().spriteName);
+            GameSession.Do("click", "EquipDetail/Contents/NotEquippedBtns/BtnSell");
+            Assert.Equal("Locked equipment cannot be sold.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            Assert.Null(Player.Program.Find(Dialogs + "DlgMessageBox(Clone)"));
+
+            locked.locked = false;
+            GameSession.Do("click", "EquipDetail/Contents/NotEquippedBtns/BtnSell");
+            Assert.Equal("Sell this gear?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            Assert.Equal("150", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Custom/Common_SmallIconAndText(Clone)/Txt"));
+            Assert.Equal("icon_gold", Player.Program.Find(Dialogs + "DlgMessageBox(Clone)/Dialog/Custom/Common_SmallIconAndText(Clone)/Icon").GetComponent<UISprite>().spriteName);
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnClose");
+            Object.Destroy(go);
+        }
     }
 }
