@@ -31,6 +31,18 @@ public class DlgDungeon : Dialog
 		{ PanelType.Lupin, new KeyValuePair<Type, string>(typeof(DlgDungeon_Panel_Lupin), null) },
 	};
 
+	/// <summary>The panel of the dungeon kind that a dungeon stage's battle type names (the day's element dungeons otherwise).</summary>
+	public static PanelType ConvertBattleTypeToDungeonPanel(BattleType battleType)
+	{
+		switch (battleType)
+		{
+			case BattleType.AncientDungeon: return PanelType.Guardian;
+			case BattleType.DragonDungeon: return PanelType.Dragon;
+			case BattleType.Lupin_Battle: return PanelType.Lupin;
+			default: return PanelType.AllDay;
+		}
+	}
+
 	protected override void OnDialogInit()
 	{
 		SetDialogBtnHandler("Top/BtnBack", "OnBtnClose");

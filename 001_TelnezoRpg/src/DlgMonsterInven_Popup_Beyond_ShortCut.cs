@@ -66,6 +66,7 @@ public class DlgMonsterInven_Popup_Beyond_ShortCut : Dialog
         mStrUidBeyondNameMap.Add(MonsterElementType.ELEMENT_TYPE_LIGHT, "ustr.dlg.dungeon.reward.beyond.stone.light");
 
         SetDialogBtnHandler("BtnClose", "OnBtnClose");
+        SetDialogBtnHandler("BtnShortCut", "OnBtnShortCut");
     }
 
     /// <summary>

@@ -61,9 +61,9 @@ public static class GameTime
     }
 
     /// <summary>The server's weekday as a dungeon's open day: SAT, SUN, else any time.</summary>
-    public static Protocol.MsgGeneralDungeonStageInfo.OpenDay GetDayOfWeekAsOpenDay()
+    public static Protocol.MsgGeneralDungeonStageInfo.OpenDay GetDayOfWeekAsOpenDay(bool serverTime = true)
     {
-        switch (DTServerNow.DayOfWeek)
+        switch ((serverTime ? DTServerNow : DateTime.Now).DayOfWeek)
         {
             case DayOfWeek.Saturday: return Protocol.MsgGeneralDungeonStageInfo.OpenDay.SAT;
             case DayOfWeek.Sunday: return Protocol.MsgGeneralDungeonStageInfo.OpenDay.SUN;

@@ -85,6 +85,12 @@ public static class StringHelper
     }
 
     /// <summary>Lower-case hex MD5 of the text's UTF-8 bytes.</summary>
+    /// <summary>The name of a dungeon's open day ("Saturday", "Weekend", …).</summary>
+    public static string GetWeekdayString(Protocol.MsgGeneralDungeonStageInfo.OpenDay day)
+    {
+        return TelnezoRpg.StringTable.Get("ustr.open.day." + (int)day);
+    }
+
     public static string Md5(string text)
     {
         byte[] hash = MD5.HashData(Encoding.UTF8.GetBytes(text));

@@ -17,10 +17,19 @@ namespace Protocol
       OPEN_DAY_SUN = 3,
       [global::ProtoBuf.ProtoEnum(Name=@"OPEN_DAY_WEEKEND", Value=4)]
       OPEN_DAY_WEEKEND = 4,
-      [global::ProtoBuf.ProtoEnum(Name=@"SAT", Value=5)]
-      SAT = 5,
-      [global::ProtoBuf.ProtoEnum(Name=@"SUN", Value=6)]
-      SUN = 6
+      [global::ProtoBuf.ProtoEnum(Name=@"SAT", Value=2)]
+      SAT = OPEN_DAY_SAT,
+      [global::ProtoBuf.ProtoEnum(Name=@"SUN", Value=3)]
+      SUN = OPEN_DAY_SUN,
+      // the same days under the names the beyond popup reads
+      [global::ProtoBuf.ProtoEnum(Name=@"All", Value=1)]
+      All = OPEN_DAY_ANYTIME,
+      [global::ProtoBuf.ProtoEnum(Name=@"Saturday", Value=2)]
+      Saturday = OPEN_DAY_SAT,
+      [global::ProtoBuf.ProtoEnum(Name=@"Sunday", Value=3)]
+      Sunday = OPEN_DAY_SUN,
+      [global::ProtoBuf.ProtoEnum(Name=@"Weekend", Value=4)]
+      Weekend = OPEN_DAY_WEEKEND
     }
 
     private readonly global::System.Collections.Generic.List<MsgGeneralDungeonStageInfo.OpenDay> _open_days = new global::System.Collections.Generic.List<MsgGeneralDungeonStageInfo.OpenDay>();

@@ -24,6 +24,22 @@ namespace Protocol
       set { _beyond = value; }
     }
 
+    private readonly global::System.Collections.Generic.List<MsgUidAndAmount> _required_items = new global::System.Collections.Generic.List<MsgUidAndAmount>();
+    [global::ProtoBuf.ProtoMember(3, Name=@"required_items", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgUidAndAmount> required_items
+    {
+      get { return _required_items; }
+    }
+
+    private MsgPrice _price = null;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"price", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgPrice price
+    {
+      get { return _price; }
+      set { _price = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

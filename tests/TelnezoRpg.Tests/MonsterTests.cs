@@ -428,5 +428,84 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnClose");
             Object.Destroy(go);
         }
+
+        private static GameObject OpenBeyond(MsgUserMonster monster)
+        {
+            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_Popup_Beyond"));
+            go.name = "Beyond";
+            go.GetComponent<DlgMonsterInven_Popup_Beyond>().SetData(monster);
+            Player.Program.RunSeconds(0.2f);
+            return go;
+        }
+
+        [Fact]
+        public void BeyondAtTheMaxLevelWithTheStonesAsksThePriceAndGoesBeyond()
+        {
+            GameSession.ToLobby();
+            GameObject go = OpenBeyond(new MsgUserMonster { id = 1, monster_uid = 1001, lev = 50, grade = MonsterGrade.B });
+            Assert.Equal(UserDataManager.instance.GetUserItemByUid(3001).item_count + "/3", GameSession.Label("Beyond/Panel/BeyondStone/Stone0/Count"));
+            Assert.Equal(UserDataManager.instance.GetUserItemByUid(3002).item_count + "/2", GameSession.Label("Beyond/Panel/BeyondStone/Stone1/Count"));
+            Assert.False(Player.Program.Find("Beyond/Panel/BeyondStone/Stone2/Icon") != null);
+            Assert.Equal("Max level 50 > 60", GameSession.Label("Beyond/Panel/Info/Result/Content/Txt"));
+            // Grade B is one below the default skill's beyond grade: that skill is about to open.
+            Assert.NotNull(Player.Program.Find("Beyond/Panel/Info/Skill0/WillOpen"));
+            Assert.Null(Player.Program.Find("Beyond/Panel/Info/Skill1/WillOpen"));
+            Assert.True(Player.Program.Find("Beyond/Panel/BtnBeyond").GetComponent<UIButton>().isEnabled);
+
+            GameSession.Do("click", "Beyond/Panel/BtnBeyond");
+            Assert.Equal("Take this monster beyond its grade?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            Assert.Equal("5,000", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk/Price/Price"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgMonster3DInfo(Clone)") != null, 10f), "the beyond's result did not show");
+            Assert.Equal("The monster went beyond!", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            Object.Destroy(go);
+        }
+
+        [Fact]
+        public void BeyondIsOffBelowTheMaxLevelOrShortOfStonesAndAStoneLeadsToItsDungeon()
+        {
+            GameSession.ToLobby();
+            GameObject go = OpenBeyond(new MsgUserMonster { id = 1, monster_uid = 1001, lev = 49, grade = MonsterGrade.B });
+            Assert.False(Player.Program.Find("Beyond/Panel/BtnBeyond").GetComponent<UIButton>().isEnabled);
+            Assert.Null(Player.Program.Find("Beyond/Panel/Dark"));
+            // A tap on the fire stone offers the fire dungeon, open every day.
+            GameSession.Do("click", "Beyond/Panel/BeyondStone/Stone0");
+            Assert.Equal("Go to the Fire Dungeon for the stones?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnClose");
+            Object.Destroy(go);
+
+            // Fewer water stones held than the ten needed: the count in red and the button off.
+            go = OpenBeyond(new MsgUserMonster { id = 3, monster_uid = 1003, lev = 50, grade = MonsterGrade.B });
+            Assert.Equal(UserDataManager.instance.GetUserItemByUid(3002).item_count + "/10", GameSession.Label("Beyond/Panel/BeyondStone/Stone0/Count"));
+            Assert.Equal(ColorHelper._9, Player.Program.Find("Beyond/Panel/BeyondStone/Stone0/Count").GetComponent<UILabel>().color);
+            Assert.False(Player.Program.Find("Beyond/Panel/BtnBeyond").GetComponent<UIButton>().isEnabled);
+            Object.Destroy(go);
+
+            // At the top grade the panel is dimmed with its reason.
+            go = OpenBeyond(new MsgUserMonster { id = 1, monster_uid = 1001, lev = 80, grade = MonsterGrade.PLATINUM });
+            Assert.Equal("This monster is at the highest grade.", GameSession.Label("Beyond/Panel/Dark/TxtMsg"));
+            Object.Destroy(go);
+        }
+
+        [Fact]
+        public void TheBeyondShortCutSelectsTheStonesDungeonAndTellsWhenAnotherOpens()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgMonsterInven_Popup_Beyond_ShortCut");
+            string dlg = Dialogs + "DlgMonsterInven_Popup_Beyond_ShortCut(Clone)/Dialog/";
+            Player.Program.Find(Dialogs + "DlgMonsterInven_Popup_Beyond_ShortCut(Clone)").GetComponent<DlgMonsterInven_Popup_Beyond_ShortCut>()
+                .SetData(GameDataManager.instance.GetItem(3001));
+            Player.Program.RunSeconds(0.5f);
+            Assert.Equal("Go to the Fire Dungeon for the stones?", GameSession.Label(dlg + "Label"));
+            Assert.True(Player.Program.Find(dlg + "BtnShortCut").GetComponent<UIButton>().isEnabled);
+            Assert.NotNull(Player.Program.Find(dlg + "List/ScrollView/Cell_2/Selected"));
+
+            // The water dungeon opens on weekends only.
+            bool weekend = GameTime.GetDayOfWeekAsOpenDay() == MsgGeneralDungeonStageInfo.OpenDay.OPEN_DAY_SAT || GameTime.GetDayOfWeekAsOpenDay() == MsgGeneralDungeonStageInfo.OpenDay.OPEN_DAY_SUN;
+            GameSession.Do("click", dlg + "List/ScrollView/Cell_3");
+            Assert.Null(Player.Program.Find(dlg + "List/ScrollView/Cell_2/Selected"));
+            Assert.Equal(weekend ? "Go to the Water Dungeon for the stones?" : "The Water Dungeon (Water Star Stones) opens on weekends.", GameSession.Label(dlg + "Label"));
+            Assert.Equal(weekend, Player.Program.Find(dlg + "BtnShortCut").GetComponent<UIButton>().isEnabled);
+        }
     }
 }

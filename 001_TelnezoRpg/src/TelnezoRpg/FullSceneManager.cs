@@ -42,6 +42,12 @@ namespace TelnezoRpg
             StartCoroutine(CoPlay());
         }
 
+        /// <summary>The scene of a monster going beyond its grade.</summary>
+        public void Beyond(MsgUserMonster userMonster)
+        {
+            StartCoroutine(CoPlay());
+        }
+
         private IEnumerator CoPlay()
         {
             Notify(true);
