@@ -320,11 +320,11 @@ public class DlgMonsterDictionary_SpawnStage_Monster : DlgMonsterDictionary_Spaw
     // Names that are not listed leave the current element selected, and the method returns below.
     switch (go.name)
     {
-      case "BtnElementFire": selectedElemet = MonsterElementType.ME_FIRE; break;
-      case "BtnElementWater": selectedElemet = MonsterElementType.ME_WATER; break;
-      case "BtnElementTree": selectedElemet = MonsterElementType.ME_TREE; break;
-      case "BtnElementLight": selectedElemet = MonsterElementType.ME_LIGHT; break;
-      case "BtnElementDark": selectedElemet = MonsterElementType.ME_DARK; break;
+      case "BtnElementFire": selectedElemet = MonsterElementType.ELEMENT_TYPE_FIRE; break;
+      case "BtnElementWater": selectedElemet = MonsterElementType.ELEMENT_TYPE_WATER; break;
+      case "BtnElementTree": selectedElemet = MonsterElementType.ELEMENT_TYPE_TREE; break;
+      case "BtnElementLight": selectedElemet = MonsterElementType.ELEMENT_TYPE_LIGHT; break;
+      case "BtnElementDark": selectedElemet = MonsterElementType.ELEMENT_TYPE_DARK; break;
     }
     if (mMonster.element == selectedElemet)
       return;

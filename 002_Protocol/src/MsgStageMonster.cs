@@ -96,6 +96,30 @@ namespace Protocol
       get { return _boss_skills; }
     }
 
+    private bool _capturable;
+    [global::ProtoBuf.ProtoMember(10, IsRequired = false, Name=@"capturable", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool capturable
+    {
+      get { return _capturable; }
+      set { _capturable = value; }
+    }
+
+    private bool _is_boss;
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"is_boss", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(default(bool))]
+    public bool is_boss
+    {
+      get { return _is_boss; }
+      set { _is_boss = value; }
+    }
+
+    /// <summary>The monster_uid under the name the monster dictionary reads.</summary>
+    public uint monster
+    {
+      get { return monster_uid; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -49,6 +49,27 @@ namespace Protocol
       get { return _battles; }
     }
 
+    private readonly global::System.Collections.Generic.List<MsgStageBattle> _normal_battles = new global::System.Collections.Generic.List<MsgStageBattle>();
+    [global::ProtoBuf.ProtoMember(6, Name=@"normal_battles", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgStageBattle> normal_battles
+    {
+      get { return _normal_battles; }
+    }
+
+    private readonly global::System.Collections.Generic.List<MsgStageBattle> _hard_battles = new global::System.Collections.Generic.List<MsgStageBattle>();
+    [global::ProtoBuf.ProtoMember(7, Name=@"hard_battles", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgStageBattle> hard_battles
+    {
+      get { return _hard_battles; }
+    }
+
+    private readonly global::System.Collections.Generic.List<MsgStageBattle> _hell_battles = new global::System.Collections.Generic.List<MsgStageBattle>();
+    [global::ProtoBuf.ProtoMember(8, Name=@"hell_battles", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgStageBattle> hell_battles
+    {
+      get { return _hell_battles; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

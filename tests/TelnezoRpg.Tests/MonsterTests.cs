@@ -507,5 +507,33 @@ namespace TelnezoRpg.Tests
             Assert.Equal(weekend ? "Go to the Water Dungeon for the stones?" : "The Water Dungeon (Water Star Stones) opens on weekends.", GameSession.Label(dlg + "Label"));
             Assert.Equal(weekend, Player.Program.Find(dlg + "BtnShortCut").GetComponent<UIButton>().isEnabled);
         }
+
+        [Fact]
+        public void TheDictionarysSpawnPageListsTheStagesWhereTheMonsterIsCaughtOrTellsHowItIsGot()
+        {
+            GameSession.ToLobby();
+            string dlg = Dialogs + "DlgMonsterDictionary_SpawnStage_Monster(Clone)/Dialog/";
+            DlgMonsterDictionary_SpawnStage_Monster page = Dialog.Create<DlgMonsterDictionary_SpawnStage_Monster>(false);
+            page.SetData(UserDataManager.instance.GetUserMonsterList(true).Find(m => m.monster_uid == 1001));
+            Player.Program.RunSeconds(0.5f);
+            Assert.Equal("A pup born in the embers of the meadow's campfires.", GameSession.Label(dlg + "Story/TxtStory"));
+            // Its fire pup is a capturable monster of the meadow's normal battles.
+            Assert.Equal("Starting Meadow", GameSession.Label(dlg + "Spawn/ScrollView/Cell_0/TxtStage"));
+            Assert.Equal("Normal", GameSession.Label(dlg + "Spawn/ScrollView/Cell_0/TxtDifficulty"));
+            Assert.Null(Player.Program.Find(dlg + "Spawn/ScrollView/Cell_1"));
+            Assert.False(Player.Program.Find(dlg + "BtnPrev").GetComponent<UIButton>().isEnabled);
+
+            // Its evolution is caught as the same pup.
+            GameSession.Do("click", dlg + "BtnNext");
+            Assert.True(Player.Program.Find(dlg + "BtnPrev").GetComponent<UIButton>().isEnabled);
+            Assert.Equal("Starting Meadow", GameSession.Label(dlg + "Spawn/ScrollView/Cell_0/TxtStage"));
+            Dialog.Clear();
+
+            page = Dialog.Create<DlgMonsterDictionary_SpawnStage_Monster>(false);
+            page.SetData(GameDataManager.instance.ConvertToDisplayMonster(GameDataManager.instance.GetMonster(1004), 0, MonsterGrade.Normal, MonsterStatWeightType.BALANCE, 0, 0, 0, 0));
+            Player.Program.RunSeconds(0.5f);
+            Assert.Equal("This monster comes only from summons.", GameSession.Label(dlg + "Spawn/TxtDesc"));
+            Assert.Null(Player.Program.Find(dlg + "Spawn/ScrollView"));
+        }
     }
 }

@@ -481,10 +481,10 @@ namespace TelnezoRpg
 			return monster != null && monster.evolution == MonsterEvolution.SPECIAL_EVOLUTION;
 		}
 
-		public uint GetMonsterGainType(uint monsterUid)
+		public MonsterGainType GetMonsterGainType(uint monsterUid)
 		{
 			MsgMonster monster = GetMonster(monsterUid, true);
-			return monster != null ? monster.gain_type : 0;
+			return monster != null ? (MonsterGainType)monster.gain_type : MonsterGainType.MGT_NONE;
 		}
 
 		/// <summary>Monster uids in the order of the monster dictionary.</summary>
