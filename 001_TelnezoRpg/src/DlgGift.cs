@@ -10,7 +10,7 @@ public class DlgGift : Dialog
 {
 	public static string Path = "UI/Lobby/Gift/DlgGift";
 
-    public enum PanelType { None = 0, Friend, System }
+    public enum PanelType { None = 0, Friend, System, Monster }
 
     /// <summary>
     /// Starts as None, so the first SelectPanel call always differs and always shows a panel.
@@ -27,6 +27,7 @@ public class DlgGift : Dialog
 		SetDialogBtnHandler("BtnClose", "OnBtnClose");
         SetDialogBtnHandler("Btns/BtnFriend", "OnBtnFriend");
         SetDialogBtnHandler("Btns/BtnSystem", "OnBtnSystem");
+        SetDialogBtnHandler("Btns/BtnMonster", "OnBtnMonster");
 
         {
             // Both panels start hidden; only SelectPanel makes one visible.
@@ -50,6 +51,16 @@ public class DlgGift : Dialog
             // entry.
             mDicTab[PanelType.Friend].SetStringTable("ustr.gfit.tab.friend");
         }
+
+        {
+            DlgGift_BasePanel panel = GetDialogChild("Contents/MonsterPanel").GetComponent<DlgGift_MonsterPanel>();
+            panel.ParentDlg = this;
+            panel.Show(false);
+            mDicPanel[PanelType.Monster] = panel;
+
+            mDicTab[PanelType.Monster] = GetDialogChild("Btns/BtnMonster").GetComponent<Common_Button_Tab>();
+            mDicTab[PanelType.Monster].SetStringTable("ustr.gift.tab.monster");
+        }
     }
 
     protected override void OnDialogShow()
@@ -63,6 +74,7 @@ public class DlgGift : Dialog
         // Message Count
         UpdateMsgCount(PanelType.Friend);
         UpdateMsgCount(PanelType.System);
+        UpdateMsgCount(PanelType.Monster);
 
         // Opens on Friend only when friend gifts exist and system gifts do not; every other case,
         // including both empty, opens System.
@@ -129,6 +141,9 @@ public class DlgGift : Dialog
             case PanelType.Friend:
                 count = UserDataManager.instance.GetUserGift(Protocol.MsgUserGift.GiftSenderType.Friend).Count;
                 break;
+            case PanelType.Monster:
+                count = UserDataManager.instance.GetUserGiftInstantMonster().Count;
+                break;
         }
 
         tab.SetBadge(count.ToString());
@@ -144,5 +159,11 @@ public class DlgGift : Dialog
     {
         SelectPanel(PanelType.System);
         SetTabSelected(PanelType.System);
+    }
+
+    void OnBtnMonster()
+    {
+        SelectPanel(PanelType.Monster);
+        SetTabSelected(PanelType.Monster);
     }
 }

@@ -26,6 +26,16 @@ public class DlgShop_NewRuneRecved : Dialog
         NGUITools.SetActive(GetDialogChild("Equip/GradeUp").gameObject, isGradeUp);
     }
 
+    /// <summary>A rune got from a rune box: the box's icon, the rune's name and its rare.</summary>
+    public void SetUserRuneDetail(Protocol.MsgUserRune userRune, string boxIcon)
+    {
+        Protocol.MsgRune rune = GameDataManager.instance.GetRune(userRune.rune_uid);
+        GetDialogChild("Equip/Icon").GetComponent<UISprite>().spriteName = boxIcon;
+        GetDialogChild("Equip/TxtName").GetComponent<UILabel>().text = rune != null ? RuneHelper.MakeRuneName(rune, userRune.tier) : string.Empty;
+        GetDialogChild("Equip/TxtGrade").GetComponent<UILabel>().text = userRune.rare.ToString();
+        NGUITools.SetActive(GetDialogChild("Equip/GradeUp").gameObject, false);
+    }
+
     protected override void OnBtnClose()
     {
         base.OnBtnClose();

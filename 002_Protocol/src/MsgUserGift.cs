@@ -85,6 +85,15 @@ namespace Protocol
       get { return _instant_monster_meta; }
       set { _instant_monster_meta = value; }
     }
+
+    private uint _promise_uid;
+    [global::ProtoBuf.ProtoMember(11, IsRequired = false, Name=@"promise_uid", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint promise_uid
+    {
+      get { return _promise_uid; }
+      set { _promise_uid = value; }
+    }
     /// <summary>What a gift of a monster that is made on receipt gives: the monster's stat weight.</summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"MsgUserGiftInstantMonsterMeta")]
     public partial class MsgUserGiftInstantMonsterMeta : global::ProtoBuf.IExtensible
@@ -112,8 +121,9 @@ namespace Protocol
       MONSTER = 1,
       [global::ProtoBuf.ProtoEnum(Name=@"INSTANT_MONSTER", Value=2)]
       INSTANT_MONSTER = 2,
-      [global::ProtoBuf.ProtoEnum(Name=@"InstantMonster", Value=3)]
-      InstantMonster = 3,
+      // the same gift under the name the gift box's monster tab reads
+      [global::ProtoBuf.ProtoEnum(Name=@"InstantMonster", Value=2)]
+      InstantMonster = INSTANT_MONSTER,
       [global::ProtoBuf.ProtoEnum(Name=@"InstantEgg", Value=4)]
       InstantEgg = 4,
       [global::ProtoBuf.ProtoEnum(Name=@"CUSTOM_MONSTER", Value=5)]

@@ -10,6 +10,8 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"UserMetaTypeIsClanCVCPartyJoined", Value=3)]
     UserMetaTypeIsClanCVCPartyJoined = 3,
     [global::ProtoBuf.ProtoEnum(Name=@"UMT_IS_DONE_ARENA_DEFENSE_PLACEMENT", Value=4)]
-    UMT_IS_DONE_ARENA_DEFENSE_PLACEMENT = 4
+    UMT_IS_DONE_ARENA_DEFENSE_PLACEMENT = 4,
+    [global::ProtoBuf.ProtoEnum(Name=@"PromiseAfterReceiveGift", Value=5)]
+    PromiseAfterReceiveGift = 5
   }
 }

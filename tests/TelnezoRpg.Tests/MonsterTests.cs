@@ -535,5 +535,30 @@ namespace TelnezoRpg.Tests
             Assert.Equal("This monster comes only from summons.", GameSession.Label(dlg + "Spawn/TxtDesc"));
             Assert.Null(Player.Program.Find(dlg + "Spawn/ScrollView"));
         }
+
+        [Fact]
+        public void TheGiftBoxsMonsterTabListsTheMonsterGiftsByExpiryOrGradeAndReceivesOne()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgGift");
+            string gift = Dialogs + "DlgGift(Clone)/Dialog/";
+            GameSession.Do("click", gift + "Btns/BtnMonster");
+            // The monster gifts have their own tab and are not counted with the system's.
+            Assert.Equal("2", GameSession.Label(gift + "Btns/BtnMonster/TextBadge/Txt"));
+            Assert.Single(UserDataManager.instance.GetUserGift(MsgUserGift.GiftSenderType.System));
+            string panel = gift + "Contents/MonsterPanel/";
+            Assert.Equal("Leafling", GameSession.Label(panel + "List/Cell_0/Gift/MonsterItem_Reward/Name"));
+            Assert.Equal("Aquafin", GameSession.Label(panel + "List/Cell_1/Gift/MonsterItem_Reward/Name"));
+
+            // By grade: both are born Normal, so the later expiry comes first.
+            GameSession.Do("click", panel + "SortPopup/BtnOpen");
+            GameSession.Do("click", panel + "SortPopup/Btn1");
+            Assert.Equal("Aquafin", GameSession.Label(panel + "List/Cell_0/Gift/MonsterItem_Reward/Name"));
+            Assert.Equal("Grade (highest)", GameSession.Label(panel + "SortPopup/BtnOpen/Txt"));
+
+            GameSession.Do("click", panel + "List/Cell_0/BtnReceive");
+            Assert.True(GameSession.Until(() => Player.Program.Find(panel + "List/Cell_1") == null, 10f), "the received gift stayed in the list");
+            Assert.Equal("1", GameSession.Label(gift + "Btns/BtnMonster/TextBadge/Txt"));
+        }
     }
 }

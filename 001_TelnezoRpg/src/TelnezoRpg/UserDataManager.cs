@@ -591,12 +591,13 @@ namespace TelnezoRpg
 
         public List<MsgUserGift> GetUserGift(MsgUserGift.GiftSenderType senderType)
         {
-            return mGifts.FindAll(x => x.sender_type == senderType);
+            // instant monsters are listed in the gift box's monster tab
+            return mGifts.FindAll(x => x.sender_type == senderType && x.gift_type != MsgUserGift.GiftType.INSTANT_MONSTER);
         }
 
         public List<MsgUserGift> GetUserGiftInstantMonster()
         {
-            return mGifts.FindAll(x => x.gift_type == MsgUserGift.GiftType.INSTANT_MONSTER || x.gift_type == MsgUserGift.GiftType.InstantMonster);
+            return mGifts.FindAll(x => x.gift_type == MsgUserGift.GiftType.INSTANT_MONSTER);
         }
 
         /// <summary>Asks the server for the gift box again.</summary>
