@@ -10,6 +10,9 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"OFFLINE", Value=3)]
     OFFLINE = 3,
     [global::ProtoBuf.ProtoEnum(Name=@"Cmct", Value=4)]
-    Cmct = 4
+    Cmct = 4,
+    /// <summary>A guest, signed into no platform: OFFLINE under the name the recommended party panel reads.</summary>
+    [global::ProtoBuf.ProtoEnum(Name=@"GuestAccount", Value=3)]
+    GuestAccount = OFFLINE
   }
 }

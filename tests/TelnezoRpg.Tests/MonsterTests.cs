@@ -560,5 +560,39 @@ namespace TelnezoRpg.Tests
             Assert.True(GameSession.Until(() => Player.Program.Find(panel + "List/Cell_1") == null, 10f), "the received gift stayed in the list");
             Assert.Equal("1", GameSession.Label(gift + "Btns/BtnMonster/TextBadge/Txt"));
         }
+
+        [Fact]
+        public void RecommendedPartiesAreListedByBattleTypeAndAPlayerVotesForOneOnce()
+        {
+            GameSession.ToLobby();
+            string key = DlgMonsterRecommend_PartyPanel.get_vote_party_key("9401");
+            PlayerPrefs.SetString(key, string.Empty);
+            // The prefab's three tabs, story, dungeon and arena, in that order.
+            GameObject prefab = (GameObject)Resources.Load("UI/Lobby/MonsterRecommend/DlgMonsterRecommend_PartyPanel");
+            foreach (string tab in new[] { "BtnScenario", "BtnDungeon", "BtnArena" })
+            {
+                prefab.transform.Find("Btns/" + tab);
+            }
+            GameObject go = (GameObject)Object.Instantiate(prefab);
+            go.name = "Recommend";
+            Player.Program.RunSeconds(0.5f);
+            const string list = "Recommend/List/ScrollView/";
+            // The story parties; one with an empty member is left out.
+            Assert.Equal("12", GameSession.Label(list + "Cell_0/TxtVote"));
+            Assert.Equal("Flamepup", GameSession.Label(list + "Cell_0/Monster0/Name"));
+            Assert.Null(Player.Program.Find(list + "Cell_1"));
+
+            GameSession.Do("click", "Recommend/Btns/BtnArena");
+            Assert.Equal("7", GameSession.Label(list + "Cell_0/TxtVote"));
+            Assert.Null(Player.Program.Find(list + "Cell_0/Monster2"));
+
+            GameSession.Do("click", "Recommend/Btns/BtnScenario");
+            GameSession.Do("click", list + "Cell_0/BtnVote");
+            Assert.True(GameSession.Until(() => GameSession.Label(list + "Cell_0/TxtVote") == "13", 10f), "the vote was not counted");
+            GameSession.Do("click", list + "Cell_0/BtnVote");
+            Assert.Equal("You already voted for this party.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            PlayerPrefs.SetString(key, string.Empty);
+            Object.Destroy(go);
+        }
     }
 }

@@ -29,5 +29,15 @@ namespace SSUnityGameLib
 			PlayerPrefs.SetString(key, value);
 			PlayerPrefs.Save();
 		}
+
+		/// <summary>Keeps the value; with save false it is written to the device later.</summary>
+		public void SetString(string key, string value, bool save)
+		{
+			PlayerPrefs.SetString(key, value);
+			if (save)
+			{
+				PlayerPrefs.Save();
+			}
+		}
 	}
 }

@@ -915,6 +915,11 @@ namespace TelnezoRpg
             return Send(new Request { setCVCDefenceMonsterSlotReq = req });
         }
 
+        public uint RequestVoteRecommendMonsterParty(uint partyId)
+        {
+            return Send(new Request { voteRecommendMonsterParty = new ReqVoteRecommendMonsterParty { id = partyId } });
+        }
+
         public uint RequestSetLockEquip(ulong equipId, bool locked)
         {
             ReqSetLockEquip req = new ReqSetLockEquip();

@@ -196,7 +196,7 @@ namespace TelnezoRpg
             if (value is MsgUserSummonMonster) { Upsert(mSummonMonsters, (MsgUserSummonMonster)value, x => x.summon_uid); return; }
             if (value is MsgUserMeta) { SetOrUpdateUserMeta((MsgUserMeta)value); return; }
             if (value is MsgUserBooster) { if (first) mBoosters.Clear(); mBoosters.Add((MsgUserBooster)value); return; }
-            if (value is MsgRecommendMonsterParty) { if (first) mRecommendParties.Clear(); mRecommendParties.Add((MsgRecommendMonsterParty)value); return; }
+            if (value is MsgRecommendMonsterParty) { if (first) mRecommendParties.Clear(); Upsert(mRecommendParties, (MsgRecommendMonsterParty)value, x => x.id); return; }
             if (value is MsgMonsterSlotData) { if (first) mMonsterSlots.Clear(); if (name == "monster_slots") mMonsterSlots.Add((MsgMonsterSlotData)value); else if (name == "monster_slot") Upsert(mMonsterSlots, (MsgMonsterSlotData)value, x => x.index); return; }
             if (value is MsgFriend)
             {
@@ -504,7 +504,7 @@ namespace TelnezoRpg
         {
             if (party != null)
             {
-                mRecommendParties.Add(party);
+                Upsert(mRecommendParties, party, x => x.id);
             }
         }
 
@@ -992,9 +992,11 @@ namespace TelnezoRpg
             }
         }
 
+        /// <summary>The index-th (from 1) recommended party of that battle type.</summary>
         public MsgRecommendMonsterParty GetRecommendMonsterParty(int battleType, int index)
         {
-            return index >= 1 && index <= mRecommendParties.Count ? mRecommendParties[index - 1] : null;
+            List<MsgRecommendMonsterParty> parties = mRecommendParties.FindAll(x => x.battle_type == battleType);
+            return index >= 1 && index <= parties.Count ? parties[index - 1] : null;
         }
 
         public List<MsgUserClanMember> GetClanViceMasterList()
