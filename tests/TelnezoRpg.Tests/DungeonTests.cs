@@ -185,12 +185,54 @@ namespace TelnezoRpg.Tests
             OpenDungeon("Colossus");
             Assert.Equal("1/1", GameSession.Label(Dungeon + "/Contents/Colossus/Main/SoulStone/ProgressBg/Lb"));
             // The weekday's dungeon shows only on weekdays.
-            bool weekend = System.DateTime.Now.DayOfWeek == System.DayOfWeek.Saturday || System.DateTime.Now.DayOfWeek == System.DayOfWeek.Sunday;
-            Assert.Equal(weekend, Player.Program.Find(Dungeon + "/Contents/Colossus/Main/Dungeon") == null);
+            Assert.Equal(Weekend, Player.Program.Find(Dungeon + "/Contents/Colossus/Main/Dungeon") == null);
 
             GameSession.Do("click", Dungeon + "/Contents/Colossus/Main/SoulStone/BtnReceive");
             Assert.Contains("Leafling", GameSession.Label(Dialogs + "DlgMessageBand(Clone)/Dialog/Icon/Txt"));
             Assert.Equal("Soul stones owned: 10", GameSession.Label(Dungeon + "/Contents/Colossus/Main/SoulStone/LbRewardDesc"));
+        }
+
+        [Fact]
+        public void ColossusSoulStonesAreNotAskedForBeforeTheGoal()
+        {
+            GameSession.ToLobby();
+            Protocol.MsgUserColossusDungeonStageHistory history = UserDataManager.instance.UserColossusDungeonStageHistory;
+            history.rewardable_clear_count = 0;
+            try
+            {
+                OpenDungeon("Colossus");
+                Assert.Equal("0/1", GameSession.Label(Dungeon + "/Contents/Colossus/Main/SoulStone/ProgressBg/Lb"));
+                GameSession.Do("click", Dungeon + "/Contents/Colossus/Main/SoulStone/BtnReceive");
+                Assert.Null(Player.Program.Find(Dialogs + "DlgMessageBand(Clone)"));
+            }
+            finally
+            {
+                history.rewardable_clear_count = 1;
+            }
+        }
+
+        private static bool Weekend
+        {
+            get { return GameTime.DTUserNow.DayOfWeek == System.DayOfWeek.Saturday || GameTime.DTUserNow.DayOfWeek == System.DayOfWeek.Sunday; }
+        }
+
+        [Fact]
+        public void ColossusStartsTheDaysDungeonBattleOnWeekdaysOnly()
+        {
+            OpenDungeon("Colossus");
+            string ready = Dialogs + "DlgColossusReadyToBattle(Clone)/Dialog";
+            GameSession.Do("click", Dungeon + "/Contents/Colossus/Main/Dungeon/BtnBattle");
+            if (Weekend)
+            {
+                Assert.Null(Player.Program.Find(ready));
+                return;
+            }
+            Assert.Equal("Colossus Shadow", GameSession.Label(ready + "/TxtStageName"));
+            GameSession.Do("click", ready + "/BtnBattle");
+            InBattleScene();
+            Assert.Equal(Protocol.BattleType.Dungeon, BattleDataManager.instance.CurrBattleType);
+            // The weekday's own dungeon: Monday's 5111 to Friday's 5115.
+            Assert.Equal(5110u + (uint)GameTime.DTUserNow.DayOfWeek, SelectStageScene.ShowDlgReadyGame_NextSubStageId);
         }
 
         [Fact]
@@ -208,6 +250,26 @@ namespace TelnezoRpg.Tests
             Assert.True(BattleDataManager.instance.IsSpecialDungeon);
             Assert.Equal(Protocol.BattleType.FriendDungeon, BattleDataManager.instance.CurrBattleType);
             Assert.Equal(5021u, BattleDataManager.instance.FriendDungeonId);
+        }
+
+        [Fact]
+        public void SpecialGuardianDungeonThatExpiredWhileListedIsNotEntered()
+        {
+            OpenDungeon("SpecialGuardian");
+            Protocol.MsgFriendDungeonFindHistory listed = UserDataManager.instance.GetSpecialGuardianDungeon(UserDataManager.instance.GetSpecialDungeonDate().id)[0];
+            ulong kept = listed.expired_date;
+            listed.expired_date = (ulong)(GameTime.GetUnixTimeFromDateTime(System.DateTime.UtcNow) - 60);
+            try
+            {
+                Player.Program.Run("click", Dungeon + "/Contents/SpecialGuardian/List/ScrollView/Cell_0/BtnBattle");
+                Assert.Equal("This dungeon has closed.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+                Player.Program.RunSeconds(1f);
+                Assert.Null(Player.Program.Find(Ready));
+            }
+            finally
+            {
+                listed.expired_date = kept;
+            }
         }
 
         [Fact]
@@ -249,6 +311,41 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", Lupin + "/Bottom/Command/BtnBattle");
             Assert.Equal("Fill every team before the battle.", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
             Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+        }
+
+        private const string LupinResult = Dialogs + "DlgLupinBattleResult(Clone)/Dialog";
+
+        [Fact]
+        public void LupinBattleEndShowsTheScoreThenTheRewardsAndGoesBackToTheLobby()
+        {
+            // The Lupin battle, fought against the gold dungeon's monsters.
+            GameSession.ToLobby();
+            Protocol.MsgDungeonSubStage gold = GameDataManager.instance.GetGoldDungeonSubStage();
+            BattleDataManager.instance.SetStage(Protocol.BattleType.Lupin_Battle, gold.uid, gold.battles, gold.boss_monster);
+            LoadingScene.SetNextScene(SceneName.BattleScene, false);
+            SceneManager.switchScene(SceneManager.SceneLoading);
+            InBattleScene();
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
+            Assert.True(GameSession.Until(() => Player.Program.Find(LupinResult) != null, 40f));
+            Assert.Null(Player.Program.Find(Result));
+
+            // Our monsters ranked by the damage they dealt, and the grades the score reached.
+            string place = LupinResult + "/TopRanker/Monsters/Place-";
+            System.Func<int, long> damage = i => long.Parse(GameSession.Label(place + i + "/Damage"), System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture);
+            Assert.True(damage(1) >= damage(2) && damage(2) > 0);
+            Assert.NotNull(Player.Program.Find(LupinResult + "/RewardGradePanel/DlgClanBattleResult_RewardGradeItem:1/Reached"));
+            Assert.Null(Player.Program.Find(LupinResult + "/RewardGradePanel/DlgClanBattleResult_RewardGradeItem:2/Reached"));
+
+            // The score counts up, then a touch moves on to the rewards, the grade's sure one first.
+            Assert.True(GameSession.Until(() => Player.Program.Find(LupinResult + "/Touch") != null, 10f));
+            Assert.Equal("12,000", GameSession.Label(LupinResult + "/ScorePanel/TotalScore"));
+            GameSession.Do("click", LupinResult + "/Touch/TouchBg");
+            Assert.Null(Player.Program.Find(LupinResult + "/ScorePanel"));
+            Assert.True(GameSession.Until(() => Player.Program.Find(LupinResult + "/Touch") != null, 10f));
+            Assert.Equal("300", GameSession.Label(LupinResult + "/RewardPanel/RewardItemRoot_0/FullSceneGuildResult_MonsterItem_Normal(Clone)/RewardItem/Stuff/Item/Count"));
+
+            GameSession.Do("click", LupinResult + "/Touch/TouchBg");
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneManager.SceneLobby, 20f));
         }
 
         private const string Result = Dialogs + "DlgGameResult(Clone)/Dialog";
