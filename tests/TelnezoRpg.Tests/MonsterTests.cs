@@ -594,5 +594,34 @@ namespace TelnezoRpg.Tests
             PlayerPrefs.SetString(key, string.Empty);
             Object.Destroy(go);
         }
+
+        [Fact]
+        public void TheStorageListsTheMonstersInTheSortersOrderAndKeepsTheFilteredElements()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgMonsterStorage");
+            string dlg = Dialogs + "DlgMonsterStorage(Clone)/Dialog/";
+            string list = dlg + "List/ScrollView/";
+            // By grade (all the same), then level: the level 10 pup first.
+            Assert.Equal("Flamepup", GameSession.Label(list + "Cell_0/Name"));
+            Assert.True(Player.Program.Find(dlg + "Sorter/grid/Check_0/Check") != null);
+
+            GameSession.Do("click", dlg + "Sorter/grid/Check_4");
+            Assert.Equal("Aquafin", GameSession.Label(list + "Cell_0/Name"));
+            Assert.Null(Player.Program.Find(dlg + "Sorter/grid/Check_0/Check"));
+            GameSession.Do("click", dlg + "Sorter/grid/Check_3");
+            Assert.Equal(StringTable.Get(GameDataManager.instance.GetMonster(1002).name), GameSession.Label(list + "Cell_0/Name"));
+
+            // The filter's second element button is water: only the water monster stays.
+            GameObject filterPrefab = (GameObject)Resources.Load("UI/Lobby/MonsterStorage/DlgMonsterFilter");
+            filterPrefab.transform.Find("Dialog/auto_code:mTrElementBtns/Fire").GetComponent<UIButton>();
+            filterPrefab.transform.Find("Dialog/auto_code:mTrElementBtns/Water").GetComponent<UIButton>();
+            GameSession.Do("click", dlg + "BtnFilter");
+            GameSession.Do("click", Dialogs + "DlgMonsterFilter(Clone)/Dialog/auto_code:mTrElementBtns/Water");
+            GameSession.Do("click", Dialogs + "DlgMonsterFilter(Clone)/Dialog/auto_code:confirm");
+            Assert.Null(Player.Program.Find(Dialogs + "DlgMonsterFilter(Clone)"));
+            Assert.Equal("Aquafin", GameSession.Label(list + "Cell_0/Name"));
+            Assert.Null(Player.Program.Find(list + "Cell_1"));
+        }
     }
 }
