@@ -12,6 +12,8 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"Cmct", Value=4)]
     Cmct = 4,
     // the guest account, under the name the support packages use
-    GUEST = Cmct
+    GUEST = Cmct,
+    /// <summary>A guest, signed into no platform: OFFLINE under the name the recommended party panel reads.</summary>
+    GuestAccount = OFFLINE
   }
 }

@@ -14,6 +14,8 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"CLAN_VS_CLAN_COMPLETE_TUTORIAL", Value=5)]
     CLAN_VS_CLAN_COMPLETE_TUTORIAL = 5,
     [global::ProtoBuf.ProtoEnum(Name=@"CLAN_VS_TUTORIAL_DEFENSE_REGIST", Value=6)]
-    CLAN_VS_TUTORIAL_DEFENSE_REGIST = 6
+    CLAN_VS_TUTORIAL_DEFENSE_REGIST = 6,
+    [global::ProtoBuf.ProtoEnum(Name=@"PromiseAfterReceiveGift", Value=7)]
+    PromiseAfterReceiveGift = 7
   }
 }

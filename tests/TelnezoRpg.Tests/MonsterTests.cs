@@ -356,5 +356,272 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", Dialogs + "DlgLinkSystem_ReadyToBattle(Clone)/Dialog/Bg/BtnDictionary");
             Assert.NotNull(Player.Program.Find(Dialogs + "DlgLinkSystem_Dictionary(Clone)"));
         }
+
+        [Fact]
+        public void TheInfoTabsSlotsOpenTheEquipDetailWhichEquipsAndUnequipsAndRefusesTheWrongSlot()
+        {
+            GameSession.ToLobby();
+            MsgUserEquip artifact = UserDataManager.instance.GetUserEquipsByPartType(EquipPartType.EPT_Artifact)[0];
+            MsgUserMonster monster = new MsgUserMonster { id = 1, monster_uid = 1001, rune_slot_shape1 = MonsterRuneSlotShape.RUNE_SLOT_SHAPE_A, rune_slot_id1 = 1 };
+            GameObject info = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_MonsterInfo_Equip"));
+            info.name = "Info";
+            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_EquipDetail"));
+            go.name = "EquipDetail";
+            DlgMonsterInven_EquipDetail detail = go.GetComponent<DlgMonsterInven_EquipDetail>();
+            // The inventory's part: a tap on an equip slot opens the detail of what it holds, else of a spare.
+            info.GetComponent<DlgMonsterInven_MonsterInfo_Equip>().SetData(monster, (slot, userRune) => true, (slot, userEquip) =>
+            {
+                detail.SetData(userEquip == null ? DlgMonsterInven_EquipDetail.Type.Unequip : DlgMonsterInven_EquipDetail.Type.Equip, userEquip ?? artifact, monster, slot.Index);
+                return true;
+            });
+            Assert.Equal("rune_red_1", info.transform.Find("RuneSlot/Rune0/Rune").GetComponent<UISprite>().spriteName);
+
+            // A harmless mistake: the artifact offered for the shoes slot.
+            GameSession.Do("click", "Info/EquipSlot/Equip1");
+            Assert.Equal("Old Artifact", GameSession.Label("EquipDetail/Contents/Title"));
+            GameSession.Do("click", "EquipDetail/Contents/NotEquippedBtns/BtnEquip");
+            Assert.Equal("This gear does not fit that slot.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            Assert.Null(Player.Program.Find(Dialogs + "DlgMessageBox(Clone)"));
+
+            GameSession.Do("click", "Info/EquipSlot/Equip0");
+            GameSession.Do("click", "EquipDetail/Contents/NotEquippedBtns/BtnEquip");
+            Assert.Equal("Equip this gear?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => !go.activeSelf, 10f), "the detail stayed open after equipping");
+
+            // Worn (the inventory redraws the tab): taking it off costs the setting's unequip price.
+            monster.equip_id1 = artifact.id;
+            info.GetComponent<DlgMonsterInven_MonsterInfo_Equip>().SetData(monster, (slot, userRune) => true, (slot, userEquip) =>
+            {
+                detail.SetData(DlgMonsterInven_EquipDetail.Type.Equip, userEquip, monster, slot.Index);
+                return true;
+            });
+            GameSession.Do("click", "Info/EquipSlot/Equip0");
+            Assert.True(Player.Program.Find("EquipDetail/Contents/EquippedBtns/BtnUnequip") != null);
+            GameSession.Do("click", "EquipDetail/Contents/EquippedBtns/BtnUnequip");
+            Assert.Equal("100", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk/Price/Price"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => !go.activeSelf, 10f), "the detail stayed open after unequipping");
+            Object.Destroy(info);
+            Object.Destroy(go);
+        }
+
+        [Fact]
+        public void ALockedGearIsNotSoldAndAnUnlockedOnesSaleIsPricedInGold()
+        {
+            GameSession.ToLobby();
+            MsgUserEquip artifact = UserDataManager.instance.GetUserEquipsByPartType(EquipPartType.EPT_Artifact)[0];
+            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_EquipDetail"));
+            go.name = "EquipDetail";
+            MsgUserEquip locked = new MsgUserEquip { id = artifact.id, equip_uid = artifact.equip_uid, tier = 1, locked = true };
+            go.GetComponent<DlgMonsterInven_EquipDetail>().SetData(DlgMonsterInven_EquipDetail.Type.Unequip, locked, null, 0, true);
+            Assert.Equal("button_206", Player.Program.Find("EquipDetail/Contents/BtnEquipLock/Bg").GetComponent<UISprite>().spriteName);
+            GameSession.Do("click", "EquipDetail/Contents/NotEquippedBtns/BtnSell");
+            Assert.Equal("Locked equipment cannot be sold.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            Assert.Null(Player.Program.Find(Dialogs + "DlgMessageBox(Clone)"));
+
+            locked.locked = false;
+            GameSession.Do("click", "EquipDetail/Contents/NotEquippedBtns/BtnSell");
+            Assert.Equal("Sell this gear?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            Assert.Equal("150", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Custom/Common_SmallIconAndText(Clone)/Txt"));
+            Assert.Equal("icon_gold", Player.Program.Find(Dialogs + "DlgMessageBox(Clone)/Dialog/Custom/Common_SmallIconAndText(Clone)/Icon").GetComponent<UISprite>().spriteName);
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnClose");
+            Object.Destroy(go);
+        }
+
+        private static GameObject OpenBeyond(MsgUserMonster monster)
+        {
+            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_Popup_Beyond"));
+            go.name = "Beyond";
+            go.GetComponent<DlgMonsterInven_Popup_Beyond>().SetData(monster);
+            Player.Program.RunSeconds(0.2f);
+            return go;
+        }
+
+        [Fact]
+        public void BeyondAtTheMaxLevelWithTheStonesAsksThePriceAndGoesBeyond()
+        {
+            GameSession.ToLobby();
+            GameObject go = OpenBeyond(new MsgUserMonster { id = 1, monster_uid = 1001, lev = 50, grade = MonsterGrade.B });
+            Assert.Equal(UserDataManager.instance.GetUserItemByUid(3001).item_count + "/3", GameSession.Label("Beyond/Panel/BeyondStone/Stone0/Count"));
+            Assert.Equal(UserDataManager.instance.GetUserItemByUid(3002).item_count + "/2", GameSession.Label("Beyond/Panel/BeyondStone/Stone1/Count"));
+            Assert.False(Player.Program.Find("Beyond/Panel/BeyondStone/Stone2/Icon") != null);
+            Assert.Equal("Max level 50 > 60", GameSession.Label("Beyond/Panel/Info/Result/Content/Txt"));
+            // Grade B is one below the default skill's beyond grade: that skill is about to open.
+            Assert.NotNull(Player.Program.Find("Beyond/Panel/Info/Skill0/WillOpen"));
+            Assert.Null(Player.Program.Find("Beyond/Panel/Info/Skill1/WillOpen"));
+            Assert.True(Player.Program.Find("Beyond/Panel/BtnBeyond").GetComponent<UIButton>().isEnabled);
+
+            GameSession.Do("click", "Beyond/Panel/BtnBeyond");
+            Assert.Equal("Take this monster beyond its grade?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            Assert.Equal("5,000", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk/Price/Price"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgMonster3DInfo(Clone)") != null, 10f), "the beyond's result did not show");
+            Assert.Equal("The monster went beyond!", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            Object.Destroy(go);
+        }
+
+        [Fact]
+        public void BeyondIsOffBelowTheMaxLevelOrShortOfStonesAndAStoneLeadsToItsDungeon()
+        {
+            GameSession.ToLobby();
+            GameObject go = OpenBeyond(new MsgUserMonster { id = 1, monster_uid = 1001, lev = 49, grade = MonsterGrade.B });
+            Assert.False(Player.Program.Find("Beyond/Panel/BtnBeyond").GetComponent<UIButton>().isEnabled);
+            Assert.Null(Player.Program.Find("Beyond/Panel/Dark"));
+            // A tap on the fire stone offers the fire dungeon, open every day.
+            GameSession.Do("click", "Beyond/Panel/BeyondStone/Stone0");
+            Assert.Equal("Go to the Fire Dungeon for the stones?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnClose");
+            Object.Destroy(go);
+
+            // Fewer water stones held than the ten needed: the count in red and the button off.
+            go = OpenBeyond(new MsgUserMonster { id = 3, monster_uid = 1003, lev = 50, grade = MonsterGrade.B });
+            Assert.Equal(UserDataManager.instance.GetUserItemByUid(3002).item_count + "/10", GameSession.Label("Beyond/Panel/BeyondStone/Stone0/Count"));
+            Assert.Equal(ColorHelper._9, Player.Program.Find("Beyond/Panel/BeyondStone/Stone0/Count").GetComponent<UILabel>().color);
+            Assert.False(Player.Program.Find("Beyond/Panel/BtnBeyond").GetComponent<UIButton>().isEnabled);
+            Object.Destroy(go);
+
+            // At the top grade the panel is dimmed with its reason.
+            go = OpenBeyond(new MsgUserMonster { id = 1, monster_uid = 1001, lev = 80, grade = MonsterGrade.PLATINUM });
+            Assert.Equal("This monster is at the highest grade.", GameSession.Label("Beyond/Panel/Dark/TxtMsg"));
+            Object.Destroy(go);
+        }
+
+        [Fact]
+        public void TheBeyondShortCutSelectsTheStonesDungeonAndTellsWhenAnotherOpens()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgMonsterInven_Popup_Beyond_ShortCut");
+            string dlg = Dialogs + "DlgMonsterInven_Popup_Beyond_ShortCut(Clone)/Dialog/";
+            Player.Program.Find(Dialogs + "DlgMonsterInven_Popup_Beyond_ShortCut(Clone)").GetComponent<DlgMonsterInven_Popup_Beyond_ShortCut>()
+                .SetData(GameDataManager.instance.GetItem(3001));
+            Player.Program.RunSeconds(0.5f);
+            Assert.Equal("Go to the Fire Dungeon for the stones?", GameSession.Label(dlg + "Label"));
+            Assert.True(Player.Program.Find(dlg + "BtnShortCut").GetComponent<UIButton>().isEnabled);
+            Assert.NotNull(Player.Program.Find(dlg + "List/ScrollView/Cell_2/Selected"));
+
+            // The water dungeon opens on weekends only.
+            bool weekend = GameTime.GetDayOfWeekAsOpenDay() == MsgGeneralDungeonStageInfo.OpenDay.OPEN_DAY_SAT || GameTime.GetDayOfWeekAsOpenDay() == MsgGeneralDungeonStageInfo.OpenDay.OPEN_DAY_SUN;
+            GameSession.Do("click", dlg + "List/ScrollView/Cell_3");
+            Assert.Null(Player.Program.Find(dlg + "List/ScrollView/Cell_2/Selected"));
+            Assert.Equal(weekend ? "Go to the Water Dungeon for the stones?" : "The Water Dungeon (Water Star Stones) opens on weekends.", GameSession.Label(dlg + "Label"));
+            Assert.Equal(weekend, Player.Program.Find(dlg + "BtnShortCut").GetComponent<UIButton>().isEnabled);
+        }
+
+        [Fact]
+        public void TheDictionarysSpawnPageListsTheStagesWhereTheMonsterIsCaughtOrTellsHowItIsGot()
+        {
+            GameSession.ToLobby();
+            string dlg = Dialogs + "DlgMonsterDictionary_SpawnStage_Monster(Clone)/Dialog/";
+            DlgMonsterDictionary_SpawnStage_Monster page = Dialog.Create<DlgMonsterDictionary_SpawnStage_Monster>(false);
+            page.SetData(UserDataManager.instance.GetUserMonsterList(true).Find(m => m.monster_uid == 1001));
+            Player.Program.RunSeconds(0.5f);
+            Assert.Equal("A pup born in the embers of the meadow's campfires.", GameSession.Label(dlg + "Story/TxtStory"));
+            // Its fire pup is a capturable monster of the meadow's normal battles.
+            Assert.Equal("Starting Meadow", GameSession.Label(dlg + "Spawn/ScrollView/Cell_0/TxtStage"));
+            Assert.Equal("Normal", GameSession.Label(dlg + "Spawn/ScrollView/Cell_0/TxtDifficulty"));
+            Assert.Null(Player.Program.Find(dlg + "Spawn/ScrollView/Cell_1"));
+            Assert.False(Player.Program.Find(dlg + "BtnPrev").GetComponent<UIButton>().isEnabled);
+
+            // Its evolution is caught as the same pup.
+            GameSession.Do("click", dlg + "BtnNext");
+            Assert.True(Player.Program.Find(dlg + "BtnPrev").GetComponent<UIButton>().isEnabled);
+            Assert.Equal("Starting Meadow", GameSession.Label(dlg + "Spawn/ScrollView/Cell_0/TxtStage"));
+            Dialog.Clear();
+
+            page = Dialog.Create<DlgMonsterDictionary_SpawnStage_Monster>(false);
+            page.SetData(GameDataManager.instance.ConvertToDisplayMonster(GameDataManager.instance.GetMonster(1004), 0, MonsterGrade.Normal, MonsterStatWeightType.BALANCE, 0, 0, 0, 0));
+            Player.Program.RunSeconds(0.5f);
+            Assert.Equal("This monster comes only from summons.", GameSession.Label(dlg + "Spawn/TxtDesc"));
+            Assert.Null(Player.Program.Find(dlg + "Spawn/ScrollView"));
+        }
+
+        [Fact]
+        public void TheGiftBoxsMonsterTabListsTheMonsterGiftsByExpiryOrGradeAndReceivesOne()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgGift");
+            string gift = Dialogs + "DlgGift(Clone)/Dialog/";
+            GameSession.Do("click", gift + "Btns/BtnMonster");
+            // The monster gifts have their own tab and are not counted with the system's.
+            Assert.Equal("2", GameSession.Label(gift + "Btns/BtnMonster/TextBadge/Txt"));
+            Assert.Single(UserDataManager.instance.GetUserGift(MsgUserGift.GiftSenderType.System));
+            string panel = gift + "Contents/MonsterPanel/";
+            Assert.Equal("Leafling", GameSession.Label(panel + "List/Cell_0/Gift/MonsterItem_Reward/Name"));
+            Assert.Equal("Aquafin", GameSession.Label(panel + "List/Cell_1/Gift/MonsterItem_Reward/Name"));
+
+            // By grade: both are born Normal, so the later expiry comes first.
+            GameSession.Do("click", panel + "SortPopup/BtnOpen");
+            GameSession.Do("click", panel + "SortPopup/Btn1");
+            Assert.Equal("Aquafin", GameSession.Label(panel + "List/Cell_0/Gift/MonsterItem_Reward/Name"));
+            Assert.Equal("Grade (highest)", GameSession.Label(panel + "SortPopup/BtnOpen/Txt"));
+
+            GameSession.Do("click", panel + "List/Cell_0/BtnReceive");
+            Assert.True(GameSession.Until(() => Player.Program.Find(panel + "List/Cell_1") == null, 10f), "the received gift stayed in the list");
+            Assert.Equal("1", GameSession.Label(gift + "Btns/BtnMonster/TextBadge/Txt"));
+        }
+
+        [Fact]
+        public void RecommendedPartiesAreListedByBattleTypeAndAPlayerVotesForOneOnce()
+        {
+            GameSession.ToLobby();
+            string key = DlgMonsterRecommend_PartyPanel.get_vote_party_key("9401");
+            PlayerPrefs.SetString(key, string.Empty);
+            // The prefab's three tabs, story, dungeon and arena, in that order.
+            GameObject prefab = (GameObject)Resources.Load("UI/Lobby/MonsterRecommend/DlgMonsterRecommend_PartyPanel");
+            foreach (string tab in new[] { "BtnScenario", "BtnDungeon", "BtnArena" })
+            {
+                prefab.transform.Find("Btns/" + tab);
+            }
+            GameObject go = (GameObject)Object.Instantiate(prefab);
+            go.name = "Recommend";
+            Player.Program.RunSeconds(0.5f);
+            const string list = "Recommend/List/ScrollView/";
+            // The story parties; one with an empty member is left out.
+            Assert.Equal("12", GameSession.Label(list + "Cell_0/TxtVote"));
+            Assert.Equal("Flamepup", GameSession.Label(list + "Cell_0/Monster0/Name"));
+            Assert.Null(Player.Program.Find(list + "Cell_1"));
+
+            GameSession.Do("click", "Recommend/Btns/BtnArena");
+            Assert.Equal("7", GameSession.Label(list + "Cell_0/TxtVote"));
+            Assert.Null(Player.Program.Find(list + "Cell_0/Monster2"));
+
+            GameSession.Do("click", "Recommend/Btns/BtnScenario");
+            GameSession.Do("click", list + "Cell_0/BtnVote");
+            Assert.True(GameSession.Until(() => GameSession.Label(list + "Cell_0/TxtVote") == "13", 10f), "the vote was not counted");
+            GameSession.Do("click", list + "Cell_0/BtnVote");
+            Assert.Equal("You already voted for this party.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            PlayerPrefs.SetString(key, string.Empty);
+            Object.Destroy(go);
+        }
+
+        [Fact]
+        public void TheStorageListsTheMonstersInTheSortersOrderAndKeepsTheFilteredElements()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgMonsterStorage");
+            string dlg = Dialogs + "DlgMonsterStorage(Clone)/Dialog/";
+            string list = dlg + "List/ScrollView/";
+            // By grade (all the same), then level: the level 10 pup first.
+            Assert.Equal("Flamepup", GameSession.Label(list + "Cell_0/Name"));
+            Assert.True(Player.Program.Find(dlg + "Sorter/grid/Check_0/Check") != null);
+
+            GameSession.Do("click", dlg + "Sorter/grid/Check_4");
+            Assert.Equal("Aquafin", GameSession.Label(list + "Cell_0/Name"));
+            Assert.Null(Player.Program.Find(dlg + "Sorter/grid/Check_0/Check"));
+            GameSession.Do("click", dlg + "Sorter/grid/Check_3");
+            Assert.Equal(StringTable.Get(GameDataManager.instance.GetMonster(1002).name), GameSession.Label(list + "Cell_0/Name"));
+
+            // The filter's second element button is water: only the water monster stays.
+            GameObject filterPrefab = (GameObject)Resources.Load("UI/Lobby/MonsterStorage/DlgMonsterFilter");
+            filterPrefab.transform.Find("Dialog/auto_code:mTrElementBtns/Fire").GetComponent<UIButton>();
+            filterPrefab.transform.Find("Dialog/auto_code:mTrElementBtns/Water").GetComponent<UIButton>();
+            GameSession.Do("click", dlg + "BtnFilter");
+            GameSession.Do("click", Dialogs + "DlgMonsterFilter(Clone)/Dialog/auto_code:mTrElementBtns/Water");
+            GameSession.Do("click", Dialogs + "DlgMonsterFilter(Clone)/Dialog/auto_code:confirm");
+            Assert.Null(Player.Program.Find(Dialogs + "DlgMonsterFilter(Clone)"));
+            Assert.Equal("Aquafin", GameSession.Label(list + "Cell_0/Name"));
+            Assert.Null(Player.Program.Find(list + "Cell_1"));
+        }
     }
 }

@@ -198,7 +198,7 @@ namespace TelnezoRpg
             if (value is MsgUserSummonMonster) { Upsert(mSummonMonsters, (MsgUserSummonMonster)value, x => x.summon_uid); return; }
             if (value is MsgUserMeta) { SetOrUpdateUserMeta((MsgUserMeta)value); return; }
             if (value is MsgUserBooster) { if (first) mBoosters.Clear(); mBoosters.Add((MsgUserBooster)value); return; }
-            if (value is MsgRecommendMonsterParty) { if (first) mRecommendParties.Clear(); mRecommendParties.Add((MsgRecommendMonsterParty)value); return; }
+            if (value is MsgRecommendMonsterParty) { if (first) mRecommendParties.Clear(); Upsert(mRecommendParties, (MsgRecommendMonsterParty)value, x => x.id); return; }
             if (value is MsgMonsterSlotData) { if (first) mMonsterSlots.Clear(); if (name == "monster_slots") mMonsterSlots.Add((MsgMonsterSlotData)value); else if (name == "monster_slot") Upsert(mMonsterSlots, (MsgMonsterSlotData)value, x => x.index); return; }
             if (value is MsgFriend)
             {
@@ -524,7 +524,7 @@ namespace TelnezoRpg
         {
             if (party != null)
             {
-                mRecommendParties.Add(party);
+                Upsert(mRecommendParties, party, x => x.id);
             }
         }
 
@@ -611,12 +611,13 @@ namespace TelnezoRpg
 
         public List<MsgUserGift> GetUserGift(MsgUserGift.GiftSenderType senderType)
         {
-            return mGifts.FindAll(x => x.sender_type == senderType);
+            // instant monsters are listed in the gift box's monster tab
+            return mGifts.FindAll(x => x.sender_type == senderType && x.gift_type != MsgUserGift.GiftType.INSTANT_MONSTER);
         }
 
         public List<MsgUserGift> GetUserGiftInstantMonster()
         {
-            return mGifts.FindAll(x => x.gift_type == MsgUserGift.GiftType.INSTANT_MONSTER || x.gift_type == MsgUserGift.GiftType.InstantMonster);
+            return mGifts.FindAll(x => x.gift_type == MsgUserGift.GiftType.INSTANT_MONSTER);
         }
 
         /// <summary>Asks the server for the gift box again.</summary>
@@ -1021,9 +1022,11 @@ namespace TelnezoRpg
             }
         }
 
+        /// <summary>The index-th (from 1) recommended party of that battle type.</summary>
         public MsgRecommendMonsterParty GetRecommendMonsterParty(int battleType, int index)
         {
-            return index >= 1 && index <= mRecommendParties.Count ? mRecommendParties[index - 1] : null;
+            List<MsgRecommendMonsterParty> parties = mRecommendParties.FindAll(x => x.battle_type == battleType);
+            return index >= 1 && index <= parties.Count ? parties[index - 1] : null;
         }
 
         public List<MsgUserClanMember> GetClanViceMasterList()
