@@ -20,6 +20,9 @@ public class DlgMonsterSummon : Dialog
         mButtons.Add(GetDialogChild("Buttons/Compound").GetComponent<DlgMonsterSummon_CompoundButton>());
         mButtons.Add(GetDialogChild("Buttons/EventCompound").GetComponent<DlgMonsterSummon_EventCompoundButton>());
         mButtons.Add(GetDialogChild("Buttons/StarEssence").GetComponent<DlgMonsterSummon_StarEssenceHatcheryButton>());
+        mButtons.Add(GetDialogChild("Buttons/Revive").GetComponent<DlgMonsterSummon_ReviveButton>());
+        mButtons.Add(GetDialogChild("Buttons/LegendRevive").GetComponent<DlgMonsterSummon_LegendReviveButton>());
+        mButtons.Add(GetDialogChild("Buttons/EventRevive").GetComponent<DlgMonsterSummon_EventReviveButton>());
         foreach (DlgMonsterSummon_MainButton button in mButtons)
         {
             button.SetData();

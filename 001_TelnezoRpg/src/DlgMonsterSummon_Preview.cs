@@ -77,6 +77,25 @@ public class DlgMonsterSummon_Preview : MonoBehaviour
         Show();
     }
 
+    /// <summary>Shows the monsters that the revive event may bring back (its random table).</summary>
+    public void SetData(MsgReviveMonster revive, ReviveType type)
+    {
+        List<MsgUserMonster> userMonsters = new List<MsgUserMonster>();
+        MsgRandom random = GameDataManager.instance.GetRandom(revive.revive_monsters_uid);
+        if (random != null)
+        {
+            foreach (MsgRandomItem item in random.items)
+            {
+                MsgMonster monster = GameDataManager.instance.GetMonster(item.uid, true);
+                if (monster != null)
+                {
+                    userMonsters.Add(GameDataManager.instance.ConvertToDisplayMonster(monster, 1));
+                }
+            }
+        }
+        SetData(userMonsters);
+    }
+
     private void Show()
     {
         ShowEmpty(false);

@@ -604,7 +604,7 @@ public class DlgMonsterSummon_RevivePopup : Dialog {
 		                                {
 		                                    confirmMsg = StringTable.Get( "ustr.dlg.monster.summon.revive.upper.monster");
 		                                }
-		                                else if( monsterData.evolution > 1)
+		                                else if( (int)monsterData.evolution > 1)
 		                                {
 		                                    confirmMsg = StringTable.Get( "ustr.dlg.summon.evolved.monster");
 		                                }
@@ -743,7 +743,7 @@ public class DlgMonsterSummon_RevivePopup : Dialog {
 	{		
 		int reviveSpecialMaxCount = 0;
 		if( mReviveMonster != null)
-			reviveSpecialMaxCount = mReviveMonster.special_count;			
+			reviveSpecialMaxCount = (int)mReviveMonster.special_count;			
 		
 		NGUITools.SetActive( mTrReviveCount.gameObject, mReviveType == ReviveType.Revive);
 		NGUITools.SetActive( mTrEventReviveCount.gameObject, mReviveType == ReviveType.SpecialRevive

@@ -64,6 +64,12 @@ public class MonsterItem : MonoBehaviour
 		NGUITools.SetActive(transform.Find("Element").gameObject, showElement && monster != null);
 	}
 
+	/// <summary>Shows or hides the card.</summary>
+	public void SetActive(bool active)
+	{
+		NGUITools.SetActive(gameObject, active);
+	}
+
 	/// <summary>The game data's monster of the card's monster.</summary>
 	public MsgMonster Monster
 	{

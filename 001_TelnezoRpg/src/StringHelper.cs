@@ -28,6 +28,19 @@ public static class StringHelper
         }
     }
 
+    /// <summary>The name of a currency uid (gold, gem), else the name its uid key gives.</summary>
+    public static string ToCurrencyFromSpecialUID(uint uid)
+    {
+        switch ((Protocol.SpecialUid)uid)
+        {
+            case Protocol.SpecialUid.Gold: return TelnezoRpg.StringTable.Get("ustr.gold");
+            case Protocol.SpecialUid.Gem:
+            case Protocol.SpecialUid.Clan_Reward_Gem:
+            case Protocol.SpecialUid.Clan_Reward_Free_Gem: return TelnezoRpg.StringTable.Get("ustr.gem");
+            default: return TelnezoRpg.StringTable.Get(uid.ToStringByUID());
+        }
+    }
+
     /// <summary>The name of the item with that uid, or empty when the game data has no such item.</summary>
     public static string GetItemNameByUID(uint itemUid)
     {

@@ -354,5 +354,43 @@ namespace TelnezoRpg.Tests
             Assert.True(GameSession.Until(() => Player.Program.Find(Info) != null, 5f));
             Assert.Equal("Aquafin", GameSession.Label(Info + "/Info/Name"));
         }
+        [Fact]
+        public void EventReviveTakesThreeStarmonsAndShowsTheMonsterTheServerAnswers()
+        {
+            string popup = OpenFromSummon("EventRevive", "DlgMonsterSummon_RevivePopup");
+            Assert.Equal("Revive Festival", GameSession.Label(popup + "Title/Label"));
+            Assert.Equal("900", GameSession.Label(popup + "DlgMonsterSummon_Preview/BtnSummon/Price/Price"));
+            Assert.Equal("Festival revives 1/3", GameSession.Label(popup + "Status/Reward/RewardInfo/EventRevive/TxtCount"));
+            Assert.Null(Player.Program.Find(popup + "Status/Slot/ResourceSlot/Slot_0"));
+
+            GameSession.Do("click", popup + "List/ScrollView/Cell_1");
+            // An evolved starmon goes in only once the player confirms it.
+            Assert.Equal(StringTable.Get("ustr.dlg.summon.evolved.monster"), GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+            GameSession.Do("click", popup + "List/ScrollView/Cell_2");
+            GameSession.Do("click", popup + "List/ScrollView/Cell_3");
+            Assert.Equal("Flamehound", GameSession.Label(popup + "Status/Slot/ResourceSlot/Slot_1/Name"));
+            Assert.Equal("Special revive odds: 10%", GameSession.Label(popup + "Status/Slot/Info/TxtDesc"));
+
+            GameSession.Do("click", popup + "DlgMonsterSummon_Preview/BtnSummon");
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Info) != null, 10f));
+            Assert.Equal("Aquafin", GameSession.Label(Info + "/Info/Name"));
+            Assert.Equal("", GameSession.Label(popup + "Status/Slot/ResourceSlot/Slot_1/Name"));
+        }
+
+        [Fact]
+        public void ReviveWantsAllFiveSlotsAndNotTheRepresentativeStarmon()
+        {
+            string popup = OpenFromSummon("Revive", "DlgMonsterSummon_RevivePopup");
+            Assert.Equal("Revives 2/5", GameSession.Label(popup + "Status/Reward/RewardInfo/Revive/TxtCount"));
+            GameSession.Do("click", popup + "List/ScrollView/Cell_0");
+            Assert.Equal(StringTable.Get("ustr.dlg.monster.unavailable.represent.monster"), GameSession.Label(Toast));
+            Assert.Equal("", GameSession.Label(popup + "Status/Slot/ResourceSlot/Slot_0/Name"));
+
+            GameSession.Do("click", popup + "List/ScrollView/Cell_2");
+            Assert.Equal("Aquafin", GameSession.Label(popup + "Status/Slot/ResourceSlot/Slot_0/Name"));
+            Assert.False(Player.Program.Find(popup + "DlgMonsterSummon_Preview/BtnSummon").GetComponent<UIButton>().isEnabled);
+        }
     }
 }
