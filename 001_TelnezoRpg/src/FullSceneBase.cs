@@ -11,6 +11,8 @@ public class FullSceneBase : MonoBehaviour
 	public static string LatestSceneName;
 	public static string LatestRootName;
 	public static string CurrFullSceneName;
+	/// <summary>Told what the scene asks of the screen that opened it (a code and its data).</summary>
+	public static System.Action<int, string> SetOnMessageFullScene;
 
 	protected Transform mTrSceneRoot;
 	protected Transform mTrUIRoot;
