@@ -392,5 +392,18 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Aquafin", GameSession.Label(popup + "Status/Slot/ResourceSlot/Slot_0/Name"));
             Assert.False(Player.Program.Find(popup + "DlgMonsterSummon_Preview/BtnSummon").GetComponent<UIButton>().isEnabled);
         }
+
+        [Fact]
+        public void ReviveInfoListsTheStarmonsItMayReviveAndItsSpecialReward()
+        {
+            string popup = OpenFromSummon("Revive", "DlgMonsterSummon_RevivePopup");
+            string info = Dialogs + "DlgMonsterSummon_RevivePanel_Info(Clone)/Dialog/";
+            GameSession.Do("click", popup + "Status/Slot/Info/ReviveInfo/BtnInfo");
+            Assert.Equal("Leafling x1\nFlamehound x1", GameSession.Label(info + "TxtDesc"));
+            GameSession.Do("click", info + "BtnClose");
+
+            GameSession.Do("click", popup + "Status/Reward/RewardInfo/Revive/BtnInfo");
+            Assert.Equal(StringTable.Get("ustr.gem") + " x50", GameSession.Label(info + "TxtDesc"));
+        }
     }
 }
