@@ -357,6 +357,24 @@ namespace TelnezoRpg.Tests
         [Fact]
         public void EventReviveTakesThreeStarmonsAndShowsTheMonsterTheServerAnswers()
         {
+            // A festival revive takes three starmons besides the representative one: the user got a
+            // fourth (a good one) earlier; logging in again puts the account's back.
+            GameSession.ToLobby();
+            MsgUserMonster got = new MsgUserMonster { id = 4, user_id = 1, monster_uid = 1004, lev = 1, stat_weight_type = MonsterStatWeightType.MonsterStatWeightType_Good };
+            UserDataManager.instance.Apply(new Response { monsterSummonByRevive = new RspMonsterSummonByRevive { result_monster = got } });
+            try
+            {
+                EventReviveTakesThreeStarmons();
+            }
+            finally
+            {
+                SceneManager.CurrScene = string.Empty;
+                GameSession.ToLobby();
+            }
+        }
+
+        private static void EventReviveTakesThreeStarmons()
+        {
             string popup = OpenFromSummon("EventRevive", "DlgMonsterSummon_RevivePopup");
             Assert.Equal("Revive Festival", GameSession.Label(popup + "Title/Label"));
             Assert.Equal("900", GameSession.Label(popup + "DlgMonsterSummon_Preview/BtnSummon/Price/Price"));
