@@ -206,6 +206,29 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Step 2", GameSession.Label(Upgrade + "_lbNextTier"));
         }
 
+        [Fact]
+        public void UpgradeShortOfGoldOpensTheGoldShopInsteadOfAsking()
+        {
+            OpenUpgrade(1);
+            MsgUser user = UserDataManager.instance.User.Msg;
+            uint gold = user.gold;
+            try
+            {
+                user.gold = 300;
+                GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_0");
+                GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_1");
+                GameSession.Do("click", Upgrade + "Dialog/BtnUpgrade");
+
+                // 700 gold short: the shop of gold opens, and the upgrade is not asked for.
+                Assert.Equal("Not enough gold. Buy more?", GameSession.Label("UIRoot/Container/DialogBase/DlgInstantShop(Clone)/Dialog/Desc"));
+                Assert.NotNull(Player.Program.Find(Upgrade + "_btnUpgrade"));
+            }
+            finally
+            {
+                user.gold = gold;
+            }
+        }
+
         private const string Result11 = "UIRoot/FullSceneEquip11Result(Clone)/";
 
         /// <summary>
