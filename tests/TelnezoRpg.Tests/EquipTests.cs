@@ -229,62 +229,98 @@ namespace TelnezoRpg.Tests
             }
         }
 
-        private const string Result11 = "UIRoot/FullSceneEquip11Result(Clone)/";
+        /// <summary>The equipment draw's answer handed to the box scene, as its statics ask of the buyer.</summary>
+        private class EquipDrawAnswer
+        {
+            public bool Received;
+
+            public void OnPacketRspShopPurchase(Clover.HttpResponseCode httpCode, Result resCode, RspShopPurchase rsp)
+            {
+                FullSceneEquipRelated.AllEquipResults = rsp.user_equip_rewards;
+                FullSceneEquipRelated.AllItemResults = new List<MsgUserItem>();
+                FullSceneEquipRelated.ShopItemUid = rsp.shop_item_uid;
+                FullSceneEquipRelated.SkipAll = false;
+                Received = true;
+            }
+        }
+
+        private const string Scene = "FullSceneEquipRelated(Clone)/UIRoot/";
+        private const string Result11 = Scene + "FullSceneEquip11Result(Clone)/";
 
         /// <summary>
-        /// The eleven-draw result as the equipment scene lays it over its UI, with the slots of its prefab
-        /// (ten under Equips, the special one under SpecialEquip, and the middle one).
+        /// Buys the eleven-draw and plays the box scene on its answer. The scene's content is the engine's: its
+        /// sequence, and the result's slots (ten under Equips, the special one under SpecialEquip, the middle one).
         /// </summary>
-        private static void ShowResult(int equipCount)
+        private static GameObject PlayDraw(MsgUserItem extraItem = null)
         {
             GameSession.ToLobby();
-            GameObject shownBefore = Player.Program.Find("UIRoot/FullSceneEquip11Result(Clone)");
-            if (shownBefore != null)
+            EquipDrawAnswer answer = new EquipDrawAnswer();
+            Client.instance.RegisterPacketHandler(answer);
+            Client.instance.RequestShopPurchase(8291, 1, 0);
+            Assert.True(GameSession.Until(() => answer.Received, 10f));
+            Client.instance.UnregisterPacketHandler(answer);
+            if (extraItem != null)
             {
-                Object.DestroyImmediate(shownBefore);
+                FullSceneEquipRelated.AllItemResults.Add(extraItem);
             }
-            GameObject prefab = ResourceManager.instance.Load("UI/FullScene/FullSceneEquip11Result", null) as GameObject;
+
+            GameObject result = ResourceManager.instance.Load("UI/FullScene/FullSceneEquip11Result", null) as GameObject;
             for (int i = 0; i < 10; i++)
             {
-                prefab.transform.Find("Equips/EquipItemRoot" + i);
+                result.transform.Find("Equips/EquipItemRoot" + i);
             }
-            prefab.transform.Find("SpecialEquip/EquipItemRoot10");
-            prefab.transform.Find("Equips/EquipItemRootMiddle");
-
-            List<MsgEquipReward> rewards = new List<MsgEquipReward>();
-            for (int i = 0; i < equipCount; i++)
+            result.transform.Find("SpecialEquip/EquipItemRoot10");
+            result.transform.Find("Equips/EquipItemRootMiddle");
+            GameObject scene = Resources.Load("FullSceneEquipRelated") as GameObject;
+            if (scene.transform.Find("Sequence").GetComponent<WellFired.USSequencer>() == null)
             {
-                MsgUserEquip equip = new MsgUserEquip { id = 100UL + (ulong)i, equip_uid = 1, tier = 1 };
-                rewards.Add(new MsgEquipReward { grade = GameDataManager.instance.GetEquip(equip.equip_uid).grade, user_equip = equip });
+                scene.transform.Find("Sequence").gameObject.AddComponent<WellFired.USSequencer>();
             }
-            FullSceneEquip11Result result = NGUITools.AddChild(GlobalGOHolder.UIRoot, prefab).GetComponent<FullSceneEquip11Result>();
-            result.SetUserItems(new List<MsgUserItem> { UserDataManager.instance.GetUserItemByUid(3631) });
-            result.SetUserEquips(rewards);
-            result.SetShopItem(8291, 0);
-            Player.Program.RunSeconds(3f);
+            GameObject played = Object.Instantiate(scene);
+            Player.Program.RunSeconds(5f);
+            return played;
         }
 
         [Fact]
-        public void ElevenDrawResultShowsEachEquipmentInItsSlotThenTheCrystalsAndTheCloseButton()
+        public void ElevenDrawSceneShowsEachEquipmentTheServerAnsweredThenTheCrystalsAndClosesBackToTheLobby()
         {
-            ShowResult(10);
-            Assert.NotNull(Player.Program.Find(Result11 + "Equips/EquipItemRoot0/FullSceneEquip11Result_EquipItem_Normal(Clone)"));
-            for (int i = 1; i <= 10; i++)
+            UICamera uiCamera = GlobalGOHolder.UICamera.GetComponent<UICamera>();
+            LayerMask lobbyMask = uiCamera.eventReceiverMask;
+            GameObject scene = PlayDraw();
+            Assert.Equal(0, (int)uiCamera.eventReceiverMask);
+
+            List<MsgEquipReward> answered = FullSceneEquipRelated.AllEquipResults;
+            Assert.Equal(11, answered.Count);
+            for (int i = 0; i < 11; i++)
             {
                 string slot = i < 10 ? "Equips/EquipItemRoot" + i : "SpecialEquip/EquipItemRoot10";
                 GameObject shown = Player.Program.Find(Result11 + slot).transform.GetChild(0).gameObject;
-                Assert.Equal(100UL + (ulong)(i - 1), shown.GetComponent<CommonInvenItem>().UserEquip.id);
+                Assert.Equal(answered[i].user_equip.id, shown.GetComponent<CommonInvenItem>().UserEquip.id);
             }
+            // The grade-2 equipment comes in the 4-star frame.
+            Assert.NotNull(Player.Program.Find(Result11 + "SpecialEquip/EquipItemRoot10/FullSceneEquip11Result_EquipItem_4Star(Clone)"));
             Assert.Equal("15", GameSession.Label(Result11 + "Crystal/GainCrystal/Txt"));
+
             GameSession.Do("click", Result11 + "FullSceneClose/Btn");
+            Assert.True(scene == null);
+            Assert.Equal((int)lobbyMask, (int)uiCamera.eventReceiverMask);
         }
 
         [Fact]
-        public void ElevenDrawResultDrawsNothingWhenTheRewardsOutnumberTheSlots()
+        public void ElevenDrawSceneDrawsNothingWhenTheRewardsOutnumberTheSlots()
         {
-            ShowResult(11);
-            Assert.Null(Player.Program.Find(Result11 + "Equips/EquipItemRoot0/FullSceneEquip11Result_EquipItem_Normal(Clone)"));
-            Assert.Null(Player.Program.Find(Result11 + "FullSceneClose"));
+            GameObject scene = PlayDraw(UserDataManager.instance.GetUserItemByUid(3631));
+            try
+            {
+                Assert.NotNull(Player.Program.Find(Result11 + "Equips"));
+                Assert.Equal(0, Player.Program.Find(Result11 + "Equips/EquipItemRoot0").transform.childCount);
+                Assert.Null(Player.Program.Find(Result11 + "FullSceneClose"));
+            }
+            finally
+            {
+                Object.Destroy(scene);
+                Player.Program.RunSeconds(0.1f);
+            }
         }
     }
 }
