@@ -154,6 +154,26 @@ namespace TelnezoRpg.Tests
             Assert.False(Player.Program.Find(Ship + "Main/Contents/DlgShip_ModulePanel/Main/List/ScrollView/Cell_1/Contents/BtnEnhance").GetComponent<UIButton>().isEnabled);
         }
 
+        [Fact]
+        public void AStackPickedDownToNoneAddsNoMaterial()
+        {
+            OpenEngineModule();
+            string cell = MaterialCell(3501);
+            GameSession.Do("click", cell);
+            const string picker = "UIRoot/Container/DialogBase/DlgShipEngineModule_MaterialAmount(Clone)/Dialog/";
+            for (int i = 0; i < 3; i++)
+            {
+                GameSession.Do("click", picker + "Middle/auto_code:mCtrlSlider/Adjustment/BtnMinus");
+            }
+            Assert.Equal(0, Player.Program.Find(picker + "Middle/auto_code:mCtrlSlider").GetComponent<CtrlSlider>().CurrentCount);
+            GameSession.Do("click", picker + "auto_code:mBtnConfirm");
+
+            Assert.Null(Player.Program.Find(cell + "/Check"));
+            Assert.Equal("0", GameSession.Label(Module + "Left/auto_code:mBtnEnhance/auto_code:mLbMoney"));
+            Assert.Equal("40.00%", GameSession.Label(Module + "Left/Rune_PowerUp/auto_code:mLbPercentToLevelUp"));
+            Assert.False(Player.Program.Find(Module + "Left/auto_code:mBtnEnhance").GetComponent<UIButton>().isEnabled);
+        }
+
         private const string Upgrade = "UIRoot/Container/DialogBase/DlgUpgradeEquip(Clone)/";
 
         private static void OpenUpgrade(ulong userEquipId)
