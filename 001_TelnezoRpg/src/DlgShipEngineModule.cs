@@ -537,7 +537,7 @@ public class DlgShipEngineModule : Dialog {
     void AddUserItemToListFromUIDs(ref List<MsgUserItem> list, string[] uids) {
         foreach (var uidStr in uids) {
             var uid = GameDataManager.instance.GetUidByString(uidStr);
-            var user_item = UserDataManager.instance.GetUserItemByUid(uid);
+            var user_item = UserDataManager.instance.GetUserItemByUid(uid, false);
 
             if (user_item == null) {
                 continue;

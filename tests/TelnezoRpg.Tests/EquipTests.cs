@@ -121,6 +121,11 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Attack +5%", GameSession.Label(Ship + "Main/Contents/DlgShip_ModulePanel/Main/List/ScrollView/Cell_1/Contents/TxtEngine"));
             Assert.Equal("Engine Module", GameSession.Label(Module + "title/auto_code:mLbTitle"));
             Assert.Equal("40.00%", GameSession.Label(Module + "Left/Rune_PowerUp/auto_code:mLbPercentToLevelUp"));
+            // Only the foods and stones owned are offered.
+            foreach (UnityEngine.Transform cell in Player.Program.Find(Module + "Right/List/auto_code:mInfiniteScrollPanel").transform)
+            {
+                Assert.True(!cell.gameObject.activeSelf || cell.GetComponentInChildren<ItemIcon>(true).transform.Find("Txt").GetComponent<UILabel>().text != "0", cell.name);
+            }
 
             // Three of the 60-exp food (100 each, the whole stack in the amount picker), then one of the 150-exp food.
             GameSession.Do("click", MaterialCell(3501));
