@@ -28,6 +28,19 @@ public static class StringHelper
         }
     }
 
+    /// <summary>The name of a currency uid (gold, gem, energy, star chip), empty for another uid.</summary>
+    public static string ToCurrencyFromSpecialUID(uint uid)
+    {
+        switch ((Protocol.SpecialUid)uid)
+        {
+            case Protocol.SpecialUid.Gold: return StringTable.Get("ustr.gold");
+            case Protocol.SpecialUid.Gem: return StringTable.Get("ustr.gem");
+            case Protocol.SpecialUid.Energy: return StringTable.Get("ustr.energy");
+            case Protocol.SpecialUid.STARCHIP: return StringTable.Get("ustr.starchip");
+            default: return string.Empty;
+        }
+    }
+
     /// <summary>The name of the item with that uid, or empty when the game data has no such item.</summary>
     public static string GetItemNameByUID(uint itemUid)
     {
@@ -47,11 +60,23 @@ public static class StringHelper
     }
 
     /// <summary>The mark of a clan member's grade: the master's, a vice master's, or none.</summary>
+    /// <summary>The arena league's mark for that many winning points.</summary>
+    public static string GetLeagueMarkByWinningPoint(uint winningPoint)
+    {
+        Protocol.MsgArenaGrade grade = TelnezoRpg.GameDataManager.instance.GetArenaGradeByWinningPoint(winningPoint);
+        return grade != null ? grade.icon : string.Empty;
+    }
+
     public static string GetClanMasterIcon(Protocol.MsgUserClanMember member)
     {
-        if (member.member_grade == Protocol.ClanMemberGrade.CMG_MASTER)
+        return GetClanMasterIcon(member.member_grade);
+    }
+
+    public static string GetClanMasterIcon(Protocol.ClanMemberGrade grade)
+    {
+        if (grade == Protocol.ClanMemberGrade.CMG_MASTER)
             return "icon_clan_master";
-        return member.member_grade == Protocol.ClanMemberGrade.CMG_VICE_MASTER ? "icon_clan_vicemaster" : string.Empty;
+        return grade == Protocol.ClanMemberGrade.CMG_VICE_MASTER ? "icon_clan_vicemaster" : string.Empty;
     }
 
     /// <summary>The message a defense deck carries when its owner wrote none.</summary>

@@ -439,6 +439,198 @@ namespace TelnezoRpg.Tests
             Assert.Equal(0f, dlg.transform.Find("Dialog/BtnConfirm/IconFill").GetComponent<UISprite>().fillAmount);
         }
 
+        private const string PackageShop = "UIRoot/Container/DialogBase/DlgPackageShop(Clone)/Dialog/";
+
+        /// <summary>The package shop opened from the lobby on the tab of that index, once the user's package states came.</summary>
+        private static void OpenPackageShopTab(int tab)
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgPackageShop");
+            Assert.True(GameSession.Until(() => UserDataManager.instance.GetUserPackageItemByItemUid(9801) != null && GameSession.Label(PackageShop + "Tabs/Tab4/Txt") != null, 10f));
+            GameSession.Do("click", PackageShop + "Tabs/Tab" + tab);
+        }
+
+        [Fact]
+        public void AStarterPackageShowsItsRewardsAndOneAlreadyBoughtIsRefused()
+        {
+            OpenPackageShopTab(1);
+            string panel = PackageShop + "Contents/StarterPanel/";
+            Assert.Equal("Begin your journey!", GameSession.Label(panel + "Upper/Txt"));
+            Assert.Equal("x50,000", GameSession.Label(panel + "Middle/Bonuses/Bonus-2/Desc/numbers"));
+            Assert.Equal("Only once per account", GameSession.Label(panel + "Middle/ShopBar/Desc/Txt"));
+            Assert.Equal(new Vector3(1.2f, 1.2f, 1f), Player.Program.Find(panel + "Middle/Reward/ImgReward/Main").transform.localScale);
+
+            PackageItemData state = UserDataManager.instance.GetUserPackageItemByItemUid(9803);
+            state.package_item_state = PackageItemState.IS_BUY_Y;
+            try
+            {
+                GameSession.Do("click", panel + "Middle/ShopBar/BtnBuy");
+                Assert.Equal("You already bought this package.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+                Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgMessageBox(Clone)"));
+            }
+            finally
+            {
+                state.package_item_state = PackageItemState.Unpurchased;
+            }
+            GameSession.Do("click", panel + "Middle/ShopBar/BtnBuy");
+            Assert.Equal("Buy Starter Package?", GameSession.Label("UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/Message/Main"));
+        }
+
+        [Fact]
+        public void ALevelupPackagesReachedFreeRowIsOpenAndItsPaidRowsWaitForThePurchase()
+        {
+            OpenPackageShopTab(2);
+            string lists = PackageShop + "Contents/ListsPanel/ShopLists/";
+            Assert.Equal("Reach level 5", GameSession.Label(lists + "Left/List/ScrollView/Cell_0/Txt"));
+            Assert.True(Player.Program.Find(lists + "Left/List/ScrollView/Cell_0/BtnReward").GetComponent<UIButton>().isEnabled);
+            Assert.False(Player.Program.Find(lists + "Right/List/ScrollView/Cell_1/BtnReward").GetComponent<UIButton>().isEnabled);
+            Assert.True(Player.Program.Find(lists + "Right/BtnBuy").GetComponent<UIButton>().isEnabled);
+        }
+
+        [Fact]
+        public void AMonsterPackageCountsItsPurchasesTowardItsTwoBonuses()
+        {
+            OpenPackageShopTab(3);
+            string panel = PackageShop + "Contents/MonsterPanel/";
+            Assert.Equal("Flamepup(Fire) x1", GameSession.Label(panel + "Upper/Content/Reward/TxtMonsterName"));
+            Assert.Equal("Bought 6/10", GameSession.Label(panel + "Lower/BoughtCount"));
+            Assert.NotNull(Player.Program.Find(panel + "Lower/Left/Reward/Complete"));
+            Assert.Null(Player.Program.Find(panel + "Lower/Right/Reward/Complete"));
+            // Bought before and open again: it can be bought once more.
+            Assert.True(Player.Program.Find(panel + "Upper/Content/BtnBuy").GetComponent<UIButton>().isEnabled);
+        }
+
+        [Fact]
+        public void TheLobbysPackageBannerOpensItsPackageInThePackageShopAndItsCloseHidesItInTheLobby()
+        {
+            GameSession.ToLobby();
+            string banner = "UIRoot/Container/LobbyUI(Clone)/ShopPackageNotice";
+            Assert.Equal("Junior Package", GameSession.Label(banner + "/Title"));
+            GameSession.Do("click", banner);
+            Assert.True(GameSession.Until(() => Player.Program.Find(PackageShop + "Contents/JuniorPanel") != null, 10f));
+
+            try
+            {
+                GameSession.Do("click", banner + "/BtnClose");
+                Assert.Null(Player.Program.Find(banner));
+                Assert.False(UserDataManager.instance.ShowPackageBanner);
+            }
+            finally
+            {
+                UserDataManager.instance.ShowPackageBanner = true;
+            }
+        }
+
+        [Fact]
+        public void ASupportPackageIsBoughtOnceItsStageIsClearedAndACashOneEndsUnpaid()
+        {
+            GameSession.ToLobby();
+            string booster = "UIRoot/Container/DialogBase/DlgBoosterPackage(Clone)/Dialog/";
+            GameSession.Do("click", "UIRoot/Container/LobbyUI(Clone)/BoosterPackageShopIcon");
+            Assert.Equal("Fire Super Stone Shard x 3", GameSession.Label(booster + "Contents/Main/Name"));
+            Assert.Equal("Bought 0/3: a bonus Starmon each time!", GameSession.Label(booster + "Contents/Main/Limited/Txt"));
+            Assert.Equal("Need a hand? I've got supplies.", GameSession.Label("UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/Talk/Txt"));
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/BtnNext");
+
+            // The unlock stage is not cleared yet: no purchase is offered.
+            GameSession.Do("click", booster + "Contents/BtnBuy");
+            Assert.Equal("Clear the hard stage to unlock support packages.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgMessageBox(Clone)"));
+
+            GameDataManager.instance.UpdateUserStageDifficulty(9831, StageDifficultyType.SDT_HARD, true);
+            GameSession.Do("click", booster + "Contents/BtnBuy");
+            string box = "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/";
+            Assert.Equal("Buy Benedict's Support?", GameSession.Label(box + "Message/Main"));
+            GameSession.Do("click", box + "BtnOk");
+            Assert.True(GameSession.Until(() => GameSession.Label("UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/Talk/Txt") == "Pleasure doing business!", 10f));
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/BtnNext");
+
+            // The monthly bundle counts what was bought of its limit this month.
+            GameSession.Do("click", booster + "BTNs/Common_Button_Tab_1");
+            Assert.Equal("5 a month (3/5)", GameSession.Label(booster + "Contents/Main/Limited/Txt"));
+
+            ulong gem = UserDataManager.instance.User.Gem;
+            GameSession.Do("click", booster + "BTNs/Common_Button_Tab_2");
+            GameSession.Do("click", booster + "Contents/BtnBuy");
+            Assert.True(GameSession.Until(() => GameSession.Label(box + "Message/Main") == "The purchase was not completed. ", 10f));
+            Assert.Equal(gem, UserDataManager.instance.User.Gem);
+            Assert.Empty(Billing.StoreBilling.Unfinished());
+        }
+
+        [Fact]
+        public void ALightContractIsSignedWithTheChosenContractorAndItsNextLevelsBonusIsTaken()
+        {
+            GameSession.ToLobby();
+            string light = "UIRoot/Container/DialogBase/DlgLightContract(Clone)/Dialog/";
+            string box = "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/";
+            GameSession.Do("open", "DlgLightContract");
+            GameSession.Do("click", light + "ContractPanel/View_1");
+            Assert.Equal("Each level brings a gift.", GameSession.Label(light + "ContractPanel/Desc/Txt_1"));
+            Assert.Null(Player.Program.Find(light + "ContractPanel/View_0/Selected"));
+
+            // Cancelled: nothing is signed.
+            GameSession.Do("click", light + "ContractPanel/BtnContract");
+            Assert.Equal("Sign a contract with Aquafin?", GameSession.Label(box + "Message/Main"));
+            GameSession.Do("click", box + "BtnClose");
+            Assert.NotNull(Player.Program.Find(light + "ContractPanel"));
+            Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgContract_Script(Clone)"));
+
+            GameSession.Do("click", light + "ContractPanel/BtnContract");
+            GameSession.Do("click", box + "BtnOk");
+            string script = "UIRoot/Container/DialogBase/DlgContract_Script(Clone)/Dialog/";
+            Assert.True(GameSession.Until(() => GameSession.Label(script + "TxtMessage") == "Flamepup signed the contract with you!", 10f));
+            GameSession.Do("click", script + "BtnClose");
+
+            Assert.Equal("2/11", GameSession.Label(light + "BonusPanel/Info/Gauge/Txt"));
+            Assert.NotNull(Player.Program.Find(light + "BonusPanel/Rewards/Reward_1/Completed"));
+            Assert.NotNull(Player.Program.Find(light + "BonusPanel/Rewards/Reward_2/NextTag"));
+            GameSession.Do("click", light + "BonusPanel/BtnGetBonus");
+            Assert.True(GameSession.Until(() => GameSession.Label("UIRoot/Container/DialogBase/DlgMessageBand(Clone)/Dialog/Desc") == "You received 30 Gems.", 10f));
+            Assert.Equal("3/11", GameSession.Label(light + "BonusPanel/Info/Gauge/Txt"));
+        }
+
+        [Fact]
+        public void ADarkContractsBonusIsTakenOnceADay()
+        {
+            GameSession.ToLobby();
+            MsgContract contract = UserDataManager.instance.DarkContract;
+            contract.last_reward_date = (ulong)GameTime.ServerUtcNow;
+            try
+            {
+                DlgDarkContract dlg = Dialog.Create<DlgDarkContract>();
+                dlg.SetPanelType(DlgDarkContract.PanelType.BonusPanel);
+                string bonus = Path(dlg) + "/Dialog/BonusPanel/";
+                Assert.True(GameSession.Until(() => GameSession.Label(bonus + "Info/Gauge/Txt") == "4/10", 10f));
+                Assert.Equal("Flamehound", GameSession.Label(bonus + "Rewards/Reward_9/TxtName"));
+                Assert.False(Player.Program.Find(bonus + "BtnGetBonus").GetComponent<UIButton>().isEnabled);
+            }
+            finally
+            {
+                contract.last_reward_date = 0;
+            }
+        }
+
+        [Fact]
+        public void APackageShopPackageIsBoughtWithGemsAndACashOneEndsUnpaid()
+        {
+            OpenPackageShopTab(0);
+            ulong gem = UserDataManager.instance.User.Gem;
+            string shop = PackageShop;
+            string box = "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/";
+            Assert.Equal("Junior Package", GameSession.Label(shop + "Tabs/Tab0/Txt"));
+
+            GameSession.Do("click", shop + "Contents/JuniorPanel/Bottom/PurchaseBtn");
+            Assert.Equal("Junior Package", GameSession.Label(box + "Title"));
+            GameSession.Do("click", box + "BtnOk");
+            Assert.True(GameSession.Until(() => GameSession.Label("UIRoot/Container/Toast(Clone)/Txt") == "The package's reward was sent to your gift box.", 10f));
+
+            GameSession.Do("click", shop + "Tabs/Tab4");
+            GameSession.Do("click", shop + "Contents/JuniorPanel/Bottom/PurchaseBtn");
+            Assert.True(GameSession.Until(() => GameSession.Label(box + "Message/Main") == "The purchase was not completed. ", 10f));
+            Assert.Equal(gem, UserDataManager.instance.User.Gem);
+            Assert.Empty(Billing.StoreBilling.Unfinished());
+        }
+
         [Fact]
         public void APromisePackageForCashGoesToTheStoreAndEndsUnpaid()
         {

@@ -379,6 +379,12 @@ namespace TelnezoRpg
 			return MonsterMap.TryGetValue(uid, out monster) ? monster : null;
 		}
 
+		/// <summary>The monster as shown at level 0, in the grade it is born with.</summary>
+		public MsgUserMonster ConvertToDisplayMonster(MsgMonster monster)
+		{
+			return ConvertToDisplayMonster(monster, 0);
+		}
+
 		/// <summary>The monster as shown at that level, in the grade it is born with.</summary>
 		public MsgUserMonster ConvertToDisplayMonster(MsgMonster monster, uint lev)
 		{
@@ -740,6 +746,13 @@ namespace TelnezoRpg
 		public bool HasAvailableToBuyShopItem(MsgShopItem.CategoryType category, MsgShopItem.WhereType where)
 		{
 			return GetShopItemByCategoryType(category, where, true).Count > 0;
+		}
+
+		/// <summary>True if an item on sale there, priced in priceType, is one the user can pay for.</summary>
+		public bool HasAvailableToBuyShopItem(MsgShopItem.CategoryType category, MsgShopItem.WhereType where, PriceType priceType)
+		{
+			return GetShopItemByCategoryType(category, where, true).Select(uid => GetShopItem(uid))
+				.Any(i => i != null && i.price != null && i.price.type == priceType && UserDataManager.instance.IsAvailableToBuy(i.price));
 		}
 
 		public MsgShopItem GetShopItemByAppStorePid(AppStore store, string productId)

@@ -54,6 +54,7 @@ namespace TelnezoRpg
         private readonly List<MsgUserShip> mShips = new List<MsgUserShip>();
         private readonly List<MsgUserShipModuleUpgrade> mShipModules = new List<MsgUserShipModuleUpgrade>();
         private readonly List<MsgUserShopMeta> mShopMetas = new List<MsgUserShopMeta>();
+        private readonly List<PackageItemData> mPackageItems = new List<PackageItemData>();
         private readonly List<MsgUserShopItemBundle> mShopItemBundles = new List<MsgUserShopItemBundle>();
         private readonly List<MsgUserSummonMonster> mSummonMonsters = new List<MsgUserSummonMonster>();
         private readonly List<MsgUserMeta> mMetas = new List<MsgUserMeta>();
@@ -191,6 +192,7 @@ namespace TelnezoRpg
             if (value is MsgUserMonsterCostume) { Upsert(mCostumes, (MsgUserMonsterCostume)value, x => x.uid); return; }
             if (value is MsgUserShip) { Upsert(mShips, (MsgUserShip)value, x => x.shop_item_uid); return; }
             if (value is MsgUserShipModuleUpgrade) { Upsert(mShipModules, (MsgUserShipModuleUpgrade)value, x => (ulong)x.module_type); return; }
+            if (value is PackageItemData) { Upsert(mPackageItems, (PackageItemData)value, x => x.shop_item_uid); return; }
             if (value is MsgUserShopMeta) { Upsert(mShopMetas, (MsgUserShopMeta)value, x => x.shop_item_uid); return; }
             if (value is MsgUserShopItemBundle) { Upsert(mShopItemBundles, (MsgUserShopItemBundle)value, x => x.shop_item_uid); return; }
             if (value is MsgUserSummonMonster) { Upsert(mSummonMonsters, (MsgUserSummonMonster)value, x => x.summon_uid); return; }
@@ -267,7 +269,7 @@ namespace TelnezoRpg
                 dungeons.Add((MsgFriendDungeonFindHistory)value);
                 return;
             }
-            if (value is MsgContract || value is MsgReviveMonsterData || value is MsgCaptureFestival || value is MsgSpecialGuardianDungeonDate)
+            if (value is MsgContract || value is MsgReviveMonsterData || value is MsgCaptureFestival || value is MsgSpecialGuardianDungeonDate || value is MsgGachaShopEvent)
             {
                 mSingles[name] = value;
                 return;
@@ -423,6 +425,24 @@ namespace TelnezoRpg
         public MsgUserMonster GetUserMonsterById(ulong id, bool includeFriend = false)
         {
             return mMonsters.Find(x => x.id == id);
+        }
+
+        /// <summary>
+        /// One round's deck of a clan versus clan slot (five places a round, the fifth hidden): the
+        /// monster in each place, from the user's own monsters when isMine, else from monsters; an
+        /// empty place or an id that neither holds is null. Added to result when one is given.
+        /// </summary>
+        public List<MsgArenaMonster> GetArenaMonsterListFromCVCMonsterSlot(bool isMine, int round, MsgUserCVCMonsterSlot slot, List<MsgUserMonster> monsters, List<MsgArenaMonster> result)
+        {
+            const int perRound = 5;
+            List<MsgArenaMonster> list = result ?? new List<MsgArenaMonster>();
+            for (int i = (round - 1) * perRound; i < round * perRound && i < slot.monster_ids.Count; i++)
+            {
+                ulong id = slot.monster_ids[i];
+                MsgUserMonster monster = id == 0 ? null : isMine ? GetUserMonsterById(id) : monsters.Find(x => x.id == id);
+                list.Add(monster == null ? null : new MsgArenaMonster { monster = monster });
+            }
+            return list;
         }
 
         public List<MsgUserMonster> GetUserMonsterList(bool includeLocked, bool includeExploring = true)
@@ -645,6 +665,11 @@ namespace TelnezoRpg
 
         // ---- shop, ships ----
 
+        public PackageItemData GetUserPackageItemByItemUid(uint shopItemUid)
+        {
+            return mPackageItems.Find(x => x.shop_item_uid == shopItemUid);
+        }
+
         public MsgUserShopMeta GetUserShopMetaByItemUid(uint shopItemUid)
         {
             return mShopMetas.Find(x => x.shop_item_uid == shopItemUid);
@@ -727,6 +752,11 @@ namespace TelnezoRpg
         public CVCSeasonState ClanCVCSeasonState { get { MsgClan clan = Clan; return clan != null ? clan.cvc_season_state : default(CVCSeasonState); } }
 
         public MsgCVCPhaseHistory UserClanCVCPhaseHistory { get { return Single<MsgCVCPhaseHistory>("user_clan_cvc_phase_history"); } }
+        /// <summary>The gacha shop's running festival (its kind and the reward a summon gives).</summary>
+        public MsgGachaShopEvent CurrGachaShopEvent { get { return Single<MsgGachaShopEvent>("curr_gacha_shop_event"); } }
+        /// <summary>The two clans' histories of the phase that ended last, for its result.</summary>
+        public MsgCVCPhaseHistory UserClanCVCPrevPhaseHistory { get { return Single<MsgCVCPhaseHistory>("user_clan_cvc_prev_phase_history"); } }
+        public MsgCVCPhaseHistory EnemyClanCVCPrevPhaseHistory { get { return Single<MsgCVCPhaseHistory>("enemy_clan_cvc_prev_phase_history"); } }
 
         public ClanBattleSeasonState GetClanBattleSeasonState { get; set; }
 
@@ -1001,8 +1031,9 @@ namespace TelnezoRpg
             return mClanMembers.FindAll(x => x.member_grade.ToString().ToUpperInvariant().Contains("VICE"));
         }
 
-        public uint PrevPhaseCVCMemberCount { get; set; }
-        public uint PrevEnemyPhaseCVCMemberCount { get; set; }
+        /// <summary>How many members each clan entered in the phase that ended last, from its history.</summary>
+        public uint PrevPhaseCVCMemberCount { get { MsgCVCPhaseHistory h = UserClanCVCPrevPhaseHistory; return h != null ? h.cvc_member_count : 0; } }
+        public uint PrevEnemyPhaseCVCMemberCount { get { MsgCVCPhaseHistory h = EnemyClanCVCPrevPhaseHistory; return h != null ? h.cvc_member_count : 0; } }
         public double UserClanTimezone { get { return mUser != null ? mUser.TimeZone / 3600.0 : 0; } }
 
         public ShipLobbyType SelectedUserShip { get; set; }
@@ -1102,8 +1133,32 @@ namespace TelnezoRpg
             return new MsgUserSkillBookSelectionSlot();
         }
 
-        public MsgCVCPhaseBonusPoint GetPhaseBonusPointByCondition(bool enemy) { return null; }
-        public MsgCVCPhaseBonusPoint GetPhaseBonusPointByMemberCount(int memberCount, uint seasonIdx) { return null; }
+        /// <summary>The bonus row of the running phase for one side: by the count of members it entered and its season.</summary>
+        public MsgCVCPhaseBonusPoint GetPhaseBonusPointByCondition(bool enemy)
+        {
+            MsgCVCPhaseHistory history = enemy ? EnemyClanCVCPhaseHistory : UserClanCVCPhaseHistory;
+            MsgClanSeason season = GameDataManager.instance.GetCurrentClanSeason();
+            uint seasonIdx = history != null ? history.cvc_season_idx : season != null ? season.idx : 0;
+            return GetPhaseBonusPointByMemberCount((enemy ? mEnemyClanCVCMembers : mClanCVCMembers).Count, seasonIdx);
+        }
+
+        /// <summary>
+        /// The bonus row for that member count: one made for the season first, else one for every
+        /// season (max_cvc_season_idx 9999); null when the table has none.
+        /// </summary>
+        public MsgCVCPhaseBonusPoint GetPhaseBonusPointByMemberCount(int memberCount, uint seasonIdx)
+        {
+            MsgCVCPhaseBonusPoint found = null;
+            foreach (MsgCVCPhaseBonusPoint p in GameDataManager.instance.CVCPhaseBonusPoint)
+            {
+                if (p.member_count == memberCount && (p.max_cvc_season_idx == seasonIdx || p.max_cvc_season_idx >= 9999)
+                    && (found == null || p.max_cvc_season_idx < found.max_cvc_season_idx))
+                {
+                    found = p;
+                }
+            }
+            return found;
+        }
 
         public SocketType SelectedSocketType { get; set; }
         public ChannelType SelectedChannelType { get; set; }
