@@ -36,6 +36,10 @@ public class FullSceneMonsterRelated : FullSceneBase
     protected bool mTouched;
     protected SkipState mSkipState = SkipState.Wait;
 
+    /// <summary>The monster the scene shows in its first place, and its model once loaded.</summary>
+    protected MsgUserMonster Monster1;
+    protected GameObject goMonster1;
+
     protected override void Start()
     {
         base.Start();
@@ -75,15 +79,38 @@ public class FullSceneMonsterRelated : FullSceneBase
     /// <summary>Loads the monster's model under the scene's "MonsterRoot" before the sequence shows it.</summary>
     protected IEnumerator coPreloadMonster(MsgUserMonster userMonster)
     {
-        MsgMonster monster = userMonster != null ? GameDataManager.instance.GetMonster(userMonster.monster_uid, true) : null;
-        if (monster != null)
-        {
-            GameObject go = MonsterLoader.LoadMonster(monster.resource_name, userMonster.stat_weight_type);
-            if (go != null)
-            {
-                go.transform.parent = mTrSceneRoot.Find("MonsterRoot");
-            }
-        }
+        LoadMonsterModel(userMonster);
         yield return null;
+    }
+
+    /// <summary>Shows Monster1's model in the scene, in place of the one shown before.</summary>
+    protected void LoadMonster1()
+    {
+        DestroyMonster1();
+        goMonster1 = LoadMonsterModel(Monster1);
+    }
+
+    protected void DestroyMonster1()
+    {
+        if (goMonster1 != null)
+        {
+            Destroy(goMonster1);
+        }
+        goMonster1 = null;
+    }
+
+    private GameObject LoadMonsterModel(MsgUserMonster userMonster)
+    {
+        MsgMonster monster = userMonster != null ? GameDataManager.instance.GetMonster(userMonster.monster_uid, true) : null;
+        if (monster == null)
+        {
+            return null;
+        }
+        GameObject go = MonsterLoader.LoadMonster(monster.resource_name, userMonster.stat_weight_type);
+        if (go != null)
+        {
+            go.transform.parent = mTrSceneRoot.Find("MonsterRoot");
+        }
+        return go;
     }
 }

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using TelnezoRpg;
 
 public class FullSceneMonthlyMonster : FullSceneMonsterRelated
 {
@@ -340,7 +341,7 @@ public class FullSceneMonthlyMonster : FullSceneMonsterRelated
                 return false;
             }
 
-            Protocol.StageDifficultyType difficulty_type = Protocol.StageDifficultyType.EASY;
+            Protocol.StageDifficultyType difficulty_type = Protocol.StageDifficultyType.SDT_EASY;
             TelnezoRpg.GameDataManager.StageLinkItem stage_link_item = TelnezoRpg.GameDataManager.instance.GetStageLinkItem(cond_uid, difficulty_type);
             if(stage_link_item == null){
                 return false;

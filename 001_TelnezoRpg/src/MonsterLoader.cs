@@ -23,6 +23,12 @@ public static class MonsterLoader
 		return go;
 	}
 
+	/// <summary>The monster's large icon on the texture of an object (its art under "MonsterLargeIcon/", by resource name).</summary>
+	public static void SetMonsterLargeIcon(string resourceName, MonsterStatWeightType statWeight, GameObject go)
+	{
+		go.GetComponent<UITexture>().mainTexture = ResourceManager.instance.Load("MonsterLargeIcon/" + resourceName) as Texture;
+	}
+
 	/// <summary>The icon's sprite is the monster's resource name; the stat weight keeps the prefab's frame.</summary>
 	public static void SetMonsterIcon(string resourceName, MonsterStatWeightType statWeight, GameObject go, bool pixelPerfect = true)
 	{

@@ -93,6 +93,13 @@ public class MonsterSettingData
     public MsgMonsterSkill CondActiveSkill { get; private set; }
     public MsgStatusEffect CondActiveSkillStatusEffectBeyond { get; private set; }
 
+    /// <summary>Takes the user's monster (kept encoded) in place of the one it was made with.</summary>
+    public void SetUserMonster(TelnezoRpg.EncProto<MsgUserMonster> um)
+    {
+        userMonster = um.RawObject;
+        UserMonster = um;
+    }
+
     /// <summary>The user's monster kept encoded in memory, as the battle's notices read it.</summary>
     public TelnezoRpg.EncProto<MsgUserMonster> UserMonster { get; private set; }
 

@@ -18,6 +18,8 @@ namespace Protocol
     {
       [global::ProtoBuf.ProtoEnum(Name=@"NONE", Value=0)]
       NONE = 0,
+      [global::ProtoBuf.ProtoEnum(Name=@"POINT", Value=1)]
+      POINT = 1,
       [global::ProtoBuf.ProtoEnum(Name=@"TICKET", Value=2)]
       TICKET = 2,
       [global::ProtoBuf.ProtoEnum(Name=@"CLAN_TICKET", Value=3)]

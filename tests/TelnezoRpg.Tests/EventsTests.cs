@@ -388,5 +388,57 @@ namespace TelnezoRpg.Tests
             Assert.Equal("clan_festival_ticket", texture.mainTexture.name);
             Object.Destroy(go);
         }
+        private const string MonthlyScene = "FullSceneMonthlyMonster/UIRoot/Container/";
+
+        /// <summary>The monthly monster's full scene over the lobby, made from its scene's content (as the scene loads it).</summary>
+        private static GameObject OpenMonthlyFullScene()
+        {
+            GameSession.ToLobby();
+            GameObject scene = Object.Instantiate(ResourceManager.instance.Load("Scene/FullSceneMonthlyMonster") as GameObject);
+            scene.name = "FullSceneMonthlyMonster";
+            GameSession.Do("wait", "0.5");
+            return scene;
+        }
+
+        [Fact]
+        public void MonthlyMonsterFullSceneShowsTheSeasonsStarmonAndOpensItsQuests()
+        {
+            GameObject scene = OpenMonthlyFullScene();
+            try
+            {
+                Assert.Equal("Monthly Starmon", GameSession.Label(MonthlyScene + "Top/TopLeft/Title"));
+                Assert.Equal("League bonus x1.2", GameSession.Label(MonthlyScene + "Bottom/BottomRight/ArenaBuffInfo/Txt"));
+                Assert.Equal("1/2", GameSession.Label(MonthlyScene + "Bottom/BottomRight/Mission/Count"));
+                Assert.Equal("Super Evolution Lab", GameSession.Label(MonthlyScene + "Bottom/BottomRight/MoveShortCut/Txt"));
+                Assert.NotNull(Player.Program.Find("FullSceneMonthlyMonster/MonsterRoot/monster_1003"));
+
+                GameSession.Do("click", MonthlyScene + "Bottom/BottomRight/Mission");
+                Assert.Equal("1/2 quests done", GameSession.Label(MonthlyQuest + "/TxtSubTitle"));
+
+                // The story opens the Starmon's page of the dictionary.
+                GameSession.Do("click", MonthlyScene + "Top/TopRight/Story");
+                Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgMonsterDictionary_SpawnStage_Monster(Clone)"));
+            }
+            finally
+            {
+                Object.Destroy(scene);
+            }
+        }
+
+        [Fact]
+        public void MonthlyMonsterShortcutToAPlaceNotOpenYetOnlySaysSo()
+        {
+            GameObject scene = OpenMonthlyFullScene();
+            try
+            {
+                GameSession.Do("click", MonthlyScene + "Bottom/BottomRight/MoveShortCut");
+                Assert.Equal(StringTable.Get("ustr.dlg.quest.direct.link.toastmsg"), GameSession.Label("UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/Message/Main"));
+                Assert.NotNull(Player.Program.Find(MonthlyScene + "Top/TopLeft/Title"));
+            }
+            finally
+            {
+                Object.Destroy(scene);
+            }
+        }
     }
 }

@@ -16,6 +16,12 @@ namespace TelnezoRpg
 			return GameDataManager.IsClan(bt);
 		}
 
+		/// <summary>The costume the user's monster wears, or null without one.</summary>
+		public static MsgMonsterCostume Costume(this MsgUserMonster userMonster)
+		{
+			return userMonster.costume_uid != 0 ? GameDataManager.instance.GetMonsterCostume(userMonster.costume_uid) : null;
+		}
+
 		/// <summary>The monthly monster's league (arena) bonus, as its text shows it.</summary>
 		public static string ToLeagueBuffFormattedString(this MsgMonthlyMonsterData data)
 		{

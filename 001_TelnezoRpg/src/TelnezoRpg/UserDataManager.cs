@@ -984,6 +984,24 @@ namespace TelnezoRpg
         /// <summary>The user's monthly monster quests by their monster.</summary>
         public Dictionary<uint, MsgUserMonthlyMonsterQuest> UserMonthlyMonsterQuests { get { return mUserMonthlyMonsterQuests; } }
 
+        /// <summary>The user's monthly monster quests of the user's current season.</summary>
+        public List<MsgUserMonthlyMonsterQuest> GetValidUserMonthlyMonsterQuests()
+        {
+            List<MsgUserMonthlyMonsterQuest> quests = new List<MsgUserMonthlyMonsterQuest>();
+            MsgUserMonthlyMonster user = UserMonthlyMonster;
+            if (user != null)
+            {
+                foreach (MsgUserMonthlyMonsterQuest quest in mUserMonthlyMonsterQuests.Values)
+                {
+                    if (quest.monthly_monster_season_idx == user.monthly_monster_season_idx)
+                    {
+                        quests.Add(quest);
+                    }
+                }
+            }
+            return quests;
+        }
+
         public string GetSummonBadgeText(MsgSummon.SummonType type) { return string.Empty; }
         /// <summary>How many eggs the user holds, to hatch.</summary>
         public string GetSummonByEggBadgeText()

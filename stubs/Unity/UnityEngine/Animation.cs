@@ -5,6 +5,12 @@ namespace UnityEngine
     {
         public WrapMode wrapMode { get; set; }
 
+        /// <summary>Clips are art: a model here carries none.</summary>
+        public AnimationClip GetClip(string name)
+        {
+            return null;
+        }
+
         public bool Play(string animation)
         {
             return true;

@@ -17,7 +17,9 @@ namespace UnityEngine
 
     public enum WrapMode
     {
-        Default = 0
+        Default = 0,
+        Once = 1,
+        Loop = 2
     }
 
     public enum TextureWrapMode
