@@ -206,7 +206,8 @@ namespace TelnezoRpg.Tests
         [Fact]
         public void BingoNoticeOpensTheBingoWithTheBingosMadeOfTheSet()
         {
-            GameSession.ToLobby();
+            // The bingo's time counts from the login: a fresh one has no reward due yet.
+            LoginAgain();
             Assert.Equal("0/12", GameSession.Label(Lobby + "/BingoEventNotice/TextBadge/Txt"));
 
             GameSession.Do("click", Lobby + "/BingoEventNotice");

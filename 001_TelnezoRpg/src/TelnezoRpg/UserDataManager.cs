@@ -78,7 +78,7 @@ namespace TelnezoRpg
         };
         private readonly Dictionary<string, object> mSingles = new Dictionary<string, object>();
         private readonly HashSet<string> mSeen = new HashSet<string>();
-        private readonly DateTime mLoginTime = DateTime.UtcNow;
+        private DateTime mLoginTime = DateTime.UtcNow;
 
         // ---- filling ----
 
@@ -96,6 +96,7 @@ namespace TelnezoRpg
             if (response.userLoginRsp != null)
             {
                 Clear();
+                mLoginTime = DateTime.UtcNow;
                 GetClanBattleSeasonState = response.userLoginRsp.clan_battle_season_state;
             }
             ApplyClanMemberChanges(response);
