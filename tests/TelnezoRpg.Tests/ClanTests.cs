@@ -812,5 +812,19 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Festival egg", GameSession.Label(dlg + "Summon/PanelContents/Desc/TxtTitle"));
             Assert.Equal("30/60", GameSession.Label(dlg + "Summon/PanelContents/Amount/TxtCount"));
         }
+
+        [Fact]
+        public void OurShipShowsItsMembersDefenseDeckRoundByRound()
+        {
+            OpenBattleField();
+            GameSession.Do("click", Field + "Main/Contents/ScrollView/Our/Ship_0");
+            string deck = Dialogs + "DlgClanVersus_DefenseDeck(Clone)/Dialog/";
+            Assert.True(GameSession.Until(() => GameSession.Label(deck + "UserProfile/TxtName") == "Friend", 10f));
+            Assert.Equal("Flamepup", GameSession.Label(deck + "Contents/MiddlePanel/Deck_0/Slot_0/Name"));
+            // Five places a round: the sixth id opens the second round.
+            Assert.Equal("Aquafin", GameSession.Label(deck + "Contents/MiddlePanel/Deck_1/Slot_0/Name"));
+            // Another member's deck is only read: nothing to submit.
+            Assert.Null(Player.Program.Find(deck + "Bottom/BtnSubmit"));
+        }
     }
 }
