@@ -48,7 +48,16 @@ namespace Protocol {
       // the festival (event) shop's and the energy refills' items, under the names the purchase managers use
       EVENT = CT_Festival,
       CT_CLAN_SHOP = CT_Clan,
-      stamina_re = CT_Etc
+      stamina_re = CT_Etc,
+      // the same values under the names the lobby's shop banners use
+      PACKAGE = CT_Package,
+      GEM = CT_Cash,
+      GOLD = CT_InstantGold,
+      SPECIAL = CT_ItemBundle,
+      [global::ProtoBuf.ProtoEnum(Name=@"CT_UserShip", Value=15)]
+      USER_SHIP = 15,
+      [global::ProtoBuf.ProtoEnum(Name=@"CT_MateriaSetItem", Value=16)]
+      MATERIA_SET_ITEM = 16
     }
   
     #endregion
@@ -237,6 +246,36 @@ namespace Protocol {
       Attention = 95,
       [global::ProtoBuf.ProtoEnum(Name=@"AttentionMonsterGacha", Value=96)]
       AttentionMonsterGacha = 96,
+      // the same values under the names the package shop and the lobby's shop banners use
+      SHOP_PACKAGE = IT_PremiumPackage,
+      SHOP_ITEM_LEVELUP_PACKAGE = IT_LevelupPackage,
+      SHOP_ITEM_ADVENTURE_PACKAGE = IT_AdventurePackage,
+      // the time-limited set offered once (the promise package, bought through DlgPromise_Package)
+      MATERIA_TYPE_SET_ITEM_FIREWORK = IT_Promise_Package,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_ModuleUpgrade", Value=97)]
+      MATERIA_TYPE_MODULE_UPGRADE = 97,
+      // the support package sold for a period, which no stage unlocks
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_BoosterPackagePeriod", Value=98)]
+      BOOSTER_PACKAGE_PERIOD = 98,
+      // the daily bonus rewards of the contracts, under the names the contracts use
+      MONSTER = IT_Monster,
+      MONSTER_GRADE = IT_Monster,
+      HATCH_MONSTER = IT_InstantMonster,
+      INSTANT_MONSTER_GRADE = IT_InstantMonster,
+      EGG = IT_MonsterEgg,
+      FOOD = IT_Food,
+      CURRENCY = IT_Gold,
+      CURRENCY_ARENA_TICKET = IT_ArenaTicket,
+      DRAGON_TICKET = IT_DungeonTicket,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_Item", Value=99)]
+      ITEM = 99,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_ArenaPoint", Value=100)]
+      ARENA_POINT = 100,
+      CURRENCY_ARENA_POINT = ARENA_POINT,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_Material", Value=101)]
+      MATERIAL = 101,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_Coin", Value=102)]
+      COIN = 102,
     }
   
     #endregion
@@ -329,6 +368,10 @@ namespace Protocol {
       // the in-game popups (inventory extension), under the name the game's scripts use
       INGAME = WT_Popup,
       SHOP_PRODUCT = WT_Shop,
+      [global::ProtoBuf.ProtoEnum(Name=@"WT_FeverTimeSupportSetItem", Value=16)]
+      SHOP_FEVERTIME_SUPPORT_SET_ITEM = 16,
+      [global::ProtoBuf.ProtoEnum(Name=@"WT_Materia", Value=17)]
+      SHOP_MATERIA = 17,
     }
   
     #endregion

@@ -791,6 +791,11 @@ namespace TelnezoRpg
             return Send(new Request { receivePackageReward = req });
         }
 
+        public uint RequestPackageItemData()
+        {
+            return Send(new Request { packageItemData = new ReqPackageItemData() });
+        }
+
         public uint RequestPromisePackageCheck(uint packageUid)
         {
             ReqPromisePackageCheck req = new ReqPromisePackageCheck();
@@ -913,6 +918,11 @@ namespace TelnezoRpg
             req.monster_slot = monsterSlot;
             req.message = message ?? string.Empty;
             return Send(new Request { setCVCDefenceMonsterSlotReq = req });
+        }
+
+        public uint RequestVoteRecommendMonsterParty(uint partyId)
+        {
+            return Send(new Request { voteRecommendMonsterParty = new ReqVoteRecommendMonsterParty { id = partyId } });
         }
 
         public uint RequestSetLockEquip(ulong equipId, bool locked)

@@ -379,6 +379,12 @@ namespace TelnezoRpg
 			return MonsterMap.TryGetValue(uid, out monster) ? monster : null;
 		}
 
+		/// <summary>The monster as shown at level 0, in the grade it is born with.</summary>
+		public MsgUserMonster ConvertToDisplayMonster(MsgMonster monster)
+		{
+			return ConvertToDisplayMonster(monster, 0);
+		}
+
 		/// <summary>The monster as shown at that level, in the grade it is born with.</summary>
 		public MsgUserMonster ConvertToDisplayMonster(MsgMonster monster, uint lev)
 		{
@@ -481,10 +487,10 @@ namespace TelnezoRpg
 			return monster != null && monster.evolution == MonsterEvolution.SPECIAL_EVOLUTION;
 		}
 
-		public uint GetMonsterGainType(uint monsterUid)
+		public MonsterGainType GetMonsterGainType(uint monsterUid)
 		{
 			MsgMonster monster = GetMonster(monsterUid, true);
-			return monster != null ? monster.gain_type : 0;
+			return monster != null ? (MonsterGainType)monster.gain_type : MonsterGainType.MGT_NONE;
 		}
 
 		/// <summary>Monster uids in the order of the monster dictionary.</summary>

@@ -54,6 +54,7 @@ namespace TelnezoRpg
         private readonly List<MsgUserShip> mShips = new List<MsgUserShip>();
         private readonly List<MsgUserShipModuleUpgrade> mShipModules = new List<MsgUserShipModuleUpgrade>();
         private readonly List<MsgUserShopMeta> mShopMetas = new List<MsgUserShopMeta>();
+        private readonly List<PackageItemData> mPackageItems = new List<PackageItemData>();
         private readonly List<MsgUserShopItemBundle> mShopItemBundles = new List<MsgUserShopItemBundle>();
         private readonly List<MsgUserSummonMonster> mSummonMonsters = new List<MsgUserSummonMonster>();
         private readonly List<MsgUserMeta> mMetas = new List<MsgUserMeta>();
@@ -191,12 +192,13 @@ namespace TelnezoRpg
             if (value is MsgUserMonsterCostume) { Upsert(mCostumes, (MsgUserMonsterCostume)value, x => x.uid); return; }
             if (value is MsgUserShip) { Upsert(mShips, (MsgUserShip)value, x => x.shop_item_uid); return; }
             if (value is MsgUserShipModuleUpgrade) { Upsert(mShipModules, (MsgUserShipModuleUpgrade)value, x => (ulong)x.module_type); return; }
+            if (value is PackageItemData) { Upsert(mPackageItems, (PackageItemData)value, x => x.shop_item_uid); return; }
             if (value is MsgUserShopMeta) { Upsert(mShopMetas, (MsgUserShopMeta)value, x => x.shop_item_uid); return; }
             if (value is MsgUserShopItemBundle) { Upsert(mShopItemBundles, (MsgUserShopItemBundle)value, x => x.shop_item_uid); return; }
             if (value is MsgUserSummonMonster) { Upsert(mSummonMonsters, (MsgUserSummonMonster)value, x => x.summon_uid); return; }
             if (value is MsgUserMeta) { SetOrUpdateUserMeta((MsgUserMeta)value); return; }
             if (value is MsgUserBooster) { if (first) mBoosters.Clear(); mBoosters.Add((MsgUserBooster)value); return; }
-            if (value is MsgRecommendMonsterParty) { if (first) mRecommendParties.Clear(); mRecommendParties.Add((MsgRecommendMonsterParty)value); return; }
+            if (value is MsgRecommendMonsterParty) { if (first) mRecommendParties.Clear(); Upsert(mRecommendParties, (MsgRecommendMonsterParty)value, x => x.id); return; }
             if (value is MsgMonsterSlotData) { if (first) mMonsterSlots.Clear(); if (name == "monster_slots") mMonsterSlots.Add((MsgMonsterSlotData)value); else if (name == "monster_slot") Upsert(mMonsterSlots, (MsgMonsterSlotData)value, x => x.index); return; }
             if (value is MsgFriend)
             {
@@ -522,7 +524,7 @@ namespace TelnezoRpg
         {
             if (party != null)
             {
-                mRecommendParties.Add(party);
+                Upsert(mRecommendParties, party, x => x.id);
             }
         }
 
@@ -609,12 +611,13 @@ namespace TelnezoRpg
 
         public List<MsgUserGift> GetUserGift(MsgUserGift.GiftSenderType senderType)
         {
-            return mGifts.FindAll(x => x.sender_type == senderType);
+            // instant monsters are listed in the gift box's monster tab
+            return mGifts.FindAll(x => x.sender_type == senderType && x.gift_type != MsgUserGift.GiftType.INSTANT_MONSTER);
         }
 
         public List<MsgUserGift> GetUserGiftInstantMonster()
         {
-            return mGifts.FindAll(x => x.gift_type == MsgUserGift.GiftType.INSTANT_MONSTER || x.gift_type == MsgUserGift.GiftType.InstantMonster);
+            return mGifts.FindAll(x => x.gift_type == MsgUserGift.GiftType.INSTANT_MONSTER);
         }
 
         /// <summary>Asks the server for the gift box again.</summary>
@@ -662,6 +665,11 @@ namespace TelnezoRpg
         }
 
         // ---- shop, ships ----
+
+        public PackageItemData GetUserPackageItemByItemUid(uint shopItemUid)
+        {
+            return mPackageItems.Find(x => x.shop_item_uid == shopItemUid);
+        }
 
         public MsgUserShopMeta GetUserShopMetaByItemUid(uint shopItemUid)
         {
@@ -1014,9 +1022,11 @@ namespace TelnezoRpg
             }
         }
 
+        /// <summary>The index-th (from 1) recommended party of that battle type.</summary>
         public MsgRecommendMonsterParty GetRecommendMonsterParty(int battleType, int index)
         {
-            return index >= 1 && index <= mRecommendParties.Count ? mRecommendParties[index - 1] : null;
+            List<MsgRecommendMonsterParty> parties = mRecommendParties.FindAll(x => x.battle_type == battleType);
+            return index >= 1 && index <= parties.Count ? parties[index - 1] : null;
         }
 
         public List<MsgUserClanMember> GetClanViceMasterList()
