@@ -60,6 +60,11 @@ public class ShopPackageNotice : MonoBehaviour
     private string mIconName = string.Empty;
 
     protected MsgShopItem mShopItem;
+    /// <summary>The offer's package type: the ship type of an air ship on offer, else 0.</summary>
+    protected int mPackageType
+    {
+        get { return mShopItem == null ? 0 : (int)GameDataManager.instance.GetUserShipTypeByUid(mShopItem.uid, false); }
+    }
     /// <summary>
     /// Starts as an empty delegate so callers need no null check, though OnBtnShop still tests for
     /// null.

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Protocol;
+using UnityEngine;
 using Xunit;
 
 namespace TelnezoRpg.Tests
@@ -825,6 +826,25 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Aquafin", GameSession.Label(deck + "Contents/MiddlePanel/Deck_1/Slot_0/Name"));
             // Another member's deck is only read: nothing to submit.
             Assert.Null(Player.Program.Find(deck + "Bottom/BtnSubmit"));
+        }
+
+        [Fact]
+        public void TheAirShipNoticeHidesItselfWithNoAirShipOnOffer()
+        {
+            GameSession.ToLobby();
+            GameObject lobbyUi = GameObject.Find("UIRoot/Container/LobbyUI(Clone)");
+            GameObject notice = new GameObject("CVCAirShipNotice");
+            notice.transform.SetParent(lobbyUi.transform, false);
+            try
+            {
+                notice.AddComponent<CVCAirShipNotice>();
+                Player.Program.RunSeconds(0.5f);
+                Assert.False(notice.activeSelf);
+            }
+            finally
+            {
+                Object.Destroy(notice);
+            }
         }
     }
 }
