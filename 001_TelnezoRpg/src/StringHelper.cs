@@ -28,16 +28,18 @@ public static class StringHelper
         }
     }
 
-    /// <summary>The name of a currency uid (gold, gem, energy, star chip), empty for another uid.</summary>
+    /// <summary>The name of a currency uid (gold, gem, energy, star chip), else the name its uid key gives.</summary>
     public static string ToCurrencyFromSpecialUID(uint uid)
     {
         switch ((Protocol.SpecialUid)uid)
         {
             case Protocol.SpecialUid.Gold: return StringTable.Get("ustr.gold");
-            case Protocol.SpecialUid.Gem: return StringTable.Get("ustr.gem");
+            case Protocol.SpecialUid.Gem:
+            case Protocol.SpecialUid.Clan_Reward_Gem:
+            case Protocol.SpecialUid.Clan_Reward_Free_Gem: return StringTable.Get("ustr.gem");
             case Protocol.SpecialUid.Energy: return StringTable.Get("ustr.energy");
             case Protocol.SpecialUid.STARCHIP: return StringTable.Get("ustr.starchip");
-            default: return string.Empty;
+            default: return StringTable.Get(uid.ToStringByUID());
         }
     }
 
