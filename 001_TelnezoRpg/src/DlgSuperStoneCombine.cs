@@ -141,7 +141,7 @@ public class DlgSuperStoneCombine : Dialog
 		List<MsgItem> allStones = GameDataManager.instance.GetItemsByType(MsgItem.ItemType.BEYOND_STONE);
 		// Enum order sets the slot order. NONE is skipped, so the remaining values must number
 		// ELEMENT_TYPE_COUNT and follow the same order as the recipes.
-		foreach(Protocol.MonsterElementType type in System.Enum.GetValues(typeof(Protocol.MonsterElementType)))
+		foreach(Protocol.MonsterElementType type in System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Cast<Protocol.MonsterElementType>(System.Enum.GetValues(typeof(Protocol.MonsterElementType)))))
 		{
 			if(type == Protocol.MonsterElementType.NONE)
 				continue;

@@ -147,6 +147,11 @@ public class Utils
 	{
 		return x - (x / y) * y;
 	}
+
+	public static long Modulus (long x, long y)
+	{
+		return x - (x / y) * y;
+	}
 	
 	/// <summary>
 	/// The font is loaded from the "common" asset bundle. Until that bundle is loaded the label is
@@ -1128,6 +1133,12 @@ public class Utils
 		if (box != null) {
 			box.SetDesc(msg);
 		}
+	}
+
+	/// <summary>The gem shop offered from a screen of the game (shopType names which); the instant gem shop serves them all.</summary>
+	public static void GoGemShopWithConfirmDialog(string msg, Protocol.IngameShopType shopType)
+	{
+		GoGemShopWithConfirmDialog(msg);
 	}
 
 	public static void GoGemShopWithConfirmDialog(string msg = null)

@@ -33,6 +33,22 @@ namespace Protocol
       set { _cool_time = value; }
     }
 
+    private readonly global::System.Collections.Generic.List<MsgUidAndAmount> _stuffs = new global::System.Collections.Generic.List<MsgUidAndAmount>();
+    [global::ProtoBuf.ProtoMember(4, Name=@"stuffs", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<MsgUidAndAmount> stuffs
+    {
+      get { return _stuffs; }
+    }
+
+    private MsgPrice _price = null;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"price", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgPrice price
+    {
+      get { return _price; }
+      set { _price = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

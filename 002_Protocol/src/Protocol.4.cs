@@ -272,6 +272,7 @@ namespace Protocol
         [ProtoBuf.ProtoEnumAttribute(Name = "TICKET_BOSS", Value = 4)] TICKET_BOSS = 4,
         [ProtoBuf.ProtoEnumAttribute(Name = "PACKAGE", Value = 5)] PACKAGE = 5,
         [ProtoBuf.ProtoEnumAttribute(Name = "TYPE_MAIN_EVENT_FESTIVAL", Value = 6)] TYPE_MAIN_EVENT_FESTIVAL = 6,
+        [ProtoBuf.ProtoEnumAttribute(Name = "SuperEvolution", Value = 7)] SuperEvolution = 7,
     }
     #endregion
     

@@ -12,6 +12,8 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"UMT_IS_DONE_ARENA_DEFENSE_PLACEMENT", Value=4)]
     UMT_IS_DONE_ARENA_DEFENSE_PLACEMENT = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"PromiseAfterReceiveGift", Value=5)]
-    PromiseAfterReceiveGift = 5
+    PromiseAfterReceiveGift = 5,
+    [global::ProtoBuf.ProtoEnum(Name=@"CONTENTS_SUPER_STONE", Value=6)]
+    CONTENTS_SUPER_STONE = 6
   }
 }

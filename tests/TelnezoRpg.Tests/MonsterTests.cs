@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Protocol;
 using UnityEngine;
 using Xunit;
@@ -602,15 +603,17 @@ namespace TelnezoRpg.Tests
             GameSession.Do("open", "DlgMonsterStorage");
             string dlg = Dialogs + "DlgMonsterStorage(Clone)/Dialog/";
             string list = dlg + "List/ScrollView/";
-            // By grade (all the same), then level: the level 10 pup first.
-            Assert.Equal("Flamepup", GameSession.Label(list + "Cell_0/Name"));
+            List<MsgUserMonster> mine = UserDataManager.instance.GetUserMonsterList(true);
+            System.Func<System.Func<MsgUserMonster, ulong>, string> firstBy = key => StringTable.Get(GameDataManager.instance.GetMonster(mine.OrderByDescending(key).ThenBy(m => m.id).First().monster_uid).name);
+            // By grade, then level.
+            Assert.Equal(firstBy(m => (ulong)m.grade * 1000 + m.lev), GameSession.Label(list + "Cell_0/Name"));
             Assert.True(Player.Program.Find(dlg + "Sorter/grid/Check_0/Check") != null);
 
             GameSession.Do("click", dlg + "Sorter/grid/Check_4");
-            Assert.Equal("Aquafin", GameSession.Label(list + "Cell_0/Name"));
+            Assert.Equal(firstBy(m => m.create_date), GameSession.Label(list + "Cell_0/Name"));
             Assert.Null(Player.Program.Find(dlg + "Sorter/grid/Check_0/Check"));
             GameSession.Do("click", dlg + "Sorter/grid/Check_3");
-            Assert.Equal(StringTable.Get(GameDataManager.instance.GetMonster(1002).name), GameSession.Label(list + "Cell_0/Name"));
+            Assert.Equal(firstBy(m => (ulong)GameDataManager.instance.GetMonster(m.monster_uid).evolution), GameSession.Label(list + "Cell_0/Name"));
 
             // The filter's second element button is water: only the water monster stays.
             GameObject filterPrefab = (GameObject)Resources.Load("UI/Lobby/MonsterStorage/DlgMonsterFilter");
@@ -620,8 +623,49 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", Dialogs + "DlgMonsterFilter(Clone)/Dialog/auto_code:mTrElementBtns/Water");
             GameSession.Do("click", Dialogs + "DlgMonsterFilter(Clone)/Dialog/auto_code:confirm");
             Assert.Null(Player.Program.Find(Dialogs + "DlgMonsterFilter(Clone)"));
+            Assert.All(mine.FindAll(m => GameDataManager.instance.GetMonster(m.monster_uid).element == MonsterElementType.ELEMENT_TYPE_WATER).Select((m, i) => i), i => Assert.NotNull(Player.Program.Find(list + "Cell_" + i)));
+            Assert.Null(Player.Program.Find(list + "Cell_" + mine.Count(m => GameDataManager.instance.GetMonster(m.monster_uid).element == MonsterElementType.ELEMENT_TYPE_WATER)));
             Assert.Equal("Aquafin", GameSession.Label(list + "Cell_0/Name"));
-            Assert.Null(Player.Program.Find(list + "Cell_1"));
+        }
+
+        [Fact]
+        public void SuperStoneCombineCraftsWhenAllStuffsAreHeldAndCountsDownACraft()
+        {
+            GameSession.ToLobby();
+            SettingDataManager.instance.ShowSuperStoneCombine = false;
+            // The last craft is finished.
+            UserDataManager.instance.SetOrUpdateUserMeta(new MsgUserMeta { type = UserMetaType.CONTENTS_SUPER_STONE, v_json = "{\"finished_date\":\"20240101000000\"}" });
+            GameSession.Do("open", "DlgSuperStoneCombine");
+            Assert.Equal("Bring me the stuff and I'll forge you a super stone.", GameSession.Label(Dialogs + "DlgNPCTalk(Clone)/Dialog/Talk/Txt"));
+            GameSession.Do("click", Dialogs + "DlgNPCTalk(Clone)/Dialog/BtnNext");
+            Assert.True(SettingDataManager.instance.ShowSuperStoneCombine);
+
+            string dlg = Dialogs + "DlgSuperStoneCombine(Clone)/Dialog/Main/Contents/";
+            uint held = UserDataManager.instance.GetUserItemByUid(3711).item_count;
+            Assert.Equal("Fire Star Stone", GameSession.Label(dlg + "RightDetail/Title/Label"));
+            Assert.Equal("[FFD428FF]" + held + "[-]/1", GameSession.Label(dlg + "RightDetail/CombineInfo/Stuffs/1/Amount"));
+            GameSession.Do("click", dlg + "RightDetail/BtnCombine");
+            Assert.Equal("Craft this super stone?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk");
+            Assert.Null(Player.Program.Find(Dialogs + "DlgMessageBox(Clone)"));
+
+            // The water stone needs ten of the first stuff: the count in red and no craft.
+            GameSession.Do("click", dlg + "SuperStones/2");
+            Assert.Equal("[FE0007FF]" + held + "[-]/10", GameSession.Label(dlg + "RightDetail/CombineInfo/Stuffs/1/Amount"));
+            Assert.False(Player.Program.Find(dlg + "RightDetail/BtnCombine").GetComponent<UIButton>().isEnabled);
+            // A stuff's icon tells where it is found.
+            GameSession.Do("click", dlg + "RightDetail/CombineInfo/Stuffs/1");
+            Assert.Equal(StringTable.Get(GameDataManager.instance.GetItem(3711).name), GameSession.Label(Dialogs + "DlgMonsterDictionary_SpawnStage_Item(Clone)/Dialog/Title/TxtTitle"));
+
+            // A fire stone crafted since now: an hour left, and finishing it at once costs its full cube price.
+            UserDataManager.instance.SetOrUpdateUserMeta(new MsgUserMeta { type = UserMetaType.CONTENTS_SUPER_STONE, v_json = "{\"utc_start_date\":\"" + System.DateTime.UtcNow.ToString("yyyyMMddHHmmss") + "\",\"super_stone_uid\":\"3001\"}" });
+            Dialog.Clear();
+            GameSession.Do("open", "DlgSuperStoneCombine");
+            Assert.Contains(GameSession.Label(dlg + "RightDetail/CombineInfo/RemainTime/Label"), new[] { "1:00:00 left", "0:59:59 left", "0:59:58 left" });
+            Assert.Null(Player.Program.Find(dlg + "RightDetail/BtnCombine"));
+            GameSession.Do("click", dlg + "RightDetail/BtnRapid");
+            Assert.Equal("10", GameSession.Label(Dialogs + "DlgSuperStoneCombine_MessageBox(Clone)/Dialog/BtnBuy/Price/Price"));
+            UserDataManager.instance.SetOrUpdateUserMeta(new MsgUserMeta { type = UserMetaType.CONTENTS_SUPER_STONE, v_json = "{\"finished_date\":\"20240101000000\"}" });
         }
     }
 }

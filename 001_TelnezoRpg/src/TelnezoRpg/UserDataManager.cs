@@ -929,7 +929,19 @@ namespace TelnezoRpg
             return promise == null || promise.quest_uids.TrueForAll(uid => { MsgUserQuest quest = GetUserQuest(uid); return quest == null || quest.rewarded; });
         }
         public bool IsCombiningAnyStone() { return false; }
-        public long GetEndDateTimeSuperStoneCombining() { return 0; }
+        /// <summary>When the super stone being crafted is done (unix seconds): its start (the meta's utc_start_date) plus its recipe's cool time; 0 with no craft.</summary>
+        public long GetEndDateTimeSuperStoneCombining()
+        {
+            MsgUserMeta meta = GetUserMeta(UserMetaType.CONTENTS_SUPER_STONE);
+            JSONObject json = meta == null ? null : new JSONObject(meta.v_json);
+            if (json == null || !json.HasField("utc_start_date") || !json.HasField("super_stone_uid"))
+            {
+                return 0;
+            }
+            DateTime start = DateTime.SpecifyKind(DateTime.ParseExact(json.GetField("utc_start_date").str, "yyyyMMddHHmmss", null), DateTimeKind.Utc);
+            MsgSuperStoneRecipe recipe = GameDataManager.instance.GetSuperStoneRecipes(uint.Parse(json.GetField("super_stone_uid").str));
+            return (long)(start - GameTime.EpochDate).TotalSeconds + (recipe != null ? recipe.cool_time : 0);
+        }
         public bool IsMonsterInvenMaxUpgraded { get { return false; } }
         public bool IsUserMissionAllClear { get { List<MsgUserQuest> missions = mQuests.FindAll(IsMission); return missions.Count > 0 && missions.TrueForAll(x => x.rewarded); } }
         public MsgUserQuest UserMission { get { return mQuests.Find(x => IsMission(x) && !x.rewarded); } }
