@@ -15,6 +15,25 @@ public class RewardUIHelper
 
 	private MsgReward mReward;
 
+	public enum RewardType { None = 0, Gem, Gold, Item, Monster }
+
+	/// <summary>The kind of the reward set last.</summary>
+	public RewardType CurrRewardType
+	{
+		get
+		{
+			if (mReward == null)
+				return RewardType.None;
+			switch ((MsgQuest.RewardType)mReward.reward_type)
+			{
+			case MsgQuest.RewardType.GEM: return RewardType.Gem;
+			case MsgQuest.RewardType.GOLD: return RewardType.Gold;
+			case MsgQuest.RewardType.MONSTER: return RewardType.Monster;
+			default: return RewardType.Item;
+			}
+		}
+	}
+
 	public void Set(MsgReward reward)
 	{
 		mReward = reward;
@@ -32,6 +51,12 @@ public class RewardUIHelper
 		bool monster = gift.gift_type == MsgUserGift.GiftType.MONSTER || gift.gift_type == MsgUserGift.GiftType.INSTANT_MONSTER || gift.gift_type == MsgUserGift.GiftType.CUSTOM_MONSTER;
 		MsgQuest.RewardType type = monster ? MsgQuest.RewardType.MONSTER : RewardTypeOfUid(gift.gift_uid);
 		mReward = new MsgReward { reward_type = (int)type, uid = gift.gift_uid, amount = gift.gift_amount };
+	}
+
+	/// <summary>A bundle's special reward.</summary>
+	public void Set(MsgShopItemBundleSpecialReward reward)
+	{
+		mReward = new MsgReward { reward_type = (int)reward.reward_type, uid = reward.reward_val_uid, amount = reward.reward_val };
 	}
 
 	/// <summary>An owned item, as many as the user holds.</summary>

@@ -332,6 +332,12 @@ public class Utils
 		return m2.last_season_score.CompareTo(m1.last_season_score);
 	}
 
+	/// <summary>Clan versus clan members, the best last season's score first.</summary>
+	public static int CompareUserCVCMemberByLastSeasonScore(Protocol.MsgUserCVCMember m1, Protocol.MsgUserCVCMember m2)
+	{
+		return m2.last_season_score.CompareTo(m1.last_season_score);
+	}
+
 	// Function Desc: 몬스터 목록 '최강 순' 비교 함수
 	// 비교 조건:  최강 순
 	//  1. 몬스터 ATK (내림차순)

@@ -11,8 +11,9 @@ namespace Protocol
     OFFLINE = 3,
     [global::ProtoBuf.ProtoEnum(Name=@"Cmct", Value=4)]
     Cmct = 4,
+    // the guest account, under the name the support packages use
+    GUEST = Cmct,
     /// <summary>A guest, signed into no platform: OFFLINE under the name the recommended party panel reads.</summary>
-    [global::ProtoBuf.ProtoEnum(Name=@"GuestAccount", Value=3)]
     GuestAccount = OFFLINE
   }
 }

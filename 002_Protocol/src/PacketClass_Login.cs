@@ -108,6 +108,13 @@ namespace Protocol {
             get { return _user_shop_metas; }
         }
 	
+        private readonly List<MsgUserShopItemBundle> _user_shop_item_bundles = new List<MsgUserShopItemBundle>();
+        [ProtoMember(98, Name=@"user_shop_item_bundles", DataFormat = DataFormat.Default)]
+        public List<MsgUserShopItemBundle> user_shop_item_bundles
+        {
+            get { return _user_shop_item_bundles; }
+        }
+	
         private readonly List<MsgFriend> _friends = new List<MsgFriend>();
         [ProtoMember(12, Name=@"friends", DataFormat = DataFormat.Default)]
         public List<MsgFriend> friends
@@ -745,6 +752,40 @@ namespace Protocol {
         {
             get { return _enemy_clan_cvc_phase_history; }
             set { _enemy_clan_cvc_phase_history = value; }
+        }
+
+        private MsgCVCPhaseHistory _user_clan_cvc_prev_phase_history;
+        [ProtoMember(90, IsRequired = false, Name=@"user_clan_cvc_prev_phase_history", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgCVCPhaseHistory user_clan_cvc_prev_phase_history
+        {
+            get { return _user_clan_cvc_prev_phase_history; }
+            set { _user_clan_cvc_prev_phase_history = value; }
+        }
+
+        private MsgCVCPhaseHistory _enemy_clan_cvc_prev_phase_history;
+        [ProtoMember(91, IsRequired = false, Name=@"enemy_clan_cvc_prev_phase_history", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgCVCPhaseHistory enemy_clan_cvc_prev_phase_history
+        {
+            get { return _enemy_clan_cvc_prev_phase_history; }
+            set { _enemy_clan_cvc_prev_phase_history = value; }
+        }
+
+        private readonly List<MsgUserCVCMember> _enemy_cvc_member_list = new List<MsgUserCVCMember>();
+        [ProtoMember(92, Name=@"enemy_cvc_member_list", DataFormat = DataFormat.Default)]
+        public List<MsgUserCVCMember> enemy_cvc_member_list
+        {
+            get { return _enemy_cvc_member_list; }
+        }
+
+        private MsgGachaShopEvent _curr_gacha_shop_event;
+        [ProtoMember(93, IsRequired = false, Name=@"curr_gacha_shop_event", DataFormat = DataFormat.Default)]
+        [global::System.ComponentModel.DefaultValue(null)]
+        public MsgGachaShopEvent curr_gacha_shop_event
+        {
+            get { return _curr_gacha_shop_event; }
+            set { _curr_gacha_shop_event = value; }
         }
 
         private MsgUserEventFestival _user_event_festival;
