@@ -240,7 +240,7 @@ public class DlgMonsterDictionary_SpawnStage_Monster : DlgMonsterDictionary_Spaw
       var st = GameDataManager.instance.GetStage(uids[i]);
 
       // Checks each difficulty on its own, so a stage can appear once per difficulty.
-      foreach (StageDifficultyType difficultyType in System.Enum.GetValues(typeof(StageDifficultyType)))
+      foreach (StageDifficultyType difficultyType in System.Enum.GetValues(typeof(StageDifficultyType)).Cast<StageDifficultyType>().Distinct())
       {
         var ss = GetMonsterSpawnStage(st, difficultyType, mUserMonster);
         if (ss != null)

@@ -57,7 +57,9 @@ namespace Protocol {
       [global::ProtoBuf.ProtoEnum(Name=@"CT_UserShip", Value=15)]
       USER_SHIP = 15,
       [global::ProtoBuf.ProtoEnum(Name=@"CT_MateriaSetItem", Value=16)]
-      MATERIA_SET_ITEM = 16
+      MATERIA_SET_ITEM = 16,
+      [global::ProtoBuf.ProtoEnum(Name=@"CT_Promotion", Value=17)]
+      PROMOTION = 17
     }
   
     #endregion
@@ -276,6 +278,8 @@ namespace Protocol {
       MATERIAL = 101,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_Coin", Value=102)]
       COIN = 102,
+      [global::ProtoBuf.ProtoEnum(Name=@"IT_InstantPromotion", Value=103)]
+      INSTANT_PROMOTION = 103,
     }
   
     #endregion
@@ -372,6 +376,8 @@ namespace Protocol {
       SHOP_FEVERTIME_SUPPORT_SET_ITEM = 16,
       [global::ProtoBuf.ProtoEnum(Name=@"WT_Materia", Value=17)]
       SHOP_MATERIA = 17,
+      [global::ProtoBuf.ProtoEnum(Name=@"WT_InstantEx", Value=18)]
+      INSTANT_EX = 18,
     }
   
     #endregion

@@ -667,5 +667,25 @@ namespace TelnezoRpg.Tests
             Assert.Equal("10", GameSession.Label(Dialogs + "DlgSuperStoneCombine_MessageBox(Clone)/Dialog/BtnBuy/Price/Price"));
             UserDataManager.instance.SetOrUpdateUserMeta(new MsgUserMeta { type = UserMetaType.CONTENTS_SUPER_STONE, v_json = "{\"finished_date\":\"20240101000000\"}" });
         }
+
+        [Fact]
+        public void TheMonsterPackageBannerNamesTheOpenInstantMonsterPromotionOpensItsShopAndStaysClosedOnceDismissed()
+        {
+            GameSession.ToLobby();
+            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterPackageNotice"));
+            go.name = "PackageNotice";
+            Player.Program.RunSeconds(0.2f);
+            Assert.Equal("Starmon Starter Pack", GameSession.Label("PackageNotice/Title"));
+            GameSession.Do("click", "PackageNotice");
+            Assert.NotNull(Player.Program.Find(Dialogs + "DlgPackageShop(Clone)"));
+            Dialog.Clear();
+
+            GameSession.Do("click", "PackageNotice/BtnClose");
+            Assert.False(go.activeSelf);
+            go.GetComponent<MonsterPackageNotice>().Show();
+            Assert.False(go.activeSelf);
+            UserDataManager.instance.ShowPackageBanner = true;
+            Object.Destroy(go);
+        }
     }
 }
