@@ -1141,6 +1141,12 @@ public class Utils
 		}
 	}
 
+	/// <summary>The gem shop offered from a screen of the game (shopType names which); the instant gem shop serves them all.</summary>
+	public static void GoGemShopWithConfirmDialog(string msg, Protocol.IngameShopType shopType)
+	{
+		GoGemShopWithConfirmDialog(msg);
+	}
+
 	public static void GoGemShopWithConfirmDialog(string msg = null)
 	{
 		if (string.IsNullOrEmpty(msg)) {

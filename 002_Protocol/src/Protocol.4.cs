@@ -275,6 +275,7 @@ namespace Protocol
         [ProtoBuf.ProtoEnumAttribute(Name = "LOBBY", Value = 7)] LOBBY = 7,
         // the same value under the name the support packages use
         NORMAL = IST_Normal_Shop,
+        [ProtoBuf.ProtoEnumAttribute(Name = "SuperEvolution", Value = 8)] SuperEvolution = 8,
     }
     #endregion
     
