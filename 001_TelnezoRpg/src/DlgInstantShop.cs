@@ -67,7 +67,7 @@ public class DlgInstantShop : Dialog {
     }
 
     /// <summary>The in-game shop this dialog stands for.</summary>
-    public Protocol.IngameShopType ShopType { get; private set; }
+    public Protocol.IngameShopType ShopType { get; private set; } = Protocol.IngameShopType.IST_Instant_Shop;
 
     public void SetShopType(Protocol.IngameShopType shopType) {
         ShopType = shopType;
@@ -90,6 +90,10 @@ internal class DlgInstantShop_Panel : DlgShop_BasePanel {
     }
     public void SetData(List<uint> items) {
         mShopItems = items;
+    }
+
+    protected override Protocol.IngameShopType ShopType {
+        get { return ((DlgInstantShop)ParentDlg).ShopType; }
     }
 
     public override bool OnBtnBuy(Protocol.MsgShopItem item) {

@@ -60,6 +60,12 @@ public class DlgShop_BasePanel : MonoBehaviour
 		NGUITools.SetActive(gameObject, show);
 	}
 
+	/// <summary>The in-game shop that this panel's purchases are made in.</summary>
+	protected virtual IngameShopType ShopType
+	{
+		get { return IngameShopType.IST_Normal_Shop; }
+	}
+
 	/// <summary>True when the purchase was asked of the server.</summary>
 	public virtual bool OnBtnBuy(MsgShopItem item)
 	{
@@ -67,7 +73,7 @@ public class DlgShop_BasePanel : MonoBehaviour
 		{
 			return false;
 		}
-		Client.instance.RequestShopPurchase(item.uid, 1, 0);
+		Client.instance.RequestShopPurchase(item.uid, 1, 0, null, ShopType);
 		return true;
 	}
 }
