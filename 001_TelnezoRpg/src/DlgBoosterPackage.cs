@@ -617,7 +617,7 @@ public class DlgBoosterPackage : Dialog
 		{
 			return false;
 		}
-		StageDifficultyType difficulty = StageDifficultyType.BATTLE_HARD;
+		StageDifficultyType difficulty = StageDifficultyType.SDT_HARD;
 		GameDataManager.StageLinkItem stageLinkItem = GameDataManager.instance.GetStageLinkItem(v_uid, difficulty);
 		if (stageLinkItem == null)
 		{

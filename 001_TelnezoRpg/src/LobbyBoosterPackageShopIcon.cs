@@ -118,7 +118,7 @@ public class LobbyBoosterPackageShopIcon : MonoBehaviour
             if (stageUid == 0)
                 return false;
 
-            Protocol.StageDifficultyType difficulty = Protocol.StageDifficultyType.STAGE_DIFFICULTY_NORMAL;
+            Protocol.StageDifficultyType difficulty = Protocol.StageDifficultyType.SDT_NORMAL;
             GameDataManager.StageLinkItem stage = GameDataManager.instance.GetStageLinkItem(stageUid, difficulty);
             if (stage == null)
                 return false;

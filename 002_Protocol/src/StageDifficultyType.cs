@@ -16,9 +16,6 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"NORMAL", Value=6)]
     NORMAL = 6,
     [global::ProtoBuf.ProtoEnum(Name=@"STAGE_DIFFICULTY_COMMON", Value=7)]
-    STAGE_DIFFICULTY_COMMON = 7,
-    // the same values under the names the support packages' unlock uses
-    STAGE_DIFFICULTY_NORMAL = SDT_NORMAL,
-    BATTLE_HARD = SDT_HARD
+    STAGE_DIFFICULTY_COMMON = 7
   }
 }
