@@ -184,9 +184,12 @@ namespace TelnezoRpg.Tests
         private static void OpenUpgrade(ulong userEquipId)
         {
             GameSession.ToLobby();
-            // As the equipment's detail opens it.
-            Dialog.Create<DlgUpgradeEquip>().SetUserEquip(UserDataManager.instance.GetUserEquip(userEquipId, false, false));
-            Player.Program.RunSeconds(0.5f);
+            // The equipment's detail, as the monster inventory shows a spare one, opens the upgrade from its button.
+            GameObject detail = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterInven/DlgMonsterInven_EquipDetail"));
+            detail.name = "UpgradedEquipDetail";
+            detail.GetComponent<DlgMonsterInven_EquipDetail>().SetData(DlgMonsterInven_EquipDetail.Type.Unequip, UserDataManager.instance.GetUserEquip(userEquipId, false, false));
+            GameSession.Do("click", "UpgradedEquipDetail/Contents/NotEquippedBtns/BtnUpgrade");
+            Object.Destroy(detail);
         }
 
         [Fact]
