@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -17,5 +18,22 @@ public class MonsterActor : MonoBehaviour
         ani.wrapMode = loop ? WrapMode.Loop : WrapMode.Once;
         ani.Play(aniName);
         return clip.length;
+    }
+
+    /// <summary>Plays the animation once, then the next one (looping when asked).</summary>
+    public void PlayAnimation(string aniName, string nextAniName, bool loopNext)
+    {
+        StopAllCoroutines();
+        StartCoroutine(CoPlayAnimation(aniName, nextAniName, loopNext));
+    }
+
+    private IEnumerator CoPlayAnimation(string aniName, string nextAniName, bool loopNext)
+    {
+        float length = PlayAnimation(aniName, false);
+        if (length > 0f)
+        {
+            yield return new WaitForSeconds(length);
+        }
+        PlayAnimation(nextAniName, loopNext);
     }
 }

@@ -30,6 +30,35 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void DictionaryDetailShowsThePreviewMonsterWithItsFootPanelAndCloseRestoresItsTurn()
+        {
+            GameSession.ToLobby();
+            MsgUserMonster um = UserDataManager.instance.GetUserMonsterList(true)[0];
+            MonsterPreviewTexture preview = new GameObject("MonsterPreviewTexture").AddComponent<MonsterPreviewTexture>();
+            new GameObject("Camera").AddComponent<Camera>().transform.SetParent(preview.transform);
+            preview.Monster = MonsterLoader.LoadMonster(GameDataManager.instance.GetMonster(um.monster_uid).resource_name, um.stat_weight_type);
+            Transform trMonster = preview.Monster.transform;
+            Quaternion turn = trMonster.localRotation;
+
+            DlgMonsterDictionary_Detail dlg = Dialog.Create<DlgMonsterDictionary_Detail>();
+            dlg.SetData(preview);
+            GameSession.Do("wait", "1");
+            string detail = "UIRoot/Container/DialogBase/DlgMonsterDictionary_Detail(Clone)/Dialog/";
+            UITexture tex = Player.Program.Find(detail + "Main/TexMonster").GetComponent<UITexture>();
+            Assert.IsType<RenderTexture>(tex.mainTexture);
+            Assert.Equal(GlobalGOHolder.UIRootContainer.GetComponent<UIWidget>().width, tex.width);
+            GameObject foot = trMonster.Find("MonsterDictionary_Detail_FootPanel(Clone)").gameObject;
+            Assert.True(foot.activeSelf);
+
+            trMonster.Rotate(new Vector3(0, 40, 0));
+            GameSession.Do("click", detail + "Top/BtnClose");
+            Assert.Equal(turn, trMonster.localRotation);
+            Assert.True(GameSession.Until(() => foot == null, 10f), "the foot panel stayed");
+            Object.Destroy(preview.Monster);
+            Object.Destroy(preview.gameObject);
+        }
+
+        [Fact]
         public void MonsterFilterKeepsMonstersMatchingAnyChosenGradeAndAnyChosenElement()
         {
             GameSession.ToLobby();

@@ -15,5 +15,9 @@ namespace UnityEngine
         {
             return true;
         }
+
+        public void Stop()
+        {
+        }
     }
 }
