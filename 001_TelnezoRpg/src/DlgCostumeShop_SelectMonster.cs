@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Protocol;
+using TelnezoRpg;
 
 /// <summary>
 /// Dialog for picking owned creatures to dress in one costume; SetData must run before the dialog

@@ -30,6 +30,35 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void CostumeSelectMonsterListsTheCostumesSpeciesAndSavesTheToggledWearer()
+        {
+            GameSession.ToLobby();
+            DlgCostumeShop_SelectMonster dlg = Dialog.Create<DlgCostumeShop_SelectMonster>(false);
+            // Monsters 1 and 2 are of the costume's species 1001; monster 3 is not.
+            Assert.Equal(2, dlg.SetData(9401));
+            MsgUserMonster worn = null;
+            int badges = 0;
+            dlg.mDeleHideUI = (um, prev, cur) => worn = um;
+            dlg.mDeleChangeTextBadge = () => badges++;
+            dlg.mDeleShowPreview = () => { };
+            GameSession.Do("wait", "1");
+
+            string select = "UIRoot/Container/DialogBase/DlgCostumeShop_SelectMonster(Clone)/Dialog/";
+            Assert.Null(Player.Program.Find(select + "Monsters/ScrollView/List/Cell_2"));
+            UIButton save = Player.Program.Find(select + "BtnSave").GetComponent<UIButton>();
+            Assert.False(save.isEnabled);
+            ulong first = Player.Program.Find(select + "Monsters/ScrollView/List/Cell_0").GetComponent<MonsterItem>().UserMonster.id;
+            GameSession.Do("click", select + "Monsters/ScrollView/List/Cell_0");
+            Assert.True(save.isEnabled);
+
+            GameSession.Do("click", select + "BtnSave");
+            Assert.True(GameSession.Until(() => worn != null, 10f), "the save was not answered");
+            Assert.Equal(first, worn.id);
+            Assert.Equal(1, badges);
+            Assert.True(GameSession.Until(() => Player.Program.Find(select.TrimEnd('/')) == null, 10f), "the dialog stayed open");
+        }
+
+        [Fact]
         public void DictionaryDetailShowsThePreviewMonsterWithItsFootPanelAndCloseRestoresItsTurn()
         {
             GameSession.ToLobby();
