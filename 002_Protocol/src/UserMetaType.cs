@@ -16,6 +16,8 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"CLAN_VS_TUTORIAL_DEFENSE_REGIST", Value=6)]
     CLAN_VS_TUTORIAL_DEFENSE_REGIST = 6,
     [global::ProtoBuf.ProtoEnum(Name=@"PromiseAfterReceiveGift", Value=7)]
-    PromiseAfterReceiveGift = 7
+    PromiseAfterReceiveGift = 7,
+    [global::ProtoBuf.ProtoEnum(Name=@"CONTENTS_SUPER_STONE", Value=8)]
+    CONTENTS_SUPER_STONE = 8
   }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Protocol;
+using UnityEngine;
 using Xunit;
 
 namespace TelnezoRpg.Tests
@@ -811,6 +812,39 @@ namespace TelnezoRpg.Tests
             Assert.Equal("1/3 compounded", GameSession.Label(dlg + "Summon/PanelContents/TxtLimit"));
             Assert.Equal("Festival egg", GameSession.Label(dlg + "Summon/PanelContents/Desc/TxtTitle"));
             Assert.Equal("30/60", GameSession.Label(dlg + "Summon/PanelContents/Amount/TxtCount"));
+        }
+
+        [Fact]
+        public void OurShipShowsItsMembersDefenseDeckRoundByRound()
+        {
+            OpenBattleField();
+            GameSession.Do("click", Field + "Main/Contents/ScrollView/Our/Ship_0");
+            string deck = Dialogs + "DlgClanVersus_DefenseDeck(Clone)/Dialog/";
+            Assert.True(GameSession.Until(() => GameSession.Label(deck + "UserProfile/TxtName") == "Friend", 10f));
+            Assert.Equal("Flamepup", GameSession.Label(deck + "Contents/MiddlePanel/Deck_0/Slot_0/Name"));
+            // Five places a round: the sixth id opens the second round.
+            Assert.Equal("Aquafin", GameSession.Label(deck + "Contents/MiddlePanel/Deck_1/Slot_0/Name"));
+            // Another member's deck is only read: nothing to submit.
+            Assert.Null(Player.Program.Find(deck + "Bottom/BtnSubmit"));
+        }
+
+        [Fact]
+        public void TheAirShipNoticeHidesItselfWithNoAirShipOnOffer()
+        {
+            GameSession.ToLobby();
+            GameObject lobbyUi = GameObject.Find("UIRoot/Container/LobbyUI(Clone)");
+            GameObject notice = new GameObject("CVCAirShipNotice");
+            notice.transform.SetParent(lobbyUi.transform, false);
+            try
+            {
+                notice.AddComponent<CVCAirShipNotice>();
+                Player.Program.RunSeconds(0.5f);
+                Assert.False(notice.activeSelf);
+            }
+            finally
+            {
+                Object.Destroy(notice);
+            }
         }
     }
 }
