@@ -23,4 +23,18 @@ public class DlgMonsterInven_PriceBtn : MonoBehaviour
     {
         GetComponent<UIButton>().isEnabled = enable;
     }
+
+    /// <summary>Drawn dark (switched off) or normal.</summary>
+    public void SetDark(bool dark)
+    {
+        UIButton btn = GetComponent<UIButton>();
+        if (dark)
+        {
+            btn.SetDisabledMode();
+        }
+        else
+        {
+            btn.SetNormalMode();
+        }
+    }
 }

@@ -21,6 +21,12 @@ public class DlgMonsterSkillIcon : DlgMonsterInfo_SkillIcon
         NGUITools.SetActive(transform.Find("Lock").gameObject, filter != SkillLimitFilter.Available);
     }
 
+    public void SetData(SkillLimitFilter filter, MsgMonsterSkill skill)
+    {
+        SetData(filter, skill, Vector2.zero);
+        NGUITools.SetActive(transform.Find("Lock").gameObject, filter != SkillLimitFilter.Available);
+    }
+
     private void OnBtnSelect()
     {
         SetOnBtnSelect(this);

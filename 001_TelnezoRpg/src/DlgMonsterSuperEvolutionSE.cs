@@ -602,7 +602,7 @@ public class DlgMonsterSuperEvolutionSE : DlgMonsterSuperEvolutionBasePanel
         bool notify = false;
         bool usnAvail = false;
 
-        MsgUserMeta userMeta = UserDataManager.instance.GetUserMeta(UserMetaType.UMT_F_SUPER_STONE);
+        MsgUserMeta userMeta = UserDataManager.instance.GetUserMeta(UserMetaType.CONTENTS_SUPER_STONE);
         List<MsgSuperStoneRecipe> recipeList = GameDataManager.instance.GetAllSuperStoneRecipes();
 
         if (userMeta != null)
@@ -660,23 +660,23 @@ public class DlgMonsterSuperEvolutionSE : DlgMonsterSuperEvolutionBasePanel
 
     private void OnBtnElement(GameObject go)
     {
-        MonsterElementType met = MonsterElementType.ME_1;
+        MonsterElementType met = MonsterElementType.ME_None;
         switch (go.name)
         {
             case "BtnElementFire":
-                met = MonsterElementType.ME_2;
+                met = MonsterElementType.ELEMENT_TYPE_FIRE;
                 break;
             case "BtnElementWater":
-                met = MonsterElementType.ME_3;
+                met = MonsterElementType.ELEMENT_TYPE_WATER;
                 break;
             case "BtnElementTree":
-                met = MonsterElementType.ME_4;
+                met = MonsterElementType.ELEMENT_TYPE_TREE;
                 break;
             case "BtnElementLight":
-                met = MonsterElementType.ME_5;
+                met = MonsterElementType.ELEMENT_TYPE_LIGHT;
                 break;
             case "BtnElementDark":
-                met = MonsterElementType.ME_6;
+                met = MonsterElementType.ELEMENT_TYPE_DARK;
                 break;
         }
 

@@ -16,6 +16,12 @@ public class DlgSkillDetail : Dialog
 		SetDialogBtnHandler("BtnClose", "OnBtnClose");
 	}
 
+	/// <summary>The skills of a monster the player does not own yet (its leader skill at its base form).</summary>
+	public void SetData(MsgMonster monster)
+	{
+		SetData(new MsgUserMonster { monster_uid = monster.uid });
+	}
+
 	public void SetData(MsgUserMonster userMonster)
 	{
 		MsgMonster monster = GameDataManager.instance.GetMonster(userMonster.monster_uid);

@@ -1,3 +1,5 @@
+using System;
+using Protocol;
 using UnityEngine;
 
 /// <summary>
@@ -8,6 +10,19 @@ public class MonsterPreviewTexture : MonoBehaviour
 {
     protected Camera mCamera;
     private GameObject mMonster;
+
+    /// <summary>Whether a monster loaded plays its happy motion first (the engine's animation).</summary>
+    public bool EnableFirstHappy = true;
+
+    /// <summary>Told when a monster has loaded (true the first time).</summary>
+    public Action<bool> SetOnMonsterLoadCompleted;
+
+    /// <summary>The preview camera's field of view.</summary>
+    public float CustomFOV
+    {
+        get { return CurrentCamera.fieldOfView; }
+        set { CurrentCamera.fieldOfView = value; }
+    }
 
     public Camera CurrentCamera
     {
@@ -35,5 +50,51 @@ public class MonsterPreviewTexture : MonoBehaviour
         {
             ani.Stop();
         }
+    }
+
+    /// <summary>Shows the preview's texture dimmed (the side not chosen) or lit.</summary>
+    public void SetDarkPreviewMode(bool dark)
+    {
+        UIWidget texture = GetComponent<UIWidget>();
+        if (texture != null)
+        {
+            texture.color = dark ? Color.gray : Color.white;
+        }
+    }
+
+    /// <summary>Loads the monster's model in place of the one shown, then tells SetOnMonsterLoadCompleted.</summary>
+    public void LoadMonster(MsgMonster monster, MonsterStatWeightType weightType, MsgMonsterCostume costume, bool firstTime, bool rotate, bool clean)
+    {
+        if (clean && mMonster != null)
+        {
+            Destroy(mMonster);
+        }
+        mMonster = MonsterLoader.LoadMonster(monster.resource_name, weightType);
+        if (mMonster != null)
+        {
+            mMonster.transform.SetParent(transform, false);
+        }
+        if (SetOnMonsterLoadCompleted != null)
+        {
+            SetOnMonsterLoadCompleted(firstTime);
+        }
+    }
+
+    /// <summary>Places a copy of a stuff (a foot panel, a particle) in the preview, on the layer given (0: the preview's own).</summary>
+    public GameObject LoadStuff(GameObject stuff, Vector3 localPosition, Quaternion localRotation, Vector3 localScale, int layer = 0)
+    {
+        GameObject go = (GameObject)Instantiate(stuff);
+        go.transform.SetParent(transform, false);
+        go.transform.localPosition = localPosition;
+        go.transform.localRotation = localRotation;
+        go.transform.localScale = localScale;
+        go.layer = layer != 0 ? layer : gameObject.layer;
+        return go;
+    }
+
+    /// <summary>Places a copy of a stuff in the preview on the named layer, kept when the monster changes.</summary>
+    public GameObject LoadFixedLayerStuff(GameObject stuff, Vector3 localPosition, Quaternion localRotation, Vector3 localScale, string layerName)
+    {
+        return LoadStuff(stuff, localPosition, localRotation, localScale, LayerMask.NameToLayer(layerName));
     }
 }

@@ -31,6 +31,24 @@ namespace Protocol
       get { return _to_monster_uids; }
     }
 
+    private MsgUidAndAmount _need_super_stone = null;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"need_super_stone", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgUidAndAmount need_super_stone
+    {
+      get { return _need_super_stone; }
+      set { _need_super_stone = value; }
+    }
+
+    private MsgPrice _price = null;
+    [global::ProtoBuf.ProtoMember(5, IsRequired = false, Name=@"price", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgPrice price
+    {
+      get { return _price; }
+      set { _price = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

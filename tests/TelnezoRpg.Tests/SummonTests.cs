@@ -200,7 +200,7 @@ namespace TelnezoRpg.Tests
             GameSession.Do("wait", "0.2");
             Assert.Equal("Flamepup", GameSession.Label(PathIn(dlg, "Main/Center/Label")));
             Assert.Equal(StringTable.Get(GameDataManager.instance.GetMonster(1002).name), GameSession.Label(PathIn(dlg, "Main/Left/Label")));
-            Assert.Null(Player.Program.Find(PathIn(dlg, "Main/Right/Label")));
+            Assert.Equal(StringTable.Get(GameDataManager.instance.GetMonster(1003).name), GameSession.Label(PathIn(dlg, "Main/Right/Label")));
 
             GameSession.Do("click", PathIn(dlg, "Main/BtnConfirm"));
             Assert.Contains("Starting Meadow", GameSession.Label(Toast));
@@ -225,6 +225,44 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", mine + "Cell_1");
             Assert.True(Player.Program.Find(mine + "Cell_1").GetComponent<MonsterItem>().Check);
             Assert.Equal(UserDataManager.instance.GetSuperEvolutionCandidateMonsters()[1].id, dlg.SelectedUserMonster.id);
+        }
+
+        [Fact]
+        public void SuperEvolutionWithItsStonePlaysTheFullSceneWhichAsksForItThenShowsTheEvolvedStarmon()
+        {
+            bool tutorialSeen = SettingDataManager.instance.ShowTutorialSuperEvolution;
+            SettingDataManager.instance.ShowTutorialSuperEvolution = true;
+            try
+            {
+                Open<DlgMonsterSuperEvolution>();
+                UserDataManager.instance.Apply(new Response { completeCombineSuperStone = new RspCompleteCombineSuperStone { user_item = new MsgUserItem { item_uid = 3701, item_count = 1 } } });
+                DlgMonsterSuperEvolutionSE panel = UnityEngine.Object.FindObjectsOfType<DlgMonsterSuperEvolutionSE>()[0];
+                Assert.NotNull(panel);
+                List<string> parts = new List<string>();
+                for (Transform t = panel.transform; t != null; t = t.parent)
+                {
+                    parts.Insert(0, t.name);
+                }
+                GameSession.Do("click", string.Join("/", parts) + "/Center/BtnSuperEvolution");
+                GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+
+                FullSceneSuperEvolution scene = UnityEngine.Object.FindObjectsOfType<FullSceneSuperEvolution>()[0];
+                Assert.NotNull(scene);
+                Assert.Equal(1ul, FullSceneSuperEvolution.SelectedMonsterId);
+                Assert.Equal(1002u, FullSceneSuperEvolution.TargetMonsterUid);
+                // what the scene sends once its button has been held: the evolution asked of the server
+                FullSceneBase.SetOnMessageFullScene(1, "1_1002");
+                Assert.True(GameSession.Until(() => Player.Program.Find(Info) != null, 10f));
+                Assert.Equal(1003u, Player.Program.Find(Info).GetComponent<DlgMonster3DInfo>().UserMonster.monster_uid);
+                UnityEngine.Object.Destroy(scene.gameObject);
+            }
+            finally
+            {
+                SettingDataManager.instance.ShowTutorialSuperEvolution = tutorialSeen;
+                FullSceneManager.instance.SetOnShowFullScene = null;
+                FullSceneManager.instance.SetOnMessageFullScene = null;
+                UserDataManager.instance.Apply(new Response { completeCombineSuperStone = new RspCompleteCombineSuperStone { user_item = new MsgUserItem { item_uid = 3701, item_count = 0 } } });
+            }
         }
 
         /// <summary>The summon screen's button of that way of summoning, touched; returns the popup's "Dialog" path.</summary>

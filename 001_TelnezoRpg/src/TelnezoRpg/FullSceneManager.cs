@@ -18,6 +18,13 @@ namespace TelnezoRpg
 
         public Action<bool> SetOnShowFullScene;
 
+        /// <summary>Told what the scene playing asks of the screen that opened it (a code and its data).</summary>
+        public Action<int, string> SetOnMessageFullScene
+        {
+            get { return FullSceneBase.SetOnMessageFullScene; }
+            set { FullSceneBase.SetOnMessageFullScene = value; }
+        }
+
         /// <summary>The scene of a monster got from its soul stones (or a chosen gift).</summary>
         public void SoulStone(MsgUserMonster userMonster)
         {
@@ -52,6 +59,14 @@ namespace TelnezoRpg
         public void Beyond(MsgUserMonster userMonster)
         {
             StartCoroutine(CoPlay());
+        }
+
+        /// <summary>The super evolution scene of the user monster into the monster given: it asks for the evolution itself.</summary>
+        public void SuperEvolution(ulong userMonsterId, uint targetMonsterUid)
+        {
+            FullSceneSuperEvolution.SelectedMonsterId = userMonsterId;
+            FullSceneSuperEvolution.TargetMonsterUid = targetMonsterUid;
+            new GameObject(SceneManager.FSMonsterSuperEvolution).AddComponent<FullSceneSuperEvolution>();
         }
 
         private IEnumerator CoPlay()

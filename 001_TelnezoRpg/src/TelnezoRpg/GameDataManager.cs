@@ -642,11 +642,11 @@ namespace TelnezoRpg
 			return monster != null && GetSuperEvolutionMonster(monster.uid) != null;
 		}
 
-		/// <summary>A display monster for each super evolved monster.</summary>
+		/// <summary>A display monster for each monster that super evolves (the panel shows what it evolves into).</summary>
 		public List<MsgUserMonster> GetSuperEvolutionPreviewMonsters()
 		{
 			List<MsgUserMonster> list = new List<MsgUserMonster>();
-			foreach (uint uid in mTables.super_evolution_monsters.SelectMany(s => s.to_monster_uids))
+			foreach (uint uid in mTables.super_evolution_monsters.Select(s => s.monster_uid))
 			{
 				MsgMonster monster = GetMonster(uid, true);
 				if (monster != null)
