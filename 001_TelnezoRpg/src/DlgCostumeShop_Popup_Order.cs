@@ -22,6 +22,7 @@ public class DlgCostumeShop_Popup_Order : Dialog
 	protected override void OnDialogInit()
 	{
 		SetDialogBtnHandler("BtnClose", "OnBtnClose");
+		SetDialogBtnHandler("BtnOrder", "OnBtnOrder");
 	}
 
 	public static string Path = "UI/Lobby/CostumeShop/DlgCostumeShop_Popup_Order";

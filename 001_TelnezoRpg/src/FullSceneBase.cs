@@ -16,11 +16,18 @@ public class FullSceneBase : MonoBehaviour
 
 	protected Transform mTrSceneRoot;
 	protected Transform mTrUIRoot;
+	/// <summary>The scene's UI under its UI root ("Container").</summary>
+	protected Transform mTrUIContainer;
 
-	protected virtual void Start()
+	protected virtual void Awake()
 	{
 		mTrSceneRoot = transform;
 		mTrUIRoot = transform.Find("UIRoot");
+		mTrUIContainer = mTrUIRoot?.Find("Container");
+	}
+
+	protected virtual void Start()
+	{
 	}
 
 	protected virtual void OnDestroy()

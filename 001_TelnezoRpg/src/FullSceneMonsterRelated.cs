@@ -26,9 +26,6 @@ public class FullSceneMonsterRelated : FullSceneBase
 
     public static MsgUserMonster MonsterResult;
 
-    /// <summary>The scene's UI under its UI root ("Container").</summary>
-    protected Transform mTrUIContainer;
-
     protected WellFired.USSequencer mSequencer;
     protected float mSeqRunTime = 0f;
     /// <summary>The sequence's time at which the monster got is shown.</summary>
@@ -43,10 +40,6 @@ public class FullSceneMonsterRelated : FullSceneBase
     protected override void Start()
     {
         base.Start();
-        if (mTrUIRoot != null)
-        {
-            mTrUIContainer = mTrUIRoot.Find("Container");
-        }
         mSequencer = mTrSceneRoot.Find("Sequence")?.GetComponent<WellFired.USSequencer>();
     }
 

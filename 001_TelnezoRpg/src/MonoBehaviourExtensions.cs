@@ -62,10 +62,10 @@ public static class MonoBehaviourExtensions
         SetBtnHandler(target, target.transform, methodName);
     }
 
-    /// <summary>The button object at path under target's object calls target's method (given that object if it takes one).</summary>
+    /// <summary>The button object of that name anywhere under target's object (else at that path) calls target's method (given that object if it takes one).</summary>
     public static void SetBtnHandlerForGameObject(this MonoBehaviour target, string path, string methodName)
     {
-        SetBtnHandler(target, target.transform.Find(path), methodName);
+        SetBtnHandler(target, target.transform.FindChildGameObject(path).transform, methodName);
     }
 
     /// <summary>A click is a press and a release: the method gets (object, true) then (object, false), beside the click's own handler.</summary>

@@ -1,4 +1,6 @@
 using System.Collections;
+using System.Collections.Generic;
+using Protocol;
 using UnityEngine;
 
 /// <summary>
@@ -6,6 +8,55 @@ using UnityEngine;
 /// </summary>
 public class MonsterActor : MonoBehaviour
 {
+    /// <summary>The monster the model shows, whether it is shown in battle, or in a preview.</summary>
+    public MsgMonster Monster { get; private set; }
+    public bool InBattle { get; private set; }
+    public bool PreviewMode { get; private set; }
+    /// <summary>The names of the model's animations, as its state machine plays them.</summary>
+    private readonly List<string> mAniNames = new List<string>();
+
+    public void InitActor(MsgMonster monster, bool inBattle = false)
+    {
+        Monster = monster;
+        InBattle = inBattle;
+    }
+
+    public void SetPreviewMode(bool preview)
+    {
+        PreviewMode = preview;
+    }
+
+    /// <summary>Gives the state machine the names of the animations the model has (the costume's idle when it has one).</summary>
+    public void InsertAniNameToPlayMaker()
+    {
+        mAniNames.Clear();
+        foreach (string aniName in new[] { "Idle", "IdleCostume", "Happy", "Attack", "Damage", "Die" })
+        {
+            if (GetAnimationState(aniName) != null)
+            {
+                mAniNames.Add(aniName);
+            }
+        }
+    }
+
+    /// <summary>The state of the model's animation of that name, or null when it has none.</summary>
+    public AnimationState GetAnimationState(string aniName)
+    {
+        Animation ani = GetComponent<Animation>();
+        return ani != null ? ani[aniName] : null;
+    }
+
+    /// <summary>The model's opacity (0 transparent, 1 opaque) on every renderer under it.</summary>
+    public void SetAlphaBlend(float alpha)
+    {
+        foreach (Renderer r in GetComponentsInChildren<Renderer>())
+        {
+            Color c = r.material.GetColor("_Color");
+            c.a = alpha;
+            r.material.SetColor("_Color", c);
+        }
+    }
+
     /// <summary>Plays the animation; its length, or a negative value when the model has no such animation.</summary>
     public float PlayAnimation(string aniName, bool loop)
     {

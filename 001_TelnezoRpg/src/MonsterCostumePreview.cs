@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Protocol;
+using TelnezoRpg;
 
 // Costume의 Preview에서 뜨는 멀티 몬스터를 관리.
 public class MonsterCostumePreview : MonsterPreviewTexture

@@ -1,6 +1,5 @@
 using UnityEngine;
 using TelnezoRpg;
-using TelnezoRpg.CutScene;
 using Protocol;
 
 public class MonsterDetailViewer : MonoBehaviour

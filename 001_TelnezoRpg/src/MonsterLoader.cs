@@ -1,3 +1,5 @@
+using System;
+using System.Collections;
 using Protocol;
 using TelnezoRpg;
 using UnityEngine;
@@ -18,9 +20,67 @@ public static class MonsterLoader
 		{
 			return null;
 		}
-		GameObject go = (GameObject)Object.Instantiate(prefab);
+		GameObject go = (GameObject)UnityEngine.Object.Instantiate(prefab);
 		go.name = resourceName;
 		return go;
+	}
+
+	/// <summary>A copy of the model (the costume's while it wears one) placed there, or null when there is no model.</summary>
+	public static GameObject LoadMonster(string resourceName, MonsterStatWeightType swt, Vector3 position, Quaternion rotation, MsgMonsterCostume costume, bool active)
+	{
+		GameObject go = LoadMonster(costume != null ? costume.texture_name : resourceName, swt);
+		if (go != null)
+		{
+			go.transform.position = position;
+			go.transform.rotation = rotation;
+			go.SetActive(active);
+		}
+		return go;
+	}
+
+	/// <summary>Loads the model (as LoadMonster) over frames, then hands it to done (null when there is none).</summary>
+	public static IEnumerator LoadMonsterAsync(string resourceName, MonsterStatWeightType swt, Vector3 position, Quaternion rotation, MsgMonsterCostume costume, Action<GameObject> done)
+	{
+		UnityEngine.Object prefab = null;
+		yield return ResourceManager.instance.LoadAsync(MonsterPrefabName(resourceName, costume), typeof(GameObject), o => prefab = o);
+		done(prefab != null ? LoadMonster(resourceName, swt, position, rotation, costume, true) : null);
+	}
+
+	/// <summary>How a monster of that stat weight is born: special ones have their own loader.</summary>
+	public class LoaderData
+	{
+		public enum MonsterBornType
+		{
+			NORMAL,
+			SPECIAL,
+		}
+	}
+
+	public static LoaderData.MonsterBornType ConvertToBornType(MonsterStatWeightType swt)
+	{
+		return swt == MonsterStatWeightType.Special ? LoaderData.MonsterBornType.SPECIAL : LoaderData.MonsterBornType.NORMAL;
+	}
+
+	/// <summary>The model's prefab: the monster's resource, or the costume's texture name while it wears one.</summary>
+	public static string MonsterPrefabName(string resourceName, MsgMonsterCostume costume)
+	{
+		return "Monster/" + (costume != null ? costume.texture_name : resourceName);
+	}
+
+	public static string MonsterLoaderName(string resourceName, MsgMonsterCostume costume)
+	{
+		return "MonsterLoader/" + (costume != null ? costume.texture_name : resourceName);
+	}
+
+	public static string SpecialMonsterLoaderName(string resourceName, MsgMonsterCostume costume)
+	{
+		return "MonsterLoader/Special/" + (costume != null ? costume.texture_name : resourceName);
+	}
+
+	/// <summary>The battle settings of the monster's base resource (the costume's base texture while it wears one).</summary>
+	public static string MonsterBattleSettingName(string baseResourceName, MsgMonsterCostume costume)
+	{
+		return "MonsterBattleSetting/" + (costume != null ? costume.base_texture_name : baseResourceName);
 	}
 
 	/// <summary>The monster's large icon on the texture of an object (its art under "MonsterLargeIcon/", by resource name).</summary>

@@ -3,10 +3,10 @@ using UnityEngine;
 using Protocol;
 
 /// <summary>
-/// A monster's battle data: its stats taken from the user's monster and the status effects
-/// that are on it now.
+/// A monster's data on its model: the textures it wears, and in battle its stats taken from the
+/// user's monster and the status effects that are on it now.
 /// </summary>
-public class MonsterSettingData
+public class MonsterSettingData : MonoBehaviour
 {
     /// <summary>
     /// A status effect put on a monster (target) by a monster (source), with the turns it has
@@ -62,6 +62,14 @@ public class MonsterSettingData
     public float hpValue;
 
     private readonly List<ApplyStatusEffect> mStatusEffects = new List<ApplyStatusEffect>();
+
+    /// <summary>The model's texture and base texture (a costume's while it wears one).</summary>
+    public string ResourceName;
+    public string BaseResourceName;
+
+    public MonsterSettingData()
+    {
+    }
 
     public MonsterSettingData(MsgUserMonster um)
     {

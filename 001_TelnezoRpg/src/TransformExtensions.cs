@@ -66,7 +66,7 @@ public static class TransformExtensions
     }
 
     /// <summary>Puts t and every object under it on the layer.</summary>
-    public static void SetLayerRecursively(Transform t, int layer)
+    public static void SetLayerRecursively(this Transform t, int layer)
     {
         t.gameObject.layer = layer;
         foreach (Transform child in t)

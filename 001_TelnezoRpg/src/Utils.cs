@@ -1129,6 +1129,17 @@ public class Utils
 	}
 		
 
+	/// <summary>The costume ticket shop, under that title, with the reason to buy (the shop stands for shopType).</summary>
+	public static void GoCostumeTicketShopWithConfirmDialog(string title, string desc, Protocol.IngameShopType shopType)
+	{
+		DlgInstantShop box = DlgInstantShop.Create(Protocol.MsgShopItem.ItemType.IT_CostumeTicket);
+		if (box != null) {
+			box.SetShopType(shopType);
+			box.SetTitle(title);
+			box.SetDesc(desc);
+		}
+	}
+
 	public static void GoGoldShopWithConfirmDialog(string msg = null)
 	{
 		if (string.IsNullOrEmpty(msg)) {

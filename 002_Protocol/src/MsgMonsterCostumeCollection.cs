@@ -67,6 +67,15 @@ namespace Protocol
       get { return _monster_costume_bundle_uids; }
     }
 
+    private uint _desc1;
+    [global::ProtoBuf.ProtoMember(8, IsRequired = false, Name=@"desc1", DataFormat = global::ProtoBuf.DataFormat.FixedSize)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint desc1
+    {
+      get { return _desc1; }
+      set { _desc1 = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -321,7 +321,17 @@ namespace Protocol {
       TYPE_1 = MT_Common,
       TYPE_3 = MT_Sale,
       TYPE_4 = MT_New,
-      TYPE_7 = MT_Limited
+      TYPE_7 = MT_Limited,
+      // the same values under the names the costume shop uses (None: no mark)
+      None = MT_Common,
+      Hot = MT_Hot,
+      On_Sale = MT_Sale,
+      New = MT_New,
+      LIMIT_SALE = MT_Limited,
+      BEST_VALUE = MT_Best,
+      // a costume shown only to its owner
+      [global::ProtoBuf.ProtoEnum(Name=@"RECENTLY_PURCHASED", Value=14)]
+      RECENTLY_PURCHASED = 14
     }
   
     #endregion

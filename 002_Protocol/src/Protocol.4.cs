@@ -276,6 +276,7 @@ namespace Protocol
         // the same value under the name the support packages use
         NORMAL = IST_Normal_Shop,
         [ProtoBuf.ProtoEnumAttribute(Name = "SuperEvolution", Value = 8)] SuperEvolution = 8,
+        [ProtoBuf.ProtoEnumAttribute(Name = "COSTUME_TICKET", Value = 9)] COSTUME_TICKET = 9,
     }
     #endregion
     

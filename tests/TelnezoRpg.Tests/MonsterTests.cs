@@ -745,5 +745,109 @@ namespace TelnezoRpg.Tests
             UserDataManager.instance.ShowPackageBanner = true;
             Object.Destroy(go);
         }
+
+        private const string Shop = "FullScene/UIRoot/Container/";
+
+        /// <summary>Opens the costume shop from its collection dialog, on the collection's first costume.</summary>
+        private static void OpenCostumeShop()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgCostumeShop_Collection");
+            string collection = "UIRoot/Container/DialogBase/DlgCostumeShop_Collection(Clone)/Dialog/Panel/Main/";
+            // Ember Cape is Hot and Tide Scarf New: the collection's badge shows the higher mark.
+            Assert.Equal("Hot", GameSession.Label(collection + "List/ScrollView/Cell_0/Contents/Badge/Label"));
+            Assert.Equal("Dress your Starmons for the season!", GameSession.Label(collection + "Top/TxtDesc"));
+            GameSession.Do("click", collection + "List/ScrollView/Cell_0");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Shop + "Main/Previewer/MonsterCostumePreview").GetComponent<MonsterCostumePreview>().IsFinishLoad, 10f), "the shop's preview did not load");
+        }
+
+        /// <summary>The shop's collection dialog, then its close, unloads the shop's scene.</summary>
+        private static void CloseCostumeShop()
+        {
+            GameSession.Do("click", "FullScene/BtnCloseCollection");
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgCostumeShop_Collection(Clone)/Dialog/Panel/Main/Top/BtnClose");
+            Assert.True(GameSession.Until(() => Player.Program.Find("FullScene") == null, 5f), "the shop's scene stayed");
+        }
+
+        [Fact]
+        public void TheCostumeShopShowsItsCollectionBuysTheCostumeThenOffersToWearIt()
+        {
+            OpenCostumeShop();
+            Assert.Equal("Starlight Wardrobe", GameSession.Label(Shop + "Top/TopLeft/Title"));
+            Assert.Equal("Ember Cape", GameSession.Label(Shop + "Right/List/ScrollView/Cell_0/TxtName"));
+            Assert.Equal("Tide Scarf", GameSession.Label(Shop + "Right/List/ScrollView/Cell_1/TxtName"));
+            // The bundle's monsters in their costumes, the chosen one first.
+            string spawn = Shop + "Main/Previewer/MonsterCostumePreview/Previewer/MonsterPreviewSpawnRoot/";
+            Assert.Equal(new Vector3(0, 0, 0.83f), Player.Program.Find(spawn + "monster_1001_c9401").transform.localPosition);
+            Assert.NotNull(Player.Program.Find(spawn + "monster_1003_c9402"));
+            Assert.Equal("300", GameSession.Label(Shop + "Bottom/BtnBuy/Price/Price"));
+            Assert.Null(Player.Program.Find(Shop + "Bottom/BtnWear"));
+
+            GameSession.Do("click", Shop + "Bottom/BtnBuy");
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgCostumeShop_Popup_Order(Clone)/Dialog/BtnOrder");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Shop + "Bottom/BtnWear") != null, 5f), "the wear button did not show");
+            Assert.NotNull(UserDataManager.instance.GetUserMonsterCostume(9401));
+            Assert.Null(Player.Program.Find(Shop + "Bottom/BtnBuy"));
+            Assert.Equal("Ember Cape", GameSession.Label("UIRoot/Container/DialogBase/DlgMessageBand(Clone)/Dialog/Title"));
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgMessageBand(Clone)/Dialog/BtnClose");
+
+            GameSession.Do("click", Shop + "Bottom/BtnWear");
+            string select = "UIRoot/Container/DialogBase/DlgCostumeShop_SelectMonster(Clone)/Dialog/";
+            GameSession.Do("click", select + "Monsters/ScrollView/List/Cell_0");
+            GameSession.Do("click", select + "BtnSave");
+            // The chosen monster's change plays on the single preview, then back returns to the shop.
+            Assert.True(GameSession.Until(() => Player.Program.Find(Shop + "Main/Facebook") != null, 10f), "the change did not play");
+            Assert.NotNull(Player.Program.Find(Shop + "Main/SinglePreviewer/MonsterPreview/monster_1001"));
+            GameSession.Do("wait", "3");
+            GameSession.Do("click", "FullScene/BtnCloseCollection");
+            Assert.Null(Player.Program.Find(Shop + "Main/SinglePreviewer/MonsterPreview/monster_1001"));
+            CloseCostumeShop();
+        }
+
+        [Fact]
+        public void ChoosingTheBundlesNextCostumeTurnsThePreviewAndACostumeOverTheGemsLeadsToTheTicketShop()
+        {
+            OpenCostumeShop();
+            string spawn = Shop + "Main/Previewer/MonsterCostumePreview/Previewer/MonsterPreviewSpawnRoot/";
+            Vector3 first = Player.Program.Find(spawn + "monster_1001_c9401").transform.localPosition;
+            Vector3 second = Player.Program.Find(spawn + "monster_1003_c9402").transform.localPosition;
+            GameSession.Do("click", Shop + "Right/List/ScrollView/Cell_1");
+            // The same bundle: its monsters stay and turn, the next one into the first place.
+            Assert.Equal(first, Player.Program.Find(spawn + "monster_1003_c9402").transform.localPosition);
+            Assert.Equal(second, Player.Program.Find(spawn + "monster_1001_c9401").transform.localPosition);
+            Assert.Equal("900", GameSession.Label(Shop + "Bottom/BtnBuy/Price/Price"));
+
+            GameSession.Do("click", Shop + "Bottom/BtnBuy");
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgCostumeShop_Popup_Order(Clone)/Dialog/BtnOrder");
+            Assert.Equal("Costume Tickets", GameSession.Label("UIRoot/Container/DialogBase/DlgInstantShop(Clone)/Dialog/Title/Txt"));
+            Assert.Null(UserDataManager.instance.GetUserMonsterCostume(9402));
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgInstantShop(Clone)/Dialog/BtnClose");
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgCostumeShop_Popup_Order(Clone)/Dialog/BtnClose");
+            CloseCostumeShop();
+        }
+
+        [Fact]
+        public void TheMonsterDetailViewerShowsTheMonsterOverTheLobbyAndItsCloseGivesTheLobbyBack()
+        {
+            GameSession.ToLobby();
+            MsgUserMonster um = UserDataManager.instance.GetUserMonsterList(true)[0];
+            MonsterDetailViewer.Show(MonsterDetailViewer.SceneMode.LobbyDialog, um);
+            GameSession.Do("wait", "1");
+            try
+            {
+                // The monster stays where the lobby ship's detail camera looks.
+                GameObject model = Player.Program.Find("MonsterDetailViewer(Clone)/3D Root/MonsterRoot/monster_1001");
+                Assert.Equal("monster_1001", model.GetComponent<MonsterSettingData>().ResourceName);
+                Assert.False(GlobalGOHolder.UIRootContainer.activeSelf);
+
+                GameSession.Do("click", "MonsterDetailViewer(Clone)/UI Root/BtnClose");
+                Assert.Null(Player.Program.Find("MonsterDetailViewer(Clone)"));
+                Assert.True(GlobalGOHolder.UIRootContainer.activeSelf);
+            }
+            finally
+            {
+                MonsterDetailViewer.Hide();
+            }
+        }
     }
 }

@@ -69,6 +69,30 @@ namespace TelnezoRpg
             new GameObject(SceneManager.FSMonsterSuperEvolution).AddComponent<FullSceneSuperEvolution>();
         }
 
+        private FullSceneCostumeShop mCostumeShop;
+
+        /// <summary>The full scene showing: the costume shop's while it is open, else the one loaded last.</summary>
+        public static string CurrFullScene
+        {
+            get { return instance.mCostumeShop != null ? SceneManager.FSCostumeShop : FullSceneBase.CurrFullSceneName; }
+        }
+
+        /// <summary>Opens the costume shop's scene on that collection (its root "FullScene" carries the shop; the scene's content is the engine's).</summary>
+        public void ShowCostumeShop(MsgMonsterCostumeCollection collection)
+        {
+            FullSceneCostumeShop.MonsterCostumeCollectionUid = collection.uid;
+            GameObject scene = (GameObject)UnityEngine.Object.Instantiate(ResourceManager.instance.Load("FullScene/FullSceneCostumeShop"));
+            scene.name = "FullScene";
+            mCostumeShop = scene.GetComponent<FullSceneCostumeShop>();
+        }
+
+        /// <summary>The open costume shop shows that collection.</summary>
+        public void RefreshCostumeShop(MsgMonsterCostumeCollection collection)
+        {
+            FullSceneCostumeShop.MonsterCostumeCollectionUid = collection.uid;
+            mCostumeShop.Refresh();
+        }
+
         private IEnumerator CoPlay()
         {
             Notify(true);

@@ -382,13 +382,19 @@ namespace TelnezoRpg
 		/// <summary>The monster as shown at level 0, in the grade it is born with.</summary>
 		public MsgUserMonster ConvertToDisplayMonster(MsgMonster monster)
 		{
-			return ConvertToDisplayMonster(monster, 0);
+			return ConvertToDisplayMonster(monster, monster.born_grade);
 		}
 
 		/// <summary>The monster as shown at that level, in the grade it is born with.</summary>
 		public MsgUserMonster ConvertToDisplayMonster(MsgMonster monster, uint lev)
 		{
 			return ConvertToDisplayMonster(monster, lev, monster.born_grade);
+		}
+
+		/// <summary>The monster as shown at level 0 in that grade.</summary>
+		public MsgUserMonster ConvertToDisplayMonster(MsgMonster monster, MonsterGrade born_gradeflag)
+		{
+			return ConvertToDisplayMonster(monster, 0, born_gradeflag);
 		}
 
 		/// <summary>A user monster made from the table's monster, to show one the user does not own.</summary>

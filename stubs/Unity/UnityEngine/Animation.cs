@@ -11,6 +11,16 @@ namespace UnityEngine
             return null;
         }
 
+        /// <summary>The state of the clip of that name, or null when there is no such clip.</summary>
+        public AnimationState this[string name]
+        {
+            get
+            {
+                AnimationClip clip = GetClip(name);
+                return clip != null ? new AnimationState { clip = clip } : null;
+            }
+        }
+
         public bool Play(string animation)
         {
             return true;
