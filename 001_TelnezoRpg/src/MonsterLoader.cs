@@ -28,7 +28,7 @@ public static class MonsterLoader
 	/// <summary>A copy of the model (the costume's while it wears one) placed there, or null when there is no model.</summary>
 	public static GameObject LoadMonster(string resourceName, MonsterStatWeightType swt, Vector3 position, Quaternion rotation, MsgMonsterCostume costume, bool active)
 	{
-		GameObject go = LoadMonster(costume != null ? costume.texture_name : resourceName, swt);
+		GameObject go = LoadMonster(ModelName(resourceName, costume), swt);
 		if (go != null)
 		{
 			go.transform.position = position;
@@ -61,20 +61,26 @@ public static class MonsterLoader
 		return swt == MonsterStatWeightType.Special ? LoaderData.MonsterBornType.SPECIAL : LoaderData.MonsterBornType.NORMAL;
 	}
 
-	/// <summary>The model's prefab: the monster's resource, or the costume's texture name while it wears one.</summary>
+	/// <summary>The model's name: the monster's resource, or the costume's texture name while it wears one.</summary>
+	private static string ModelName(string resourceName, MsgMonsterCostume costume)
+	{
+		return costume != null ? costume.texture_name : resourceName;
+	}
+
+	/// <summary>The model's prefab.</summary>
 	public static string MonsterPrefabName(string resourceName, MsgMonsterCostume costume)
 	{
-		return "Monster/" + (costume != null ? costume.texture_name : resourceName);
+		return "Monster/" + ModelName(resourceName, costume);
 	}
 
 	public static string MonsterLoaderName(string resourceName, MsgMonsterCostume costume)
 	{
-		return "MonsterLoader/" + (costume != null ? costume.texture_name : resourceName);
+		return "MonsterLoader/" + ModelName(resourceName, costume);
 	}
 
 	public static string SpecialMonsterLoaderName(string resourceName, MsgMonsterCostume costume)
 	{
-		return "MonsterLoader/Special/" + (costume != null ? costume.texture_name : resourceName);
+		return "MonsterLoader/Special/" + ModelName(resourceName, costume);
 	}
 
 	/// <summary>The battle settings of the monster's base resource (the costume's base texture while it wears one).</summary>

@@ -61,7 +61,6 @@ public static class StringHelper
         return "UI/Ship/" + shipType.ToString();
     }
 
-    /// <summary>The mark of a clan member's grade: the master's, a vice master's, or none.</summary>
     /// <summary>The arena league's mark for that many winning points.</summary>
     public static string GetLeagueMarkByWinningPoint(uint winningPoint)
     {
@@ -69,6 +68,7 @@ public static class StringHelper
         return grade != null ? grade.icon : string.Empty;
     }
 
+    /// <summary>The mark of a clan member's grade: the master's, a vice master's, or none.</summary>
     public static string GetClanMasterIcon(Protocol.MsgUserClanMember member)
     {
         return GetClanMasterIcon(member.member_grade);
@@ -111,13 +111,13 @@ public static class StringHelper
         return TelnezoRpg.StringTable.Get(linkBonus.desc);
     }
 
-    /// <summary>Lower-case hex MD5 of the text's UTF-8 bytes.</summary>
     /// <summary>The name of a dungeon's open day ("Saturday", "Weekend", …).</summary>
     public static string GetWeekdayString(Protocol.MsgGeneralDungeonStageInfo.OpenDay day)
     {
         return TelnezoRpg.StringTable.Get("ustr.open.day." + (int)day);
     }
 
+    /// <summary>Lower-case hex MD5 of the text's UTF-8 bytes.</summary>
     public static string Md5(string text)
     {
         byte[] hash = MD5.HashData(Encoding.UTF8.GetBytes(text));

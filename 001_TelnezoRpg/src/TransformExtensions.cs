@@ -9,38 +9,15 @@ public static class TransformExtensions
         return child != null ? child.GetComponent<T>() : null;
     }
 
-    /// <summary>The object named name anywhere under parent (depth first), or null.</summary>
-    public static Transform FindChildRecursively(this Transform parent, string name)
-    {
-        return FindDeep(parent, name);
-    }
-
     /// <summary>The object named name anywhere under parent (depth first), or the child at that path.</summary>
     public static GameObject FindChildGameObject(this Transform parent, string name)
     {
-        Transform found = FindDeep(parent, name);
+        Transform found = FindChildRecursively(parent, name);
         if (found == null)
         {
             found = parent.Find(name);
         }
         return found != null ? found.gameObject : null;
-    }
-
-    private static Transform FindDeep(Transform parent, string name)
-    {
-        foreach (Transform child in parent)
-        {
-            if (child.name == name)
-            {
-                return child;
-            }
-            Transform found = FindDeep(child, name);
-            if (found != null)
-            {
-                return found;
-            }
-        }
-        return null;
     }
 
     /// <summary>The object named name anywhere under t (depth first), skipping inactive ones unless includeInactive; null when there is none.</summary>

@@ -56,8 +56,8 @@ public class TutorialBase : MonoBehaviour
         while (button == null)
         {
             Transform dialog = GlobalGOHolder.UIDialogBase.transform.Find(dialogName);
-            Transform parent = dialog == null || parentName == null ? dialog : FindDescendant(dialog, parentName);
-            button = parent == null ? null : FindDescendant(parent, buttonName);
+            Transform parent = dialog == null || parentName == null ? dialog : dialog.FindChildRecursively(parentName);
+            button = parent == null ? null : parent.FindChildRecursively(buttonName);
             if (button == null)
             {
                 yield return null;
@@ -73,20 +73,6 @@ public class TutorialBase : MonoBehaviour
         {
             yield return null;
         }
-    }
-
-    private static Transform FindDescendant(Transform parent, string name)
-    {
-        for (int i = 0; i < parent.childCount; i++)
-        {
-            Transform child = parent.GetChild(i);
-            Transform found = child.name == name ? child : FindDescendant(child, name);
-            if (found != null)
-            {
-                return found;
-            }
-        }
-        return null;
     }
 
     /// <summary>
