@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The gacha shop: the summon and the equipment panels, one shown at a time by its tab. It opens on
-/// the summon panel.
+/// the summon panel, under the banner of the ticket festival that runs.
 /// </summary>
 public class DlgGachaShop : Dialog
 {
@@ -32,6 +32,14 @@ public class DlgGachaShop : Dialog
 	{
 		base.OnDialogShow();
 		SelectPanel(PanelType.Summon);
+		// The running ticket festival's banner.
+		Protocol.MsgGachaShopEvent festival = TelnezoRpg.UserDataManager.instance.CurrGachaShopEvent;
+		DlgTicketFestival_Banner banner = GetDialogChild("TicketFestival_Banner").GetComponent<DlgTicketFestival_Banner>();
+		NGUITools.SetActive(banner.gameObject, festival != null && festival.festival_type >= Protocol.MsgGachaShopEvent.GachaShopEventType.TICKET);
+		if (banner.gameObject.activeSelf)
+		{
+			banner.SetData(festival);
+		}
 	}
 
 	/// <summary>Shows the panel from its start; the panel already shown stays as it is.</summary>

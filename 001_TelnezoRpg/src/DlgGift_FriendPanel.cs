@@ -109,7 +109,7 @@ public class DlgGift_FriendPanel : DlgGift_BasePanel
                 Toast.Show(format, Toast.ToastTimeType.Normal, false);
             }
 
-            // The currencies received are summed in a box; gifts of other kinds only get the toast.
+            // The currencies received are summed in a box; gifts with no currency among them are listed one by one.
             GameObject goSummary = Instantiate(ResourceManager.instance.Load("UI/Lobby/Gift/ReceiveAllUserGift") as GameObject);
             if (goSummary.GetComponent<ReceiveAllUserGift>().SetData(rsp.gifts) > 0)
             {
@@ -118,6 +118,7 @@ public class DlgGift_FriendPanel : DlgGift_BasePanel
             else
             {
                 Destroy(goSummary);
+                Dialog.Create<DlgMultiReward>().SetData(rsp.gifts, format);
             }
         }
         else if (resCode == Result.USTR_NO_SUCH_ITEM)

@@ -58,6 +58,7 @@ public class LobbyScene : BaseScene
         ui.transform.Find("BingoEventNotice").GetComponent<BingoEventNotice>().SetData(UserDataManager.instance.UserBingoData);
         ShowMonthlyMonsterNotice();
         ShowShopNotices(ui);
+        ShowWaitingNotices();
         RefreshBadges(BadgeRefresh.All);
         CurrentFooterRequests = FooterRequests.MaintenanceTime;
         CheckShowPanel();
@@ -87,14 +88,32 @@ public class LobbyScene : BaseScene
 
     /// <summary>
     /// The package banner, on the package shop's package that closes soonest (a touch opens it in the
-    /// package shop), and the support packages' shop icon.
+    /// package shop), the open instant monster promotion's banner, and the support packages' shop icon.
     /// </summary>
     private void ShowShopNotices(GameObject ui)
     {
         ShopPackageNotice notice = ui.transform.Find("ShopPackageNotice").GetComponent<ShopPackageNotice>();
         notice.mFilterList.Add(new ShopPackageNotice.ShopFilter { useItemType = false, cateFlag = 1u << ((int)Protocol.MsgShopItem.CategoryType.PACKAGE - 1) });
+        ui.transform.Find("MonsterPackageNotice").GetComponent<MonsterPackageNotice>().Show();
         LobbyBoosterPackageShopIcon booster = ui.transform.Find("BoosterPackageShopIcon").GetComponent<LobbyBoosterPackageShopIcon>();
         booster.SetBtnHandlerForSelf("OnClickByExternal");
+    }
+
+    /// <summary>
+    /// A cleared mission whose reward is not taken yet (its reward button leads to the missions), and, on
+    /// the lobby reached from the login, the open pay back event with the account's pay back.
+    /// </summary>
+    private void ShowWaitingNotices()
+    {
+        if (UserDataManager.instance.MissionComplete && UserDataManager.instance.UserMission != null)
+        {
+            Dialog.Create<DlgMission_Complete>().SetData(UserDataManager.instance.UserMission);
+        }
+        Protocol.MsgPayBackData payBack = GameDataManager.instance.PayBackData.GetPayBackData();
+        if (SceneManager.PrevScene == SceneManager.SceneIntro && payBack != null && UserDataManager.instance.UserPayBackData != null)
+        {
+            Dialog.Create<DlgUserPayBack>().SetData(payBack);
+        }
     }
 
     /// <summary>The monthly monster season's notice while one is open; its confirm opens the season's quests.</summary>

@@ -372,22 +372,30 @@ namespace TelnezoRpg.Tests
         }
    
         [Fact]
-        public void TicketFestivalBannerPicksTheTextureOfItsFestivalType()
+        public void TheGachaShopShowsTheBannerOfTheTicketFestivalThatRuns()
         {
             GameSession.ToLobby();
-            GameObject go = new GameObject("Banner");
-            UITexture texture = new GameObject("BannerImage").AddComponent<UITexture>();
-            texture.transform.parent = go.transform;
-            DlgTicketFestival_Banner banner = go.AddComponent<DlgTicketFestival_Banner>();
-
-            banner.SetData(new Protocol.MsgGachaShopEvent { festival_type = Protocol.MsgGachaShopEvent.GachaShopEventType.TICKET });
-            Assert.Equal("loading_hero", texture.mainTexture.name);
-            banner.SetData(new Protocol.MsgGachaShopEvent { festival_type = Protocol.MsgGachaShopEvent.GachaShopEventType.CLAN_TICKET });
-            Assert.Equal("clan_festival_ticket", texture.mainTexture.name);
-            // Another type leaves the texture it has.
-            banner.SetData(new Protocol.MsgGachaShopEvent());
-            Assert.Equal("clan_festival_ticket", texture.mainTexture.name);
-            Object.Destroy(go);
+            const string Banner = "UIRoot/Container/DialogBase/DlgGachaShop(Clone)/Dialog/TicketFestival_Banner";
+            Protocol.MsgGachaShopEvent festival = UserDataManager.instance.CurrGachaShopEvent;
+            try
+            {
+                // The account's festival is the clan's ticket festival.
+                GameSession.Do("open", "DlgGachaShop");
+                Assert.Equal("clan_festival_ticket", Player.Program.Find(Banner + "/BannerImage").GetComponent<UITexture>().mainTexture.name);
+                Dialog.Clear();
+                festival.festival_type = Protocol.MsgGachaShopEvent.GachaShopEventType.TICKET;
+                GameSession.Do("open", "DlgGachaShop");
+                Assert.Equal("loading_hero", Player.Program.Find(Banner + "/BannerImage").GetComponent<UITexture>().mainTexture.name);
+                // A point festival has no ticket banner.
+                Dialog.Clear();
+                festival.festival_type = Protocol.MsgGachaShopEvent.GachaShopEventType.POINT;
+                GameSession.Do("open", "DlgGachaShop");
+                Assert.Null(Player.Program.Find(Banner));
+            }
+            finally
+            {
+                festival.festival_type = Protocol.MsgGachaShopEvent.GachaShopEventType.CLAN_TICKET;
+            }
         }
         private const string MonthlyScene = "FullSceneMonthlyMonster/UIRoot/Container/";
 

@@ -730,20 +730,19 @@ namespace TelnezoRpg.Tests
         public void TheMonsterPackageBannerNamesTheOpenInstantMonsterPromotionOpensItsShopAndStaysClosedOnceDismissed()
         {
             GameSession.ToLobby();
-            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/MonsterPackageNotice"));
-            go.name = "PackageNotice";
-            Player.Program.RunSeconds(0.2f);
-            Assert.Equal("Starmon Starter Pack", GameSession.Label("PackageNotice/Title"));
-            GameSession.Do("click", "PackageNotice");
+            const string Notice = "UIRoot/Container/LobbyUI(Clone)/MonsterPackageNotice";
+            Assert.Equal("Starmon Starter Pack", GameSession.Label(Notice + "/Title"));
+            GameSession.Do("click", Notice);
             Assert.NotNull(Player.Program.Find(Dialogs + "DlgPackageShop(Clone)"));
             Dialog.Clear();
 
-            GameSession.Do("click", "PackageNotice/BtnClose");
-            Assert.False(go.activeSelf);
-            go.GetComponent<MonsterPackageNotice>().Show();
-            Assert.False(go.activeSelf);
+            MonsterPackageNotice notice = Player.Program.Find(Notice).GetComponent<MonsterPackageNotice>();
+            GameSession.Do("click", Notice + "/BtnClose");
+            Assert.False(notice.gameObject.activeSelf);
+            notice.Show();
+            Assert.False(notice.gameObject.activeSelf);
             UserDataManager.instance.ShowPackageBanner = true;
-            Object.Destroy(go);
+            notice.Show();
         }
 
         private const string Shop = "FullScene/UIRoot/Container/";

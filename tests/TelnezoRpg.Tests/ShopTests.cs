@@ -167,15 +167,22 @@ namespace TelnezoRpg.Tests
             UserDataManager.instance.GetUserQuest(9101).rewarded = false;
         }
 
+        /// <summary>The lobby reached from a new login, with what it opens on its start.</summary>
+        private static void LoginAgain()
+        {
+            SceneManager.CurrScene = string.Empty;
+            GameSession.ToLobby();
+        }
+
         [Fact]
         public void ACompletedMissionLeadsToItsChapterWhereItsRewardIsTaken()
         {
-            MissionsAsLoggedIn();
-            DlgMission_Complete complete = Dialog.Create<DlgMission_Complete>();
-            complete.SetData(UserDataManager.instance.GetUserQuest(9101));
-            Assert.Equal("You cleared \"Clear the first stage\"! Take your reward.", Text(complete, "Dialog/TextBox/Text"));
+            // The login gives the first mission reached and not rewarded: the lobby tells of it.
+            LoginAgain();
+            const string Complete = "UIRoot/Container/DialogBase/DlgMission_Complete(Clone)/Dialog/TextBox/";
+            Assert.Equal("You cleared \"Clear the first stage\"! Take your reward.", GameSession.Label(Complete + "Text"));
 
-            GameSession.Do("click", Path(complete) + "/Dialog/TextBox/Button/BtnReward");
+            GameSession.Do("click", Complete + "Button/BtnReward");
             Assert.Equal("Chapter 1", GameSession.Label(Mission + "Title/TxtTitle"));
             Assert.Equal("1/1", GameSession.Label(Mission + "Content/Current/Item1/TxtCount"));
             // No chapter 0 or 2 in the game data: both arrows are off.
@@ -239,21 +246,23 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
-        public void MultiRewardListsItemsWithTheirAmountAndMonstersWithout()
+        public void FriendsGiftsReceivedAtOnceWithNoCurrencyAreListedItemsWithTheirAmountAndMonstersWithout()
         {
-            GameSession.ToLobby();
-            DlgMultiReward dlg = Dialog.Create<DlgMultiReward>();
-            dlg.SetData(new System.Collections.Generic.List<MsgUserGift>
-            {
-                new MsgUserGift { gift_uid = 100001, gift_amount = 1500 },
-                new MsgUserGift { gift_uid = 1001, gift_amount = 1, gift_type = MsgUserGift.GiftType.MONSTER, instant_monster_meta = new MsgUserGift.MsgUserGiftInstantMonsterMeta() },
-            }, "Rewards", "Well done");
+            GiftsAsLoggedIn();
+            GameSession.Do("open", "DlgGift");
+            GameSession.Do("click", Gift + "Btns/BtnFriend");
+            RspReceiveAllUserGift rsp = new RspReceiveAllUserGift();
+            rsp.gifts.Add(new MsgUserGift { gift_uid = 3201, gift_amount = 1500 });
+            rsp.gifts.Add(new MsgUserGift { gift_uid = 1001, gift_amount = 1, gift_type = MsgUserGift.GiftType.MONSTER, instant_monster_meta = new MsgUserGift.MsgUserGiftInstantMonsterMeta() });
+            Player.Program.Find(Gift + "Contents/FriendPanel").GetComponent<DlgGift_FriendPanel>().OnPacketRspReceiveAllUserGift(Clover.HttpResponseCode.OK, Result.ResultOk, rsp);
             Player.Program.RunSeconds(0.2f);
 
-            Assert.Equal("Rewards", Text(dlg, "Dialog/Title/Label"));
+            Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgMessageBox(Clone)"));
+            DlgMultiReward dlg = Player.Program.Find("UIRoot/Container/DialogBase/DlgMultiReward(Clone)").GetComponent<DlgMultiReward>();
+            Assert.Equal("All gifts from friends were received.", Text(dlg, "Dialog/Title/Label"));
             Transform list = dlg.transform.Find("Dialog/List/ScrollView");
             Assert.Equal("1,500", list.Find("Cell_0/TxtAmount").GetComponent<UILabel>().text);
-            Assert.Equal("icon_gold", list.Find("Cell_0/Contents/Item/Icon").GetComponent<UISprite>().spriteName);
+            Assert.Equal("item_food_basic", list.Find("Cell_0/Contents/Item/Icon").GetComponent<UISprite>().spriteName);
             Assert.Equal(string.Empty, list.Find("Cell_1/TxtAmount").GetComponent<UILabel>().text);
             Assert.True(list.Find("Cell_1/Contents/Monster").gameObject.activeSelf);
             Assert.False(list.Find("Cell_1/Contents/Item").gameObject.activeSelf);
@@ -262,10 +271,10 @@ namespace TelnezoRpg.Tests
         [Fact]
         public void PayBackShowsTheMonthsPaymentAndATierThatIsReachedIsReceived()
         {
-            GameSession.ToLobby();
-            UserDataManager.instance.UserPayBackData.status[0] = false;
-            DlgUserPayBack dlg = Dialog.Create<DlgUserPayBack>();
-            // The tiers are the prefab's, wired in its inspector: two of them here.
+            // The lobby reached from the login opens the pay back event that is open.
+            LoginAgain();
+            DlgUserPayBack dlg = Player.Program.Find("UIRoot/Container/DialogBase/DlgUserPayBack(Clone)").GetComponent<DlgUserPayBack>();
+            // The tiers are the prefab's, wired in its inspector: two of them here, made with the event.
             PayBackReward[] tiers = new PayBackReward[2];
             for (int i = 0; i < tiers.Length; i++)
             {

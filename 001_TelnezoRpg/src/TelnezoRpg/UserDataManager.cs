@@ -187,7 +187,13 @@ namespace TelnezoRpg
             if (value is MsgUserRune) { Upsert(mRunes, (MsgUserRune)value, x => x.id); return; }
             if (value is MsgUserEquip) { Upsert(mEquips, (MsgUserEquip)value, x => x.id); return; }
             if (value is MsgUserGift) { if (name != "gift" && name != "gifts") AddUserGift((MsgUserGift)value); return; }
-            if (value is MsgUserQuest) { Upsert(mQuests, (MsgUserQuest)value, x => x.quest_uid); return; }
+            if (value is MsgUserQuest)
+            {
+                Upsert(mQuests, (MsgUserQuest)value, x => x.quest_uid);
+                // A mission reached and not yet rewarded waits to be told (DlgMission_Complete).
+                MissionComplete |= IsMission((MsgUserQuest)value) && GameDataManager.instance.CheckQuestRewardable((MsgUserQuest)value);
+                return;
+            }
             if (value is MsgUserMonsterSkillBook) { Upsert(mSkillBooks, (MsgUserMonsterSkillBook)value, x => x.root_monster_uid); return; }
             if (value is MsgUserMonsterDictData) { Upsert(mMonsterDict, (MsgUserMonsterDictData)value, x => x.monster_uid); return; }
             if (value is MsgUserMonsterCostume) { Upsert(mCostumes, (MsgUserMonsterCostume)value, x => x.uid); return; }
