@@ -35,8 +35,9 @@ public class DlgGachaShop : Dialog
 		// The running ticket festival's banner.
 		Protocol.MsgGachaShopEvent festival = TelnezoRpg.UserDataManager.instance.CurrGachaShopEvent;
 		DlgTicketFestival_Banner banner = GetDialogChild("TicketFestival_Banner").GetComponent<DlgTicketFestival_Banner>();
-		NGUITools.SetActive(banner.gameObject, festival != null && festival.festival_type >= Protocol.MsgGachaShopEvent.GachaShopEventType.TICKET);
-		if (banner.gameObject.activeSelf)
+		bool ticket = festival != null && festival.festival_type >= Protocol.MsgGachaShopEvent.GachaShopEventType.TICKET;
+		NGUITools.SetActive(banner.gameObject, ticket);
+		if (ticket)
 		{
 			banner.SetData(festival);
 		}
