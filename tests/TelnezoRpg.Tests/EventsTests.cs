@@ -97,17 +97,10 @@ namespace TelnezoRpg.Tests
             Assert.Equal("You can send a message again in a moment.", GameSession.Label(Toast));
         }
 
-        /// <summary>The start played again (patch, login, the lobby): the events as the server has them.</summary>
-        private static void LoginAgain()
-        {
-            TelnezoRpg.SceneManager.CurrScene = string.Empty;
-            GameSession.ToLobby();
-        }
-
         /// <summary>The festival's lobby tag asks for its info, which opens the festival.</summary>
         private static void OpenSuperEvolutionFestival()
         {
-            LoginAgain();
+            GameSession.LoginAgain();
             GameSession.Do("click", Lobby + "/SuperEvolutionFestivalTag");
             Assert.True(GameSession.Until(() => Active(Sef + "/Main"), 5f));
             GameSession.Do("wait", "1");
@@ -156,7 +149,7 @@ namespace TelnezoRpg.Tests
         [Fact]
         public void SuperEvolutionFestivalTagOfAnEndedFestivalSaysGoodbyeAndHides()
         {
-            LoginAgain();
+            GameSession.LoginAgain();
             Assert.Equal("Super Evolution Festival", GameSession.Label(Lobby + "/SuperEvolutionFestivalTag/_lblTitle"));
             System.Collections.Generic.List<Protocol.MsgSuperEvolutionFestival> seasons = new System.Collections.Generic.List<Protocol.MsgSuperEvolutionFestival> { SEFManager.instance.CurSeasonData };
             GameObject tag = Player.Program.Find(Lobby + "/SuperEvolutionFestivalTag");
@@ -207,7 +200,7 @@ namespace TelnezoRpg.Tests
         public void BingoNoticeOpensTheBingoWithTheBingosMadeOfTheSet()
         {
             // The bingo's time counts from the login: a fresh one has no reward due yet.
-            LoginAgain();
+            GameSession.LoginAgain();
             Assert.Equal("0/12", GameSession.Label(Lobby + "/BingoEventNotice/TextBadge/Txt"));
 
             GameSession.Do("click", Lobby + "/BingoEventNotice");
@@ -238,7 +231,7 @@ namespace TelnezoRpg.Tests
         /// <summary>The lobby entered anew, where the open monthly monster season's notice shows.</summary>
         private static void EnterLobbyWithTheMonthlyNotice()
         {
-            LoginAgain();
+            GameSession.LoginAgain();
             Assert.True(GameSession.Until(() => Active(MonthlyNotice), 20f), "the monthly monster notice did not show");
         }
 

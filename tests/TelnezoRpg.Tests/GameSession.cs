@@ -56,6 +56,13 @@ namespace TelnezoRpg.Tests
             Assert.True(Until(() => SceneManager.CurrScene == SceneManager.SceneLobby && Player.Program.Find("UIRoot/Container/LobbyUI(Clone)") != null, 40f), "the lobby was not reached");
         }
 
+        /// <summary>A fresh login: the intro again, then the lobby.</summary>
+        public static void LoginAgain()
+        {
+            SceneManager.CurrScene = string.Empty;
+            ToLobby();
+        }
+
         /// <summary>A player's command, followed by a second of frames.</summary>
         public static void Do(string command, string rest)
         {

@@ -167,18 +167,11 @@ namespace TelnezoRpg.Tests
             UserDataManager.instance.GetUserQuest(9101).rewarded = false;
         }
 
-        /// <summary>The lobby reached from a new login, with what it opens on its start.</summary>
-        private static void LoginAgain()
-        {
-            SceneManager.CurrScene = string.Empty;
-            GameSession.ToLobby();
-        }
-
         [Fact]
         public void ACompletedMissionLeadsToItsChapterWhereItsRewardIsTaken()
         {
             // The login gives the first mission reached and not rewarded: the lobby tells of it.
-            LoginAgain();
+            GameSession.LoginAgain();
             const string Complete = "UIRoot/Container/DialogBase/DlgMission_Complete(Clone)/Dialog/TextBox/";
             Assert.Equal("You cleared \"Clear the first stage\"! Take your reward.", GameSession.Label(Complete + "Text"));
 
@@ -272,7 +265,7 @@ namespace TelnezoRpg.Tests
         public void PayBackShowsTheMonthsPaymentAndATierThatIsReachedIsReceived()
         {
             // The lobby reached from the login opens the pay back event that is open.
-            LoginAgain();
+            GameSession.LoginAgain();
             DlgUserPayBack dlg = Player.Program.Find("UIRoot/Container/DialogBase/DlgUserPayBack(Clone)").GetComponent<DlgUserPayBack>();
             // The tiers are the prefab's, wired in its inspector: two of them here, made with the event.
             PayBackReward[] tiers = new PayBackReward[2];

@@ -406,8 +406,7 @@ namespace TelnezoRpg.Tests
             }
             finally
             {
-                SceneManager.CurrScene = string.Empty;
-                GameSession.ToLobby();
+                GameSession.LoginAgain();
             }
         }
 
