@@ -68,7 +68,13 @@ public static class MonoBehaviourExtensions
         SetBtnHandler(target, target.transform.FindChildGameObject(path).transform, methodName);
     }
 
-    /// <summary>A click is a press and a release: the method gets (object, true) then (object, false), beside the click's own handler.</summary>
+    /// <summary>A touch held this long (seconds) is a long touch.</summary>
+    public const float LongTouchTime = 1f;
+
+    /// <summary>
+    /// A touch on the button (NGUI's OnPress): the method gets (object, true) when it goes down and
+    /// (object, false) when it comes up, beside the click's own handler.
+    /// </summary>
     public static void SetBtnPressHandler(this MonoBehaviour target, string path, string methodName)
     {
         SetBtnPressHandler(target, target.transform.Find(path), methodName);
@@ -76,23 +82,56 @@ public static class MonoBehaviourExtensions
 
     public static void SetBtnPressHandler(this MonoBehaviour target, Transform button, string methodName)
     {
-        UIButton btn = button.GetComponent<UIButton>();
         GameObject go = button.gameObject;
-        // The press comes beside the button's click handler, not in its place.
-        btn.onClick.Add(new EventDelegate(() =>
-        {
-            CallHandler(target, methodName, go, true);
-            CallHandler(target, methodName, go, false);
-        }));
+        go.AddMissingComponent<TouchWatcher>().onPress = pressed => CallHandler(target, methodName, go, pressed);
     }
 
-    /// <summary>
-    /// A long touch on the button: the method gets (object, object) when the touch is held. The
-    /// engine stand-in's touches are all short (a click), so none reaches it there.
-    /// </summary>
+    /// <summary>A long touch on the button: the method gets (object, object) once the touch has been held LongTouchTime.</summary>
     public static void SetBtnLongTouchHandler(this MonoBehaviour target, string path, string methodName)
     {
-        target.transform.Find(path).GetComponent<UIButton>();
+        GameObject go = target.transform.Find(path).gameObject;
+        SetLongTouchHandler(go, () => CallHandler(target, methodName, go, true));
+    }
+
+    /// <summary>The action runs once when a touch on the object has been held LongTouchTime.</summary>
+    public static void SetLongTouchHandler(GameObject go, Action action)
+    {
+        go.AddMissingComponent<TouchWatcher>().onLongTouch = action;
+    }
+
+    /// <summary>Takes NGUI's OnPress messages on a button: hands on the press and the release, and tells a long touch once.</summary>
+    private class TouchWatcher : MonoBehaviour
+    {
+        public Action<bool> onPress;
+        public Action onLongTouch;
+        /// <summary>How long the touch has been down; negative when up or once told as long.</summary>
+        private float mHeld = -1f;
+
+        private void OnPress(bool isPressed)
+        {
+            mHeld = isPressed ? 0f : -1f;
+            if (onPress != null)
+            {
+                onPress(isPressed);
+            }
+        }
+
+        private void Update()
+        {
+            if (mHeld < 0f)
+            {
+                return;
+            }
+            mHeld += Time.unscaledDeltaTime;
+            if (mHeld >= LongTouchTime)
+            {
+                mHeld = -1f;
+                if (onLongTouch != null)
+                {
+                    onLongTouch();
+                }
+            }
+        }
     }
 
     public static void SetSliderValueChangeHandler(this MonoBehaviour target, string path, string methodName)
@@ -154,6 +193,11 @@ public static class MonoBehaviourExtensions
                     else if (ps[i].ParameterType == typeof(bool))
                     {
                         args[i] = pressed;
+                    }
+                    else if (ps[i].ParameterType == typeof(UnityEngine.Object))
+                    {
+                        // a press as an object: the button's while it is down, none when it comes up
+                        args[i] = pressed ? go : null;
                     }
                 }
                 m.Invoke(target, args);

@@ -45,6 +45,13 @@ public class MonsterItem : MonoBehaviour
 	private void Awake()
 	{
 		Init();
+		MonoBehaviourExtensions.SetLongTouchHandler(gameObject, () =>
+		{
+			if (SetOnBtnLongTouch != null)
+			{
+				SetOnBtnLongTouch(this, mUserMonster);
+			}
+		});
 	}
 
 	protected virtual void Init()

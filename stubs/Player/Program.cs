@@ -55,6 +55,14 @@ namespace Player
                     int space = rest.IndexOf(' ');
                     Type(space < 0 ? rest : rest.Substring(0, space), space < 0 ? "" : rest.Substring(space + 1));
                     return true;
+                case "hold":
+                    int gap = rest.LastIndexOf(' ');
+                    float held;
+                    if (gap > 0 && float.TryParse(rest.Substring(gap + 1), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out held))
+                        Hold(rest.Substring(0, gap), held);
+                    else
+                        Console.Error.WriteLine("hold: PATH SECONDS, not: " + rest);
+                    return true;
                 case "open":
                     Open(rest);
                     return true;
@@ -133,6 +141,19 @@ namespace Player
             GameObject go = Find(path);
             if (go != null)
                 go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        }
+
+        // What a touch that lasts does in NGUI: OnPress(true) to the touched object when it goes down, OnPress(false) when it
+        // comes up, the seconds of frames between. The release sends no OnClick: what a long touch opens covers the object.
+        static void Hold(string path, float seconds)
+        {
+            GameObject go = Find(path);
+            if (go == null)
+                return;
+            go.SendMessage("OnPress", true, SendMessageOptions.DontRequireReceiver);
+            RunSeconds(seconds);
+            if (go != null)
+                go.SendMessage("OnPress", false, SendMessageOptions.DontRequireReceiver);
         }
 
         static void Type(string path, string text)

@@ -544,6 +544,19 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void ArenaDefenseDeckShowsAMonsterHeldLongWithoutTakingIt()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgArena_DefensePanel_Deck");
+            string cell = ArenaDeck + "UserMonster/List/ScrollView/Cell_1";
+            GameSession.Do("hold", cell + " 0.5");
+            Assert.Null(Player.Program.Find(Dialogs + "DlgMonster3DInfo(Clone)"));
+            GameSession.Do("hold", cell + " 2");
+            Assert.Equal("Flamehound", GameSession.Label(Dialogs + "DlgMonster3DInfo(Clone)/Info/Name"));
+            Assert.Equal("", GameSession.Label(ArenaDeck + "Slot_1/Name"));
+        }
+
+        [Fact]
         public void AnEmptyArenaDefenseDeckIsNotSent()
         {
             GameSession.ToLobby();

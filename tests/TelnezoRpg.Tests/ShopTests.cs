@@ -422,7 +422,7 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
-        public void APromisesScriptTellsItsStartAndATapTooShortDoesNotMakeThePromise()
+        public void APromisesScriptTellsItsStartAndMakesThePromiseOnlyWhenItsButtonIsHeldThreeSeconds()
         {
             GameSession.ToLobby();
             DlgPromise_Script dlg = Dialog.Create<DlgPromise_Script>();
@@ -431,12 +431,15 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Will you make a promise with me?", Text(dlg, "Dialog/TxtMessage"));
             Assert.True(dlg.transform.Find("Dialog/BtnConfirm").gameObject.activeSelf);
 
-            // A touch has to be held for three seconds; a tap leaves the promise unmade.
-            GameSession.Do("click", Path(dlg) + "/Dialog/BtnConfirm");
-
+            // Held a second: let go too soon, the promise is unmade.
+            GameSession.Do("hold", Path(dlg) + "/Dialog/BtnConfirm 1");
             Assert.True(dlg.transform.Find("Dialog/BtnConfirm").gameObject.activeSelf);
             Assert.Equal("Will you make a promise with me?", Text(dlg, "Dialog/TxtMessage"));
             Assert.Equal(0f, dlg.transform.Find("Dialog/BtnConfirm/IconFill").GetComponent<UISprite>().fillAmount);
+
+            GameSession.Do("hold", Path(dlg) + "/Dialog/BtnConfirm 4");
+            // Held past three seconds: the first promise is made, and the script tells the next.
+            Assert.Equal("You didn't keep our promise...", Text(dlg, "Dialog/TxtMessage"));
         }
 
         private const string PackageShop = "UIRoot/Container/DialogBase/DlgPackageShop(Clone)/Dialog/";

@@ -250,8 +250,13 @@ namespace TelnezoRpg.Tests
                 Assert.NotNull(scene);
                 Assert.Equal(1ul, FullSceneSuperEvolution.SelectedMonsterId);
                 Assert.Equal(1002u, FullSceneSuperEvolution.TargetMonsterUid);
-                // what the scene sends once its button has been held: the evolution asked of the server
-                FullSceneBase.SetOnMessageFullScene(1, "1_1002");
+                // its button held past its 4.2 s: the scene asks for the evolution
+                parts.Clear();
+                for (Transform t = scene.transform; t != null; t = t.parent)
+                {
+                    parts.Insert(0, t.name);
+                }
+                GameSession.Do("hold", string.Join("/", parts) + "/UIRoot/BtnTransparent 5");
                 Assert.True(GameSession.Until(() => Player.Program.Find(Info) != null, 10f));
                 Assert.Equal(1003u, Player.Program.Find(Info).GetComponent<DlgMonster3DInfo>().UserMonster.monster_uid);
                 UnityEngine.Object.Destroy(scene.gameObject);

@@ -66,7 +66,15 @@ namespace TelnezoRpg
         {
             FullSceneSuperEvolution.SelectedMonsterId = userMonsterId;
             FullSceneSuperEvolution.TargetMonsterUid = targetMonsterUid;
-            new GameObject(SceneManager.FSMonsterSuperEvolution).AddComponent<FullSceneSuperEvolution>();
+            MakeScene("FullScene/FullSceneSuperEvolution", SceneManager.FSMonsterSuperEvolution);
+        }
+
+        /// <summary>A full scene made from its prefab (the scene's content is the engine's), its root named as given.</summary>
+        private static GameObject MakeScene(string prefab, string rootName)
+        {
+            GameObject scene = (GameObject)UnityEngine.Object.Instantiate(ResourceManager.instance.Load(prefab));
+            scene.name = rootName;
+            return scene;
         }
 
         private FullSceneCostumeShop mCostumeShop;
@@ -81,9 +89,7 @@ namespace TelnezoRpg
         public void ShowCostumeShop(MsgMonsterCostumeCollection collection)
         {
             FullSceneCostumeShop.MonsterCostumeCollectionUid = collection.uid;
-            GameObject scene = (GameObject)UnityEngine.Object.Instantiate(ResourceManager.instance.Load("FullScene/FullSceneCostumeShop"));
-            scene.name = "FullScene";
-            mCostumeShop = scene.GetComponent<FullSceneCostumeShop>();
+            mCostumeShop = MakeScene("FullScene/FullSceneCostumeShop", "FullScene").GetComponent<FullSceneCostumeShop>();
         }
 
         /// <summary>The open costume shop shows that collection.</summary>

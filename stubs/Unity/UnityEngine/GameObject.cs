@@ -310,6 +310,11 @@ namespace UnityEngine
             Messages.Send(this, methodName, null, false, options);
         }
 
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            Messages.Send(this, methodName, value, true, options);
+        }
+
         public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
         {
             Messages.Broadcast(this, methodName, parameter, true, options);
