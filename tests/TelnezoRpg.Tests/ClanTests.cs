@@ -53,10 +53,17 @@ namespace TelnezoRpg.Tests
 
                 GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
                 Assert.Null(Player.Program.Find(MessageBox));
+                // The server's answer holds the clan's emblems, the bought one among them: a tap now picks it.
+                GameSession.Do("click", Emblem + "Tabs/BtnExtra");
+                GameSession.Do("click", cell);
+                Assert.Null(Player.Program.Find(MessageBox));
+                Assert.Equal("clan_emblem_ex_01", Player.Program.Find(Emblem + "Preview/Emblem").GetComponent<UISprite>().spriteName);
             }
             finally
             {
                 user.GetClanBattleSeasonState = before;
+                // The other emblem tests buy it again.
+                user.Apply(new Response { getClanEmblem = new RspGetClanEmblem { clanEmblems = { new MsgClanEmblem() } } });
             }
         }
 

@@ -180,6 +180,8 @@ namespace TelnezoRpg.Tests
         {
             GameSession.ToLobby();
             Assert.Equal("Cookie Festival", GameSession.Label(Lobby + "/EventFestivalTag/_lblTitle"));
+            // One of the festival's quests reached its goal and waits for its reward.
+            Assert.True(Active(Lobby + "/EventFestivalTag/_goBadge"));
             GameSession.Do("click", Lobby + "/EventFestivalTag");
             Assert.Equal("500", GameSession.Label(EventFestival + "/Left/Currency/Count"));
             string cell = EventFestival + "/Right/Contents/PanelShop/List/ScrollView/Cell_0";

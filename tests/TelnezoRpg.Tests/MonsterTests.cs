@@ -565,6 +565,12 @@ namespace TelnezoRpg.Tests
             Assert.Null(Player.Program.Find(dlg + "List/ScrollView/Cell_2/Selected"));
             Assert.Equal(weekend ? "Go to the Water Dungeon for the stones?" : "The Water Dungeon (Water Star Stones) opens on weekends.", GameSession.Label(dlg + "Label"));
             Assert.Equal(weekend, Player.Program.Find(dlg + "BtnShortCut").GetComponent<UIButton>().isEnabled);
+
+            // The magic dungeon, open every day, opens to those who cleared its hard meadow.
+            GameSession.Do("click", dlg + "List/ScrollView/Cell_0");
+            GameSession.Do("click", dlg + "BtnShortCut");
+            Assert.Equal("That place is not open yet.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
         }
 
         [Fact]

@@ -189,6 +189,13 @@ namespace TelnezoRpg.Tests
             Assert.Equal(StringTable.Get("ustr.dlg.user.info.setting.user.script.edit.not.available"), GameSession.Label(Toast));
             GameSession.Do("click", area);
             Assert.Equal(StringTable.Get("ustr.dlg.monster.dict.notice.move.or.not"), GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnClose");
+
+            // The woods open once the bridge before them is cleared, which the user has not done.
+            area = panel + "Right/AcquisitionArea/List/ScrollView/Cell_1";
+            Assert.Equal("Misty Woods", GameSession.Label(area + "/Name"));
+            GameSession.Do("click", area);
+            Assert.Equal("This stage cannot be played yet.", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
         }
 
         [Fact]
@@ -277,7 +284,13 @@ namespace TelnezoRpg.Tests
         public void HatcheryHatchesTheChosenEggAndShowsTheMonsterTheServerAnswers()
         {
             string popup = OpenFromSummon("Hatchery", "DlgMonsterSummon_HatcheryPopup");
-            Assert.Equal("3", GameSession.Label(Dialogs + "DlgMonsterSummon(Clone)/Dialog/Buttons/Hatchery/TextBadge/Txt"));
+            string buttons = Dialogs + "DlgMonsterSummon(Clone)/Dialog/Buttons/";
+            Assert.Equal("3", GameSession.Label(buttons + "Hatchery/TextBadge/Txt"));
+            // Both of the compound's starmons are held; the event compound's fire pup is the representative one.
+            Assert.Equal("1", GameSession.Label(buttons + "Compound/TextBadge/Txt"));
+            Assert.Null(Player.Program.Find(buttons + "EventCompound/TextBadge"));
+            // 150 star essence, 100 a hatch.
+            Assert.Equal("1", GameSession.Label(buttons + "StarEssence/TextBadge/Txt"));
             Assert.Equal("Meadow Egg", GameSession.Label(popup + "DlgMonsterSummon_Preview/Name"));
             Assert.Equal("500", GameSession.Label(popup + "DlgMonsterSummon_Preview/BtnSummon/Price/Price"));
 
@@ -297,6 +310,26 @@ namespace TelnezoRpg.Tests
             Assert.False(Player.Program.Find(popup + "DlgMonsterSummon_Preview/BtnSummon").GetComponent<UIButton>().isEnabled);
             // A grade 4 egg hatches one at a time.
             Assert.Null(Player.Program.Find(popup + "DlgMonsterSummon_Preview/CheckMultiple"));
+
+            // A full storage at the game's most slots is not offered an extension.
+            UserData user = UserDataManager.instance.User;
+            MsgSetting max = GameDataManager.GetSetting("max.monster");
+            int maxSlots = max.v_int;
+            uint slots = user.Msg.monster_inven_cnt;
+            max.v_int = (int)UserDataManager.instance.UserMonsterCount;
+            user.Msg.monster_inven_cnt = (uint)max.v_int;
+            try
+            {
+                GameSession.Do("click", popup + "List/ScrollView/Cell_0");
+                GameSession.Do("click", popup + "DlgMonsterSummon_Preview/BtnSummon");
+                GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+                Assert.Equal("Your monster storage is full. Please manage your monsters.", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+            }
+            finally
+            {
+                max.v_int = maxSlots;
+                user.Msg.monster_inven_cnt = slots;
+            }
         }
 
         [Fact]

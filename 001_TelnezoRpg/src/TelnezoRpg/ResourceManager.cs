@@ -15,6 +15,7 @@ namespace TelnezoRpg
     {
         private readonly Dictionary<string, UnityEngine.Object> mCache = new Dictionary<string, UnityEngine.Object>();
         private readonly HashSet<string> mBundles = new HashSet<string>();
+        private readonly HashSet<string> mBundlesLoading = new HashSet<string>();
 
         /// <summary>The asset at path (of the type, when given); bundleName is not needed here.</summary>
         public UnityEngine.Object Load(string path, Type type = null, string bundleName = null)
@@ -68,8 +69,10 @@ namespace TelnezoRpg
 
         public IEnumerator LoadAssetBundleAsync(string bundleName, bool keep = false)
         {
-            mBundles.Add(bundleName);
+            mBundlesLoading.Add(bundleName);
             yield return null;
+            mBundlesLoading.Remove(bundleName);
+            mBundles.Add(bundleName);
         }
 
         public bool IsAssetBundleLoaded(string bundleName)
@@ -107,15 +110,17 @@ namespace TelnezoRpg
             CloverLog.Log("scene switch took {0:0.000} s", span.TotalSeconds);
         }
 
-        /// <summary>Nothing is preloaded in the background: preloading is always complete.</summary>
+        /// <summary>The percentage of the asked asset bundles that are loaded (100 with none asked).</summary>
         public float GetPreloadingProgress()
         {
-            return 1f;
+            int asked = mBundles.Count + mBundlesLoading.Count;
+            return asked == 0 ? 100f : 100f * mBundles.Count / asked;
         }
 
+        /// <summary>No asset bundle is still loading.</summary>
         public bool GetIsPreloadingCompleted()
         {
-            return true;
+            return mBundlesLoading.Count == 0;
         }
 
         private static string CacheKey(string path, Type type)

@@ -65,6 +65,7 @@ namespace TelnezoRpg
         private readonly List<MsgUserBooster> mBoosters = new List<MsgUserBooster>();
         private readonly List<MsgUserMonsterSlot> mColossusMonsterSlots = new List<MsgUserMonsterSlot>();
         private readonly List<MsgUserClanMember> mClanMembers = new List<MsgUserClanMember>();
+        private readonly List<MsgClanEmblem> mClanEmblems = new List<MsgClanEmblem>();
         private readonly List<MsgUserCVCMember> mClanCVCMembers = new List<MsgUserCVCMember>();
         private readonly List<MsgUserCVCMember> mEnemyClanCVCMembers = new List<MsgUserCVCMember>();
         private readonly List<MsgCaptureFestivalEventMessage> mCaptureFestivalEventMessages = new List<MsgCaptureFestivalEventMessage>();
@@ -145,7 +146,7 @@ namespace TelnezoRpg
             mSkillBooks.Clear(); mMonsterDict.Clear(); mCostumes.Clear(); mShips.Clear(); mShipModules.Clear();
             mShopMetas.Clear(); mShopItemBundles.Clear(); mSummonMonsters.Clear(); mMetas.Clear();
             mFriends.Clear(); mFriendWaitings.Clear(); mMonsterSlots.Clear(); mRecommendParties.Clear();
-            mBoosters.Clear(); mColossusMonsterSlots.Clear(); mClanMembers.Clear(); mSingles.Clear();
+            mBoosters.Clear(); mColossusMonsterSlots.Clear(); mClanMembers.Clear(); mClanEmblems.Clear(); mSingles.Clear();
         }
 
         /// <summary>Stores one value of an answer's member by its type (and, where types repeat, its name).</summary>
@@ -219,6 +220,7 @@ namespace TelnezoRpg
                 return;
             }
             if (value is MsgClan) { if (name == "clan") mSingles["clan"] = value; return; }
+            if (value is MsgClanEmblem) { if (first) mClanEmblems.Clear(); mClanEmblems.Add((MsgClanEmblem)value); return; }
             if (value is MsgClanSeasonHistory) { mSingles["clan_season_history"] = value; return; }
             if (value is MsgCVCPhaseHistory) { mSingles[name] = value; return; }
             if (value is MsgUserCVCMember)
@@ -877,7 +879,16 @@ namespace TelnezoRpg
         }
 
         public MsgUserEventFestival UserEventFestival { get { return Single<MsgUserEventFestival>(); } }
-        public bool IsEventQuestRewardable { get { return false; } }
+        /// <summary>A quest of the running event festival reached its goal and its reward waits.</summary>
+        public bool IsEventQuestRewardable
+        {
+            get
+            {
+                MsgUserEventFestival festival = GameDataManager.instance.GetCurrEventFestival();
+                return festival != null && GameDataManager.instance.GetCurrEventFestivalQuestUids(festival.festival_uid)
+                    .Exists(uid => { MsgUserQuest quest = GetUserQuest(uid); return quest != null && GameDataManager.instance.CheckQuestRewardable(quest); });
+            }
+        }
 
         public MsgUserLupinDungeon UserLupinDungeon { get { return Single<MsgUserLupinDungeon>(); } }
         public MsgSpecialGuardianDungeonDate GetSpecialDungeonDate() { return Single<MsgSpecialGuardianDungeonDate>("special_guardian_dungeon_date"); }
@@ -944,28 +955,70 @@ namespace TelnezoRpg
             return GetScenarioBattleClearHistory(stageUid, difficulty) != null;
         }
 
-        public bool IsPlayableStage(uint stageUid, StageDifficultyType difficulty) { return true; }
-        public bool IsUnlockedDungeonStage(uint stageUid) { return true; }
+        /// <summary>
+        /// A stage is played at a difficulty that it has, once the stage before it (the next lower
+        /// stage_idx of its battle type) is cleared; the first stage is open from the start.
+        /// </summary>
+        public bool IsPlayableStage(uint stageUid, StageDifficultyType difficulty)
+        {
+            GameDataManager.StageLinkItem link = GameDataManager.instance.GetStageLinkItem(stageUid, difficulty);
+            if (link == null || link.stage == null)
+            {
+                return false;
+            }
+            MsgStage before = null;
+            foreach (uint uid in GameDataManager.instance.GetStageUids(link.stage.battle_type, true))
+            {
+                MsgStage stage = GameDataManager.instance.GetStage(uid);
+                if (stage.stage_idx < link.stage.stage_idx && (before == null || stage.stage_idx > before.stage_idx))
+                {
+                    before = stage;
+                }
+            }
+            return before == null || IsClearStage(before.uid, difficulty);
+        }
+
+        /// <summary>A dungeon opens once the sub stage of its unlock condition is cleared; one without a condition is open.</summary>
+        public bool IsUnlockedDungeonStage(uint stageUid)
+        {
+            MsgDungeonStage stage = GameDataManager.instance.GetDungeonStage(stageUid);
+            MsgUnlockConditionClearSubStage condition = stage != null && stage.generalDungeonStageInfo != null ? stage.generalDungeonStageInfo.unlockConditionClearSubStage : null;
+            return stage != null && (condition == null || IsClearStage(condition.substage_uid, StageDifficultyType.STAGE_DIFFICULTY_COMMON));
+        }
         public bool IsUnlockedFriendDungeonStage() { return true; }
         public bool IsUnlockedGMFriendDungeonStage() { return true; }
         public bool IsArenaSeasonOpen() { return true; }
         public bool IsAvailableMultipleSummon() { return true; }
         public bool IsPlayableClan() { return IsExistClan(); }
         public bool IsPurchasableClanEmblem() { return IsExistClan(); }
-        public bool IsPurchasedClanEmblem(uint emblemUid) { return false; }
+        /// <summary>The clan has that emblem: it wears it, or the clan's emblems that the server last sent hold it.</summary>
+        public bool IsPurchasedClanEmblem(uint emblemUid) { return (Clan != null && Clan.emblem_id == emblemUid) || mClanEmblems.Exists(x => x.emblem_uid == emblemUid); }
         /// <summary>True when every quest of the promise had its reward taken (or is no longer the user's).</summary>
         public bool IsPromiseOver(uint promiseUid)
         {
             MsgPromise promise = GameDataManager.instance.GetPromise(promiseUid);
             return promise == null || promise.quest_uids.TrueForAll(uid => { MsgUserQuest quest = GetUserQuest(uid); return quest == null || quest.rewarded; });
         }
-        public bool IsCombiningAnyStone() { return false; }
-        /// <summary>When the super stone being crafted is done (unix seconds): its start (the meta's utc_start_date) plus its recipe's cool time; 0 with no craft.</summary>
-        public long GetEndDateTimeSuperStoneCombining()
+        /// <summary>A super stone is being crafted: the meta names the stone and its start, and no finished_date yet.</summary>
+        public bool IsCombiningAnyStone()
+        {
+            JSONObject json = SuperStoneCraft();
+            return json != null && !json.HasField("finished_date");
+        }
+
+        /// <summary>The user's super stone craft (the meta's json) when it names its stone and its start, else null.</summary>
+        private JSONObject SuperStoneCraft()
         {
             MsgUserMeta meta = GetUserMeta(UserMetaType.CONTENTS_SUPER_STONE);
             JSONObject json = meta == null ? null : new JSONObject(meta.v_json);
-            if (json == null || !json.HasField("utc_start_date") || !json.HasField("super_stone_uid"))
+            return json != null && json.HasField("utc_start_date") && json.HasField("super_stone_uid") ? json : null;
+        }
+
+        /// <summary>When the super stone being crafted is done (unix seconds): its start (the meta's utc_start_date) plus its recipe's cool time; 0 with no craft.</summary>
+        public long GetEndDateTimeSuperStoneCombining()
+        {
+            JSONObject json = SuperStoneCraft();
+            if (json == null)
             {
                 return 0;
             }
@@ -973,7 +1026,8 @@ namespace TelnezoRpg
             MsgSuperStoneRecipe recipe = GameDataManager.instance.GetSuperStoneRecipes(uint.Parse(json.GetField("super_stone_uid").str));
             return (long)(start - GameTime.EpochDate).TotalSeconds + (recipe != null ? recipe.cool_time : 0);
         }
-        public bool IsMonsterInvenMaxUpgraded { get { return false; } }
+        /// <summary>The monster inventory reached the game's most slots (the max.monster setting).</summary>
+        public bool IsMonsterInvenMaxUpgraded { get { return mUser != null && mUser.MonsterInvenCnt >= GameDataManager.GetSetting("max.monster").v_int; } }
         public bool IsUserMissionAllClear { get { List<MsgUserQuest> missions = mQuests.FindAll(IsMission); return missions.Count > 0 && missions.TrueForAll(x => x.rewarded); } }
         public MsgUserQuest UserMission { get { return mQuests.Find(x => IsMission(x) && !x.rewarded); } }
 
@@ -1015,7 +1069,13 @@ namespace TelnezoRpg
             return quests;
         }
 
-        public string GetSummonBadgeText(MsgSummon.SummonType type) { return string.Empty; }
+        /// <summary>How many open summons of that kind the user holds both materials of (the representative monster aside), to compound.</summary>
+        public string GetSummonBadgeText(MsgSummon.SummonType type)
+        {
+            return GameDataManager.instance.GetSummonableMonsterList(type).FindAll(x =>
+                x.LeftResourceMonster.MonsterList.Exists(m => !IsRepresentUserMonster(m))
+                && x.RightResourceMonster.MonsterList.Exists(m => !IsRepresentUserMonster(m))).Count.ToString();
+        }
         /// <summary>How many eggs the user holds, to hatch.</summary>
         public string GetSummonByEggBadgeText()
         {
@@ -1036,7 +1096,13 @@ namespace TelnezoRpg
                 return monster != null && x.soulstone >= monster.required_soulstone;
             }).Count.ToString();
         }
-        public string GetSummonByStarEssenceBadgeText() { return string.Empty; }
+        /// <summary>How many hatches the user's star essence makes, at the essence that one hatch takes.</summary>
+        public string GetSummonByStarEssenceBadgeText()
+        {
+            MsgItem essence = GameDataManager.instance.GetItem(GameDataManager.instance.GetUidByString("item.star.essence.common"));
+            return essence == null || essence.star_essence_data == null || essence.star_essence_data.val_per_summon == 0
+                ? "0" : (GetItemCount(essence.uid) / essence.star_essence_data.val_per_summon).ToString();
+        }
 
         /// <summary>An event multiplies the gold dungeon's daily gold by more than one.</summary>
         public bool IsGoldDungeonEvent { get { return GetGoldDungeonEventMultipleValue > 1; } }
