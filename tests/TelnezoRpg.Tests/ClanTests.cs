@@ -53,7 +53,8 @@ namespace TelnezoRpg.Tests
 
                 GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
                 Assert.Null(Player.Program.Find(MessageBox));
-                // The server's answer holds the clan's emblems, the bought one among them: a tap now picks it.
+                // The emblem that the clan wears is its own: a tap picks it with no purchase.
+                user.Clan.emblem_id = 101;
                 GameSession.Do("click", Emblem + "Tabs/BtnExtra");
                 GameSession.Do("click", cell);
                 Assert.Null(Player.Program.Find(MessageBox));
@@ -62,8 +63,7 @@ namespace TelnezoRpg.Tests
             finally
             {
                 user.GetClanBattleSeasonState = before;
-                // The other emblem tests buy it again.
-                user.Apply(new Response { getClanEmblem = new RspGetClanEmblem { clanEmblems = { new MsgClanEmblem() } } });
+                user.Clan.emblem_id = 1;
             }
         }
 

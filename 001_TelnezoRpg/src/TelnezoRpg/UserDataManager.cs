@@ -65,7 +65,6 @@ namespace TelnezoRpg
         private readonly List<MsgUserBooster> mBoosters = new List<MsgUserBooster>();
         private readonly List<MsgUserMonsterSlot> mColossusMonsterSlots = new List<MsgUserMonsterSlot>();
         private readonly List<MsgUserClanMember> mClanMembers = new List<MsgUserClanMember>();
-        private readonly List<MsgClanEmblem> mClanEmblems = new List<MsgClanEmblem>();
         private readonly List<MsgUserCVCMember> mClanCVCMembers = new List<MsgUserCVCMember>();
         private readonly List<MsgUserCVCMember> mEnemyClanCVCMembers = new List<MsgUserCVCMember>();
         private readonly List<MsgCaptureFestivalEventMessage> mCaptureFestivalEventMessages = new List<MsgCaptureFestivalEventMessage>();
@@ -146,7 +145,7 @@ namespace TelnezoRpg
             mSkillBooks.Clear(); mMonsterDict.Clear(); mCostumes.Clear(); mShips.Clear(); mShipModules.Clear();
             mShopMetas.Clear(); mShopItemBundles.Clear(); mSummonMonsters.Clear(); mMetas.Clear();
             mFriends.Clear(); mFriendWaitings.Clear(); mMonsterSlots.Clear(); mRecommendParties.Clear();
-            mBoosters.Clear(); mColossusMonsterSlots.Clear(); mClanMembers.Clear(); mClanEmblems.Clear(); mSingles.Clear();
+            mBoosters.Clear(); mColossusMonsterSlots.Clear(); mClanMembers.Clear(); mSingles.Clear();
         }
 
         /// <summary>Stores one value of an answer's member by its type (and, where types repeat, its name).</summary>
@@ -226,7 +225,6 @@ namespace TelnezoRpg
                 return;
             }
             if (value is MsgClan) { if (name == "clan") mSingles["clan"] = value; return; }
-            if (value is MsgClanEmblem) { if (first) mClanEmblems.Clear(); mClanEmblems.Add((MsgClanEmblem)value); return; }
             if (value is MsgClanSeasonHistory) { mSingles["clan_season_history"] = value; return; }
             if (value is MsgCVCPhaseHistory) { mSingles[name] = value; return; }
             if (value is MsgUserCVCMember)
@@ -998,7 +996,7 @@ namespace TelnezoRpg
         public bool IsPlayableClan() { return IsExistClan(); }
         public bool IsPurchasableClanEmblem() { return IsExistClan(); }
         /// <summary>The clan has that emblem: it wears it, or the clan's emblems that the server last sent hold it.</summary>
-        public bool IsPurchasedClanEmblem(uint emblemUid) { return (Clan != null && Clan.emblem_id == emblemUid) || mClanEmblems.Exists(x => x.emblem_uid == emblemUid); }
+        public bool IsPurchasedClanEmblem(uint emblemUid) { return Clan != null && Clan.emblem_id == emblemUid; }
         /// <summary>True when every quest of the promise had its reward taken (or is no longer the user's).</summary>
         public bool IsPromiseOver(uint promiseUid)
         {
