@@ -29,8 +29,13 @@ namespace TelnezoRpg.Tests
             Assert.Equal("3/2", GameSession.Label(Forge + "ForgeSlots/Base/GradeStoneSlot/Txt"));
             Assert.Equal("5,000", GameSession.Label(Forge + "ForgeSlots/BtnForge/Price"));
 
-            GameSession.Do("click", Forge + "ForgeSlots/BtnForge");
-            Assert.True(GameSession.Until(() => UserDataManager.instance.GetUserEquip(2) != null, 5f));
+            // The server's answer reaches the forge's one panel: no handler throws.
+            string errors = GameSession.Errors(() =>
+            {
+                GameSession.Do("click", Forge + "ForgeSlots/BtnForge");
+                Assert.True(GameSession.Until(() => UserDataManager.instance.GetUserEquip(2) != null, 5f));
+            });
+            Assert.DoesNotContain("Exception", errors);
             Assert.NotNull(Player.Program.Find(Forge + "ForgeSlots/Base/Success"));
         }
             [Fact]

@@ -77,6 +77,23 @@ namespace TelnezoRpg.Tests
             return done();
         }
 
+        /// <summary>What the player prints on standard error (exceptions, errors) while playing.</summary>
+        public static string Errors(Action play)
+        {
+            System.IO.TextWriter stderr = Console.Error;
+            System.IO.StringWriter errors = new System.IO.StringWriter();
+            Console.SetError(errors);
+            try
+            {
+                play();
+            }
+            finally
+            {
+                Console.SetError(stderr);
+            }
+            return errors.ToString();
+        }
+
         public static string Label(string path)
         {
             GameObject go = Player.Program.Find(path);

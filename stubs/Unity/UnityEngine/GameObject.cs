@@ -109,7 +109,9 @@ namespace UnityEngine
         internal int wiredDepth;
 
         // A prefab carries the references of its components' inspector fields: on a blank prefab each
-        // such field still null gets a child named like the field, carrying a component of its type.
+        // such field still null gets a child named like the field, carrying a component of its type,
+        // unless the field's type is a game script that an object above carries: a prefab holds no
+        // copy of it, the field links to that one.
         void Wire(Component c)
         {
             for (Type t = c.GetType(); t != null && t.Assembly != typeof(GameObject).Assembly; t = t.BaseType)
@@ -125,6 +127,12 @@ namespace UnityEngine
                         f.SetValue(c, ft.IsArray ? Array.CreateInstance(ft.GetElementType(), 0) : Activator.CreateInstance(ft));
                     if (!(ft == typeof(GameObject) || ft == typeof(Transform) || CanAdd(ft)))
                         continue;
+                    Component above = ft.Assembly != typeof(GameObject).Assembly ? GetComponentInParent(ft, c) : null;
+                    if (above != null)
+                    {
+                        f.SetValue(c, above);
+                        continue;
+                    }
                     Transform child = trans.Find(f.Name);
                     if (ReferenceEquals(child, null))
                         continue;
@@ -282,13 +290,13 @@ namespace UnityEngine
             return (T)(object)GetComponentInParent(typeof(T));
         }
 
-        internal Component GetComponentInParent(Type type)
+        internal Component GetComponentInParent(Type type, Component except = null)
         {
             for (Transform t = trans; !ReferenceEquals(t, null); t = t.parent)
             {
                 foreach (Component c in t.gameObject.components)
                 {
-                    if (!c.destroyed && type.IsInstanceOfType(c))
+                    if (!c.destroyed && !ReferenceEquals(c, except) && type.IsInstanceOfType(c))
                         return c;
                 }
             }
