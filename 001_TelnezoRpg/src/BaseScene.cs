@@ -24,8 +24,13 @@ public class BaseScene : MonoBehaviour
     {
     }
 
+    /// <summary>The device's back key goes to SceneManager.CallBackBtnHandler, once a press (by the current scene).</summary>
     protected virtual void Update()
     {
+        if (SceneManager.Scene == this && Input.GetKeyDown(KeyCode.Escape))
+        {
+            SceneManager.CallBackBtnHandler();
+        }
     }
 
     protected virtual void OnDestroy()

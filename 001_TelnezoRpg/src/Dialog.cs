@@ -36,6 +36,7 @@ public class Dialog : MonoBehaviour
     private bool mShown;
     private bool mClosed;
     private Dialog mAutoHidden;
+    private Action mBackHandler;
 
     public static T Create<T>(bool isFullScreen = false, List<GameObject> fullScreenHideList = null) where T : Dialog
     {
@@ -93,6 +94,9 @@ public class Dialog : MonoBehaviour
         dlg.IsFullScreen = isFullScreen;
         dlg.mFullScreenHideList = fullScreenHideList;
         sDialogs.Add(dlg);
+        // The device's back key closes the newest dialog as its close button does.
+        dlg.mBackHandler = dlg.OnBtnClose;
+        TelnezoRpg.SceneManager.PushBackBtnHandler(dlg.mBackHandler);
         dlg.OnDialogInit();
         // Run outside the dialog, whose own code may stop all its coroutines as soon as it is given its data.
         TelnezoRpg.MonoBehaviourSingleton<TelnezoRpg.ResourceManager>.instance.StartCoroutine(dlg.CoShow());
@@ -162,7 +166,7 @@ public class Dialog : MonoBehaviour
         mClosed = true;
         OnDialogHide(hideBySystem);
         bool wasTop = sDialogs.Count > 0 && sDialogs[sDialogs.Count - 1] == this;
-        sDialogs.Remove(this);
+        Leave();
         if (mShown)
         {
             PostDialogHide();
@@ -200,7 +204,7 @@ public class Dialog : MonoBehaviour
     {
         foreach (Dialog dlg in sDialogs.ToArray())
         {
-            dlg.mClosed = true;
+            dlg.Leave();
             if (dlg != null)
             {
                 Destroy(dlg.gameObject);
@@ -219,6 +223,14 @@ public class Dialog : MonoBehaviour
                 sDialogs[i].CloseDialog();
             }
         }
+    }
+
+    /// <summary>Takes the dialog off the stack of open dialogs, and its close off the back key's handlers.</summary>
+    private void Leave()
+    {
+        mClosed = true;
+        sDialogs.Remove(this);
+        TelnezoRpg.SceneManager.mBackBtnHandlers.Remove(mBackHandler);
     }
 
     /// <summary>Puts this dialog under all the others, so closing those does not refresh it.</summary>
@@ -275,8 +287,7 @@ public class Dialog : MonoBehaviour
     {
         if (!mClosed)
         {
-            mClosed = true;
-            sDialogs.Remove(this);
+            Leave();
         }
         OnDestroyDialog();
     }

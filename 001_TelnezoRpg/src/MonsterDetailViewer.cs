@@ -235,6 +235,11 @@ public class MonsterDetailViewer : MonoBehaviour
 		}
 	}
 
+	void OnDestroy()
+	{
+		TelnezoRpg.SceneManager.PopBackBtnHandler(this.OnBtnClose);
+	}
+
 	void OnDisable()
 	{
 		if (GlobalGOHolder.UIRootContainer != null)

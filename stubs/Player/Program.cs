@@ -68,6 +68,10 @@ namespace Player
                 case "show":
                     Show(rest);
                     return true;
+                case "back":
+                    // The device's back key, down for the next frame.
+                    EngineHost.PressKey(KeyCode.Escape);
+                    return true;
                 default:
                     Console.Error.WriteLine("unknown command: " + command + " (click, type, open, wait, show, quit)");
                     return false;

@@ -82,6 +82,23 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void BackKeyClosesTheNewestDialogThenAsksInTheLobbyWhetherToQuit()
+        {
+            GameSession.ToLobby();
+            GameSession.Do("open", "DlgForge");
+            GameSession.Do("back", "");
+            Assert.Null(Player.Program.Find(Dialogs + "DlgForge(Clone)"));
+            Assert.Null(Player.Program.Find(MessageBox));
+
+            GameSession.Do("back", "");
+            Assert.Equal("Quit the game?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnNo");
+            Assert.Null(Player.Program.Find(MessageBox));
+            Assert.False(EngineHost.QuitRequested);
+            Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+        }
+
+        [Fact]
         public void StorySceneWithoutAVideoMovesOnToCharacterSelection()
         {
             GameSession.ToLobby();

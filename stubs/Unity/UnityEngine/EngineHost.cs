@@ -34,6 +34,17 @@ namespace UnityEngine
         // Set by Application.Quit: the player stops its loop.
         public static bool QuitRequested { get; internal set; }
 
+        // The device key that the host pressed, down during the frame of that number (Input.GetKeyDown).
+        internal static KeyCode pressedKey;
+        internal static int pressedFrame = -1;
+
+        // The host presses a device key (the phone's back key is Escape): it is down for the next frame.
+        public static void PressKey(KeyCode key)
+        {
+            pressedKey = key;
+            pressedFrame = Time.frameCount;
+        }
+
         // The root objects of the scene, in creation order.
         public static GameObject[] Roots
         {

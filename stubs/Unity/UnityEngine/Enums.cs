@@ -9,6 +9,11 @@ namespace UnityEngine
         LinuxPlayer = 13
     }
 
+    public enum KeyCode
+    {
+        Escape = 27
+    }
+
     public enum Space
     {
         World = 0,
