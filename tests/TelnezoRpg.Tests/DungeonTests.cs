@@ -350,8 +350,8 @@ namespace TelnezoRpg.Tests
 
         private const string Result = Dialogs + "DlgGameResult(Clone)/Dialog";
 
-        [Fact]
-        public void GoldDungeonResultShowsTheGoldWonAndRetryStartsTheBattleAgain()
+        /// <summary>The gold dungeon's battle, played on auto to its result.</summary>
+        private static void ToGoldResult()
         {
             OpenDungeon("Gold");
             GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
@@ -360,6 +360,12 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
             Assert.True(GameSession.Until(() => Player.Program.Find(Result) != null, 40f));
             Player.Program.RunSeconds(2.5f);
+        }
+
+        [Fact]
+        public void GoldDungeonResultShowsTheGoldWonAndRetryStartsTheBattleAgain()
+        {
+            ToGoldResult();
 
             Assert.Equal("3", GameSession.Label(Result + "/Panel3_GoldDungeon/GoldReward/lb_GoldAmount"));
             Assert.Equal("x2", GameSession.Label(Result + "/Panel3_GoldDungeon/GoldReward/badge_event/Txt"));
@@ -370,6 +376,25 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", Result + "/Panel5/BtnRetry");
             Assert.True(GameSession.Until(() => GameObject.Find("UIRoot/Container/BattleUI") != null && Player.Program.Find(Result) == null, 20f));
             Player.Program.RunSeconds(5f);
+        }
+
+        [Fact]
+        public void BackOnTheGoldResultOpensTheStageSelectsDungeonDialogOnTheGoldPanel()
+        {
+            ToGoldResult();
+            // The result's gold panel handles the back key: on to the stage select, which opens the dungeon
+            // dialog on the gold panel and the sub stage's ready-to-battle dialog over it.
+            GameSession.Do("back", "");
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneManager.SceneSelectStage && Player.Program.Find(Ready) != null, 20f));
+            Assert.Equal("Gold Dungeon", GameSession.Label(Ready + "/TxtStageName"));
+            Assert.NotNull(Player.Program.Find(Dungeon + "/Contents/Gold"));
+            Assert.Equal(0u, SelectStageScene.ShowDlgReadyGame_NextSubStageId);
+
+            // The back key closes them as in the lobby.
+            GameSession.Do("back", "");
+            GameSession.Do("back", "");
+            Assert.Null(Player.Program.Find(Dungeon));
+            Assert.Null(Player.Program.Find(Ready));
         }
 
         [Fact]
