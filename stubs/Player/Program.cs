@@ -81,7 +81,7 @@ namespace Player
                     EngineHost.PressKey(KeyCode.Escape);
                     return true;
                 default:
-                    Console.Error.WriteLine("unknown command: " + command + " (click, type, open, wait, show, quit)");
+                    Console.Error.WriteLine("unknown command: " + command + " (click, hold, type, open, wait, show, back, quit)");
                     return false;
             }
         }
