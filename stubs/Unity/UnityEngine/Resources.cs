@@ -47,13 +47,13 @@ namespace UnityEngine
                 return null;
             foreach (string file in Directory.GetFiles(dir))
             {
-                if (Path.GetFileNameWithoutExtension(file) == name && !file.EndsWith(".meta", StringComparison.Ordinal))
+                if (Path.GetFileNameWithoutExtension(file) == name && !file.EndsWith(".meta", StringComparison.Ordinal) && !file.EndsWith(PrefabLayout.Extension, StringComparison.Ordinal))
                     return new TextAsset(File.ReadAllBytes(file)) { name = name };
             }
             return null;
         }
 
-        static string Folder()
+        internal static string Folder()
         {
             if (folder != null)
                 return folder.Length == 0 ? null : folder;
