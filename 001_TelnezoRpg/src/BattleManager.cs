@@ -108,9 +108,9 @@ public class BattleManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Starts the battle: the user's monsters of the selected slot (else the first ones) against
-    /// the monsters of the stage's first battle (or the enemies already set when the stage has
-    /// none).
+    /// Starts the battle: the user's monsters that the battle names (else three of the selected
+    /// slot, else the first ones) against the monsters of the stage's first battle (or the enemies
+    /// already set when the stage has none).
     /// </summary>
     public void StartBattle()
     {
@@ -128,11 +128,16 @@ public class BattleManager : MonoBehaviour
 
         BattleDataManager.instance.BattleEndReport = new BattleEndReport();
         UserDataManager udm = UserDataManager.instance;
-        List<MsgUserMonster> ours = BattleDataManager.instance.GetSlotMonsters(udm.SelectedMonsterSlot);
+        List<MsgUserMonster> ours = BattleDataManager.instance.CurrBattleStageInfo.OurMonsters;
         if (ours.Count == 0)
-            ours = udm.GetUserMonsterList(true);
-        for (int i = 0; i < ours.Count && i < 3; i++)
-            AddMonster(ours[i], true);
+        {
+            ours = BattleDataManager.instance.GetSlotMonsters(udm.SelectedMonsterSlot);
+            if (ours.Count == 0)
+                ours = udm.GetUserMonsterList(true);
+            ours = ours.GetRange(0, Mathf.Min(3, ours.Count));
+        }
+        foreach (MsgUserMonster um in ours)
+            AddMonster(um, true);
         if (BattleDataManager.instance.LinkBonus.Count > 0)
             StartCoroutine(CoLinkBonus());
         mWave = 0;

@@ -300,33 +300,53 @@ namespace TelnezoRpg.Tests
             Assert.Equal("0/16", GameSession.Label(Lupin + "/Bottom/MonsterSelectCnt"));
         }
 
-        [Fact]
-        public void LupinTeamsThatAreNotFullAreNeitherArrangedNorSent()
+        /// <summary>The Lupin ready dialog, its four teams filled by auto-arrange.</summary>
+        private static void ArrangeLupinTeams()
         {
             OpenDungeon("Lupin");
             GameSession.Do("click", Dungeon + "/Contents/Lupin/BtnBattle");
+            GameSession.Do("click", Lupin + "/Bottom/BtnAutoArrange");
+            Assert.Equal("16/16", GameSession.Label(Lupin + "/Bottom/MonsterSelectCnt"));
+            Assert.Equal("Flamepup", GameSession.Label(Lupin + "/Content/OurTeams/Team1/MonsterItem1/Name"));
+        }
 
-            Player.Program.Run("click", Lupin + "/Bottom/BtnAutoArrange");
-            Assert.Equal("Fill every team before the battle.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+        [Fact]
+        public void LupinTeamsThatAreNotFullAreNotSent()
+        {
+            ArrangeLupinTeams();
+            // A tap on a team's monster takes it out.
+            GameSession.Do("click", Lupin + "/Content/OurTeams/Team2/MonsterItem3");
+            Assert.Equal("15/16", GameSession.Label(Lupin + "/Bottom/MonsterSelectCnt"));
+            Assert.Equal(string.Empty, GameSession.Label(Lupin + "/Content/OurTeams/Team2/MonsterItem3/Name"));
+
             GameSession.Do("click", Lupin + "/Bottom/Command/BtnBattle");
             Assert.Equal("Fill every team before the battle.", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            Player.Program.RunSeconds(3f);
             Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
         }
 
         private const string LupinResult = Dialogs + "DlgLupinBattleResult(Clone)/Dialog";
 
         [Fact]
-        public void LupinBattleEndShowsTheScoreThenTheRewardsAndGoesBackToTheLobby()
+        public void LupinBattleFromItsReadyDialogShowsTheScoreThenTheRewardsAndGoesBackToTheLobby()
         {
-            // The Lupin battle, fought against the gold dungeon's monsters.
-            GameSession.ToLobby();
-            Protocol.MsgDungeonSubStage gold = GameDataManager.instance.GetGoldDungeonSubStage();
-            BattleDataManager.instance.SetStage(Protocol.BattleType.Lupin_Battle, gold.uid, gold.battles, gold.boss_monster);
-            LoadingScene.SetNextScene(SceneName.BattleScene, false);
-            SceneManager.switchScene(SceneManager.SceneLoading);
+            ArrangeLupinTeams();
+            // The first battle asks for the effect settings first.
+            SettingDataManager.instance.ShowTutorialClanBattleEffect = false;
+            GameSession.Do("click", Lupin + "/Bottom/Command/BtnBattle");
+            GameSession.Do("click", Dialogs + "DlgClanReadyToBattle_Settings(Clone)/Dialog/BtnClose");
+            Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+            GameSession.Do("click", Lupin + "/Bottom/Command/BtnBattle");
+
+            // The season's boss against the sixteen monsters of the teams.
             InBattleScene();
+            BattleManager battle = GameObject.Find("BattleScene").GetComponent<BattleManager>();
+            Assert.Equal(16, battle.AllOurTeam.Count);
+            Assert.Equal(8013u, BattleDataManager.instance.CurrBattleStageInfo.BossMonster);
             GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
-            Assert.True(GameSession.Until(() => Player.Program.Find(LupinResult) != null, 40f));
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnSpeed");
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnSpeed");
+            Assert.True(GameSession.Until(() => Player.Program.Find(LupinResult) != null, 90f));
             Assert.Null(Player.Program.Find(Result));
 
             // Our monsters ranked by the damage they dealt, and the grades the score reached.

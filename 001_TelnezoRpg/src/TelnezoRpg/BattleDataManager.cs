@@ -129,6 +129,57 @@ namespace TelnezoRpg
 			CurrBattleStageInfo = new BattleStageInfo { CurrBattleType = type, SubStageUid = subStageUid, Battles = battles, BossMonster = bossMonster };
 		}
 
+		/// <summary>True from a battle start that the ready dialog leaves to the server's OK answer, until that answer.</summary>
+		private bool mStartFollowsAnswer;
+
+		/// <summary>
+		/// The Lupin dungeon's battle that the start request asks for: the open season's stage at the
+		/// user's boss level (from 1), one battle against its boss, fought by the slot's monsters.
+		/// The server's OK answer moves on to it.
+		/// </summary>
+		public void SetLupinStage(MsgUserMonsterSlot slot)
+		{
+			MsgLupinDungeonSeason season = GameDataManager.instance.GetCurrLupinDungeonSeason();
+			MsgLupinDungeonStage stage = season != null ? GameDataManager.instance.GetLupinDungeonStage(season.stage_uid) : null;
+			MsgUserLupinDungeon user = UserDataManager.instance.UserLupinDungeon;
+			if (stage == null || user == null)
+			{
+				return;
+			}
+			MsgLupinDungeonSubStage subStage = GameDataManager.instance.GetLupinDungeonSubStage(stage.substages[System.Math.Max(0, (int)user.cur_boss_level - 1)]);
+			if (subStage == null)
+			{
+				return;
+			}
+			SetStage(BattleType.Lupin_Battle, subStage.uid, new System.Collections.Generic.List<MsgStageBattle> { new MsgStageBattle() }, subStage.boss_monster);
+			foreach (ulong id in slot.monster_ids)
+			{
+				MsgUserMonster um = UserDataManager.instance.GetUserMonsterById(id);
+				if (um != null)
+				{
+					CurrBattleStageInfo.OurMonsters.Add(um);
+				}
+			}
+			mStartFollowsAnswer = true;
+			Client.instance.RegisterPacketHandler(this);
+		}
+
+		/// <summary>The server's OK to a start that waits for it: the loading scene, then the battle.</summary>
+		public void OnPacketRspBattleStart(Clover.HttpResponseCode httpCode, Result resCode, RspBattleStart rsp)
+		{
+			if (!mStartFollowsAnswer)
+			{
+				return;
+			}
+			mStartFollowsAnswer = false;
+			if (Clover.Check.IsRspOk(httpCode, resCode))
+			{
+				LinkBonus = rsp.list_link_bonus;
+				LoadingScene.SetNextScene(SceneName.BattleScene, false);
+				SceneManager.switchScene(SceneManager.SceneLoading);
+			}
+		}
+
 		public int WaveCount
 		{
 			get { return CurrBattleStageInfo.Battles.Count; }

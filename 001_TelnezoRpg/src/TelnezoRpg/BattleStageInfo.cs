@@ -17,5 +17,8 @@ namespace TelnezoRpg
 
 		/// <summary>The stage monster uid of the boss of the last battle (0 for none).</summary>
 		public uint BossMonster { get; set; }
+
+		/// <summary>The user's monsters that fight, when the battle names them all (the Lupin dungeon's slot).</summary>
+		public List<MsgUserMonster> OurMonsters { get; } = new List<MsgUserMonster>();
 	}
 }

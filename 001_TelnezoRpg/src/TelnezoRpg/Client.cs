@@ -693,6 +693,7 @@ namespace TelnezoRpg
             ReqBattleStart req = new ReqBattleStart();
             req.battle_type = BattleType.Lupin_Battle;
             req.lupin_dungeon = new MsgBattleStartLupinDungeon { season_uid = seasonUid, monster_slot = monsterSlot };
+            BattleDataManager.instance.SetLupinStage(monsterSlot);
             return Send(new Request { battleStartReq = req });
         }
 
