@@ -416,13 +416,25 @@ namespace TelnezoRpg.Tests
             GameSession.ToLobby();
             GameSession.Do("open", "DlgStarmonLab");
             Assert.Equal("Whisper Forest", GameSession.Label(Lab + "Cell_0/m_LbTitle"));
+            // The area's drop rates with no recommended monster, and its five rewards.
+            Assert.Equal("60%", GameSession.Label(Lab + "Cell_0/m_descRewards/Low/lb_percent"));
+            Assert.Equal(GameDataManager.instance.GetItem(3505).icon, Player.Program.Find(Lab + "Cell_0/m_descItems/Reward5/Reward").GetComponent<UISprite>().spriteName);
             GameSession.Do("click", Lab + "Cell_0/m_BtnExploration");
             Assert.Equal("Whisper Forest", GameSession.Label(Exploration + "/Top/Title/TxtTitle"));
+            string ready = Dialogs + "DlgReadyToExploration(Clone)/";
+            Assert.Equal("Aquafin", GameSession.Label(ready + "m_descRecomendMons/Monster3/Name"));
+            Assert.Equal("Flamepup", GameSession.Label(ready + "m_descRecomendMons/Monster5/Name"));
 
+            // Five recommended monsters raise the high drop and, for two hours, the lucky item's rate.
             GameSession.Do("click", Exploration + "/Bottom/BtnAutoArrange");
             Assert.Equal("Flamepup", GameSession.Label(Exploration + "/Content/ReadyUserMonsters/Monster_0/Name"));
+            // The blank prefab shows every period checked: the first tap clears two hours, the second picks it.
             GameSession.Do("click", Exploration + "/Content/Period/TwoHour");
+            GameSession.Do("click", Exploration + "/Content/Period/TwoHour");
+            Assert.Equal("60%", GameSession.Label(ready + "m_descRewards/High/lb_percent"));
+            Assert.Equal("20%", GameSession.Label(ready + "m_descRewards/Lucky/lb_percent"));
             GameSession.Do("click", Exploration + "/Bottom/Command/BtnExploration");
+            Assert.Equal("Flamehound", GameSession.Label(ready + "m_descExploringMons/Monster2/Name"));
 
             // The server's exploration has ended: its rewards wait, and receiving them shows them.
             GameSession.Do("click", Exploration + "/Being/CommandDark/BtnExplorationEnd");
