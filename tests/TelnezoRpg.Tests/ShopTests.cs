@@ -51,6 +51,9 @@ namespace TelnezoRpg.Tests
             Player.Program.RunSeconds(0.2f);
 
             Assert.Equal("Daily Bonus", Text(normal, "Dialog/Bg/TitleBg/Txt"));
+            // The table's two days, the second a special one; the other days are hidden.
+            Assert.Equal("2", Text(normal, "Dialog/List/Day2/Special/Idx"));
+            Assert.False(normal.transform.Find("Dialog/List/Day3").gameObject.activeSelf);
             Assert.Equal(194, normal.transform.Find("Dialog/Bg").GetComponent<UIWidget>().height);
             Assert.Equal("Welcome Bonus", Text(newUser, "Dialog/Bg/TitleBg/Txt"));
             Assert.Equal(100, newUser.transform.Find("Dialog/Bg").GetComponent<UIWidget>().height);
@@ -265,16 +268,8 @@ namespace TelnezoRpg.Tests
             GameSession.ToLobby();
             UserDataManager.instance.UserPayBackData.status[0] = false;
             DlgUserPayBack dlg = Dialog.Create<DlgUserPayBack>();
-            // The tiers are the prefab's, wired in its inspector: two of them here.
-            PayBackReward[] tiers = new PayBackReward[2];
-            for (int i = 0; i < tiers.Length; i++)
-            {
-                GameObject tier = Object.Instantiate(Resources.Load("UI/Lobby/PayBack/PayBackReward") as GameObject);
-                tier.transform.parent = dlg.desc_rewards.transform;
-                tiers[i] = tier.GetComponent<PayBackReward>();
-            }
-            dlg.desc_rewards.rewards = tiers;
             dlg.SetData(GameDataManager.instance.PayBackData.GetPayBackData());
+            PayBackReward[] tiers = dlg.desc_rewards.rewards;
             Player.Program.RunSeconds(0.2f);
 
             Assert.Equal("Paid this month: 12.50", Text(dlg, "Dialog/Payment/Txt"));
