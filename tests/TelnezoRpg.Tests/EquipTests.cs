@@ -277,7 +277,7 @@ namespace TelnezoRpg.Tests
 
         /// <summary>
         /// Buys the eleven-draw and plays the box scene on its answer. The scene's content is the engine's: its
-        /// sequence, and the result's slots (ten under Equips, the special one under SpecialEquip, the middle one).
+        /// sequence.
         /// </summary>
         private static GameObject PlayDraw(MsgUserItem extraItem = null)
         {
@@ -292,13 +292,6 @@ namespace TelnezoRpg.Tests
                 FullSceneEquipRelated.AllItemResults.Add(extraItem);
             }
 
-            GameObject result = ResourceManager.instance.Load("UI/FullScene/FullSceneEquip11Result", null) as GameObject;
-            for (int i = 0; i < 10; i++)
-            {
-                result.transform.Find("Equips/EquipItemRoot" + i);
-            }
-            result.transform.Find("SpecialEquip/EquipItemRoot10");
-            result.transform.Find("Equips/EquipItemRootMiddle");
             GameObject scene = Resources.Load("FullSceneEquipRelated") as GameObject;
             if (scene.transform.Find("Sequence").GetComponent<WellFired.USSequencer>() == null)
             {
