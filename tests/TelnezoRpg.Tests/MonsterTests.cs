@@ -16,14 +16,14 @@ namespace TelnezoRpg.Tests
             GameSession.ToLobby();
             GameSession.Do("open", "DlgExtendStorage");
 
-            // 13 slots from a start of 3 in steps of 5: two extensions bought, so the third price row.
+            // 18 slots from a start of 3 in steps of 5: three extensions bought, so the fourth price row.
             Assert.Equal("5 slots", GameSession.Label(ExtendStorage + "Content/NormalExtend/Count"));
-            Assert.Equal("70", GameSession.Label(ExtendStorage + "Content/NormalExtend/BtnBuy/Price/Price"));
-            Assert.Equal("287 slots", GameSession.Label(ExtendStorage + "Content/MaxExtend/Count"));
-            Assert.Equal("800", GameSession.Label(ExtendStorage + "Content/MaxExtend/BtnBuy/Price/Price"));
-            // 800 x 0.5 of the first max price 1000.
-            Assert.Equal("40%\nBest", GameSession.Label(ExtendStorage + "Content/MaxExtend/Badge/Label"));
-            Assert.Equal("Opens all 97 remaining extensions at once.", GameSession.Label(ExtendStorage + "Content/MaxExtend/Info/Label"));
+            Assert.Equal("80", GameSession.Label(ExtendStorage + "Content/NormalExtend/BtnBuy/Price/Price"));
+            Assert.Equal("282 slots", GameSession.Label(ExtendStorage + "Content/MaxExtend/Count"));
+            Assert.Equal("700", GameSession.Label(ExtendStorage + "Content/MaxExtend/BtnBuy/Price/Price"));
+            // 700 x 0.5 of the first max price 1000.
+            Assert.Equal("35%\nBest", GameSession.Label(ExtendStorage + "Content/MaxExtend/Badge/Label"));
+            Assert.Equal("Opens all 96 remaining extensions at once.", GameSession.Label(ExtendStorage + "Content/MaxExtend/Info/Label"));
 
             GameSession.Do("click", ExtendStorage + "Content/NormalExtend/BtnBuy");
             Assert.True(GameSession.Until(() => Player.Program.Find("UIRoot/Container/DialogBase/DlgExtendStorage(Clone)") == null, 5f), "the dialog stayed open");
@@ -283,12 +283,12 @@ namespace TelnezoRpg.Tests
             GameSession.ToLobby();
             GameSession.Do("open", "DlgExtendMonsterInven");
             string dlg = Dialogs + "DlgExtendMonsterInven(Clone)/Dialog/Content/";
-            // 13 slots from a start of 3 in steps of 5: two steps bought, so the third price.
-            Assert.Equal("50", GameSession.Label(dlg + "NormalExtend/BtnBuy/Price/Price"));
+            // 18 slots from a start of 3 in steps of 5: three steps bought, so the fourth price.
+            Assert.Equal("60", GameSession.Label(dlg + "NormalExtend/BtnBuy/Price/Price"));
             Assert.Equal("5 slots", GameSession.Label(dlg + "NormalExtend/Count"));
-            // 300 - 13 missing, and (200 + 500 - 13) / 5 + 1 openings.
-            Assert.Equal("287 slots", GameSession.Label(dlg + "MaxExtend/Count"));
-            Assert.Equal("Opens all 138 remaining extensions at once.", GameSession.Label(dlg + "MaxExtend/Info/Label"));
+            // 300 - 18 missing, and (200 + 500 - 18) / 5 + 1 openings.
+            Assert.Equal("282 slots", GameSession.Label(dlg + "MaxExtend/Count"));
+            Assert.Equal("Opens all 137 remaining extensions at once.", GameSession.Label(dlg + "MaxExtend/Info/Label"));
             Assert.Equal("All Monster Slots", GameSession.Label(dlg + "MaxExtend/BtnBuy/Txt"));
 
             GameSession.Do("click", dlg + "NormalExtend/BtnBuy");

@@ -11,7 +11,7 @@ namespace TelnezoRpg.Tests
 
             Assert.NotNull(UnityEngine.GameObject.Find("SceneLoaderScene"));
             Assert.Equal("Player", UserDataManager.instance.User.Name);
-            Assert.Equal(3, UserDataManager.instance.UserMonsterCount);
+            Assert.Equal(16, UserDataManager.instance.UserMonsterCount);
             Assert.Equal("Player", GameSession.Label("UIRoot/Container/LobbyUI(Clone)/UserInfo/LbName"));
             // The patch put the listed bundles into the cache and the listed files into the download folder.
             string bundles = "http://" + System.Environment.GetEnvironmentVariable("TELNEZO_SERVER") + "/patch/bundles/";
