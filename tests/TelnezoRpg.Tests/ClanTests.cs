@@ -645,8 +645,11 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Aquafin", GameSession.Label(teams + "Team2/MonsterItem1/Name"));
             Assert.Equal("Flamepup", GameSession.Label(Ready + "Bottom/UserMonsterList/ScrollView/Cell_0/MonsterItem1/Name"));
 
+            // A tap puts a monster in the first of the two teams; the second stays empty.
+            GameSession.Do("click", Ready + "Bottom/UserMonsterList/ScrollView/Cell_0/MonsterItem1");
+            Assert.Equal("Flamepup", GameSession.Label(Ready + "Content/MiddlePanel/OurTeams/Team1/MonsterItem1/Name"));
             GameSession.Do("click", Ready + "Bottom/Command/BtnBattle");
-            Assert.Equal("Your teams are not full. Battle anyway?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+            Assert.Equal("Put at least one monster in each team.", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
             GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
             Assert.Null(Player.Program.Find(MessageBox));
         }
