@@ -197,6 +197,9 @@ namespace TelnezoRpg.Tests
         {
             OpenUpgrade(1);
             Assert.Equal("EXP 0/100", GameSession.Label(Upgrade + "_lbExpState"));
+            // The equipment's one effect in the first stat row; the others are hidden.
+            Assert.Equal("Attack", GameSession.Label(Upgrade + "_trStats/Stat1/Name"));
+            Assert.Null(Player.Program.Find(Upgrade + "_trStats/Stat2/Name"));
             // The two grade-1 stones (100 exp, 500 gold each): 200 exp crosses the first step's 100.
             GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_0");
             GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_1");
