@@ -202,6 +202,9 @@ namespace TelnezoRpg.Tests
         {
             OpenUpgrade(1);
             Assert.Equal("EXP 0/100", GameSession.Label(Upgrade + "_lbExpState"));
+            // The equipment's one effect in the first stat row; the others are hidden.
+            Assert.Equal("Attack", GameSession.Label(Upgrade + "_trStats/Stat1/Name"));
+            Assert.Null(Player.Program.Find(Upgrade + "_trStats/Stat2/Name"));
             // The two grade-1 stones (100 exp, 500 gold each): 200 exp crosses the first step's 100.
             GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_0");
             GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_1");
@@ -282,7 +285,7 @@ namespace TelnezoRpg.Tests
 
         /// <summary>
         /// Buys the eleven-draw and plays the box scene on its answer. The scene's content is the engine's: its
-        /// sequence, and the result's slots (ten under Equips, the special one under SpecialEquip, the middle one).
+        /// sequence.
         /// </summary>
         private static GameObject PlayDraw(MsgUserItem extraItem = null)
         {
@@ -297,13 +300,6 @@ namespace TelnezoRpg.Tests
                 FullSceneEquipRelated.AllItemResults.Add(extraItem);
             }
 
-            GameObject result = ResourceManager.instance.Load("UI/FullScene/FullSceneEquip11Result", null) as GameObject;
-            for (int i = 0; i < 10; i++)
-            {
-                result.transform.Find("Equips/EquipItemRoot" + i);
-            }
-            result.transform.Find("SpecialEquip/EquipItemRoot10");
-            result.transform.Find("Equips/EquipItemRootMiddle");
             GameObject scene = Resources.Load("FullSceneEquipRelated") as GameObject;
             if (scene.transform.Find("Sequence").GetComponent<WellFired.USSequencer>() == null)
             {
