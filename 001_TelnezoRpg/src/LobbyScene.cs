@@ -1,9 +1,10 @@
+using System.Collections;
 using System.Collections.Generic;
 using TelnezoRpg;
 using UnityEngine;
 
 /// <summary>
-/// The lobby: shows the user's name and amounts (LobbyTopControl), holds the lobby ship, and is
+/// The lobby: shows the user's name and amounts (LobbyTopControl), its notices and tags, holds the lobby ship, and is
 /// where the dialogs open. A panel asked for before switching here (ShowPanel) opens on start.
 /// Dialogs are opened by name, as a prefab's OpenDialogButton does.
 /// </summary>
@@ -38,6 +39,10 @@ public class LobbyScene : BaseScene
 
     private LobbyTopControl mTopControl;
     private UILabel mLbUserName;
+    private DailyQuestStatusBoard mDailyQuestStatusBoard;
+    private LobbyPromiseTag mPromiseTag;
+    private LobbySuperEvolution mSuperEvolution;
+    private LobbyCostumeShop mCostumeShop;
 
     public GameObject LobbyShip { get; private set; }
 
@@ -58,6 +63,7 @@ public class LobbyScene : BaseScene
         ui.transform.Find("BingoEventNotice").GetComponent<BingoEventNotice>().SetData(UserDataManager.instance.UserBingoData);
         ShowMonthlyMonsterNotice();
         ShowShopNotices(ui);
+        PlaceQuestTags(ui);
         ShowWaitingNotices();
         RefreshBadges(BadgeRefresh.All);
         CurrentFooterRequests = FooterRequests.MaintenanceTime;
@@ -65,7 +71,7 @@ public class LobbyScene : BaseScene
         InitCompleted();
     }
 
-    /// <summary>Shows the user's current name and amounts.</summary>
+    /// <summary>Shows the user's current name and amounts, the running promise's tag, and the ship's tags.</summary>
     public void RefreshBadges(BadgeRefresh refresh)
     {
         UserData user = UserDataManager.instance.User;
@@ -74,6 +80,38 @@ public class LobbyScene : BaseScene
         {
             mTopControl.RefreshAll();
         }
+        Protocol.MsgUserMonster promiseMonster = UserDataManager.instance.GetCurrentPromiseMonster();
+        NGUITools.SetActive(mPromiseTag.gameObject, promiseMonster != null);
+        if (promiseMonster != null)
+        {
+            mPromiseTag.SetData(promiseMonster);
+        }
+        mSuperEvolution.Refresh();
+        mCostumeShop.Refresh();
+    }
+
+    /// <summary>
+    /// The day's quest board, shown once it has hidden itself on its start, and the promise tag, shown while a
+    /// promise runs (RefreshBadges): a touch opens the promise.
+    /// </summary>
+    private void PlaceQuestTags(GameObject ui)
+    {
+        mDailyQuestStatusBoard = ui.transform.Find("DailyQuestStatusBoard").GetComponent<DailyQuestStatusBoard>();
+        StartCoroutine(ShowDailyQuestStatusBoard());
+        mPromiseTag = ui.transform.Find("LobbyPromiseTag").GetComponent<LobbyPromiseTag>();
+        mPromiseTag.SetOnTouch = () =>
+        {
+            uint promiseUid = UserDataManager.instance.GetCurrentPromiseMonster().promise_uid;
+            DlgPromise dlg = Dialog.Create<DlgPromise>();
+            dlg.SetOnDialogPreRefresh = () => dlg.SetData(promiseUid);
+        };
+        mPromiseTag.SetBtnHandlerForSelf("OnTouch");
+    }
+
+    private IEnumerator ShowDailyQuestStatusBoard()
+    {
+        yield return null;
+        mDailyQuestStatusBoard.Show();
     }
 
     /// <summary>The capture festival's banner: a touch opens the festival; its bonus ticket floats on it.</summary>
@@ -214,5 +252,11 @@ public class LobbyScene : BaseScene
     {
         LobbyShip = NGUITools.AddChild(GlobalGOHolder.ThreeDRoot, Resources.Load("Lobby/Lobby(Ship)") as GameObject);
         MonsterSpawnRoot = LobbyShip.transform.Find("MonsterSpawnRoot").gameObject;
+        // The ship's super evolution, forge and costume shop: each makes its tag at its tutorial step.
+        mSuperEvolution = LobbyShip.transform.Find("LobbySuperEvolution").GetComponent<LobbySuperEvolution>();
+        mSuperEvolution.CurrLobbyScene = this;
+        LobbyShip.transform.Find("LobbyShipForge").GetComponent<LobbyShipForge>().CurrLobbyScene = this;
+        mCostumeShop = LobbyShip.transform.Find("LobbyCostumeShop").GetComponent<LobbyCostumeShop>();
+        mCostumeShop.CurrLobbyScene = this;
     }
 }

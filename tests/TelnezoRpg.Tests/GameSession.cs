@@ -63,6 +63,42 @@ namespace TelnezoRpg.Tests
             ToLobby();
         }
 
+        /// <summary>
+        /// The lobby's ship made again (as after a ship change) at that tutorial step, so that its parts make that
+        /// step's tags; then the step as it was, and the tags made gone.
+        /// </summary>
+        public static void AtTutorialStep(Protocol.TutorialStep step, Action inLobby)
+        {
+            ToLobby();
+            Protocol.MsgUser user = UserDataManager.instance.User.Msg;
+            uint kept = user.tutorial_step;
+            System.Collections.Generic.List<Transform> before = new System.Collections.Generic.List<Transform>();
+            foreach (Transform t in GlobalGOHolder.UIDynamic.transform)
+            {
+                before.Add(t);
+            }
+            user.tutorial_step = (uint)step;
+            try
+            {
+                ((LobbyScene)SceneManager.Scene).OnReloadLobbySceneByExternal();
+                Player.Program.RunSeconds(0.2f);
+                inLobby();
+            }
+            finally
+            {
+                user.tutorial_step = kept;
+                foreach (Transform t in GlobalGOHolder.UIDynamic.transform)
+                {
+                    if (!before.Contains(t))
+                    {
+                        UnityEngine.Object.Destroy(t.gameObject);
+                    }
+                }
+                Dialog.Clear();
+                Player.Program.RunSeconds(0.1f);
+            }
+        }
+
         /// <summary>A player's command, followed by a second of frames.</summary>
         public static void Do(string command, string rest)
         {

@@ -74,21 +74,34 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
-        public void DailyQuestBoardShowsTheUnfinishedDistanceQuestsCount()
+        public void TheLobbyShowsTheUnfinishedDistanceQuestsCountOnItsDailyQuestBoardUntilTheBoardFadesOut()
         {
-            GameSession.ToLobby();
-            GameObject go = (GameObject)Object.Instantiate(Resources.Load("UI/Lobby/DailyQuestStatusBoard") as GameObject);
-            go.SetActive(true);
-            DailyQuestStatusBoard board = go.GetComponent<DailyQuestStatusBoard>();
-            Player.Program.RunSeconds(0.1f);
-            Assert.False(go.activeSelf);
+            GameSession.LoginAgain();
+            string board = "UIRoot/Container/LobbyUI(Clone)/DailyQuestStatusBoard";
+            Assert.True(GameSession.Until(() => Player.Program.Find(board) != null, 1f));
+            Assert.Equal("1/3", GameSession.Label(board + "/TxtCount"));
+            Assert.Contains(GameSession.Label(board + "/TxtMsg"), new[] { "Keep going, trainer!", "Today's quest is waiting.", "Almost there!" });
 
-            board.Show();
+            Assert.True(GameSession.Until(() => Player.Program.Find(board) == null, 3f));
+        }
 
-            Assert.True(go.activeSelf);
-            Assert.Equal("1/3", go.transform.Find("TxtCount").GetComponent<UILabel>().text);
-            Assert.Contains(go.transform.Find("TxtMsg").GetComponent<UILabel>().text, new[] { "Keep going, trainer!", "Today's quest is waiting.", "Almost there!" });
-            Object.Destroy(go);
+        [Fact]
+        public void TheLobbysForgeAndCostumeShopTagsShowOnlyAtTheirTutorialStepsAndOpenTheirScreens()
+        {
+            string forge = "UIRoot/Container/Dynamic/LobbyForgeTag(Clone)";
+            string costume = "UIRoot/Container/Dynamic/LobbyCostumeShopTag(Clone)";
+            GameSession.AtTutorialStep(TutorialStep.EXTERNAL_DETAIL_START, () =>
+            {
+                Assert.Null(Player.Program.Find(costume));
+                GameSession.Do("click", forge);
+                Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgForge(Clone)"));
+            });
+            GameSession.AtTutorialStep(TutorialStep.GetFirstClothes, () =>
+            {
+                Assert.Null(Player.Program.Find(forge));
+                GameSession.Do("click", costume);
+                Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgCostumeShop_Collection(Clone)"));
+            });
         }
 
         private const string Gift = "UIRoot/Container/DialogBase/DlgGift(Clone)/Dialog/";
@@ -405,14 +418,21 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
-        public void TheCurrentPromiseIsTheMarkedMonstersUntilAllItsQuestsAreRewarded()
+        public void TheLobbysPromiseTagShowsTheMarkedMonstersPromiseAndOpensItUntilAllItsQuestsAreRewarded()
         {
             PromiseAsLoggedIn();
-            MsgUserMonster monster = UserDataManager.instance.GetCurrentPromiseMonster();
-            Assert.Equal(3ul, monster.id);
-            LobbyPromiseTag tag = Object.Instantiate(Resources.Load("UI/Lobby/LobbyPromiseTag") as GameObject).GetComponent<LobbyPromiseTag>();
-            tag.SetData(monster);
-            Assert.Equal("Promise kept!", tag.transform.Find("Desc").GetComponent<UILabel>().text);
+            LobbyScene lobby = (LobbyScene)SceneManager.Scene;
+            // The lobby's badges refreshed, as when a promise's package closes.
+            lobby.RefreshBadges(LobbyScene.BadgeRefresh.GiftFriendNotify);
+            string tag = "UIRoot/Container/LobbyUI(Clone)/LobbyPromiseTag";
+            Assert.Equal(3ul, UserDataManager.instance.GetCurrentPromiseMonster().id);
+            Assert.Equal("Promise kept!", GameSession.Label(tag + "/Desc"));
+            UserDataManager.instance.GetUserQuest(9201).count = 0;
+            lobby.RefreshBadges(LobbyScene.BadgeRefresh.GiftFriendNotify);
+            Assert.Equal("Keep your promise with Aquafin!", GameSession.Label(tag + "/Desc"));
+
+            GameSession.Do("click", tag);
+            Assert.Equal("Aquafin Lv.1", GameSession.Label("UIRoot/Container/DialogBase/DlgPromise(Clone)/Dialog/Info/TxtTitle"));
 
             foreach (uint questUid in UserDataManager.instance.GetCurrentPromise().quest_uids)
             {
@@ -420,7 +440,8 @@ namespace TelnezoRpg.Tests
             }
             Assert.True(UserDataManager.instance.IsPromiseOver(1));
             Assert.Null(UserDataManager.instance.GetCurrentPromise());
-            Object.Destroy(tag.gameObject);
+            lobby.RefreshBadges(LobbyScene.BadgeRefresh.GiftFriendNotify);
+            Assert.Null(Player.Program.Find(tag));
         }
 
         [Fact]

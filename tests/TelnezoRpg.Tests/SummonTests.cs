@@ -229,9 +229,12 @@ namespace TelnezoRpg.Tests
 
             GameSession.Do("click", next + "Cell_1");
             Assert.Equal(StringTable.Get("ustr.dlg.user.info.setting.user.script.edit.not.available"), GameSession.Label(Toast));
-            GameSession.Do("click", mine + "Cell_1");
-            Assert.True(Player.Program.Find(mine + "Cell_1").GetComponent<MonsterItem>().Check);
-            Assert.Equal(UserDataManager.instance.GetSuperEvolutionCandidateMonsters()[1].id, dlg.SelectedUserMonster.id);
+            // Only monster 1 (Flamepup) super evolves: the next ones' Flamepup stays unchecked.
+            Assert.Null(Player.Program.Find(mine + "Cell_1"));
+            GameSession.Do("click", mine + "Cell_0");
+            Assert.True(Player.Program.Find(mine + "Cell_0").GetComponent<MonsterItem>().Check);
+            Assert.False(Player.Program.Find(next + "Cell_0").GetComponent<MonsterItem>().Check);
+            Assert.Equal(1ul, dlg.SelectedUserMonster.id);
         }
 
         [Fact]
@@ -275,6 +278,60 @@ namespace TelnezoRpg.Tests
                 FullSceneManager.instance.SetOnMessageFullScene = null;
                 UserDataManager.instance.Apply(new Response { completeCombineSuperStone = new RspCompleteCombineSuperStone { user_item = new MsgUserItem { item_uid = 3701, item_count = 0 } } });
             }
+        }
+
+        private const string SuperEvolutionTag = "UIRoot/Container/Dynamic/LobbySuperEvolutionTag(Clone)";
+
+        /// <summary>
+        /// The lobby at the super evolution's tutorial step, its unlock stage cleared, the super evolution's talk seen and
+        /// no monster of the user's to super evolve (Flamepup as its evolved form), with the server's meta of a super stone
+        /// craft started two hours ago (its recipe takes one), and these fields besides.
+        /// </summary>
+        private static void AtTheSuperEvolutionStepWithACraftStarted(string moreFields, System.Action inLobby)
+        {
+            GameSession.ToLobby();
+            MsgUserMonster flamepup = UserDataManager.instance.GetUserMonsterById(1);
+            uint monsterUid = flamepup.monster_uid;
+            bool tutorialSeen = SettingDataManager.instance.ShowTutorialSuperEvolution;
+            GameDataManager.instance.UpdateUserStageDifficulty(2101, StageDifficultyType.SDT_EASY, true);
+            SettingDataManager.instance.ShowTutorialSuperEvolution = true;
+            flamepup.monster_uid = 1002;
+            string start = System.DateTime.UtcNow.AddHours(-2).ToString("yyyyMMddHHmmss");
+            UserDataManager.instance.SetOrUpdateUserMeta(new MsgUserMeta { type = UserMetaType.CONTENTS_SUPER_STONE, v_json = "{\"utc_start_date\":\"" + start + "\",\"super_stone_uid\":\"3001\"" + moreFields + "}" });
+            try
+            {
+                Assert.Empty(UserDataManager.instance.GetSuperEvolutionCandidateMonsters());
+                GameSession.AtTutorialStep(TutorialStep.LOBBY_EVOLVE, inLobby);
+            }
+            finally
+            {
+                flamepup.monster_uid = monsterUid;
+                SettingDataManager.instance.ShowTutorialSuperEvolution = tutorialSeen;
+                UserDataManager.instance.SetOrUpdateUserMeta(new MsgUserMeta { type = UserMetaType.CONTENTS_SUPER_STONE, v_json = "{\"finished_date\":\"20240101000000\"}" });
+            }
+        }
+
+        [Fact]
+        public void TheLobbysSuperEvolutionTagMarksASuperStoneCraftWhoseTimeIsUpAndOpensTheSuperEvolution()
+        {
+            AtTheSuperEvolutionStepWithACraftStarted("", () =>
+            {
+                Assert.True(UserDataManager.instance.IsCombiningAnyStone());
+                Assert.NotNull(Player.Program.Find(SuperEvolutionTag + "/New"));
+                GameSession.Do("click", SuperEvolutionTag);
+                Assert.Single(UnityEngine.Object.FindObjectsOfType<DlgMonsterSuperEvolution>());
+            });
+        }
+
+        [Fact]
+        public void TheLobbysSuperEvolutionTagIsNotMarkedOnceTheCraftedSuperStoneWasTaken()
+        {
+            AtTheSuperEvolutionStepWithACraftStarted(",\"finished_date\":\"20240101000000\"", () =>
+            {
+                Assert.False(UserDataManager.instance.IsCombiningAnyStone());
+                Assert.NotNull(Player.Program.Find(SuperEvolutionTag));
+                Assert.Null(Player.Program.Find(SuperEvolutionTag + "/New"));
+            });
         }
 
         /// <summary>The summon screen's button of that way of summoning, touched; returns the popup's "Dialog" path.</summary>

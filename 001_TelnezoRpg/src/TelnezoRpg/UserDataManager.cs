@@ -494,9 +494,10 @@ namespace TelnezoRpg
             return mUser != null && mMonsters.Count + adding <= mUser.MonsterInvenCnt;
         }
 
+        /// <summary>The user's monsters that super evolve (the game data's super evolution monsters).</summary>
         public List<MsgUserMonster> GetSuperEvolutionCandidateMonsters()
         {
-            return new List<MsgUserMonster>(mMonsters);
+            return mMonsters.FindAll(m => GameDataManager.instance.IsSuperEvolutionCandidateMonster(GameDataManager.instance.GetMonster(m.monster_uid, true)));
         }
 
         public MsgUserMonsterCostume GetUserMonsterCostume(uint costumeUid)
