@@ -433,6 +433,9 @@ namespace TelnezoRpg.Tests
         public void MonthlyMonsterShortcutToAPlaceNotOpenYetOnlySaysSo()
         {
             GameObject scene = OpenMonthlyFullScene();
+            // The super evolution lab's unlock stage (of stage 2001, cleared in the account) not cleared yet.
+            Protocol.MsgScenarioBattleClearHistory cleared = UserDataManager.instance.GetScenarioBattleClearHistory(2001, Protocol.StageDifficultyType.SDT_EASY);
+            cleared.clear_count = 0;
             try
             {
                 GameSession.Do("click", MonthlyScene + "Bottom/BottomRight/MoveShortCut");
@@ -441,6 +444,7 @@ namespace TelnezoRpg.Tests
             }
             finally
             {
+                cleared.clear_count = 1;
                 Object.Destroy(scene);
             }
         }

@@ -552,12 +552,20 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Need a hand? I've got supplies.", GameSession.Label("UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/Talk/Txt"));
             GameSession.Do("click", "UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/BtnNext");
 
-            // The unlock stage is not cleared yet: no purchase is offered.
-            GameSession.Do("click", booster + "Contents/BtnBuy");
-            Assert.Equal("Clear the hard stage to unlock support packages.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
-            Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgMessageBox(Clone)"));
+            // The unlock stage (of stage 2001, cleared in the account) is not cleared yet: no purchase is offered.
+            MsgScenarioBattleClearHistory cleared = UserDataManager.instance.GetScenarioBattleClearHistory(2001, StageDifficultyType.SDT_HARD);
+            cleared.clear_count = 0;
+            try
+            {
+                GameSession.Do("click", booster + "Contents/BtnBuy");
+                Assert.Equal("Clear the hard stage to unlock support packages.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+                Assert.Null(Player.Program.Find("UIRoot/Container/DialogBase/DlgMessageBox(Clone)"));
+            }
+            finally
+            {
+                cleared.clear_count = 1;
+            }
 
-            GameDataManager.instance.UpdateUserStageDifficulty(9831, StageDifficultyType.SDT_HARD, true);
             GameSession.Do("click", booster + "Contents/BtnBuy");
             string box = "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/";
             Assert.Equal("Buy Benedict's Support?", GameSession.Label(box + "Message/Main"));

@@ -283,7 +283,7 @@ namespace TelnezoRpg.Tests
         private const string SuperEvolutionTag = "UIRoot/Container/Dynamic/LobbySuperEvolutionTag(Clone)";
 
         /// <summary>
-        /// The lobby at the super evolution's tutorial step, its unlock stage cleared, the super evolution's talk seen and
+        /// The lobby at the super evolution's tutorial step, its unlock stage cleared (in the account), the super evolution's talk seen and
         /// no monster of the user's to super evolve (Flamepup as its evolved form), with the server's meta of a super stone
         /// craft started two hours ago (its recipe takes one), and these fields besides.
         /// </summary>
@@ -293,7 +293,6 @@ namespace TelnezoRpg.Tests
             MsgUserMonster flamepup = UserDataManager.instance.GetUserMonsterById(1);
             uint monsterUid = flamepup.monster_uid;
             bool tutorialSeen = SettingDataManager.instance.ShowTutorialSuperEvolution;
-            GameDataManager.instance.UpdateUserStageDifficulty(2101, StageDifficultyType.SDT_EASY, true);
             SettingDataManager.instance.ShowTutorialSuperEvolution = true;
             flamepup.monster_uid = 1002;
             string start = System.DateTime.UtcNow.AddHours(-2).ToString("yyyyMMddHHmmss");

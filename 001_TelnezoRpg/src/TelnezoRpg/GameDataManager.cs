@@ -22,11 +22,11 @@ namespace TelnezoRpg
 
 			public uint name { get { return stage != null ? stage.name : 0; } }
 
+			/// <summary>How often the user cleared its stage: the user's clear history, as the server sends it.</summary>
 			public uint GetClearCount()
 			{
-				uint count;
-				instance.mClearCounts.TryGetValue(subStage.uid, out count);
-				return count;
+				MsgScenarioBattleClearHistory history = UserDataManager.instance.GetScenarioBattleClearHistory(subStage.stage, difficulty);
+				return history != null ? history.clear_count : 0;
 			}
 		}
 
@@ -163,7 +163,6 @@ namespace TelnezoRpg
 		private Dictionary<uint, MsgItem> mItems;
 		private Dictionary<uint, MsgShopItem> mShopItems;
 		private Dictionary<uint, MsgQuest> mQuests;
-		private Dictionary<uint, uint> mClearCounts = new Dictionary<uint, uint>();
 		private Dictionary<uint, StageDifficultyType> mUserStageDifficulty = new Dictionary<uint, StageDifficultyType>();
 
 		public Dictionary<uint, EncProto<MsgMonster>> MonsterMap { get; private set; }
@@ -982,19 +981,13 @@ namespace TelnezoRpg
 			return item;
 		}
 
-		/// <summary>Notes that the user cleared a stage at a difficulty; counts the clear when counted is true.</summary>
+		/// <summary>Notes the difficulty that the user goes to a stage at; the clears are counted by the server (GetClearCount).</summary>
 		public void UpdateUserStageDifficulty(uint stageUid, StageDifficultyType difficulty, bool counted = false)
 		{
 			StageDifficultyType old;
 			if (!mUserStageDifficulty.TryGetValue(stageUid, out old) || old < difficulty)
 			{
 				mUserStageDifficulty[stageUid] = difficulty;
-			}
-			if (counted)
-			{
-				uint count;
-				mClearCounts.TryGetValue(stageUid, out count);
-				mClearCounts[stageUid] = count + 1;
 			}
 		}
 
