@@ -566,11 +566,23 @@ namespace TelnezoRpg.Tests
             Assert.Equal(weekend ? "Go to the Water Dungeon for the stones?" : "The Water Dungeon (Water Star Stones) opens on weekends.", GameSession.Label(dlg + "Label"));
             Assert.Equal(weekend, Player.Program.Find(dlg + "BtnShortCut").GetComponent<UIButton>().isEnabled);
 
-            // The magic dungeon, open every day, opens to those who cleared its hard meadow.
-            GameSession.Do("click", dlg + "List/ScrollView/Cell_0");
+            // The magic dungeon, open every day, opens to those who cleared its hard meadow (of stage 2001, cleared in the account).
+            MsgScenarioBattleClearHistory cleared = UserDataManager.instance.GetScenarioBattleClearHistory(2001, StageDifficultyType.SDT_HARD);
+            cleared.clear_count = 0;
+            try
+            {
+                GameSession.Do("click", dlg + "List/ScrollView/Cell_0");
+                GameSession.Do("click", dlg + "BtnShortCut");
+                Assert.Equal("That place is not open yet.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+                Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+            }
+            finally
+            {
+                cleared.clear_count = 1;
+            }
+            // Cleared, it leads to the stage select.
             GameSession.Do("click", dlg + "BtnShortCut");
-            Assert.Equal("That place is not open yet.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
-            Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == "SelectStageScene", 10f));
         }
 
         [Fact]

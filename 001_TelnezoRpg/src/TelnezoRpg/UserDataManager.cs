@@ -957,7 +957,8 @@ namespace TelnezoRpg
 
         public bool IsClearStage(uint stageUid, StageDifficultyType difficulty)
         {
-            return GetScenarioBattleClearHistory(stageUid, difficulty) != null;
+            MsgScenarioBattleClearHistory history = GetScenarioBattleClearHistory(stageUid, difficulty);
+            return history != null && history.clear_count > 0;
         }
 
         /// <summary>
@@ -988,7 +989,8 @@ namespace TelnezoRpg
         {
             MsgDungeonStage stage = GameDataManager.instance.GetDungeonStage(stageUid);
             MsgUnlockConditionClearSubStage condition = stage != null && stage.generalDungeonStageInfo != null ? stage.generalDungeonStageInfo.unlockConditionClearSubStage : null;
-            return stage != null && (condition == null || IsClearStage(condition.substage_uid, StageDifficultyType.STAGE_DIFFICULTY_COMMON));
+            MsgSubStage subStage = condition == null ? null : GameDataManager.instance.GetSubStage(condition.substage_uid);
+            return stage != null && (condition == null || subStage != null && IsClearStage(subStage.stage, subStage.difficulty));
         }
         public bool IsUnlockedFriendDungeonStage() { return true; }
         public bool IsUnlockedGMFriendDungeonStage() { return true; }
