@@ -138,6 +138,7 @@ public class BattleManager : MonoBehaviour
         }
         foreach (MsgUserMonster um in ours)
             AddMonster(um, true);
+        AddMembers(ui);
         if (BattleDataManager.instance.LinkBonus.Count > 0)
             StartCoroutine(CoLinkBonus());
         mWave = 0;
@@ -180,7 +181,10 @@ public class BattleManager : MonoBehaviour
         if (rares.Count > 0)
             StartCoroutine(CoRareMonsterDetected(rares));
         if (boss != null)
+        {
+            AddBossDamage(boss);
             StartCoroutine(CoBossStart(boss));
+        }
     }
 
     /// <summary>
@@ -312,6 +316,7 @@ public class BattleManager : MonoBehaviour
     /// </summary>
     void Update()
     {
+        RefreshMembers();
         if (!mStarted || mEndSent || IsWaiting)
             return;
         if (IsBattleEnd)
@@ -487,4 +492,121 @@ public class BattleManager : MonoBehaviour
             IsWin = oursAlive;
         }
     }
+
+    #region The portraits of our monsters in the battle UI's bottom list, the active skill's name, the boss's damage
+
+    /// <summary>A portrait of one of our monsters (BattleMemberController) and what it shows now.</summary>
+    private class Member
+    {
+        public BattleMonsterObject bmo;
+        public BattleMemberController portrait;
+        public float hp = float.NaN;
+        public float mp = float.NaN;
+        public string effects;
+        public bool touch;
+        public bool dead;
+    }
+
+    private readonly List<Member> mMembers = new List<Member>();
+    private GameObject mBattleUI;
+    private DamageCumulativeAnimation mBossDamage;
+    private MonsterBattleActor mBossDamageActor;
+    private float mBossHp;
+
+    /// <summary>The seconds the active skill's name shows.</summary>
+    public const float ActiveSkillInfoTime = 1.5f;
+
+    /// <summary>
+    /// Our monsters' portraits in the bottom list, in the team's order: a touch on one acts with its monster in
+    /// its turn, a swipe up uses its active skill once its MP is full.
+    /// </summary>
+    private void AddMembers(GameObject ui)
+    {
+        mBattleUI = ui;
+        GameObject prefab = (GameObject)ResourceManager.instance.Load("Battle/BattleMemberController");
+        foreach (BattleMonsterObject bmo in AllOurTeam)
+        {
+            GameObject go = NGUITools.AddChild(ui.transform.Find("BottomList").gameObject, prefab);
+            go.name = "Member" + mMembers.Count;
+            Member m = new Member { bmo = bmo, portrait = go.GetComponent<BattleMemberController>() };
+            m.portrait.SetActor(bmo.battleActor);
+            m.portrait.SetTimeScale(CurrBattleTimeScale);
+            MsgMonster monster = GameDataManager.instance.GetMonster(bmo.settingData.userMonster.monster_uid);
+            if (monster != null)
+                m.portrait.SetProfileImage(monster.resource_name);
+            m.portrait.SetElement(bmo.settingData.element);
+            m.portrait.SetOnAction = (bool activeSkill) =>
+            {
+                // The portrait dims as it acts; the next frame lights it again if a new round gave it a turn.
+                m.touch = false;
+                if (activeSkill)
+                    ShowActiveSkillInfo(bmo);
+            };
+            mMembers.Add(m);
+        }
+    }
+
+    /// <summary>Each frame the portraits follow their monsters: HP (a heal shows its amount), MP, effects, death, and whether a touch acts now.</summary>
+    private void RefreshMembers()
+    {
+        foreach (Member m in mMembers)
+        {
+            MonsterBattleActor actor = m.bmo.battleActor;
+            if (actor.CurrHp != m.hp)
+            {
+                if (actor.CurrHp > m.hp)
+                    m.portrait.ShowHpHeal(actor.CurrHp - m.hp);
+                m.portrait.SetHP(actor.CurrHp, m.bmo.settingData.hpValue);
+                m.hp = actor.CurrHp;
+            }
+            if (actor.CurrMp != m.mp)
+            {
+                m.portrait.SetMP(actor.CurrMp, MonsterBattleActor.MaxMp);
+                m.mp = actor.CurrMp;
+            }
+            List<MonsterSettingData.ApplyStatusEffect> effects = m.bmo.settingData.StatusEffects.FindAll(e => e.IsNeedIcon);
+            string key = string.Join(";", effects.ConvertAll(e => e.GetHashCode() + ":" + e.RemainTurn));
+            if (key != m.effects)
+            {
+                m.portrait.SetStatusEffect(effects);
+                m.effects = key;
+            }
+            if (actor.IsDead && !m.dead)
+                m.portrait.SetDead(m.dead = true);
+            bool touch = actor.MyTurn && !IsWaiting && !IsBattleEnd;
+            if (touch != m.touch)
+                m.portrait.SetTouchEnabled(m.touch = touch);
+        }
+        if (mBossDamage != null && mBossDamageActor != null && mBossDamageActor.CurrHp < mBossHp)
+        {
+            mBossDamage.AddDamage((long)(mBossHp - mBossDamageActor.CurrHp));
+            mBossHp = mBossDamageActor.CurrHp;
+        }
+    }
+
+    /// <summary>The name and icon of the monster's active skill over the battle for a moment, as it is used.</summary>
+    private void ShowActiveSkillInfo(BattleMonsterObject bmo)
+    {
+        if (bmo.settingData.ActiveSkill == null)
+            return;
+        GameObject go = NGUITools.AddChild(mBattleUI, (GameObject)ResourceManager.instance.Load("Battle/BattleActiveSkillInfoFloat"));
+        go.GetComponent<BattleActiveSkillInfoFloat>().SetSkillInfo(bmo.settingData.ActiveSkill);
+        Destroy(go, ActiveSkillInfoTime);
+    }
+
+    /// <summary>The gold dungeon's and the clan's boss: the damage it takes adds up on the battle UI.</summary>
+    private void AddBossDamage(BattleMonsterObject boss)
+    {
+        MsgDungeonSubStage gold = GameDataManager.instance.GetGoldDungeonSubStage();
+        bool isGold = gold != null && BattleDataManager.instance.CurrBattleStageInfo.SubStageUid == gold.uid;
+        if (mBattleUI == null || !(isGold || BattleDataManager.instance.IsClan))
+            return;
+        if (mBossDamage == null)
+            mBossDamage = NGUITools.AddChild(mBattleUI, (GameObject)ResourceManager.instance.Load("Battle/DamageCumulativeAnimation")).GetComponent<DamageCumulativeAnimation>();
+        mBossDamage.Show(true, isGold ? DamageCumulativeAnimation.Type.GoldBoss : DamageCumulativeAnimation.Type.ClanBoss);
+        mBossDamageActor = boss.battleActor;
+        mBossHp = boss.battleActor.CurrHp;
+    }
+
+    #endregion
 }

@@ -63,6 +63,15 @@ namespace Player
                     else
                         Console.Error.WriteLine("hold: PATH SECONDS, not: " + rest);
                     return true;
+                case "drag":
+                    string[] words = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    float dx, dy;
+                    System.Globalization.CultureInfo inv = System.Globalization.CultureInfo.InvariantCulture;
+                    if (words.Length == 3 && float.TryParse(words[1], System.Globalization.NumberStyles.Float, inv, out dx) && float.TryParse(words[2], System.Globalization.NumberStyles.Float, inv, out dy))
+                        Drag(words[0], new Vector2(dx, dy));
+                    else
+                        Console.Error.WriteLine("drag: PATH DX DY, not: " + rest);
+                    return true;
                 case "open":
                     Open(rest);
                     return true;
@@ -81,7 +90,7 @@ namespace Player
                     EngineHost.PressKey(KeyCode.Escape);
                     return true;
                 default:
-                    Console.Error.WriteLine("unknown command: " + command + " (click, hold, type, open, wait, show, back, quit)");
+                    Console.Error.WriteLine("unknown command: " + command + " (click, hold, drag, type, open, wait, show, back, quit)");
                     return false;
             }
         }
@@ -139,12 +148,22 @@ namespace Player
             return null;
         }
 
-        // What a touch does in NGUI: OnClick to the touched object.
+        // What a touch does in NGUI: OnClick to the touched object; EasyTouch sees the finger go down and up on it.
         static void Click(string path)
         {
             GameObject go = Find(path);
+            if (go == null)
+                return;
+            EasyTouch.Touch(go, Vector2.zero);
+            go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+        }
+
+        // A finger put on the object at PATH, moved by delta screen pixels (up is positive y) and lifted: EasyTouch's drag.
+        static void Drag(string path, Vector2 delta)
+        {
+            GameObject go = Find(path);
             if (go != null)
-                go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
+                EasyTouch.Touch(go, delta);
         }
 
         // What a touch that lasts does in NGUI: OnPress(true) to the touched object when it goes down, OnPress(false) when it

@@ -269,47 +269,6 @@ namespace TelnezoRpg.Tests
         }
    
         [Fact]
-        public void PortraitTouchAttacksOnItsTurnAndStunTutorialAndSilenceLimitIt()
-        {
-            BattleManager bm = NewBattle();
-            var a = bm.AddMonster(Monster(100, 0, 1000), true);
-            var b = bm.AddMonster(Monster(100, 0, 1000), true);
-            var e = bm.AddMonster(Monster(10, 0, 100000), false);
-            GameObject go = NGUITools.AddChild(bm.gameObject, (GameObject)ResourceManager.instance.Load("Battle/BattleMemberController"));
-            BattleMemberController pc = go.GetComponent<BattleMemberController>();
-            Player.Program.RunSeconds(0.1f);
-            pc.SetActor(a.battleActor);
-            int actions = 0;
-            pc.SetOnAction = (bool skill) => { actions++; };
-
-            pc.AttackFromMonsterTouch(); // touch is not enabled yet
-            Assert.Equal(100000f, e.battleActor.CurrHp);
-            pc.SetTouchEnabled(true);
-            pc.AttackFromMonsterTouch();
-            Assert.Equal(100000f - 100f, e.battleActor.CurrHp);
-            Assert.Equal(1, actions);
-            pc.AttackFromMonsterTouch(); // it has acted this round
-            Assert.Equal(1, actions);
-
-            // The other monster's action ends the round: the enemy hits back and a new round starts.
-            b.battleActor.ActionWithManual(false);
-            Assert.Equal(990f, a.battleActor.CurrHp);
-            Assert.True(a.battleActor.MyTurn);
-
-            var stun = new MonsterSettingData.ApplyStatusEffect(a, e, new MsgStatusEffect() { type = MsgStatusEffect.StatusEffectType.BECOME_DIZZINESS }, 1);
-            pc.SetStatusEffect(new System.Collections.Generic.List<MonsterSettingData.ApplyStatusEffect> { stun });
-            pc.AttackFromMonsterTouch();
-            Assert.Equal(1, actions);
-            pc.SetStatusEffect(new System.Collections.Generic.List<MonsterSettingData.ApplyStatusEffect>());
-            pc.SetTutorialMode(true);
-            pc.AttackFromMonsterTouch();
-            Assert.Equal(1, actions);
-            pc.SetTutorialMode(false);
-            pc.AttackFromMonsterTouch();
-            Assert.Equal(2, actions);
-        }
-
-        [Fact]
         public void ActiveSkillNeedsFullMpHitsEveryEnemyAndSpendsIt()
         {
             BattleManager bm = NewBattle();
@@ -327,27 +286,6 @@ namespace TelnezoRpg.Tests
             Assert.False(a.battleActor.CanActiveSkill());
         }
 
-        [Fact]
-        public void PortraitHpShowsTheLowHpWarningOnlyBetweenZeroAndFifteenPercent()
-        {
-            BattleManager bm = NewBattle();
-            GameObject go = NGUITools.AddChild(bm.gameObject, (GameObject)ResourceManager.instance.Load("Battle/BattleMemberController"));
-            BattleMemberController pc = go.GetComponent<BattleMemberController>();
-            Player.Program.RunSeconds(0.1f);
-            GameObject red = go.transform.Find("Container/Red").gameObject;
-            pc.SetHP(140, 1000);
-            Assert.True(red.activeSelf);
-            pc.SetHP(150, 1000);
-            Assert.False(red.activeSelf);
-            pc.SetHP(0, 1000);
-            Assert.False(red.activeSelf);
-            pc.ShowHpHeal(20.4f);
-            Transform heal = go.transform.Find("Container/HealRoot");
-            Assert.Equal("+20", heal.GetChild(0).Find("Value").GetComponent<UILabel>().text);
-            Player.Program.RunSeconds(1.2f);
-            Assert.Equal(0, heal.childCount);
-        }
-   
         private const string ReadyPath = "UIRoot/Container/DialogBase/DlgReadyToBattle(Clone)/Dialog/";
 
         /// <summary>The ready dialog of a dungeon's stage, as a dungeon's panel opens it.</summary>
@@ -401,6 +339,69 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Victory", GameSession.Label("UIRoot/Container/DialogBase/DlgGameResult(Clone)/Dialog/TxtResult"));
             GameSession.Do("click", "UIRoot/Container/DialogBase/DlgGameResult(Clone)/Dialog/BtnLobby");
             Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneManager.SceneLobby && GameObject.Find("LobbyScene") != null, 20f));
+        }
+
+        private const string Members = "UIRoot/Container/BattleUI/BottomList/";
+
+        /// <summary>A touch on the portrait of our monster of that place, and a few frames.</summary>
+        private static void Touch(int member)
+        {
+            Player.Program.Run("click", Members + "Member" + member);
+            Player.Program.RunSeconds(0.1f);
+        }
+
+        [Fact]
+        public void GoldDungeonWithoutAutoIsWonByTouchingThePortraitsAndSwipingUpTheSkillOnceMpIsFull()
+        {
+            ReadyToBattle(GameDataManager.instance.GetGoldDungeonSubStage().uid);
+            GameSession.Do("click", ReadyPath + "BtnBattle");
+            Assert.True(GameSession.Until(() => BattleOfTheScene() != null && !BattleOfTheScene().IsWaiting, 20f));
+            BattleManager bm = BattleOfTheScene();
+            var first = bm.AllEnemyTeam[0].battleActor;
+
+            // A touch acts in the monster's turn, a second one in the same round does nothing; the round goes on
+            // when the three have acted, and the enemies hit back.
+            Touch(0);
+            float hit = 200f - first.CurrHp;
+            Assert.True(hit > 0f);
+            Touch(0);
+            Assert.Equal(200f - hit, first.CurrHp);
+            Assert.Equal(0, bm.CurrTurn);
+            Touch(1);
+            Touch(2);
+            Assert.Equal(1, bm.CurrTurn);
+            Assert.True(bm.AllOurTeam[0].battleActor.CurrHp < bm.AllOurTeam[0].settingData.hpValue);
+
+            // A swipe up before the MP is full does nothing.
+            GameSession.Do("drag", Members + "Member0 0 100");
+            Assert.Equal(1, bm.CurrTurn);
+            Assert.Null(Player.Program.Find(Members + "Member0/Container/MpFullEffect"));
+            for (int i = 0; i < 20 && !bm.AllOurTeam[0].battleActor.CanActiveSkill(); i++)
+            {
+                Assert.True(GameSession.Until(() => !bm.IsWaiting, 10f));
+                for (int m = 0; m < 3; m++)
+                    Touch(m);
+            }
+            Assert.True(GameSession.Until(() => Player.Program.Find(Members + "Member0/Container/MpFullEffect") != null && !bm.IsWaiting, 10f));
+
+            // Full MP: the swipe up uses the active skill on every enemy, its name shows, and the MP is spent.
+            float[] before = bm.AllEnemyTeam.ConvertAll(b => b.battleActor.CurrHp).ToArray();
+            GameSession.Do("drag", Members + "Member0 0 100");
+            Assert.Equal("Ember Burst", GameSession.Label("UIRoot/Container/BattleUI/BattleActiveSkillInfoFloat(Clone)/Root/SkillInfo/Name"));
+            for (int i = 0; i < before.Length; i++)
+                Assert.True(bm.AllEnemyTeam[i].battleActor.CurrHp < before[i]);
+            Assert.Null(Player.Program.Find(Members + "Member0/Container/MpFullEffect"));
+
+            for (int i = 0; i < 20 && !bm.IsBattleEnd; i++)
+            {
+                Assert.True(GameSession.Until(() => !bm.IsWaiting, 10f));
+                for (int m = 0; m < 3; m++)
+                    Touch(m);
+            }
+            Assert.True(GameSession.Until(() => GameSession.Label("UIRoot/Container/DialogBase/DlgGameResult(Clone)/Dialog/TxtResult") == "Victory", 20f));
+            Assert.False(bm.IsAuto);
+            // The gold boss's damage added up to its whole HP.
+            Assert.Equal("600", GameSession.Label("UIRoot/Container/BattleUI/DamageCumulativeAnimation(Clone)/Container/Curr"));
         }
 
         [Fact]

@@ -1,5 +1,5 @@
-// Stand-in for the EasyTouch plug-in (EasyTouch): only the members the game's scripts call.
-// The player gives no touch gestures, so the events are kept but never raised.
+// Stand-in for the EasyTouch plug-in (EasyTouch): only the members the game's scripts call, and the host's
+// touches (Touch, stand-in only), which raise the gesture events as the plug-in does for a finger.
 using UnityEngine;
 
 public class EasyTouch : MonoBehaviour
@@ -31,4 +31,22 @@ public class EasyTouch : MonoBehaviour
     public static bool GetEnabled() { return sEnabled; }
 
     public static int GetTouchCount() { return 0; }
+
+    /// <summary>
+    /// Stand-in only: one finger on the object, at its place (the screen is the world's plane here), moved by
+    /// delta screen pixels (a drag when it moves: it starts at the first tenth of the way) and lifted.
+    /// </summary>
+    public static void Touch(GameObject pickObject, Vector2 delta)
+    {
+        if (!sEnabled)
+            return;
+        Vector2 at = pickObject.transform.position;
+        On_TouchStart?.Invoke(new Gesture { pickObject = pickObject, position = at, startPosition = at, touchCount = 1 });
+        if (delta.x != 0f || delta.y != 0f)
+        {
+            On_DragStart?.Invoke(new Gesture { pickObject = pickObject, position = at + delta * 0.1f, startPosition = at, touchCount = 1 });
+            On_DragEnd?.Invoke(new Gesture { pickObject = pickObject, position = at + delta, startPosition = at, touchCount = 1 });
+        }
+        On_TouchUp?.Invoke(new Gesture { pickObject = pickObject, position = at + delta, startPosition = at, touchCount = 1 });
+    }
 }
