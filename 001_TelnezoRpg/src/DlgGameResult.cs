@@ -4,7 +4,8 @@ using TelnezoRpg;
 
 /// <summary>
 /// The result screen at the end of a battle: win or loss as the server answered the end, and
-/// the way back to the lobby. After a gold dungeon battle its panel shows the gold won; after a story or
+/// the way back to the lobby. After a gold dungeon battle its panel shows the gold won, after a found friend
+/// dungeon won the soul stone found; after a story or
 /// dungeon battle the retry button (its energy price) starts the same battle again through the loading
 /// scene.
 /// </summary>
@@ -49,6 +50,12 @@ public class DlgGameResult : Dialog
 		if (showGold)
 		{
 			goldPanel.StartPanel();
+		}
+
+		// A found friend dungeon won: its target monster's soul stone, until touched.
+		if (info.isWin && info.battleType == BattleType.FriendDungeon)
+		{
+			GetDialogChild("Panel5/FindFriendDungeon").GetComponent<DlgGameResult_Panel5_FindFriendDungeon>().Show(GameDataManager.instance.GetDungeonStage(BattleDataManager.instance.FriendDungeonId));
 		}
 
 		bool retry = GameDataManager.IsStory(info.battleType) || GameDataManager.IsDungeon(info.battleType) || GameDataManager.IsFriendDungeon(info.battleType);

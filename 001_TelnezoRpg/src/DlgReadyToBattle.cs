@@ -62,7 +62,7 @@ public class DlgReadyToBattle : Dialog
 		List<MsgUserMonster> userMonsters = UserDataManager.instance.GetCachedUserMonsterList(UserDataManager.CachedUserMonsterList.SortRule.Grade);
 		for (int i = 0; i < userMonsters.Count; i++)
 		{
-			MonsterItem item = GetDialogChild("UserMonsterList/Monster_" + i).GetComponent<MonsterItem>();
+			MonsterItem item = GetDialogChild("UserMonsterList/Monster_" + i).GetComponent<DlgReadyToBattle_UserMonsterItem>().GetMonsterItem;
 			item.SetData(userMonsters[i], team.Contains(userMonsters[i]), true);
 			item.SetOnBtnSelect = OnSelectUserMonster;
 		}

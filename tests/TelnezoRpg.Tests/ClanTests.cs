@@ -658,6 +658,9 @@ namespace TelnezoRpg.Tests
             Assert.True(GameSession.Until(() => Player.Program.Find(Ready) != null, 10f));
             Assert.Equal("Raider", GameSession.Label(Ready + "Content/VersusInfo/EnemyInfo/User/Nick"));
             Assert.Equal("Here we come", GameSession.Label(Ready + "Content/VersusInfo/EnemyInfo/User/Msg/Label"));
+            // The battle button's price is a battle's energy, and its three tickets are the battles left.
+            Assert.Equal("5", GameSession.Label(Ready + "Bottom/Command/BtnBattle/Ticket/TxtNum"));
+            Assert.Equal("icon_256", Player.Program.Find(Ready + "Bottom/Command/BtnBattle/ClanBattleCnt/BattleCnt3").GetComponent<UISprite>().spriteName);
             // Five places a round in the enemy's deck: the second round starts at its sixth id.
             string teams = Ready + "Content/MiddlePanel/EnemyTeams/";
             Assert.Equal("Flamehound", GameSession.Label(teams + "Team1/MonsterItem1/Name"));

@@ -126,13 +126,23 @@ namespace TelnezoRpg.Tests
             // A quarter of the boss's HP is left of a daily 5 gold doubled by the event.
             Assert.Equal("3 gold left", GameSession.Label(Dungeon + "/Contents/Gold/Info/desc_Info1/MoneyInfo/Txt"));
             Assert.Equal("x2", GameSession.Label(Dungeon + "/Contents/Gold/Info/desc_Info1/badge_event"));
+            // A mark for each dungeon ticket left.
+            string chances = Dungeon + "/Contents/Gold/BtnLayer/BtnBattle/Info_ChanceToGoldDungeon/grid/Chance";
+            Protocol.MsgUser user = UserDataManager.instance.User.Msg;
+            uint tickets = user.dungeon_ticket;
+            user.dungeon_ticket = 2;
+            GameSession.Do("click", Dungeon + "/Tabs/BtnColossus");
+            GameSession.Do("click", Dungeon + "/Tabs/BtnGold");
+            user.dungeon_ticket = tickets;
+            Assert.NotNull(Player.Program.Find(chances + "2"));
+            Assert.Null(Player.Program.Find(chances + "3"));
 
             GameSession.Do("click", Dungeon + "/Contents/Gold/BtnLayer/BtnBattle");
             Assert.Equal("3/5", GameSession.Label(Ready + "/MonsterSelectCnt"));
             try
             {
                 // The slot's first monster leaves it.
-                GameSession.Do("click", Ready + "/UserMonsterList/Monster_0");
+                GameSession.Do("click", Ready + "/UserMonsterList/Monster_0/MonsterItem");
                 Assert.Equal("Flamehound", GameSession.Label(Ready + "/Monsters/Slot1"));
                 GameSession.Do("click", Ready + "/BtnBattle");
 
@@ -164,7 +174,7 @@ namespace TelnezoRpg.Tests
             {
                 for (int i = 0; i < 3; i++)
                 {
-                    GameSession.Do("click", Ready + "/UserMonsterList/Monster_" + i);
+                    GameSession.Do("click", Ready + "/UserMonsterList/Monster_" + i + "/MonsterItem");
                 }
                 Assert.Equal("0/5", GameSession.Label(Ready + "/MonsterSelectCnt"));
 
@@ -250,6 +260,14 @@ namespace TelnezoRpg.Tests
             Assert.True(BattleDataManager.instance.IsSpecialDungeon);
             Assert.Equal(Protocol.BattleType.FriendDungeon, BattleDataManager.instance.CurrBattleType);
             Assert.Equal(5021u, BattleDataManager.instance.FriendDungeonId);
+
+            // Won, the result shows the soul stone of the dungeon's target monster until touched.
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
+            string found = Result + "/Panel5/FindFriendDungeon";
+            Assert.True(GameSession.Until(() => Player.Program.Find(found + "/Bg/Touch/BtnTouch") != null, 40f));
+            Assert.Equal("Aquafin Soul Stone x1 found", GameSession.Label(found + "/Name"));
+            GameSession.Do("click", found + "/Bg/Touch/BtnTouch");
+            Assert.Null(Player.Program.Find(found));
         }
 
         [Fact]

@@ -114,6 +114,10 @@ namespace TelnezoRpg.Tests
             Assert.False(Active(Sef + "/Main/EvePanel"));
             Assert.True(Active(Sef + "/Bottom/FestivalStatus"));
             Assert.Equal("Flamepup\nFlamehound", GameSession.Label(Sef + "/Top/Panel/BtnTabFestival/Head/TxtTitle2"));
+            // The day's bonus box, not taken yet, floats over the festival until a touch takes it.
+            Assert.True(Active(Sef + "/Main/BonusBox"));
+            GameSession.Do("click", Sef + "/Main/BonusBox");
+            Assert.False(Active(Sef + "/Main/BonusBox"));
 
             GameSession.Do("click", Sef + "/Top/Panel/BtnTabEve");
             Assert.True(Active(Sef + "/Main/EvePanel"));
