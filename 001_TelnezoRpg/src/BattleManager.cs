@@ -127,6 +127,11 @@ public class BattleManager : MonoBehaviour
         RefreshButtons();
 
         BattleDataManager.instance.BattleEndReport = new BattleEndReport();
+        if (BattleDataManager.instance.IsCVC)
+        {
+            StartCVCBattle(ui);
+            return;
+        }
         UserDataManager udm = UserDataManager.instance;
         List<MsgUserMonster> ours = BattleDataManager.instance.CurrBattleStageInfo.OurMonsters;
         if (ours.Count == 0)
@@ -316,7 +321,7 @@ public class BattleManager : MonoBehaviour
             return;
         if (IsBattleEnd)
         {
-            if (IsWin && NextWave())
+            if (BattleDataManager.instance.IsCVC ? NextCVCRound() : IsWin && NextWave())
                 return;
             StartCoroutine(CoEnd());
             return;
@@ -348,7 +353,7 @@ public class BattleManager : MonoBehaviour
                 yield return null;
         }
         BattleStageInfo info = BattleDataManager.instance.CurrBattleStageInfo;
-        Client.instance.RequestBattleEnd(info.CurrBattleType, info.SubStageUid, IsWin);
+        Client.instance.RequestBattleEnd(info.CurrBattleType, info.SubStageUid, IsWin, mCVCEnd);
     }
 
     /// <summary>The server's answer to the end: the result screen shows it.</summary>
@@ -364,6 +369,11 @@ public class BattleManager : MonoBehaviour
             DlgLupinBattleResult lupin = Dialog.Create<DlgLupinBattleResult>();
             lupin.SetOnDialogMsg = msg => SceneManager.switchScene(SceneManager.SceneLobby);
             lupin.SetData(rsp.lupin_dungeon, this);
+            return;
+        }
+        if (BattleDataManager.instance.IsCVC && rsp.cvc != null)
+        {
+            ShowCVCResult(rsp.cvc);
             return;
         }
         DlgGameResult dlg = Dialog.Create<DlgGameResult>();
@@ -487,4 +497,151 @@ public class BattleManager : MonoBehaviour
             IsWin = oursAlive;
         }
     }
+
+    #region Clan versus clan battle
+    // Our team of each round against the enemy member's team of that round, on the round's clock.
+
+    /// <summary>Seconds a round's message shows while its monsters come in; the round's clock starts after it.</summary>
+    private const float CVCRoundStartTime = 2f;
+
+    /// <summary>How a round's monsters come in: one after the other, each from this far back and in this time.</summary>
+    private const float CVCEntranceDelay = 0.1f;
+    private const float CVCEntranceBackMove = 3f;
+    private const float CVCEntranceMoveTime = 1f;
+
+    private CVCBattleTime mCVCBattleTime;
+    private int mCVCRound;
+    private bool mCVCTimeOver;
+    private bool mCVCNoNextRound;
+    private MsgReqBattleEndCVC mCVCEnd;
+
+    /// <summary>The seconds the first round lasted, on its clock.</summary>
+    public int CVCBattleRound1ElapsedTime
+    {
+        get { return mCVCBattleTime != null ? mCVCBattleTime.Round1ElapsedTime : 0; }
+    }
+
+    public int CVCBattleRound2ElapsedTime
+    {
+        get { return mCVCBattleTime != null ? mCVCBattleTime.Round2ElapsedTime : 0; }
+    }
+
+    /// <summary>The battle UI's clock counts the rounds; the first round starts.</summary>
+    private void StartCVCBattle(GameObject ui)
+    {
+        mCVCBattleTime = ui.transform.Find("CVCBattleTime").GetComponent<CVCBattleTime>();
+        mCVCBattleTime.SetBattleManager(this);
+        mCVCBattleTime.Show(true);
+        mCVCEnd = new MsgReqBattleEndCVC();
+        mCVCRound = 0;
+        mTurn = 0;
+        mEndSent = false;
+        mStarted = true;
+        StartCVCRound();
+    }
+
+    /// <summary>
+    /// The next round: the last round's monsters leave, the round's teams come in as its message
+    /// shows (the link bonuses' notice first, in the first round), then its clock starts.
+    /// </summary>
+    private void StartCVCRound()
+    {
+        mCVCRound++;
+        List<BattleMonsterObject> leaving = new List<BattleMonsterObject>(AllOurTeam);
+        leaving.AddRange(AllEnemyTeam);
+        foreach (BattleMonsterObject b in leaving)
+        {
+            Destroy(b.battleActor.HPBar.gameObject);
+            Destroy(b.gameObject);
+        }
+        AllOurTeam.Clear();
+        AllEnemyTeam.Clear();
+        BattleStageInfo info = BattleDataManager.instance.CurrBattleStageInfo;
+        AddCVCTeam(info.OurRoundTeams[mCVCRound - 1], true);
+        AddCVCTeam(info.EnemyRoundTeams[mCVCRound - 1], false);
+        mCVCTimeOver = false;
+        IsBattleEnd = false;
+        CheckEnd();
+        StartRound();
+        if (mCVCRound == 1 && BattleDataManager.instance.LinkBonus.Count > 0)
+            StartCoroutine(CoLinkBonus());
+        StartCoroutine(CoCVCRoundStart());
+    }
+
+    private void AddCVCTeam(List<MsgUserMonster> team, bool ourTeam)
+    {
+        for (int i = 0; i < team.Count; i++)
+        {
+            MonsterShowEffectByCVC show = AddMonster(team[i], ourTeam).gameObject.AddComponent<MonsterShowEffectByCVC>();
+            show.StartDelay = CVCEntranceDelay * i;
+            show.BackMovePos = CVCEntranceBackMove;
+            show.MoveTime = CVCEntranceMoveTime;
+        }
+    }
+
+    private IEnumerator CoCVCRoundStart()
+    {
+        while (IsWaiting)
+            yield return null;
+        IsWaiting = true;
+        GameObject message = NGUITools.AddChild(mCVCBattleTime.transform.parent.gameObject, (GameObject)ResourceManager.instance.Load("Battle/CVCRoundMessage"));
+        message.GetComponent<CVCRoundMessage>().SetRound(mCVCRound);
+        yield return new WaitForSeconds(CVCRoundStartTime);
+        Destroy(message);
+        mCVCBattleTime.SetState(mCVCRound == 1 ? CVCBattleTime.FSM.StartRound1 : CVCBattleTime.FSM.StartRound2);
+        IsWaiting = false;
+    }
+
+    /// <summary>
+    /// The clock's time over: the round ends with both teams standing, a draw; the battle goes on
+    /// to the next round when nextRound and one is left, else it ends.
+    /// </summary>
+    public void SetCVCGameEndByTimeOver(bool nextRound)
+    {
+        if (IsBattleEnd || mEndSent)
+            return;
+        mCVCTimeOver = true;
+        mCVCNoNextRound = !nextRound;
+        IsBattleEnd = true;
+        IsWin = false;
+    }
+
+    /// <summary>
+    /// A round's end: its result (won with the enemies down, lost with ours, a draw on time
+    /// over). True when the next round starts; else the battle ends, the rounds not fought drawn,
+    /// won when it won more rounds than it lost.
+    /// </summary>
+    private bool NextCVCRound()
+    {
+        mCVCEnd.round_results.Add(mCVCTimeOver ? BattleEndResultType.DRAW : IsWin ? BattleEndResultType.VICTORY : BattleEndResultType.DEFEAT);
+        int rounds = BattleDataManager.instance.CurrBattleStageInfo.OurRoundTeams.Count;
+        if (mCVCRound < rounds && !mCVCNoNextRound)
+        {
+            mCVCBattleTime.SetState(CVCBattleTime.FSM.EndRound1);
+            StartCVCRound();
+            return true;
+        }
+        mCVCBattleTime.SetState(CVCBattleTime.FSM.End);
+        while (mCVCEnd.round_results.Count < rounds)
+            mCVCEnd.round_results.Add(BattleEndResultType.DRAW);
+        int won = mCVCEnd.round_results.FindAll(r => r == BattleEndResultType.VICTORY).Count;
+        int lost = mCVCEnd.round_results.FindAll(r => r == BattleEndResultType.DEFEAT).Count;
+        mCVCEnd.result = won > lost ? BattleEndResultType.VICTORY : won < lost ? BattleEndResultType.DEFEAT : BattleEndResultType.DRAW;
+        mCVCEnd.is_timeout = mCVCTimeOver;
+        IsWin = won > lost;
+        return false;
+    }
+
+    /// <summary>The result shows the server's answer to the end; its touch goes back to the clan.</summary>
+    private void ShowCVCResult(MsgRspBattleEndCVC cvc)
+    {
+        DlgClanVersus_GameResult dlg = Dialog.Create<DlgClanVersus_GameResult>();
+        dlg.SetOnDialogMsg = msg =>
+        {
+            SelectStageScene.ShowPanel = SelectStageScene.PanelType.Clan;
+            SceneManager.switchScene(SceneManager.SceneSelectStage);
+        };
+        dlg.SetData(cvc, this);
+    }
+    #endregion
 }

@@ -30,6 +30,26 @@ public class DlgGameResult : Dialog
 		EffectCameraDepth = depth;
 	}
 
+	/// <summary>Where the results' effects are placed: the 3D root, which the effect camera draws.</summary>
+	public static UnityEngine.Transform UIEffectRoot
+	{
+		get { return GlobalGOHolder.ThreeDRoot.transform; }
+	}
+
+	/// <summary>The effect made under root at its origin, in that scale; null without a prefab.</summary>
+	public static UnityEngine.GameObject InstantiateEffect(UnityEngine.GameObject prefab, UnityEngine.Transform root, UnityEngine.Vector3 scale)
+	{
+		if (prefab == null)
+		{
+			return null;
+		}
+		UnityEngine.GameObject go = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(prefab);
+		go.transform.parent = root;
+		go.transform.localPosition = UnityEngine.Vector3.zero;
+		go.transform.localScale = scale;
+		return go;
+	}
+
 	protected override void OnDialogInit()
 	{
 		SetDialogBtnHandler("BtnLobby", "OnBtnLobby");

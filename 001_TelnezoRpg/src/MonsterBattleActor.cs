@@ -5,9 +5,9 @@ using Protocol;
 
 /// <summary>
 /// A monster fighting in the battle scene: its HP, its buffed stats and the status effects it
-/// puts on others and carries itself.
+/// puts on others and carries itself; its model as a monster actor's (its opacity).
 /// </summary>
-public class MonsterBattleActor : MonoBehaviour
+public class MonsterBattleActor : MonsterActor
 {
     /// <summary>Stats that status effects raise and lower while they last.</summary>
     public enum BuffStat
@@ -45,6 +45,30 @@ public class MonsterBattleActor : MonoBehaviour
         battleManager = bm;
         CurrMonsterSettingData = myBmo.settingData;
         CurrHp = myBmo.settingData.hpValue;
+    }
+
+    /// <summary>True for a monster of the team we fight against.</summary>
+    public bool IsEnemy
+    {
+        get { return MyBMO != null && !MyBMO.isOurTeam; }
+    }
+
+    /// <summary>The monster's entrance in a cut scene: it plays its move and fades in over moveTime, then stands idle.</summary>
+    public void PlayMoveForCutScene(float moveTime)
+    {
+        StartCoroutine(CoMoveForCutScene(moveTime));
+    }
+
+    private System.Collections.IEnumerator CoMoveForCutScene(float moveTime)
+    {
+        PlayAnimation("Move", "Idle", true);
+        for (float t = 0f; t < moveTime; t += Time.deltaTime)
+        {
+            SetAlphaBlend(t / moveTime);
+            yield return null;
+        }
+        SetAlphaBlend(1f);
+        PlayAnimation("Idle", "Idle", true);
     }
 
     /// <summary>MP a monster needs for its active skill; each of its actions gives one.</summary>
@@ -187,7 +211,7 @@ public class MonsterBattleActor : MonoBehaviour
     }
 
     /// <summary>Plays the model's animation, then the next one when it is done (looping it when loopNext).</summary>
-    public void PlayAnimation(string aniName, string nextAniName, bool loopNext)
+    public new void PlayAnimation(string aniName, string nextAniName, bool loopNext)
     {
         Animation anim = GetComponent<Animation>();
         if (anim == null)

@@ -14,6 +14,10 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"Dead", Value=5)]
     Dead = 5,
     [global::ProtoBuf.ProtoEnum(Name=@"ConfederationLose", Value=6)]
-    ConfederationLose = 6
+    ConfederationLose = 6,
+    // The names the clan versus clan result reads for the same results.
+    VICTORY = Win,
+    DEFEAT = Lose,
+    DRAW = Draw
   }
 }

@@ -33,6 +33,16 @@ namespace Protocol
       set { _is_win = value; }
     }
 
+    private MsgReqBattleEndCVC _cvc = null;
+    /// <summary>The clan versus clan battle's part (null in other battles).</summary>
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"cvc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgReqBattleEndCVC cvc
+    {
+      get { return _cvc; }
+      set { _cvc = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -13,6 +13,9 @@ namespace Protocol
     [global::ProtoBuf.ProtoEnum(Name=@"RANK_4", Value=4)]
     RANK_4 = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"RANK_5", Value=5)]
-    RANK_5 = 5
+    RANK_5 = 5,
+    // The names the clan versus clan result reads for the two top grades.
+    SPECIAL = RANK_4,
+    LEGENDARY = RANK_5
   }
 }

@@ -31,6 +31,16 @@ namespace Protocol
       set { _lupin_dungeon = value; }
     }
 
+    private MsgRspBattleEndCVC _cvc = null;
+    /// <summary>The clan versus clan battle's part (null in other battles).</summary>
+    [global::ProtoBuf.ProtoMember(4, IsRequired = false, Name=@"cvc", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public MsgRspBattleEndCVC cvc
+    {
+      get { return _cvc; }
+      set { _cvc = value; }
+    }
+
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

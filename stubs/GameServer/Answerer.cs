@@ -12,7 +12,7 @@ namespace GameServer
     /// <summary>
     /// For each ReqX in a Request, answers RspX (the Response property of that type) with Result
     /// OK; every property of RspX is filled by name, from the account file's property of that name
-    /// and then from the request's field of that name. No game rules.
+    /// and then from the request's field of that name (a part's fields by name). No game rules.
     /// </summary>
     public class Answerer
     {
@@ -113,15 +113,37 @@ namespace GameServer
                         // The file's value does not fit this field's type: the field stays empty.
                     }
                 }
-                PropertyInfo q = req.GetType().GetProperty(p.Name);
-                if (q != null && q.GetIndexParameters().Length == 0)
+                FillFromRequest(rsp, p, req);
+            }
+        }
+
+        /// <summary>
+        /// The answer's field p from the request's field of that name: its value, or, where the
+        /// request's is a part of another message type, the answer's part takes its fields by name.
+        /// </summary>
+        private static void FillFromRequest(object rsp, PropertyInfo p, object req)
+        {
+            PropertyInfo q = req.GetType().GetProperty(p.Name);
+            object value = q != null && q.GetIndexParameters().Length == 0 ? q.GetValue(req) : null;
+            if (value == null)
+            {
+                return;
+            }
+            if (p.PropertyType.IsAssignableFrom(q.PropertyType))
+            {
+                Set(rsp, p, value);
+            }
+            else if (p.CanWrite && p.PropertyType.IsClass && Attribute.IsDefined(p.PropertyType, typeof(ProtoContractAttribute)))
+            {
+                object part = p.GetValue(rsp) ?? Activator.CreateInstance(p.PropertyType);
+                foreach (PropertyInfo inner in p.PropertyType.GetProperties())
                 {
-                    object value = q.GetValue(req);
-                    if (value != null && p.PropertyType.IsAssignableFrom(q.PropertyType))
+                    if (inner.GetIndexParameters().Length == 0)
                     {
-                        Set(rsp, p, value);
+                        FillFromRequest(part, inner, value);
                     }
                 }
+                p.SetValue(rsp, part);
             }
         }
 

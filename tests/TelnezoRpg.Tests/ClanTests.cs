@@ -640,8 +640,28 @@ namespace TelnezoRpg.Tests
             GameSession.Do("open", "DlgClanVersus_BattleField");
         }
 
+        private const string Teams = Ready + "Content/MiddlePanel/OurTeams/";
+        private const string BattleUI = "UIRoot/Container/BattleUI/";
+        private const string CVCResult = Dialogs + "DlgClanVersus_GameResult(Clone)/Dialog/";
+
+        /// <summary>Battle from the ready dialog, the teams not full confirmed: the battle scene's manager.</summary>
+        private static BattleManager ToCVCBattle()
+        {
+            GameSession.Do("click", Ready + "Bottom/Command/BtnBattle");
+            Assert.Equal("Your teams are not full. Battle anyway?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneName.BattleScene && GameObject.Find("UIRoot/Container/BattleUI") != null, 15f));
+            return GameObject.Find("BattleScene").GetComponent<BattleManager>();
+        }
+
+        /// <summary>True once the second round's team (this battle's saved second team: Leafling) is in.</summary>
+        private static bool InSecondRound(BattleManager battle)
+        {
+            return battle.AllOurTeam.Count == 1 && battle.AllOurTeam[0].settingData.userMonster.id == 5;
+        }
+
         [Fact]
-        public void BattleFieldShowsBothClansAndAnEnemyShipOpensItsReadyToBattle()
+        public void AnEnemyShipsBattleFightsItsTwoRoundsOnTheClockAndShowsTheServersResultThenTheClan()
         {
             OpenBattleField();
             Assert.Equal("Clan", GameSession.Label(Field + "Control/Top/Panel/My/TxtClanName"));
@@ -659,19 +679,93 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Raider", GameSession.Label(Ready + "Content/VersusInfo/EnemyInfo/User/Nick"));
             Assert.Equal("Here we come", GameSession.Label(Ready + "Content/VersusInfo/EnemyInfo/User/Msg/Label"));
             // Five places a round in the enemy's deck: the second round starts at its sixth id.
-            string teams = Ready + "Content/MiddlePanel/EnemyTeams/";
-            Assert.Equal("Flamehound", GameSession.Label(teams + "Team1/MonsterItem1/Name"));
-            Assert.Equal("Flamepup", GameSession.Label(teams + "Team1/MonsterItem2/Name"));
-            Assert.Equal("Aquafin", GameSession.Label(teams + "Team2/MonsterItem1/Name"));
+            string enemyTeams = Ready + "Content/MiddlePanel/EnemyTeams/";
+            Assert.Equal("Flamehound", GameSession.Label(enemyTeams + "Team1/MonsterItem1/Name"));
+            Assert.Equal("Flamepup", GameSession.Label(enemyTeams + "Team1/MonsterItem2/Name"));
+            Assert.Equal("Aquafin", GameSession.Label(enemyTeams + "Team2/MonsterItem1/Name"));
             Assert.Equal("Flamepup", GameSession.Label(Ready + "Bottom/UserMonsterList/ScrollView/Cell_0/MonsterItem1/Name"));
+            // The teams as this battle's line-up was saved: two in the first team, one in the second.
+            Assert.Equal("Aquafin", GameSession.Label(Teams + "Team1/MonsterItem2/Name"));
+            Assert.Equal("Leafling", GameSession.Label(Teams + "Team2/MonsterItem1/Name"));
 
-            // A tap puts a monster in the first of the two teams; the second stays empty.
-            GameSession.Do("click", Ready + "Bottom/UserMonsterList/ScrollView/Cell_0/MonsterItem1");
-            Assert.Equal("Flamepup", GameSession.Label(Ready + "Content/MiddlePanel/OurTeams/Team1/MonsterItem1/Name"));
+            // Taps take the first team's monsters out: Battle says so and sends nothing.
+            GameSession.Do("click", Teams + "Team1/MonsterItem1");
+            GameSession.Do("click", Teams + "Team1/MonsterItem2");
+            Assert.Equal(string.Empty, GameSession.Label(Teams + "Team1/MonsterItem1/Name"));
             GameSession.Do("click", Ready + "Bottom/Command/BtnBattle");
             Assert.Equal("Put at least one monster in each team.", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
             GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
             Assert.Null(Player.Program.Find(MessageBox));
+            Player.Program.RunSeconds(2f);
+            Assert.Equal(SceneManager.SceneLobby, SceneManager.CurrScene);
+
+            // Taps on the list put them back in the first team with room.
+            GameSession.Do("click", Ready + "Bottom/UserMonsterList/ScrollView/Cell_0/MonsterItem1");
+            GameSession.Do("click", Ready + "Bottom/UserMonsterList/ScrollView/Cell_1/MonsterItem1");
+            Assert.Equal("Flamepup", GameSession.Label(Teams + "Team1/MonsterItem1/Name"));
+            BattleManager battle = ToCVCBattle();
+
+            // The first round: our first team against the enemy's first, its clock waiting for the round's message.
+            Assert.True(GameSession.Until(() => Player.Program.Find(BattleUI + "CVCRoundMessage(Clone)") != null, 5f));
+            Assert.Equal("Round 1", GameSession.Label(BattleUI + "CVCRoundMessage(Clone)/Round"));
+            Assert.Equal("03:00", GameSession.Label(BattleUI + "CVCBattleTime/Txt"));
+            Assert.Equal(2, battle.AllOurTeam.Count);
+            Assert.Equal(2, battle.AllEnemyTeam.Count);
+            Assert.True(battle.AllEnemyTeam[0].battleActor.IsEnemy);
+            GameSession.Do("click", BattleUI + "BtnAuto");
+            Assert.True(GameSession.Until(() => InSecondRound(battle), 30f));
+            Assert.Equal("Round 2", GameSession.Label(BattleUI + "CVCRoundMessage(Clone)/Round"));
+            Assert.Single(battle.AllEnemyTeam);
+
+            // Both rounds won: the server's answer, with each round's time on the clock and its winning point.
+            Assert.True(GameSession.Until(() => Player.Program.Find(CVCResult + "OverlayPanel/Touch") != null, 40f));
+            Assert.Equal("Raider", GameSession.Label(CVCResult + "PanelResult/UserInfo/EnemyInfo/User/Nick"));
+            string round = CVCResult + "PanelResult/RoundInfo/Round";
+            int time = battle.CVCBattleRound1ElapsedTime;
+            Assert.Equal(string.Format("{0:00}:{1:00}", time / 60, time % 60), GameSession.Label(round + "1/Time/txt"));
+            time = battle.CVCBattleRound2ElapsedTime;
+            Assert.Equal(string.Format("{0:00}:{1:00}", time / 60, time % 60), GameSession.Label(round + "2/Time/txt"));
+            Assert.Equal("dlg_victory_title", Player.Program.Find(round + "2/Result").GetComponent<UITexture>().mainTexture.name);
+            Assert.Equal("1", GameSession.Label(round + "2/ClanWinningPoint/txt"));
+
+            // A touch opens the reward box, the next goes back to the clan.
+            GameSession.Do("click", CVCResult + "OverlayPanel/Touch/TouchBg");
+            Assert.True(GameSession.Until(() => Player.Program.Find(CVCResult + "OverlayPanel/Touch") != null, 10f));
+            Assert.Equal("Victory! Your clan won the battle.", GameSession.Label(CVCResult + "OverlayPanel/RewardPanel/Title/Txt"));
+            Assert.Equal("200", GameSession.Label(CVCResult + "OverlayPanel/RewardPanel/RewardItemRoot_0/FullSceneGuildResult_MonsterItem_Normal(Clone)/RewardItem/Stuff/Item/Count"));
+            GameSession.Do("click", CVCResult + "OverlayPanel/Touch/TouchBg");
+            Assert.True(GameSession.Until(() => Player.Program.Find(Dialogs + "DlgClanManageLobby(Clone)") != null, 15f));
+            Assert.Equal(SceneManager.SceneSelectStage, SceneManager.CurrScene);
+        }
+
+        [Fact]
+        public void TheClocksTimeOverEndsTheFirstRoundAndTheBattleGoesOnToTheSecond()
+        {
+            OpenBattleField();
+            // A round of six seconds (the game data is loaded by now).
+            EncData<int> limit = GameDataConstants.ClanVsClanBattleTimeCheck;
+            GameDataConstants.ClanVsClanBattleTimeCheck = new EncData<int>(6);
+            try
+            {
+                GameSession.Do("click", Field + "Main/Contents/ScrollView/Enemy/Ship_0");
+                Assert.True(GameSession.Until(() => Player.Program.Find(Ready) != null, 10f));
+                BattleManager battle = ToCVCBattle();
+
+                // Without auto no one acts: the first round's time runs out with both teams standing.
+                Assert.True(GameSession.Until(() => InSecondRound(battle), 20f));
+                Assert.InRange(battle.CVCBattleRound1ElapsedTime, 6, 7);
+                Assert.Single(battle.AllEnemyTeam);
+                Assert.False(battle.IsBattleEnd);
+
+                // The second round's time runs out too: the battle ends, and the server's answer tells of the time over.
+                Assert.True(GameSession.Until(() => Player.Program.Find(CVCResult + "OverlayPanel/Touch") != null, 20f));
+                Assert.Equal("Time over", GameSession.Label(CVCResult + "PanelResult/RoundInfo/Round1/Time/txt"));
+                Assert.Equal("dlg_defeated_title", Player.Program.Find(CVCResult + "PanelResult/RoundInfo/Round2/Result").GetComponent<UITexture>().mainTexture.name);
+            }
+            finally
+            {
+                GameDataConstants.ClanVsClanBattleTimeCheck = limit;
+            }
         }
 
         [Fact]

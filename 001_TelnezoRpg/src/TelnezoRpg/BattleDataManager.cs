@@ -50,6 +50,11 @@ namespace TelnezoRpg
 			get { return CurrBattleType == BattleType.Lupin_Battle; }
 		}
 
+		public bool IsCVC
+		{
+			get { return CurrBattleType == BattleType.CVC; }
+		}
+
 		public StageDifficultyType StageDifficulty { get; set; }
 
 		public uint FriendDungeonId { get; set; }
@@ -160,8 +165,54 @@ namespace TelnezoRpg
 					CurrBattleStageInfo.OurMonsters.Add(um);
 				}
 			}
+			FollowAnswer();
+		}
+
+		/// <summary>The battle start's answer decides: OnPacketRspBattleStart moves on to the battle.</summary>
+		private void FollowAnswer()
+		{
 			mStartFollowsAnswer = true;
 			Client.instance.RegisterPacketHandler(this);
+		}
+
+		/// <summary>
+		/// The clan versus clan battle that the start request asks for: in each of its rounds, the
+		/// slot's team of that round (its places in team order) against the enemy member's defence
+		/// deck of that round as the ready dialog shows it. The server's OK answer moves on to it.
+		/// </summary>
+		public void SetCVCStage(ulong enemyUserId, MsgUserCVCMonsterSlot slot)
+		{
+			SetStage(BattleType.CVC, 0, new System.Collections.Generic.List<MsgStageBattle>(), 0);
+			MsgCVCMemberSlotInfo enemy = UserDataManager.instance.EnemyCVCMemberSlotInfo;
+			int rounds = GameDataConstants.ClanVsClanBattleRound.Value;
+			int perTeam = DlgClanVersus_ReadyToBattle.SlotMonsterMaxCnt / rounds;
+			for (int round = 1; round <= rounds; round++)
+			{
+				System.Collections.Generic.List<MsgUserMonster> ours = new System.Collections.Generic.List<MsgUserMonster>();
+				for (int i = (round - 1) * perTeam; i < round * perTeam && i < slot.monster_ids.Count; i++)
+				{
+					MsgUserMonster um = UserDataManager.instance.GetUserMonsterById(slot.monster_ids[i]);
+					if (um != null)
+					{
+						ours.Add(um);
+					}
+				}
+				System.Collections.Generic.List<MsgUserMonster> enemies = new System.Collections.Generic.List<MsgUserMonster>();
+				if (enemy != null && enemy.user_id == enemyUserId)
+				{
+					System.Collections.Generic.List<MsgArenaMonster> deck = UserDataManager.instance.GetArenaMonsterListFromCVCMonsterSlot(false, round, enemy.monster_slot, enemy.monsters, null);
+					foreach (MsgArenaMonster am in deck.GetRange(0, System.Math.Min(perTeam, deck.Count)))
+					{
+						if (am != null)
+						{
+							enemies.Add(am.monster);
+						}
+					}
+				}
+				CurrBattleStageInfo.OurRoundTeams.Add(ours);
+				CurrBattleStageInfo.EnemyRoundTeams.Add(enemies);
+			}
+			FollowAnswer();
 		}
 
 		/// <summary>The server's OK to a start that waits for it: the loading scene, then the battle.</summary>

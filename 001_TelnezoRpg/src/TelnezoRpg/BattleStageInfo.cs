@@ -20,5 +20,10 @@ namespace TelnezoRpg
 
 		/// <summary>The user's monsters that fight, when the battle names them all (the Lupin dungeon's slot).</summary>
 		public List<MsgUserMonster> OurMonsters { get; } = new List<MsgUserMonster>();
+
+		/// <summary>A clan versus clan battle's rounds, in order: our team and the enemy member's team of each.</summary>
+		public List<List<MsgUserMonster>> OurRoundTeams { get; } = new List<List<MsgUserMonster>>();
+
+		public List<List<MsgUserMonster>> EnemyRoundTeams { get; } = new List<List<MsgUserMonster>>();
 	}
 }

@@ -20,7 +20,7 @@ namespace TelnezoRpg
 		/// In the Chinese release, draws the sprite from the Chinese atlas (the atlas's name with the
 		/// suffix); elsewhere the sprite keeps its atlas.
 		/// </summary>
-		public static void ChangeCNAtlas(UISprite sprite, string suffix, bool makePixelPerfect)
+		public static void ChangeCNAtlas(UISprite sprite, string suffix, bool makePixelPerfect = false)
 		{
 			if (!IsChina || sprite == null || sprite.atlas == null)
 			{

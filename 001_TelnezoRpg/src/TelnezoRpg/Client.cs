@@ -317,12 +317,13 @@ namespace TelnezoRpg
             return Send(new Request { applyCVCReq = req });
         }
 
-        public uint RequestBattleEnd(BattleType battleType, uint stageUid, bool isWin)
+        public uint RequestBattleEnd(BattleType battleType, uint stageUid, bool isWin, MsgReqBattleEndCVC cvc = null)
         {
             ReqBattleEnd req = new ReqBattleEnd();
             req.battle_type = battleType;
             req.stage_uid = stageUid;
             req.is_win = isWin;
+            req.cvc = cvc;
             return Send(new Request { battleEndReq = req });
         }
 
@@ -344,6 +345,7 @@ namespace TelnezoRpg
             ReqBattleStart req = new ReqBattleStart();
             req.battle_type = BattleType.CVC;
             req.cvc = new MsgBattleStartCVC { target_clan_id = clanId, target_season_idx = seasonIdx, target_phase = phase, enemy_user_id = enemyUserId, monster_slot = monsterSlot };
+            BattleDataManager.instance.SetCVCStage(enemyUserId, monsterSlot);
             return Send(new Request { battleStartReq = req });
         }
 

@@ -226,12 +226,13 @@ namespace TelnezoRpg
             }
             if (value is MsgClan) { if (name == "clan") mSingles["clan"] = value; return; }
             if (value is MsgClanSeasonHistory) { mSingles["clan_season_history"] = value; return; }
-            if (value is MsgCVCPhaseHistory) { mSingles[name] = value; return; }
+            if (value is MsgCVCPhaseHistory || value is MsgCVCMemberSlotInfo) { mSingles[name] = value; return; }
             if (value is MsgUserCVCMember)
             {
-                List<MsgUserCVCMember> members = name == "enemy_cvc_member_list" ? mEnemyClanCVCMembers : mClanCVCMembers;
+                // The enemy member of a battle info answer is one of the enemy clan's members, as they are now.
+                List<MsgUserCVCMember> members = name.StartsWith("enemy_") ? mEnemyClanCVCMembers : mClanCVCMembers;
                 if (first) members.Clear();
-                members.Add((MsgUserCVCMember)value);
+                Upsert(members, (MsgUserCVCMember)value, x => x.user_id);
                 return;
             }
             if (value is MsgCVCCandidateMember)
@@ -809,6 +810,9 @@ namespace TelnezoRpg
 
         /// <summary>The clan met in the running clan-versus-clan phase (its name and emblem), from the answer's enemy_clan_cvc_phase_history.</summary>
         public MsgCVCPhaseHistory EnemyClanCVCPhaseHistory { get { return Single<MsgCVCPhaseHistory>("enemy_clan_cvc_phase_history"); } }
+
+        /// <summary>The defence deck of the enemy member asked for last (the enemy member battle info's), which the ready dialog shows.</summary>
+        public MsgCVCMemberSlotInfo EnemyCVCMemberSlotInfo { get { return Single<MsgCVCMemberSlotInfo>("enemy_member_slot_info"); } }
 
         public uint ClanFestivalGiftCount { get; set; }
 
