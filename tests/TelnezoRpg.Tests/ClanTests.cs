@@ -718,10 +718,10 @@ namespace TelnezoRpg.Tests
             Assert.NotNull(Player.Program.Find(BattleUI + "BottomList/Member1"));
             GameSession.Do("click", BattleUI + "BtnAuto");
             Assert.True(GameSession.Until(() => InSecondRound(battle), 30f));
-            Assert.Equal("Round 2", GameSession.Label(BattleUI + "CVCRoundMessage(Clone)/Round"));
+            // Its message comes once what plays at the round's end is over.
+            Assert.True(GameSession.Until(() => GameSession.Label(BattleUI + "CVCRoundMessage(Clone)/Round") == "Round 2", 5f));
             Assert.Single(battle.AllEnemyTeam);
             // The round's portraits are its own team's.
-            Player.Program.RunSeconds(0.1f);
             Assert.NotNull(Player.Program.Find(BattleUI + "BottomList/Member0"));
             Assert.Null(Player.Program.Find(BattleUI + "BottomList/Member1"));
 
