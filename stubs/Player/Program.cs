@@ -58,7 +58,7 @@ namespace Player
                 case "hold":
                     int gap = rest.LastIndexOf(' ');
                     float held;
-                    if (gap > 0 && float.TryParse(rest.Substring(gap + 1), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out held))
+                    if (gap > 0 && Number(rest.Substring(gap + 1), out held))
                         Hold(rest.Substring(0, gap), held);
                     else
                         Console.Error.WriteLine("hold: PATH SECONDS, not: " + rest);
@@ -66,8 +66,7 @@ namespace Player
                 case "drag":
                     string[] words = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                     float dx, dy;
-                    System.Globalization.CultureInfo inv = System.Globalization.CultureInfo.InvariantCulture;
-                    if (words.Length == 3 && float.TryParse(words[1], System.Globalization.NumberStyles.Float, inv, out dx) && float.TryParse(words[2], System.Globalization.NumberStyles.Float, inv, out dy))
+                    if (words.Length == 3 && Number(words[1], out dx) && Number(words[2], out dy))
                         Drag(words[0], new Vector2(dx, dy));
                     else
                         Console.Error.WriteLine("drag: PATH DX DY, not: " + rest);
@@ -77,7 +76,7 @@ namespace Player
                     return true;
                 case "wait":
                     float seconds;
-                    if (float.TryParse(rest, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out seconds))
+                    if (Number(rest, out seconds))
                         RunSeconds(seconds);
                     else
                         Console.Error.WriteLine("wait: not a number of seconds: " + rest);
@@ -93,6 +92,12 @@ namespace Player
                     Console.Error.WriteLine("unknown command: " + command + " (click, hold, drag, type, open, wait, show, back, quit)");
                     return false;
             }
+        }
+
+        // A number as the commands write it (a dot for decimals, whatever the machine's culture).
+        static bool Number(string text, out float value)
+        {
+            return float.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value);
         }
 
         // Frames at the pace of the clock, so that work outside the frames (the network) keeps up with game time.

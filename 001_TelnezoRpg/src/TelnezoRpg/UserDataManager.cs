@@ -1002,7 +1002,7 @@ namespace TelnezoRpg
         public bool IsAvailableMultipleSummon() { return true; }
         public bool IsPlayableClan() { return IsExistClan(); }
         public bool IsPurchasableClanEmblem() { return IsExistClan(); }
-        /// <summary>The clan has that emblem: it wears it, or the clan's emblems that the server last sent hold it.</summary>
+        /// <summary>The clan has that emblem: it wears it (the emblem buy's answer names none of the clan's emblems).</summary>
         public bool IsPurchasedClanEmblem(uint emblemUid) { return Clan != null && Clan.emblem_id == emblemUid; }
         /// <summary>True when every quest of the promise had its reward taken (or is no longer the user's).</summary>
         public bool IsPromiseOver(uint promiseUid)
