@@ -37,6 +37,14 @@ namespace TelnezoRpg.Tests
             });
             Assert.DoesNotContain("Exception", errors);
             Assert.NotNull(Player.Program.Find(Forge + "ForgeSlots/Base/Success"));
+
+            // The reveal's fill runs to its end, and the new equipment's dialog shows what the answer made.
+            const string made = "UIRoot/Container/DialogBase/DlgShop_NewRuneRecved(Clone)/Dialog/";
+            Assert.True(GameSession.Until(() => Player.Program.Find(made + "Equip/TxtName") != null, 5f));
+            MsgEquip equip = GameDataManager.instance.GetEquip(UserDataManager.instance.GetUserEquip(2).equip_uid);
+            Assert.Equal(StringTable.Get(equip.name), GameSession.Label(made + "Equip/TxtName"));
+            GameSession.Do("click", made + "Touch/BtnTouch");
+            Assert.Null(Player.Program.Find(made));
         }
             [Fact]
         public void ForgeAsksForMaterialsFirstAndRefusesWhenTooFewAreOwned()
