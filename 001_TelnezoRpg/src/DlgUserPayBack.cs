@@ -48,8 +48,7 @@ public class DlgUserPayBack : Dialog
     {
         while ( true ) {
             if (GameDataManager.instance.PayBackData.GetPayBackData() == null ) {
-                // The key is passed without a StringTable lookup, unlike the other toasts.
-                Toast.Show("ustr.payback.not.exist", Toast.ToastTimeType.Normal);
+                Toast.Show(StringTable.Get("ustr.payback.not.exist"), Toast.ToastTimeType.Normal);
                 OnBtnClose();
             }
 
