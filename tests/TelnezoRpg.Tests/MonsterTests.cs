@@ -692,9 +692,6 @@ namespace TelnezoRpg.Tests
             Assert.Equal(firstBy(m => (ulong)GameDataManager.instance.GetMonster(m.monster_uid).evolution), GameSession.Label(list + "Cell_0/Name"));
 
             // The filter's second element button is water: only the water monster stays.
-            GameObject filterPrefab = (GameObject)Resources.Load("UI/Lobby/MonsterStorage/DlgMonsterFilter");
-            filterPrefab.transform.Find("Dialog/auto_code:mTrElementBtns/Fire").GetComponent<UIButton>();
-            filterPrefab.transform.Find("Dialog/auto_code:mTrElementBtns/Water").GetComponent<UIButton>();
             GameSession.Do("click", dlg + "BtnFilter");
             GameSession.Do("click", Dialogs + "DlgMonsterFilter(Clone)/Dialog/auto_code:mTrElementBtns/Water");
             GameSession.Do("click", Dialogs + "DlgMonsterFilter(Clone)/Dialog/auto_code:confirm");
