@@ -92,4 +92,18 @@ public class DlgMonsterTalk : Dialog
             Utils.ShowCommonErrorDialog(resCode);
         }
     }
+
+    /// <summary>A like's answer: its time is kept (a second like waits for it), and the message shows the answer's score.</summary>
+    public void OnPacketRspVoteBoard(HttpResponseCode httpCode, Result resCode, RspVoteBoard rsp)
+    {
+        if (Check.IsRspOk(httpCode, resCode))
+        {
+            DlgMonsterTalk_MsgItem.SetVoteMessageTime(rsp.message_id);
+            mMessagesPanel.UpdateMessageScore(rsp.message_id, rsp.score);
+        }
+        else
+        {
+            Utils.ShowCommonErrorDialog(resCode);
+        }
+    }
 }

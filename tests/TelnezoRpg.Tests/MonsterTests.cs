@@ -363,6 +363,25 @@ namespace TelnezoRpg.Tests
             Player.Program.RunSeconds(1f);
             Assert.Equal("", GameSession.Label(list + "Cell_2/MsgItem/TxtMsg"));
         }
+
+        [Fact]
+        public void MonsterTalkShowsALikesAnswerOnTheMessageAndRefusesASecondLike()
+        {
+            GameSession.ToLobby();
+            string key = DlgMonsterTalk_MsgItem.get_vote_message_key("11");
+            PlayerPrefs.SetString(key, string.Empty);
+            GameSession.Do("open", "DlgMonsterTalk");
+            string list = Talk + "Messages/List/ScrollView/";
+            Assert.True(GameSession.Until(() => Player.Program.Find(list + "Cell_2") != null, 5f), "the messages did not come");
+            Assert.Equal("15", GameSession.Label(list + "Cell_0/MsgItem/TxtLikeCount"));
+            GameSession.Do("click", list + "Cell_0/MsgItem/Button");
+            // The answer's score shows wherever the message is listed, the best ones and the recent ones.
+            Assert.True(GameSession.Until(() => GameSession.Label(list + "Cell_1/MsgItem/TxtLikeCount") == "16", 5f), "the like's answer did not show");
+            Assert.Equal("16", GameSession.Label(list + "Cell_0/MsgItem/TxtLikeCount"));
+            GameSession.Do("click", list + "Cell_0/MsgItem/Button");
+            Assert.Equal("You liked this message already.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            PlayerPrefs.SetString(key, string.Empty);
+        }
             private const string LinkDictionary = Dialogs + "DlgLinkSystem_Dictionary(Clone)/Dialog/";
 
         [Fact]
