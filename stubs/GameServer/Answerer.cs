@@ -82,6 +82,7 @@ namespace GameServer
                         {
                             Fill(rsp, req);
                         }
+                        StartCraft(rsp as RspCombineSuperStone, req as ReqCombineSuperStone);
                         rspSlot.SetValue(response, rsp);
                         Console.WriteLine("GameServer: {0} -> {1}", reqSlot.PropertyType.Name, rspName);
                         break;
@@ -115,6 +116,17 @@ namespace GameServer
                 }
                 FillFromRequest(rsp, p, req);
             }
+        }
+
+        /// <summary>A super stone craft's answer: the user's super stone meta names the stone asked for, started now.</summary>
+        private static void StartCraft(RspCombineSuperStone rsp, ReqCombineSuperStone req)
+        {
+            if (rsp == null)
+            {
+                return;
+            }
+            JObject craft = new JObject { ["utc_start_date"] = DateTime.UtcNow.ToString("yyyyMMddHHmmss"), ["super_stone_uid"] = req.item_uid.ToString() };
+            rsp.user_meta = new MsgUserMeta { type = UserMetaType.CONTENTS_SUPER_STONE, v_json = craft.ToString(Newtonsoft.Json.Formatting.None) };
         }
 
         /// <summary>

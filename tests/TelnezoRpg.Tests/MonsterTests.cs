@@ -736,10 +736,6 @@ namespace TelnezoRpg.Tests
             uint held = UserDataManager.instance.GetUserItemByUid(3711).item_count;
             Assert.Equal("Fire Star Stone", GameSession.Label(dlg + "RightDetail/Title/Label"));
             Assert.Equal("[FFD428FF]" + held + "[-]/1", GameSession.Label(dlg + "RightDetail/CombineInfo/Stuffs/1/Amount"));
-            GameSession.Do("click", dlg + "RightDetail/BtnCombine");
-            Assert.Equal("Craft this super stone?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
-            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk");
-            Assert.Null(Player.Program.Find(Dialogs + "DlgMessageBox(Clone)"));
 
             // The water stone needs ten of the first stuff: the count in red and no craft.
             GameSession.Do("click", dlg + "SuperStones/2");
@@ -749,12 +745,13 @@ namespace TelnezoRpg.Tests
             GameSession.Do("click", dlg + "RightDetail/CombineInfo/Stuffs/1");
             Assert.Equal(StringTable.Get(GameDataManager.instance.GetItem(3711).name), GameSession.Label(Dialogs + "DlgMonsterDictionary_SpawnStage_Item(Clone)/Dialog/Title/TxtTitle"));
 
-            // A fire stone crafted since now: an hour left, and finishing it at once costs its full cube price.
-            UserDataManager.instance.SetOrUpdateUserMeta(new MsgUserMeta { type = UserMetaType.CONTENTS_SUPER_STONE, v_json = "{\"utc_start_date\":\"" + System.DateTime.UtcNow.ToString("yyyyMMddHHmmss") + "\",\"super_stone_uid\":\"3001\"}" });
-            Dialog.Clear();
-            GameSession.Do("open", "DlgSuperStoneCombine");
+            GameSession.Do("click", dlg + "SuperStones/1");
+            GameSession.Do("click", dlg + "RightDetail/BtnCombine");
+            Assert.Equal("Craft this super stone?", GameSession.Label(Dialogs + "DlgMessageBox(Clone)/Dialog/Message/Main"));
+            GameSession.Do("click", Dialogs + "DlgMessageBox(Clone)/Dialog/BtnOk");
+            // The answer starts the fire stone now: an hour left, and finishing it at once costs its full cube price.
+            Assert.True(GameSession.Until(() => Player.Program.Find(dlg + "RightDetail/BtnCombine") == null, 5f), "the craft did not start");
             Assert.Contains(GameSession.Label(dlg + "RightDetail/CombineInfo/RemainTime/Label"), new[] { "1:00:00 left", "0:59:59 left", "0:59:58 left" });
-            Assert.Null(Player.Program.Find(dlg + "RightDetail/BtnCombine"));
             GameSession.Do("click", dlg + "RightDetail/BtnRapid");
             Assert.Equal("10", GameSession.Label(Dialogs + "DlgSuperStoneCombine_MessageBox(Clone)/Dialog/BtnBuy/Price/Price"));
             UserDataManager.instance.SetOrUpdateUserMeta(new MsgUserMeta { type = UserMetaType.CONTENTS_SUPER_STONE, v_json = "{\"finished_date\":\"20240101000000\"}" });
