@@ -102,6 +102,22 @@ namespace Protocol
       get { return _skin_type; }
       set { _skin_type = value; }
     }
+    private FriendState _state;
+    [global::ProtoBuf.ProtoMember(13, IsRequired = false, Name=@"state", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(FriendState))]
+    public FriendState state
+    {
+      get { return _state; }
+      set { _state = value; }
+    }
+    private uint _lev;
+    [global::ProtoBuf.ProtoMember(14, IsRequired = false, Name=@"lev", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    [global::System.ComponentModel.DefaultValue(default(uint))]
+    public uint lev
+    {
+      get { return _lev; }
+      set { _lev = value; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
     { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -310,6 +310,13 @@ namespace TelnezoRpg
             return Send(new Request { monthlyMonsterRewardReq = req });
         }
 
+        public uint RequestAcceptMakeFriend(ulong friendUserId)
+        {
+            ReqAcceptMakeFriend req = new ReqAcceptMakeFriend();
+            req.friend_user_id = friendUserId;
+            return Send(new Request { acceptMakeFriendReq = req });
+        }
+
         public uint RequestApplyCVC(List<ulong> userIds)
         {
             ReqApplyCVC req = new ReqApplyCVC();
@@ -331,6 +338,13 @@ namespace TelnezoRpg
         {
             ReqUserBingoData req = new ReqUserBingoData();
             return Send(new Request { userBingoDataReq = req });
+        }
+
+        public uint RequestBreakupFriend(ulong friendUserId)
+        {
+            ReqBreakupFriend req = new ReqBreakupFriend();
+            req.friend_user_id = friendUserId;
+            return Send(new Request { breakupFriendReq = req });
         }
 
         public uint RequestBuyMonsterCostume(uint costumeUid)
@@ -568,6 +582,13 @@ namespace TelnezoRpg
             return Send(new Request { findFriendReq = req });
         }
 
+        public uint RequestFriendBonus(ulong friendUserId)
+        {
+            ReqFriendBonus req = new ReqFriendBonus();
+            req.friend_user_id = friendUserId;
+            return Send(new Request { friendBonusReq = req });
+        }
+
         public uint RequestFriendDungeonBattleStart(uint dungeonUid, FriendDungeonType dungeonType, ulong friendUserId, MsgMonsterSlotData monsterSlot)
         {
             ReqBattleStart req = new ReqBattleStart();
@@ -699,6 +720,13 @@ namespace TelnezoRpg
             return Send(new Request { battleStartReq = req });
         }
 
+        public uint RequestMakeFriend(ulong friendUserId)
+        {
+            ReqMakeFriend req = new ReqMakeFriend();
+            req.friend_user_id = friendUserId;
+            return Send(new Request { makeFriendReq = req });
+        }
+
         public uint RequestMakeEquip(uint part, uint grade, bool useGradeUp, uint luckyGrade)
         {
             ReqMakeEquip req = new ReqMakeEquip();
@@ -828,6 +856,12 @@ namespace TelnezoRpg
             return Send(new Request { receiveUserGiftReq = req });
         }
 
+        public uint RequestRecommendedFriends()
+        {
+            ReqRecommendedFriends req = new ReqRecommendedFriends();
+            return Send(new Request { recommendedFriendsReq = req });
+        }
+
         public uint RequestRefreshCVCInfo()
         {
             ReqRefreshCVCInfo req = new ReqRefreshCVCInfo();
@@ -839,6 +873,13 @@ namespace TelnezoRpg
             ReqRefreshDungeonHistory req = new ReqRefreshDungeonHistory();
             req.refresh_type = refreshType;
             return Send(new Request { refreshDungeonHistoryReq = req });
+        }
+
+        public uint RequestRejectMakeFriend(ulong friendUserId)
+        {
+            ReqRejectMakeFriend req = new ReqRejectMakeFriend();
+            req.friend_user_id = friendUserId;
+            return Send(new Request { rejectMakeFriendReq = req });
         }
 
         public uint RequestRenameUserName(string name)
@@ -906,6 +947,19 @@ namespace TelnezoRpg
             ReqSendCaptureFestivalEventMessage req = new ReqSendCaptureFestivalEventMessage();
             req.event_message = new MsgCaptureFestivalEventMessage { name = name, message = message };
             return Send(new Request { sendCaptureFestivalEventMessageReq = req });
+        }
+
+        public uint RequestSendGiftToFriend(ulong friendUserId)
+        {
+            ReqSendGiftToFriend req = new ReqSendGiftToFriend();
+            req.friend_user_id = friendUserId;
+            return Send(new Request { sendGiftToFriendReq = req });
+        }
+
+        public uint RequestSendGiftToFriends()
+        {
+            ReqSendGiftToFriends req = new ReqSendGiftToFriends();
+            return Send(new Request { sendGiftToFriendsReq = req });
         }
 
         public uint RequestSendSuperEvolutionFestivalWishMessage(string name, string message)

@@ -59,7 +59,8 @@ namespace TelnezoRpg
         private readonly List<MsgUserSummonMonster> mSummonMonsters = new List<MsgUserSummonMonster>();
         private readonly List<MsgUserMeta> mMetas = new List<MsgUserMeta>();
         private readonly List<MsgFriend> mFriends = new List<MsgFriend>();
-        private readonly List<MsgFriend> mFriendWaitings = new List<MsgFriend>();
+        private readonly List<MsgFriend> mFriendRequests = new List<MsgFriend>();
+        private readonly List<MsgFriend> mRecommendedFriends = new List<MsgFriend>();
         private readonly List<MsgMonsterSlotData> mMonsterSlots = new List<MsgMonsterSlotData>();
         private readonly List<MsgRecommendMonsterParty> mRecommendParties = new List<MsgRecommendMonsterParty>();
         private readonly List<MsgUserBooster> mBoosters = new List<MsgUserBooster>();
@@ -100,6 +101,7 @@ namespace TelnezoRpg
                 GetClanBattleSeasonState = response.userLoginRsp.clan_battle_season_state;
             }
             ApplyClanMemberChanges(response);
+            ApplyFriendChanges(response);
             foreach (PropertyInfo slot in typeof(Response).GetProperties())
             {
                 if (!slot.PropertyType.Name.StartsWith("Rsp"))
@@ -144,7 +146,7 @@ namespace TelnezoRpg
             mMonsters.Clear(); mItems.Clear(); mRunes.Clear(); mEquips.Clear(); mGifts.Clear(); mQuests.Clear();
             mSkillBooks.Clear(); mMonsterDict.Clear(); mCostumes.Clear(); mShips.Clear(); mShipModules.Clear();
             mShopMetas.Clear(); mShopItemBundles.Clear(); mSummonMonsters.Clear(); mMetas.Clear();
-            mFriends.Clear(); mFriendWaitings.Clear(); mMonsterSlots.Clear(); mRecommendParties.Clear();
+            mFriends.Clear(); mFriendRequests.Clear(); mRecommendedFriends.Clear(); mMonsterSlots.Clear(); mRecommendParties.Clear();
             mBoosters.Clear(); mColossusMonsterSlots.Clear(); mClanMembers.Clear(); mSingles.Clear();
         }
 
@@ -210,7 +212,8 @@ namespace TelnezoRpg
             if (value is MsgFriend)
             {
                 if (name == "friends") { if (first) mFriends.Clear(); mFriends.Add((MsgFriend)value); }
-                else if (name == "friend_requests") { if (first) mFriendWaitings.Clear(); mFriendWaitings.Add((MsgFriend)value); }
+                else if (name == "friend_requests") { if (first) mFriendRequests.Clear(); mFriendRequests.Add((MsgFriend)value); }
+                else if (name == "recommended_friends") { if (first) mRecommendedFriends.Clear(); mRecommendedFriends.Add((MsgFriend)value); }
                 return;
             }
             if (value is MsgUserMonsterSlot)
@@ -320,6 +323,42 @@ namespace TelnezoRpg
                 {
                     me.member_grade = ClanMemberGrade.CMG_MEMBER;
                 }
+            }
+        }
+
+        /// <summary>
+        /// What the user did to a friend or a request, once the server agreed to it: an accepted request
+        /// becomes a friend, a rejected one and a friend broken up with go, and a recommended user asked
+        /// to be a friend waits for an answer among the requests.
+        /// </summary>
+        private void ApplyFriendChanges(Response response)
+        {
+            if (response.acceptMakeFriendRsp != null)
+            {
+                MoveFriend(mFriendRequests, mFriends, response.acceptMakeFriendRsp.friend_user_id, FriendState.FS_MakeFriend);
+            }
+            if (response.rejectMakeFriendRsp != null)
+            {
+                mFriendRequests.RemoveAll(x => x.user_id == response.rejectMakeFriendRsp.friend_user_id);
+            }
+            if (response.breakupFriendRsp != null)
+            {
+                mFriends.RemoveAll(x => x.user_id == response.breakupFriendRsp.friend_user_id);
+            }
+            if (response.makeFriendRsp != null)
+            {
+                MoveFriend(mRecommendedFriends, mFriendRequests, response.makeFriendRsp.friend_user_id, FriendState.FS_WaitToResponse);
+            }
+        }
+
+        private static void MoveFriend(List<MsgFriend> from, List<MsgFriend> to, ulong userId, FriendState state)
+        {
+            MsgFriend friend = from.Find(x => x.user_id == userId);
+            if (friend != null)
+            {
+                from.Remove(friend);
+                friend.state = state;
+                to.Add(friend);
             }
         }
 
@@ -647,14 +686,31 @@ namespace TelnezoRpg
 
         public bool MissionComplete { get; set; }
 
+        public List<MsgFriend> GetFriends()
+        {
+            return mFriends;
+        }
+
+        /// <summary>The requests that the user sent, waiting for an answer.</summary>
         public List<MsgFriend> GetFriendWaitings()
         {
-            return mFriendWaitings;
+            return mFriendRequests.FindAll(x => x.state == FriendState.FS_WaitToResponse);
+        }
+
+        /// <summary>The requests that the user received.</summary>
+        public List<MsgFriend> GetFriendRequests()
+        {
+            return mFriendRequests.FindAll(x => x.state == FriendState.FS_Requested);
         }
 
         public int GetFriendRequestsCount()
         {
-            return mFriendWaitings.Count;
+            return GetFriendRequests().Count;
+        }
+
+        public List<MsgFriend> GetRecommendedFriends()
+        {
+            return mRecommendedFriends;
         }
 
         public string GetFriendBadgeText()
@@ -664,7 +720,8 @@ namespace TelnezoRpg
 
         public string GetFriendRequestBadgeText()
         {
-            return mFriendWaitings.Count > 0 ? mFriendWaitings.Count.ToString() : string.Empty;
+            int count = GetFriendRequestsCount();
+            return count > 0 ? count.ToString() : string.Empty;
         }
 
         /// <summary>Asks the server for the friend list again.</summary>
