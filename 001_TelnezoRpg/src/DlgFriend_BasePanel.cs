@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Clover;
 using Protocol;
@@ -56,6 +57,53 @@ public class DlgFriend_BasePanel : MonoBehaviour
 	/// </summary>
 	public virtual void Refresh( bool force = false ){}
 	
+	//======================================
+	// 一覧の再表示
+	//======================================
+	/// <summary>
+	/// Lists the friends in the rows of List/ScrollView, by last login, each as itemType, then binds
+	/// the row's buttons (bind, if given); a touch on a row's icon shows the friend's monster. Only a
+	/// forced reload scrolls back to the start, and the empty-list message TxtMsg shows when nobody is
+	/// listed.
+	/// </summary>
+	protected void ReloadList( List<MsgFriend> friends, DlgFriend_FriendsItem.ItemType itemType, bool force, System.Action<DlgFriend_FriendsItem, MsgFriend> bind = null )
+	{
+		friends.Sort( Utils.CompareFriendByLastLogin );
+		UIInfiniteTableView inftview = transform.Find( "List/ScrollView" ).GetComponent<UIInfiniteTableView>();
+		inftview.InitOrRefresh( friends.Count, ( UIInfiniteTableCellItem item, int index ) => {
+			if( index < friends.Count )
+			{
+				DlgFriend_FriendsItem itemScr = item.Target.GetComponent<DlgFriend_FriendsItem>();
+				itemScr.SetData( itemType, friends[index] );
+				itemScr.SetOnBtnIcon = ( DlgFriend_FriendsItem selectedItem, MsgFriend friend ) => {
+					mParentDlg.ShowFriendUserMonster( friend );
+					return true;
+				};
+				if( bind != null ) bind( itemScr, friends[index] );
+			}
+		}, null );
+		if( force )
+		{
+			inftview.ResetPosition();
+		}
+		NGUITools.SetActive( transform.Find( "TxtMsg" ).gameObject, friends.Count == 0 );
+	}
+
+	//======================================
+	// 申請の答えのエラー表示
+	//======================================
+	protected void ShowFriendsErrorDialog( Result resCode )
+	{
+		if( resCode == Result.INVALID_PARAM )
+		{
+			ShowFriendsDataErrorDialog();
+		}
+		else
+		{
+			Utils.ShowCommonErrorDialog( resCode );
+		}
+	}
+
 	//======================================
 	// フレンドデータエラーダイアログ表示
 	//======================================

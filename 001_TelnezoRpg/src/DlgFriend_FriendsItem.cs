@@ -5,14 +5,18 @@ using TelnezoRpg;
 
 /// <summary>
 /// One row of a friend list: the friend's name and level, the icon of their representative monster
-/// (a touch on it runs the panel's SetOnBtnIcon), and the request-cancel button of a sent request.
+/// (a touch on it runs the panel's SetOnBtnIcon), and the buttons of its type: a friend's gift, bonus
+/// and breakup (the breakup in edit mode), a received request's accept and reject, a sent request's
+/// cancel and a recommended user's request.
 /// </summary>
 public class DlgFriend_FriendsItem : MonoBehaviour
 {
 	public enum ItemType
 	{
 		Friend,
+		Request,
 		SentRequest,
+		Recommended,
 	}
 
 	private ItemType mItemType;
@@ -25,6 +29,12 @@ public class DlgFriend_FriendsItem : MonoBehaviour
 	{
 		this.SetBtnHandler( "Icon", "OnBtnIcon" );
 		this.SetBtnHandler( "BtnRequestCancel", "OnBtnRequestCancel" );
+		this.SetBtnHandler( "BtnGift", "OnBtnGift" );
+		this.SetBtnHandler( "BtnBonus", "OnBtnBonus" );
+		this.SetBtnHandler( "BtnBreakup", "OnBtnBreakup" );
+		this.SetBtnHandler( "BtnAccept", "OnBtnAccept" );
+		this.SetBtnHandler( "BtnReject", "OnBtnReject" );
+		this.SetBtnHandler( "BtnRequest", "OnBtnRequest" );
 	}
 
 	public void SetData( ItemType itemType, MsgFriend friend )
@@ -32,11 +42,40 @@ public class DlgFriend_FriendsItem : MonoBehaviour
 		mItemType = itemType;
 		mFriend = friend;
 		transform.Find( "TxtName" ).GetComponent<UILabel>().text = friend.name;
+		transform.Find( "TxtLevel" ).GetComponent<UILabel>().text = StringTable.Get( "ustr.present.level" ) + friend.lev;
+		// Each button shows only on the rows of its type; the panel's setters below hide them further.
+		SetBtnGift( true );
+		SetBtnBonus( true );
+		SetBtnBreakup( true );
+		ShowBtn( "BtnAccept", true, ItemType.Request );
+		ShowBtn( "BtnReject", true, ItemType.Request );
+		ShowBtn( "BtnRequest", true, ItemType.Recommended );
+		SetBtnRequestCancel( true );
 	}
 
 	public void SetBtnRequestCancel( bool show )
 	{
-		NGUITools.SetActive( transform.Find( "BtnRequestCancel" ).gameObject, show && mItemType == ItemType.SentRequest );
+		ShowBtn( "BtnRequestCancel", show, ItemType.SentRequest );
+	}
+
+	public void SetBtnGift( bool show )
+	{
+		ShowBtn( "BtnGift", show, ItemType.Friend );
+	}
+
+	public void SetBtnBonus( bool show )
+	{
+		ShowBtn( "BtnBonus", show, ItemType.Friend );
+	}
+
+	public void SetBtnBreakup( bool show )
+	{
+		ShowBtn( "BtnBreakup", show, ItemType.Friend );
+	}
+
+	private void ShowBtn( string path, bool show, ItemType itemType )
+	{
+		NGUITools.SetActive( transform.Find( path ).gameObject, show && mItemType == itemType );
 	}
 
 	private void OnBtnIcon()
@@ -50,5 +89,35 @@ public class DlgFriend_FriendsItem : MonoBehaviour
 	private void OnBtnRequestCancel()
 	{
 		Client.instance.RequestCancelMakeFriend( mFriend.user_id );
+	}
+
+	private void OnBtnGift()
+	{
+		Client.instance.RequestSendGiftToFriend( mFriend.user_id );
+	}
+
+	private void OnBtnBonus()
+	{
+		Client.instance.RequestFriendBonus( mFriend.user_id );
+	}
+
+	private void OnBtnBreakup()
+	{
+		Client.instance.RequestBreakupFriend( mFriend.user_id );
+	}
+
+	private void OnBtnAccept()
+	{
+		Client.instance.RequestAcceptMakeFriend( mFriend.user_id );
+	}
+
+	private void OnBtnReject()
+	{
+		Client.instance.RequestRejectMakeFriend( mFriend.user_id );
+	}
+
+	private void OnBtnRequest()
+	{
+		Client.instance.RequestMakeFriend( mFriend.user_id );
 	}
 }

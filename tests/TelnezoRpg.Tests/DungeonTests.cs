@@ -67,6 +67,85 @@ namespace TelnezoRpg.Tests
             Assert.Null(Player.Program.Find(FoundPopup));
         }
 
+        private const string Panels = Friend + "/Main/Contents/";
+
+        /// <summary>The account's friends and requests again, as the server keeps them.</summary>
+        private static void ReloadFriends()
+        {
+            UserDataManager.instance.UpdateFriends(true);
+            Assert.True(GameSession.Until(() => UserDataManager.instance.GetFriends().Count == 2 && UserDataManager.instance.GetFriendRequestsCount() == 1
+                && UserDataManager.instance.GetFriendWaitings().Count == 1, 10f));
+        }
+
+        [Fact]
+        public void FriendsTabListsFriendsGiftsBringTheAnswersCountsAndAnIconShowsTheMonster()
+        {
+            OpenFriends();
+            GameSession.Do("click", Friend + "/Main/Btns/BtnFriends");
+            string list = Panels + "FriendsPanel/List/ScrollView/";
+            Assert.Equal("Buddy", GameSession.Label(list + "Cell_0/TxtName"));
+            Assert.Equal("Lv.8", GameSession.Label(list + "Cell_1/TxtLevel"));
+            Assert.Null(Player.Program.Find(list + "Cell_1/BtnBreakup"));
+
+            UserDataManager.instance.User.Msg.gold = 1;
+            GameSession.Do("click", list + "Cell_1/BtnGift");
+            Assert.Equal("50,000", GameSession.Label(Friend + "/Top/PanelTopControl/BtnGold/Txt"));
+            Assert.Null(Player.Program.Find(list + "Cell_1/BtnGift"));
+            Assert.NotNull(Player.Program.Find(list + "Cell_0/BtnGift"));
+            GameSession.Do("click", Panels + "FriendsPanel/BtnGiftAll");
+            Assert.Null(Player.Program.Find(list + "Cell_0/BtnGift"));
+
+            GameSession.Do("click", list + "Cell_1/Icon");
+            Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgMonster3DInfo(Clone)/Info/Name"));
+            GameSession.Do("click", "UIRoot/Container/DialogBase/DlgMonster3DInfo(Clone)/Dialog/BtnClose");
+
+            // In edit mode a friend is broken up with.
+            GameSession.Do("click", Panels + "FriendsPanel/BtnEdit");
+            GameSession.Do("click", list + "Cell_0/BtnBreakup");
+            Assert.Equal("Friend", GameSession.Label(list + "Cell_0/TxtName"));
+            Assert.Null(Player.Program.Find(list + "Cell_1"));
+            ReloadFriends();
+        }
+
+        [Fact]
+        public void RequestsTabAcceptMakesAFriendAndRejectOnlyRemovesTheRequest()
+        {
+            OpenFriends();
+            string row = Panels + "RequestsPanel/List/ScrollView/Cell_0";
+            Assert.Equal("Asking", GameSession.Label(row + "/TxtName"));
+            GameSession.Do("click", row + "/BtnAccept");
+            Assert.Null(Player.Program.Find(row));
+            Assert.NotNull(Player.Program.Find(Panels + "RequestsPanel/TxtMsg"));
+            Assert.Null(Player.Program.Find(Friend + "/Main/Btns/BtnRequests/TextBadge"));
+            GameSession.Do("click", Friend + "/Main/Btns/BtnFriends");
+            Assert.Equal("Asking", GameSession.Label(Panels + "FriendsPanel/List/ScrollView/Cell_0/TxtName"));
+
+            ReloadFriends();
+            GameSession.Do("click", Friend + "/Main/Btns/BtnRequests");
+            GameSession.Do("click", row + "/BtnReject");
+            Assert.Null(Player.Program.Find(row));
+            GameSession.Do("click", Friend + "/Main/Btns/BtnFriends");
+            Assert.Equal("Buddy", GameSession.Label(Panels + "FriendsPanel/List/ScrollView/Cell_0/TxtName"));
+            ReloadFriends();
+        }
+
+        [Fact]
+        public void RecommendedTabListsTheServersUsersAndARequestMovesOneToTheSentTab()
+        {
+            OpenFriends();
+            GameSession.Do("click", Friend + "/Main/Btns/BtnRecommended");
+            string list = Panels + "RecommendedPanel/List/ScrollView/";
+            Assert.Equal("Rookie", GameSession.Label(list + "Cell_0/TxtName"));
+            GameSession.Do("click", list + "Cell_0/BtnRequest");
+            Assert.Equal("Traveler", GameSession.Label(list + "Cell_0/TxtName"));
+            Assert.Null(Player.Program.Find(list + "Cell_1"));
+
+            GameSession.Do("click", Friend + "/Main/Btns/BtnSent");
+            Assert.Equal("Rookie", GameSession.Label(SentItem + "/TxtName"));
+            Assert.NotNull(Player.Program.Find(SentItem + "/BtnRequestCancel"));
+            ReloadFriends();
+        }
+
         private static string OpenAndAnswer(string dialogName, string button)
         {
             GameSession.ToLobby();
