@@ -40,9 +40,17 @@ public class DlgClan_Emblem : Dialog
         mDialogType = dialogType;
     }
 
+    /// <summary>Keeps the tab that is shown (the free one when the dialog opens), as when a message box above it closes.</summary>
     protected override void OnDialogRefresh()
     {
-        ShowPanel(mFreePanel, mExtraPanel);
+        if (mExtraPanel.gameObject.activeSelf)
+        {
+            ShowPanel(mExtraPanel, mFreePanel);
+        }
+        else
+        {
+            ShowPanel(mFreePanel, mExtraPanel);
+        }
     }
 
     private void OnBtnFree()

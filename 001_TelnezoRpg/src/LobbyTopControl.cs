@@ -15,6 +15,12 @@ public class LobbyTopControl : MonoBehaviour
         mLbEnergy = transform.Find("BtnEnergy/Txt").GetComponent<UILabel>();
     }
 
+    /// <summary>The bar shows the amounts when it is shown; its owners refresh it after a change.</summary>
+    protected virtual void OnEnable()
+    {
+        RefreshAll();
+    }
+
     /// <summary>Shows the user's current amounts.</summary>
     public virtual void RefreshAll()
     {

@@ -15,9 +15,9 @@ namespace Protocol
     BEFORE_START = 4,
     [global::ProtoBuf.ProtoEnum(Name=@"AVAILABLE", Value=5)]
     AVAILABLE = 5,
-    [global::ProtoBuf.ProtoEnum(Name=@"BATTLE", Value=6)]
-    BATTLE = 6,
     [global::ProtoBuf.ProtoEnum(Name=@"ON_AIR", Value=7)]
     ON_AIR = 7,
+    // the running battle: the same value as PLAY under the name the ship bonus uses
+    BATTLE = PLAY,
   }
 }

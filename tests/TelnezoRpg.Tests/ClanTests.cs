@@ -30,6 +30,40 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void TheMasterChangesTheClanEmblemAsTheServerAnswersAndAPlainMemberMayNot()
+        {
+            UserDataManager user = UserDataManager.instance;
+            GameSession.ToLobby();
+            MsgClan clan = user.Clan;
+            MsgUserClanMember me = user.ClanMyMember;
+            string lobby = Dialogs + "DlgClanManageLobby(Clone)/Dialog/Main/ClanInfo/Emblem/";
+            string list = Emblem + "Panels/FreeEmblemPanel/List/ScrollView/";
+            try
+            {
+                GameSession.Do("open", "DlgClanManageLobby");
+                GameSession.Do("click", lobby + "BtnEmblemChange");
+                GameSession.Do("click", list + "Cell_1");
+                Assert.Equal("Change the clan emblem?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
+                GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+
+                // The account's answer puts on emblem 2: the picker and the manage lobby show it.
+                Assert.True(GameSession.Until(() => user.Clan.emblem_id == 2, 5f));
+                Assert.Equal("clan_emblem_02", Player.Program.Find(Emblem + "Preview/Emblem").GetComponent<UISprite>().spriteName);
+                Assert.Equal("clan_emblem_02", Player.Program.Find(lobby + "Img").GetComponent<UISprite>().spriteName);
+
+                me.member_grade = ClanMemberGrade.CMG_MEMBER;
+                GameSession.Do("click", list + "Cell_0");
+                Assert.Equal("Only the clan master can do this.", GameSession.Label(Toast));
+                Assert.Null(Player.Program.Find(MessageBox));
+            }
+            finally
+            {
+                me.member_grade = ClanMemberGrade.CMG_MASTER;
+                user.Apply(new Response { changeClanDataRsp = new RspChangeClanData { clan_data = clan } });
+            }
+        }
+
+        [Fact]
         public void BuyingAnExtraEmblemWithClanCoinsAsksFirstButNotWhileTheSeasonIsSettled()
         {
             UserDataManager user = UserDataManager.instance;
@@ -53,6 +87,9 @@ namespace TelnezoRpg.Tests
 
                 GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
                 Assert.Null(Player.Program.Find(MessageBox));
+                // The answer reaches the extra tab, still shown.
+                Assert.True(GameSession.Until(() => GameSession.Label(Toast) == "Purchased.", 5f));
+                Assert.NotNull(Player.Program.Find(cell + "/Btn/NotOwned"));
                 // The emblem that the clan wears is its own: a tap picks it with no purchase.
                 user.Clan.emblem_id = 101;
                 GameSession.Do("click", Emblem + "Tabs/BtnExtra");
@@ -276,7 +313,40 @@ namespace TelnezoRpg.Tests
                 if (Member(3) == null)
                 {
                     UserDataManager.instance.ClanMemberList.Add(rookie);
+                    UserDataManager.instance.Clan.apprentice_count = 1;
                 }
+            }
+        }
+
+        [Fact]
+        public void AKickedApprenticeLeavesTheApprenticesAndAKickedMemberTheMembers()
+        {
+            GameSession.ToLobby();
+            MsgUserClanMember rookie = Member(3);
+            MsgUserClanMember friend = Member(2);
+            string info = Dialogs + "DlgClanManageLobby(Clone)/Dialog/Main/Members/Info/";
+            string cell = Dialogs + "DlgClanManageLobby(Clone)/Dialog/Main/Members/List/ScrollView/Cell_0/Member/";
+            try
+            {
+                GameSession.Do("open", "DlgClanManageLobby");
+                Assert.Equal("Rookie", GameSession.Label(cell + "Meta/Name"));
+                GameSession.Do("click", cell + "Btns/BtnKickMember");
+                GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+                Assert.True(GameSession.Until(() => GameSession.Label(info + "Apprentices/Count") == "0/5", 5f));
+                Assert.Equal("2/30", GameSession.Label(info + "Members/Count"));
+
+                Assert.Equal("Friend", GameSession.Label(cell + "Meta/Name"));
+                GameSession.Do("click", cell + "Btns/BtnKickMember");
+                GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+                Assert.True(GameSession.Until(() => GameSession.Label(info + "Members/Count") == "1/30", 5f));
+                Assert.Equal("0/5", GameSession.Label(info + "Apprentices/Count"));
+            }
+            finally
+            {
+                UserDataManager.instance.ClanMemberList.RemoveAll(x => x == rookie || x == friend);
+                UserDataManager.instance.ClanMemberList.Add(friend);
+                UserDataManager.instance.ClanMemberList.Add(rookie);
+                UserDataManager.instance.Clan.apprentice_count = 1;
             }
         }
 
@@ -427,7 +497,7 @@ namespace TelnezoRpg.Tests
             CVCSeasonState before = clan.cvc_season_state;
             try
             {
-                clan.cvc_season_state = CVCSeasonState.BATTLE;
+                clan.cvc_season_state = CVCSeasonState.PLAY;
                 GameSession.Do("open", "DlgClanVersus_ShipBonus");
                 // The phase's 15 and the ship's own 15 for the season.
                 Assert.Equal("Ship bonus: 15(+15)%", GameSession.Label(dlg + "Info/Bonus/TxtAirSipBounus"));

@@ -42,7 +42,7 @@ namespace TelnezoRpg.Tests
 
             GameSession.Do("click", CaptureNotice + "/BonusTicket");
 
-            Assert.Equal("Bonus x2", GameSession.Label(Band + "/Dialog/Title"));
+            Assert.Equal("Bonus reward!", GameSession.Label(Band + "/Dialog/Title"));
             Assert.Equal("You received 2 Lucky Tickets.", GameSession.Label(Band + "/Dialog/Desc"));
             Assert.False(Active(CaptureNotice + "/BonusTicket"));
         }
@@ -257,6 +257,11 @@ namespace TelnezoRpg.Tests
             Assert.Equal("1/2 quests done", GameSession.Label(MonthlyQuest + "/TxtSubTitle"));
             // The first quest not yet done shows: Leafling's.
             Assert.Equal("Catch Leafling (1/5)", GameSession.Label(MonthlyQuest + "/Contents/Quests/RollingTwoObject/Curr/Item_0/Contents/Label"));
+            // The season's two reward tiers, the first one reached.
+            Assert.Equal("1 quests", GameSession.Label(MonthlyQuest + "/Contents/Rewards/Reward1/TxtMission"));
+            Assert.NotNull(Player.Program.Find(MonthlyQuest + "/Contents/Rewards/Reward1/Completed/Icon"));
+            Assert.Equal("Starmon Select Ticket x2", GameSession.Label(MonthlyQuest + "/Contents/Rewards/Reward2/TxtName"));
+            Assert.Null(Player.Program.Find(MonthlyQuest + "/Contents/Rewards/Reward2/Completed/Icon"));
             Assert.Equal("Monthly Starmon reward", GameSession.Label(Band + "/Dialog/Title"));
             Assert.Equal("You received 100 Gems.", GameSession.Label(Band + "/Dialog/Desc"));
         }

@@ -297,7 +297,18 @@ namespace TelnezoRpg
         {
             if (response.kickClanMemberRsp != null)
             {
-                mClanMembers.RemoveAll(x => x.user_data.user_id == response.kickClanMemberRsp.user_id);
+                // A kicked apprentice leaves the clan's apprentices too.
+                MsgUserClanMember kicked = mClanMembers.Find(x => x.user_data.user_id == response.kickClanMemberRsp.user_id);
+                if (kicked != null && kicked.member_grade == ClanMemberGrade.CMG_Apprentice && Clan != null)
+                {
+                    Clan.apprentice_count--;
+                }
+                mClanMembers.Remove(kicked);
+            }
+            if (response.changeClanDataRsp != null && response.changeClanDataRsp.clan_data != null)
+            {
+                // The clan as the change left it (its emblem, texts).
+                mSingles["clan"] = response.changeClanDataRsp.clan_data;
             }
             if (response.changeClanMemberGradeRsp != null)
             {
