@@ -154,7 +154,10 @@ public class LobbyScene : BaseScene
         }
     }
 
-    /// <summary>The monthly monster season's notice while one is open; its confirm opens the season's quests.</summary>
+    /// <summary>
+    /// The monthly monster season's notice while one is open; its confirm shows the season's scene, and a shortcut
+    /// that closes the scene opens here what it set.
+    /// </summary>
     private void ShowMonthlyMonsterNotice()
     {
         Protocol.MsgMonthlyMonsterSeasonData season = GameDataManager.instance.GetMonthlyMonsterSeasonData(UserDataManager.instance.ConvertUtcToUserLocalTime(GameTime.ServerUtcNow));
@@ -168,7 +171,7 @@ public class LobbyScene : BaseScene
         {
             if (isConfirm)
             {
-                Dialog.Create<DlgMonthlyMonster_Quest>(false).SetData(season);
+                FullSceneManager.instance.ShowMonthlyMonster(FullSceneMonthlyMonster.SEQUENCER_TYPE.Small, place => CheckShowPanel());
             }
         };
     }

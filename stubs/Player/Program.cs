@@ -137,13 +137,20 @@ namespace Player
             return null;
         }
 
+        // A part NAME#N is the Nth (from 1) of the active children named NAME.
         static GameObject Descend(GameObject go, string[] parts, int index)
         {
             if (index == parts.Length)
                 return go;
+            string name = parts[index];
+            int hash = name.LastIndexOf('#'), nth;
+            if (hash < 0 || !int.TryParse(name.Substring(hash + 1), out nth))
+                nth = 0;
+            else
+                name = name.Substring(0, hash);
             foreach (Transform child in go.transform)
             {
-                if (child.name == parts[index] && child.gameObject.activeInHierarchy)
+                if (child.name == name && child.gameObject.activeInHierarchy && (nth == 0 || --nth == 0))
                 {
                     GameObject found = Descend(child.gameObject, parts, index + 1);
                     if (found != null)

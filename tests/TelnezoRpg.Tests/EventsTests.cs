@@ -241,29 +241,61 @@ namespace TelnezoRpg.Tests
             Assert.True(GameSession.Until(() => Active(MonthlyNotice), 20f), "the monthly monster notice did not show");
         }
 
+        /// <summary>The NPC's talk that the scene or the quests play once a season, gone.</summary>
+        private static void PassTheTalk()
+        {
+            if (Active("UIRoot/Container/DialogBase/DlgNPCTalk(Clone)"))
+            {
+                GameSession.Do("click", "UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/BtnNext");
+            }
+        }
+
         [Fact]
-        public void MonthlyMonsterNoticeOpensTheSeasonsQuestsWhoseRewardIsTaken()
+        public void MonthlyMonsterNoticeShowsTheSeasonsSceneWhoseMissionOpensTheQuestsWhoseRewardIsTaken()
         {
             EnterLobbyWithTheMonthlyNotice();
             Assert.Equal("This month's Starmons are here!", GameSession.Label(MonthlyNotice + "/Anchor/Contents/Info/SubTitle"));
 
             GameSession.Do("click", MonthlyNotice + "/Anchor/BtnConfirm");
-            if (Active("UIRoot/Container/DialogBase/DlgNPCTalk(Clone)"))
+            PassTheTalk();
+            try
             {
-                GameSession.Do("click", "UIRoot/Container/DialogBase/DlgNPCTalk(Clone)/Dialog/BtnNext");
-            }
-            GameSession.Do("wait", "1");
+                Assert.Equal("Monthly Starmon", GameSession.Label(MonthlyScene + "Top/TopLeft/Title"));
+                Assert.Equal("Aquafin", GameSession.Label(MonthlyScene + "Top/TopRight/MonsterInfo/Name"));
+                Assert.Equal("League bonus x1.2", GameSession.Label(MonthlyScene + "Bottom/BottomRight/ArenaBuffInfo/Txt"));
+                Assert.Equal("1/2", GameSession.Label(MonthlyScene + "Bottom/BottomRight/Mission/Count"));
+                Assert.NotNull(Player.Program.Find("FullSceneMonthlyMonster/MonsterRoot/monster_1003"));
+                // The story opens the Starmon's page of the dictionary.
+                GameSession.Do("click", MonthlyScene + "Top/TopRight/Story");
+                Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgMonsterDictionary_SpawnStage_Monster(Clone)"));
+                Dialog.Clear();
 
-            Assert.Equal("1/2 quests done", GameSession.Label(MonthlyQuest + "/TxtSubTitle"));
-            // The first quest not yet done shows: Leafling's.
-            Assert.Equal("Catch Leafling (1/5)", GameSession.Label(MonthlyQuest + "/Contents/Quests/RollingTwoObject/Curr/Item_0/Contents/Label"));
-            // The season's two reward tiers, the first one reached.
-            Assert.Equal("1 quests", GameSession.Label(MonthlyQuest + "/Contents/Rewards/Reward1/TxtMission"));
-            Assert.NotNull(Player.Program.Find(MonthlyQuest + "/Contents/Rewards/Reward1/Completed/Icon"));
-            Assert.Equal("Starmon Select Ticket x2", GameSession.Label(MonthlyQuest + "/Contents/Rewards/Reward2/TxtName"));
-            Assert.Null(Player.Program.Find(MonthlyQuest + "/Contents/Rewards/Reward2/Completed/Icon"));
-            Assert.Equal("Monthly Starmon reward", GameSession.Label(Band + "/Dialog/Title"));
-            Assert.Equal("You received 100 Gems.", GameSession.Label(Band + "/Dialog/Desc"));
+                // The season's last Starmon, its special one: its own name, no shortcut and no league bonus.
+                GameSession.Do("click", MonthlyScene + "Left/MonsterList/ScrollView/MonthlyMonster_Icon_Item(Clone)#2");
+                Assert.NotEqual("Aquafin", GameSession.Label(MonthlyScene + "Top/TopRight/MonsterInfo/Name"));
+                Assert.False(Active(MonthlyScene + "Bottom/BottomRight/MoveShortCut"));
+                Assert.NotNull(Player.Program.Find("FullSceneMonthlyMonster/MonsterRoot/monster_1004"));
+
+                GameSession.Do("click", MonthlyScene + "Bottom/BottomRight/Mission");
+                PassTheTalk();
+                GameSession.Do("wait", "1");
+                Assert.Equal("1/2 quests done", GameSession.Label(MonthlyQuest + "/TxtSubTitle"));
+                // The first quest not yet done shows: Leafling's.
+                Assert.Equal("Catch Leafling (1/5)", GameSession.Label(MonthlyQuest + "/Contents/Quests/RollingTwoObject/Curr/Item_0/Contents/Label"));
+                // The season's two reward tiers, the first one reached.
+                Assert.Equal("1 quests", GameSession.Label(MonthlyQuest + "/Contents/Rewards/Reward1/TxtMission"));
+                Assert.NotNull(Player.Program.Find(MonthlyQuest + "/Contents/Rewards/Reward1/Completed/Icon"));
+                Assert.Equal("Starmon Select Ticket x2", GameSession.Label(MonthlyQuest + "/Contents/Rewards/Reward2/TxtName"));
+                Assert.Null(Player.Program.Find(MonthlyQuest + "/Contents/Rewards/Reward2/Completed/Icon"));
+                Assert.Equal("Monthly Starmon reward", GameSession.Label(Band + "/Dialog/Title"));
+                Assert.Equal("You received 100 Gems.", GameSession.Label(Band + "/Dialog/Desc"));
+            }
+            finally
+            {
+                Dialog.Clear();
+                GameSession.Do("click", MonthlyScene + "Top/TopLeft/BtnClose");
+            }
+            Assert.Null(Player.Program.Find("FullSceneMonthlyMonster"));
         }
 
         [Fact]
@@ -403,58 +435,43 @@ namespace TelnezoRpg.Tests
         }
         private const string MonthlyScene = "FullSceneMonthlyMonster/UIRoot/Container/";
 
-        /// <summary>The monthly monster's full scene over the lobby, made from its scene's content (as the scene loads it).</summary>
-        private static GameObject OpenMonthlyFullScene()
+        /// <summary>The monthly monster's full scene over the lobby, as the season's notice shows it.</summary>
+        private static void OpenMonthlyFullScene()
         {
-            GameSession.ToLobby();
-            GameObject scene = Object.Instantiate(ResourceManager.instance.Load("Scene/FullSceneMonthlyMonster") as GameObject);
-            scene.name = "FullSceneMonthlyMonster";
-            GameSession.Do("wait", "0.5");
-            return scene;
+            EnterLobbyWithTheMonthlyNotice();
+            GameSession.Do("click", MonthlyNotice + "/Anchor/BtnConfirm");
+            PassTheTalk();
         }
 
         [Fact]
-        public void MonthlyMonsterFullSceneShowsTheSeasonsStarmonAndOpensItsQuests()
+        public void MonthlyMonsterShortcutToAPlaceNotOpenYetOnlySaysSoAndToAnOpenOneClosesTheSceneForIt()
         {
-            GameObject scene = OpenMonthlyFullScene();
-            try
-            {
-                Assert.Equal("Monthly Starmon", GameSession.Label(MonthlyScene + "Top/TopLeft/Title"));
-                Assert.Equal("League bonus x1.2", GameSession.Label(MonthlyScene + "Bottom/BottomRight/ArenaBuffInfo/Txt"));
-                Assert.Equal("1/2", GameSession.Label(MonthlyScene + "Bottom/BottomRight/Mission/Count"));
-                Assert.Equal("Super Evolution Lab", GameSession.Label(MonthlyScene + "Bottom/BottomRight/MoveShortCut/Txt"));
-                Assert.NotNull(Player.Program.Find("FullSceneMonthlyMonster/MonsterRoot/monster_1003"));
-
-                GameSession.Do("click", MonthlyScene + "Bottom/BottomRight/Mission");
-                Assert.Equal("1/2 quests done", GameSession.Label(MonthlyQuest + "/TxtSubTitle"));
-
-                // The story opens the Starmon's page of the dictionary.
-                GameSession.Do("click", MonthlyScene + "Top/TopRight/Story");
-                Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgMonsterDictionary_SpawnStage_Monster(Clone)"));
-            }
-            finally
-            {
-                Object.Destroy(scene);
-            }
-        }
-
-        [Fact]
-        public void MonthlyMonsterShortcutToAPlaceNotOpenYetOnlySaysSo()
-        {
-            GameObject scene = OpenMonthlyFullScene();
+            OpenMonthlyFullScene();
             // The super evolution lab's unlock stage (of stage 2001, cleared in the account) not cleared yet.
             Protocol.MsgScenarioBattleClearHistory cleared = UserDataManager.instance.GetScenarioBattleClearHistory(2001, Protocol.StageDifficultyType.SDT_EASY);
             cleared.clear_count = 0;
             try
             {
+                Assert.Equal("Super Evolution Lab", GameSession.Label(MonthlyScene + "Bottom/BottomRight/MoveShortCut/Txt"));
                 GameSession.Do("click", MonthlyScene + "Bottom/BottomRight/MoveShortCut");
                 Assert.Equal(StringTable.Get("ustr.dlg.quest.direct.link.toastmsg"), GameSession.Label("UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/Message/Main"));
                 Assert.NotNull(Player.Program.Find(MonthlyScene + "Top/TopLeft/Title"));
+
+                Dialog.Clear();
+                cleared.clear_count = 1;
+                GameSession.Do("click", MonthlyScene + "Bottom/BottomRight/MoveShortCut");
+                GameSession.Do("click", "UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/BtnOk");
+                Assert.Null(Player.Program.Find("FullSceneMonthlyMonster"));
+                Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgMonsterSuperEvolution(Clone)"));
             }
             finally
             {
                 cleared.clear_count = 1;
-                Object.Destroy(scene);
+                GameObject scene = GameObject.Find("FullSceneMonthlyMonster");
+                if (scene != null)
+                {
+                    Object.Destroy(scene);
+                }
             }
         }
     }

@@ -69,6 +69,17 @@ namespace TelnezoRpg
             MakeScene("FullScene/FullSceneSuperEvolution", SceneManager.FSMonsterSuperEvolution);
         }
 
+        /// <summary>
+        /// Opens the monthly monster's scene (its root "FullSceneMonthlyMonster" carries it; the scene's content is the
+        /// engine's), playing that type of sequences; onClose is told the place of a shortcut that closed it.
+        /// </summary>
+        public void ShowMonthlyMonster(FullSceneMonthlyMonster.SEQUENCER_TYPE sequenceType, FullSceneMonthlyMonster.OnDeleClose onClose)
+        {
+            FullSceneMonthlyMonster.SequenceType = sequenceType;
+            FullSceneMonthlyMonster.SetOnClose = onClose;
+            MakeScene("FullScene/FullSceneMonthlyMonster", "FullSceneMonthlyMonster");
+        }
+
         /// <summary>A full scene made from its prefab (the scene's content is the engine's), its root named as given.</summary>
         private static GameObject MakeScene(string prefab, string rootName)
         {
