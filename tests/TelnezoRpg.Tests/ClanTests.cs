@@ -82,14 +82,16 @@ namespace TelnezoRpg.Tests
                 Assert.Null(Player.Program.Find(MessageBox));
 
                 user.GetClanBattleSeasonState = ClanBattleSeasonState.END_SEASON;
-                GameSession.Do("click", cell);
+                string second = Emblem + "Panels/ExtraEmblemPanel/List/ScrollView/Cell_1";
+                GameSession.Do("click", second);
                 Assert.Equal("Buy this emblem with clan coins?", GameSession.Label(MessageBox + "/Dialog/Message/Main"));
 
                 GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
                 Assert.Null(Player.Program.Find(MessageBox));
-                // The answer reaches the extra tab, still shown.
+                // The answer reaches the extra tab, still shown, and lists the emblem among the clan's: it shows owned.
                 Assert.True(GameSession.Until(() => GameSession.Label(Toast) == "Purchased.", 5f));
-                Assert.NotNull(Player.Program.Find(cell + "/Btn/NotOwned"));
+                Assert.NotNull(Player.Program.Find(second + "/Btn/Owned"));
+                Assert.Null(Player.Program.Find(second + "/Btn/NotOwned"));
                 // The emblem that the clan wears is its own: a tap picks it with no purchase.
                 user.Clan.emblem_id = 101;
                 GameSession.Do("click", Emblem + "Tabs/BtnExtra");

@@ -228,6 +228,13 @@ namespace TelnezoRpg
                 return;
             }
             if (value is MsgClan) { if (name == "clan") mSingles["clan"] = value; return; }
+            if (value is MsgClanEmblem)
+            {
+                List<MsgClanEmblem> emblems = Single<List<MsgClanEmblem>>(name);
+                if (emblems == null || first) { emblems = new List<MsgClanEmblem>(); mSingles[name] = emblems; }
+                emblems.Add((MsgClanEmblem)value);
+                return;
+            }
             if (value is MsgClanSeasonHistory) { mSingles["clan_season_history"] = value; return; }
             if (value is MsgCVCPhaseHistory || value is MsgCVCMemberSlotInfo) { mSingles[name] = value; return; }
             if (value is MsgUserCVCMember)
@@ -1070,8 +1077,12 @@ namespace TelnezoRpg
         public bool IsAvailableMultipleSummon() { return true; }
         public bool IsPlayableClan() { return IsExistClan(); }
         public bool IsPurchasableClanEmblem() { return IsExistClan(); }
-        /// <summary>The clan has that emblem: it wears it (the emblem buy's answer names none of the clan's emblems).</summary>
-        public bool IsPurchasedClanEmblem(uint emblemUid) { return Clan != null && Clan.emblem_id == emblemUid; }
+        /// <summary>The clan has that emblem: it wears it, or the emblem buy's answer lists it among the clan's emblems.</summary>
+        public bool IsPurchasedClanEmblem(uint emblemUid)
+        {
+            List<MsgClanEmblem> emblems = Single<List<MsgClanEmblem>>("clanEmblems");
+            return Clan != null && (Clan.emblem_id == emblemUid || (emblems != null && emblems.Exists(x => x.emblem_uid == emblemUid)));
+        }
         /// <summary>True when every quest of the promise had its reward taken (or is no longer the user's).</summary>
         public bool IsPromiseOver(uint promiseUid)
         {
