@@ -88,7 +88,7 @@ public class DlgMonsterSuperEvolutionStuffList_AcquisitionArea_Item : MonoBehavi
                         StringTable.Get("ustr.lobby.mission.direct.linked")
                     );
                 dlg.SetOnDialogMsg = (dlgMsg) => {
-                    if(dlgMsg.Equals("Confirm"))
+                    if(DlgMessageBox.IsPositiveMsg(dlgMsg))
                     {
                         // UserのStageのDifficultyを更新してからステージ選択画面を表示.
                         GameDataManager.instance.UpdateUserStageDifficulty(mStage.uid, mDifficulty, true);

@@ -5,9 +5,9 @@ using TelnezoRpg;
 using UnityEngine;
 
 /// <summary>
-/// Ready to battle: the chosen stage (a dungeon's sub stage, or a found friend or special guardian
-/// dungeon) and the user's slot of monsters that fights it, changed by touching the monsters of the
-/// list. The battle button asks the server to start the battle with
+/// Ready to battle: the chosen stage (a scenario stage at a difficulty, a dungeon's sub stage, or a
+/// found friend or special guardian dungeon) and the user's slot of monsters that fights it, changed
+/// by touching the monsters of the list. The battle button asks the server to start the battle with
 /// the team; on its answer the game moves through the loading scene to the battle scene, which fights
 /// the stage's monsters with the team's.
 /// </summary>
@@ -21,6 +21,7 @@ public class DlgReadyToBattle : Dialog
 
 	private MsgDungeonSubStage mDungeonSubStage;
 	private MsgFriendDungeonFindHistory mFindHistory;
+	private GameDataManager.StageLinkItem mScenarioStage;
 
 	protected override void OnDialogInit()
 	{
@@ -48,6 +49,15 @@ public class DlgReadyToBattle : Dialog
 		mFindHistory = findHistory;
 		MsgDungeonStage stage = GameDataManager.instance.GetDungeonStage(findHistory.dungeon_uid);
 		SetData(GameDataManager.instance.GetDungeonSubStage(stage.substages[0]));
+	}
+
+	/// <summary>A scenario stage: the battle is fought on its sub stage of the difficulty, which takes no energy here.</summary>
+	public void SetData(GameDataManager.StageLinkItem stage)
+	{
+		mScenarioStage = stage;
+		GetDialogChild("TxtStageName").GetComponent<UILabel>().text = StringTable.Get(stage.name);
+		GetDialogChild("TxtEnergy").GetComponent<UILabel>().text = string.Empty;
+		ShowTeam();
 	}
 
 	/// <summary>The slot's names in its places, and the user's monsters with the slot's marked.</summary>
@@ -99,7 +109,7 @@ public class DlgReadyToBattle : Dialog
 
 	private void OnBtnBattle()
 	{
-		if (mDungeonSubStage == null)
+		if (mDungeonSubStage == null && mScenarioStage == null)
 		{
 			return;
 		}
@@ -109,10 +119,19 @@ public class DlgReadyToBattle : Dialog
 			Toast.Show(StringTable.Get("ustr.dlg.ready.battle.empty.slot"));
 			return;
 		}
+		UserDataManager.instance.SelectedMonsterSlot = slot;
+		if (mScenarioStage != null)
+		{
+			// The story battle of the sub stage, as the result's retry starts it again.
+			BattleDataManager.instance.SetStage(mScenarioStage.stage.battle_type, mScenarioStage.subStage.uid, mScenarioStage.subStage.battles, 0);
+			BattleDataManager.instance.StageDifficulty = mScenarioStage.difficulty;
+			SelectStageScene.ShowDlgReadyGame_NextSubStageId = mScenarioStage.subStage.uid;
+			Client.instance.RequestScenarioBattleStart(mScenarioStage.subStage.uid, mScenarioStage.difficulty, slot);
+			return;
+		}
 
 		MsgDungeonStage stage = GameDataManager.instance.GetDungeonStage(mDungeonSubStage.stage);
 		BattleType type = mFindHistory != null ? BattleType.FriendDungeon : stage != null ? stage.battle_type : BattleType.Dungeon;
-		UserDataManager.instance.SelectedMonsterSlot = slot;
 		BattleDataManager.instance.SetStage(type, mDungeonSubStage.uid, mDungeonSubStage.battles, mDungeonSubStage.boss_monster);
 		SelectStageScene.ShowDlgReadyGame_NextSubStageId = mDungeonSubStage.uid;
 		if (mFindHistory != null)

@@ -2,7 +2,8 @@ using TelnezoRpg;
 
 /// <summary>
 /// The stage select scene (its map is engine content). ShowDlgReadyGame_NextSubStageId is the sub stage whose
-/// ready-to-battle dialog opens next (0 for none); a retried battle starts on it again. On start the scene opens
+/// ready-to-battle dialog opens next (0 for none); a retried battle starts on it again. ShowDlgReadyGame_NextStageId
+/// is the scenario stage whose ready-to-battle dialog opens next, at the difficulty noted for it. On start the scene opens
 /// what its callers asked for, once, and clears it.
 /// </summary>
 public class SelectStageScene : BaseScene
@@ -51,12 +52,16 @@ public class SelectStageScene : BaseScene
 		InitCompleted();
 	}
 
-	/// <summary>The panel asked for, then the asked sub stage's ready-to-battle dialog over it, as the dungeon panels open it.</summary>
+	/// <summary>
+	/// The panel asked for, then the asked sub stage's ready-to-battle dialog over it, as the dungeon panels open it,
+	/// or the asked scenario stage's.
+	/// </summary>
 	private void CheckShowPanel()
 	{
 		PanelType panel = ShowPanel;
 		bool dungeon = panel == PanelType.Dungeon || sDungeonSubStagePanelAsked;
 		Protocol.MsgDungeonSubStage subStage = GameDataManager.instance.GetDungeonSubStage(ShowDlgReadyGame_NextSubStageId);
+		GameDataManager.StageLinkItem stage = GameDataManager.instance.GetStageLinkItem(ShowDlgReadyGame_NextStageId, GameDataManager.instance.GetUserStageDifficulty(ShowDlgReadyGame_NextStageId));
 		ShowPanel = PanelType.None;
 		sDungeonSubStagePanelAsked = false;
 		ShowDlgReadyGame_NextStageId = 0;
@@ -77,6 +82,11 @@ public class SelectStageScene : BaseScene
 		{
 			DlgReadyToBattle dlg = Dialog.Create<DlgReadyToBattle>();
 			dlg.SetOnDialogPreRefresh = () => dlg.SetData(subStage);
+		}
+		else if (stage != null)
+		{
+			DlgReadyToBattle dlg = Dialog.Create<DlgReadyToBattle>();
+			dlg.SetOnDialogPreRefresh = () => dlg.SetData(stage);
 		}
 	}
 }

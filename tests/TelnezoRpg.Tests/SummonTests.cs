@@ -199,6 +199,32 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void StuffsAcquisitionAreaOpensItsStagesReadyDialogAndItsBattleIsPlayedToTheResult()
+        {
+            DlgMonsterSuperEvolution dlg = Open<DlgMonsterSuperEvolution>();
+            GameSession.Do("click", PathIn(dlg, "Top/BtnTabStuffList"));
+            GameSession.Do("click", PathIn(dlg, "Main/StuffList/DlgMonsterSuperEvolutionStuffList(Clone)/Right/AcquisitionArea/List/ScrollView/Cell_0"));
+            GameSession.Do("click", MessageBox + "/Dialog/BtnOk");
+            string ready = Dialogs + "DlgReadyToBattle(Clone)/Dialog/";
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneManager.SceneSelectStage && GameSession.Label(ready + "TxtStageName") == "Starting Meadow", 10f));
+            Assert.Equal(0u, SelectStageScene.ShowDlgReadyGame_NextStageId);
+
+            GameSession.Do("click", ready + "BtnBattle");
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneName.BattleScene && GameObject.Find("UIRoot/Container/BattleUI/BtnAuto") != null, 20f));
+            // The meadow's easy sub stage, its first battle's two monsters.
+            BattleStageInfo info = BattleDataManager.instance.CurrBattleStageInfo;
+            Assert.Equal(BattleType.BT_STAGE, info.CurrBattleType);
+            Assert.Equal(2101u, info.SubStageUid);
+            Assert.Equal(StageDifficultyType.SDT_EASY, BattleDataManager.instance.StageDifficulty);
+            Assert.Equal(2, GameObject.Find("BattleScene").GetComponent<BattleManager>().AllEnemyTeam.Count);
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
+            string result = Dialogs + "DlgGameResult(Clone)/Dialog/";
+            Assert.True(GameSession.Until(() => GameSession.Label(result + "TxtResult") == "Victory", 40f));
+            GameSession.Do("click", result + "BtnLobby");
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneManager.SceneLobby, 20f));
+        }
+
+        [Fact]
         public void SuperEvolutionNoticeShowsTheEvolvedFormAndWantsTheUnlockStageCleared()
         {
             GameSession.ToLobby();

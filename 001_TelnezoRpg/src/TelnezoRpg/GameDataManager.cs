@@ -984,11 +984,14 @@ namespace TelnezoRpg
 		/// <summary>Notes the difficulty that the user goes to a stage at; the clears are counted by the server (GetClearCount).</summary>
 		public void UpdateUserStageDifficulty(uint stageUid, StageDifficultyType difficulty, bool counted = false)
 		{
-			StageDifficultyType old;
-			if (!mUserStageDifficulty.TryGetValue(stageUid, out old) || old < difficulty)
-			{
-				mUserStageDifficulty[stageUid] = difficulty;
-			}
+			mUserStageDifficulty[stageUid] = difficulty;
+		}
+
+		/// <summary>The difficulty that the user last went to the stage at (easy when none is noted).</summary>
+		public StageDifficultyType GetUserStageDifficulty(uint stageUid)
+		{
+			StageDifficultyType difficulty;
+			return mUserStageDifficulty.TryGetValue(stageUid, out difficulty) ? difficulty : StageDifficultyType.SDT_EASY;
 		}
 
 		public MsgDungeonStage GetDungeonStage(uint uid)
