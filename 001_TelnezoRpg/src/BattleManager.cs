@@ -108,9 +108,9 @@ public class BattleManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Starts the battle: the user's monsters that the battle names (else three of the selected
-    /// slot, else the first ones) against the monsters of the stage's first battle (or the enemies
-    /// already set when the stage has none).
+    /// Starts the battle: the user's monsters that the battle names (else those of the selected
+    /// slot, else the first ones, up to the five that a slot holds) against the monsters of the
+    /// stage's first battle (or the enemies already set when the stage has none).
     /// </summary>
     public void StartBattle()
     {
@@ -139,7 +139,7 @@ public class BattleManager : MonoBehaviour
             ours = BattleDataManager.instance.GetSlotMonsters(udm.SelectedMonsterSlot);
             if (ours.Count == 0)
                 ours = udm.GetUserMonsterList(true);
-            ours = ours.GetRange(0, Mathf.Min(3, ours.Count));
+            ours = ours.GetRange(0, Mathf.Min(DlgReadyToBattle.SlotMonsterMaxCnt, ours.Count));
         }
         foreach (MsgUserMonster um in ours)
             AddMonster(um, true);

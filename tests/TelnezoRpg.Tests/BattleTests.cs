@@ -423,6 +423,27 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void FiveMonstersOfTheSlotAllFightWithAPortraitEach()
+        {
+            MsgMonsterSlotData slot = UserDataManager.instance.GetMonsterSlotByIndex(DlgReadyToBattle.StorySlotIndex);
+            ReadyToBattle(5102);
+            try
+            {
+                GameSession.Do("click", ReadyPath + "UserMonsterList/Monster_3/MonsterItem");
+                GameSession.Do("click", ReadyPath + "UserMonsterList/Monster_4/MonsterItem");
+                Assert.Equal("5/5", GameSession.Label(ReadyPath + "MonsterSelectCnt"));
+                GameSession.Do("click", ReadyPath + "BtnBattle");
+                Assert.True(GameSession.Until(() => BattleOfTheScene() != null, 20f));
+                Assert.Equal(new ulong[] { 1, 2, 3, 4, 5 }, BattleOfTheScene().AllOurTeam.ConvertAll(b => b.settingData.userMonster.id).ToArray());
+                Assert.NotNull(Player.Program.Find(Members + "Member4"));
+            }
+            finally
+            {
+                slot.slot_4 = slot.slot_5 = 0;
+            }
+        }
+
+        [Fact]
         public void EmptySlotStartsNoBattle()
         {
             MsgMonsterSlotData slot = UserDataManager.instance.GetMonsterSlotByIndex(DlgReadyToBattle.StorySlotIndex);
