@@ -4,7 +4,7 @@ using TelnezoRpg;
 
 /// <summary>
 /// The result screen at the end of a battle: win or loss as the server answered the end, and
-/// the way back to the lobby. After a gold dungeon battle its panel shows the gold won, after a found friend
+/// the way back to the lobby (its button, or the back key). After a gold dungeon battle its panel shows the gold won, after a found friend
 /// dungeon won the soul stone found; after a story or
 /// dungeon battle the retry button (its energy price) starts the same battle again through the loading
 /// scene.
@@ -116,5 +116,11 @@ public class DlgGameResult : Dialog
 	private void OnBtnLobby()
 	{
 		SceneManager.switchScene(SceneManager.SceneLobby);
+	}
+
+	/// <summary>The back key leaves the result as its lobby button does (the gold dungeon's panel takes it first).</summary>
+	protected override void OnBtnClose()
+	{
+		OnBtnLobby();
 	}
 }

@@ -444,6 +444,18 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void BackOnAStagesResultGoesToTheLobbyAsItsLobbyButtonDoes()
+        {
+            ReadyToBattle(5102);
+            GameSession.Do("click", ReadyPath + "BtnBattle");
+            Assert.True(GameSession.Until(() => BattleOfTheScene() != null, 20f));
+            GameSession.Do("click", "UIRoot/Container/BattleUI/BtnAuto");
+            Assert.True(GameSession.Until(() => GameSession.Label("UIRoot/Container/DialogBase/DlgGameResult(Clone)/Dialog/TxtResult") == "Defeat", 40f));
+            GameSession.Do("back", "");
+            Assert.True(GameSession.Until(() => SceneManager.CurrScene == SceneManager.SceneLobby && GameObject.Find("LobbyScene") != null, 20f));
+        }
+
+        [Fact]
         public void EmptySlotStartsNoBattle()
         {
             MsgMonsterSlotData slot = UserDataManager.instance.GetMonsterSlotByIndex(DlgReadyToBattle.StorySlotIndex);
