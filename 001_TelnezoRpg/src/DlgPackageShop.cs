@@ -5,9 +5,10 @@ using TelnezoRpg;
 using Clover;
 
 /// <summary>
-/// The package shop: a tab for each package on sale in it, and the panel of the selected package's
-/// kind (starter, junior, level-up and adventure lists, monster). Packages priced in game money are
-/// bought from the server; cash packages go through the store.
+/// The package shop: a tab for each package on sale in it and for the open instant monster
+/// promotion, and the panel of the selected package's kind (starter, junior, level-up and adventure
+/// lists, monster). Packages priced in game money are bought from the server; cash packages go
+/// through the store.
 /// </summary>
 public class DlgPackageShop : Dialog
 {
@@ -29,6 +30,8 @@ public class DlgPackageShop : Dialog
 		// The cash packages stand under the event category, whose items the store knows.
 		List<uint> uids = GameDataManager.instance.GetShopItemByCategoryType(MsgShopItem.CategoryType.PACKAGE, MsgShopItem.WhereType.SHOP_PACKAGE, true);
 		uids.AddRange(GameDataManager.instance.GetShopItemByCategoryType(MsgShopItem.CategoryType.EVENT, MsgShopItem.WhereType.SHOP_PACKAGE, true));
+		// The open instant promotions, that the lobby's monster package banner names.
+		uids.AddRange(GameDataManager.instance.GetShopItemByCategoryType(MsgShopItem.CategoryType.PROMOTION, MsgShopItem.WhereType.INSTANT_EX, true));
 		foreach (uint uid in uids)
 		{
 			MsgShopItem item = GameDataManager.instance.GetShopItem(uid);
@@ -94,6 +97,7 @@ public class DlgPackageShop : Dialog
 			case MsgShopItem.ItemType.SHOP_ITEM_LEVELUP_PACKAGE:
 			case MsgShopItem.ItemType.SHOP_ITEM_ADVENTURE_PACKAGE: name = "ListsPanel"; break;
 			case MsgShopItem.ItemType.IT_MonsterPackage: name = "MonsterPanel"; break;
+			case MsgShopItem.ItemType.INSTANT_PROMOTION: name = item.etc == "instant.monster" ? "MonsterPanel" : null; break;
 		}
 		DlgPackageShop_BasePanel panel;
 		return name != null && mPanels.TryGetValue(name, out panel) ? panel : null;

@@ -12,7 +12,9 @@ namespace GameServer
     /// <summary>
     /// For each ReqX in a Request, answers RspX (the Response property of that type) with Result
     /// OK; every property of RspX is filled by name, from the account file's property of that name
-    /// and then from the request's field of that name (a part's fields by name). No game rules.
+    /// (or, where the request asks for it by its NAME_id, the entry of that id in the account's
+    /// user_NAMEs) and then from the request's field of that name (a part's fields by name). No game
+    /// rules.
     /// </summary>
     public class Answerer
     {
@@ -102,7 +104,7 @@ namespace GameServer
                 {
                     continue;
                 }
-                JToken token = mAccount[p.Name];
+                JToken token = Asked(p.Name, req) ?? mAccount[p.Name];
                 if (token != null)
                 {
                     try
@@ -127,6 +129,26 @@ namespace GameServer
             }
             JObject craft = new JObject { ["utc_start_date"] = DateTime.UtcNow.ToString("yyyyMMddHHmmss"), ["super_stone_uid"] = req.item_uid.ToString() };
             rsp.user_meta = new MsgUserMeta { type = UserMetaType.CONTENTS_SUPER_STONE, v_json = craft.ToString(Newtonsoft.Json.Formatting.None) };
+        }
+
+        /// <summary>The entry of the account's user_NAMEs whose id the request's NAME_id gives, or null.</summary>
+        private JToken Asked(string name, object req)
+        {
+            PropertyInfo id = req.GetType().GetProperty(name + "_id");
+            JArray entries = mAccount["user_" + name + "s"] as JArray;
+            if (id == null || entries == null)
+            {
+                return null;
+            }
+            string asked = Convert.ToString(id.GetValue(req));
+            foreach (JToken entry in entries)
+            {
+                if ((string)entry["id"] == asked)
+                {
+                    return entry;
+                }
+            }
+            return null;
         }
 
         /// <summary>

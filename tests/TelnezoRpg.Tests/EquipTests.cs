@@ -251,7 +251,7 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
-        public void UpgradeShortOfGoldOpensTheGoldShopInsteadOfAsking()
+        public void UpgradeShortOfGoldOffersTheMissingGoldForGemsInsteadOfAsking()
         {
             OpenUpgrade(1);
             MsgUser user = UserDataManager.instance.User.Msg;
@@ -263,8 +263,10 @@ namespace TelnezoRpg.Tests
                 GameSession.Do("click", Upgrade + "_iTVMaterialList/Cell_1");
                 GameSession.Do("click", Upgrade + "Dialog/BtnUpgrade");
 
-                // 700 gold short: the shop of gold opens, and the upgrade is not asked for.
-                Assert.Equal("Not enough gold. Buy more?", GameSession.Label("UIRoot/Container/DialogBase/DlgInstantShop(Clone)/Dialog/Desc"));
+                // 700 gold short, at 1,000 gold a gem: the gold is offered for one gem, and the upgrade is not asked for.
+                string popup = "UIRoot/Container/DialogBase/DlgInstantGoldPopup(Clone)/Dialog/";
+                Assert.Equal("700", GameSession.Label(popup + "Gold"));
+                Assert.Equal("1", GameSession.Label(popup + "BtnOk/Gem"));
                 Assert.NotNull(Player.Program.Find(Upgrade + "_btnUpgrade"));
             }
             finally

@@ -658,6 +658,36 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void AReceivedPromisedMonsterGiftOpensItsPromisesScriptWhereOnlyAHoldPastThreeSecondsMakesThePromise()
+        {
+            GameSession.ToLobby();
+            MsgUserGift promised = UserDataManager.instance.GetUserGiftInstantMonster().Find(x => x.id == 9402);
+            string gift = Dialogs + "DlgGift(Clone)/Dialog/";
+            string script = Dialogs + "DlgPromise_Script(Clone)/Dialog/";
+            try
+            {
+                GameSession.Do("open", "DlgGift");
+                GameSession.Do("click", gift + "Btns/BtnMonster");
+                string cell = Enumerable.Range(0, 2).Select(i => gift + "Contents/MonsterPanel/List/Cell_" + i + "/")
+                    .First(c => GameSession.Label(c + "Gift/MonsterItem_Reward/Name") == "Leafling");
+                GameSession.Do("click", cell + "BtnReceive");
+                Assert.Equal("Leafling has joined you.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+                Assert.True(GameSession.Until(() => Player.Program.Find(script + "BtnConfirm") != null, 10f));
+                Assert.Equal("Will you make a promise with me?", GameSession.Label(script + "TxtMessage"));
+
+                GameSession.Do("hold", script + "BtnConfirm 1");
+                Assert.Equal("Will you make a promise with me?", GameSession.Label(script + "TxtMessage"));
+                GameSession.Do("hold", script + "BtnConfirm 4");
+                Assert.Equal("You didn't keep our promise...", GameSession.Label(script + "TxtMessage"));
+            }
+            finally
+            {
+                UserDataManager.instance.AddUserGift(promised);
+                Dialog.Clear();
+            }
+        }
+
+        [Fact]
         public void RecommendedPartiesAreListedByBattleTypeAndAPlayerVotesForOneOnce()
         {
             GameSession.ToLobby();
@@ -758,13 +788,16 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
-        public void TheMonsterPackageBannerNamesTheOpenInstantMonsterPromotionOpensItsShopAndStaysClosedOnceDismissed()
+        public void TheMonsterPackageBannerOpensThePackageShopOnItsPromotionsMonsterPanelAndStaysClosedOnceDismissed()
         {
             GameSession.ToLobby();
             const string Notice = "UIRoot/Container/LobbyUI(Clone)/MonsterPackageNotice";
             Assert.Equal("Starmon Starter Pack", GameSession.Label(Notice + "/Title"));
             GameSession.Do("click", Notice);
-            Assert.NotNull(Player.Program.Find(Dialogs + "DlgPackageShop(Clone)"));
+            string panel = Dialogs + "DlgPackageShop(Clone)/Dialog/Contents/MonsterPanel/Upper/Content/";
+            Assert.Equal("Flamehound(Fire) x1", GameSession.Label(panel + "Reward/TxtMonsterName"));
+            Assert.Equal("300", GameSession.Label(panel + "BtnBuy/Price/CurrencyInfo/Txt"));
+            Assert.Null(Player.Program.Find(Dialogs + "DlgPackageShop(Clone)/Dialog/Contents/JuniorPanel"));
             Dialog.Clear();
 
             MonsterPackageNotice notice = Player.Program.Find(Notice).GetComponent<MonsterPackageNotice>();
