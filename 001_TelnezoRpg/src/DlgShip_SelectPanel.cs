@@ -294,6 +294,7 @@ public class DlgShip_SelectPanel : DlgShip_BasePanel
             // A ship switch requires reloading the lobby scene once the player confirms.
             if (rsp.is_change_ship)
             {
+                UserDataManager.instance.SelectedUserShip = GameDataManager.instance.GetUserShipTypeByUid(mSelectedShopItemUid);
                 ForceToReloadLobby();
             }
 

@@ -240,8 +240,8 @@ namespace Protocol {
       IT_StarterPackage2 = 92,
       [global::ProtoBuf.ProtoEnum(Name=@"IT_StarterPackage3", Value=93)]
       IT_StarterPackage3 = 93,
-      [global::ProtoBuf.ProtoEnum(Name=@"EQUIPMENT", Value=94)]
-      EQUIPMENT = 94,
+      // the ships, under the name the ship select panel uses
+      EQUIPMENT = IT_UserShip,
       // the egg shop items, under the name the festival shop uses
       MonsterGacha = IT_MonsterEgg,
       [global::ProtoBuf.ProtoEnum(Name=@"Attention", Value=95)]

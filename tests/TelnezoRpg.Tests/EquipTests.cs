@@ -103,6 +103,42 @@ namespace TelnezoRpg.Tests
             Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgMonster3DInfo(Clone)"));
         }
 
+        [Fact]
+        public void TheShipSelectListsBothShipsWithTheUsersOneChosenChangesToTheOtherAndOffersAShipNotOwned()
+        {
+            GameSession.ToLobby();
+            string panel = Ship + "Main/Contents/DlgShip_SelectPanel/Main/";
+            string list = panel + "Select/List/ScrollView/";
+            MsgUserShip rare = UserDataManager.instance.GetUserShipByShopUid(8701);
+            try
+            {
+                GameSession.Do("open", "DlgShip");
+                Assert.Equal("Basic Ship", GameSession.Label(list + "Cell_0/Title/TxtName"));
+                Assert.Equal("Rare Ship", GameSession.Label(list + "Cell_1/Title/TxtName"));
+                Assert.NotNull(Player.Program.Find(list + "Cell_0/Select"));
+
+                GameSession.Do("click", list + "Cell_1");
+                GameSession.Do("click", panel + "BtnChange");
+                // The server says the ship changed: the rare one is the user's now, and the lobby offers to load it.
+                Assert.Equal("Load this airship?", GameSession.Label("UIRoot/Container/DialogBase/DlgMessageBox(Clone)/Dialog/Message/Main"));
+                Assert.Equal(ShipLobbyType.RARE3, UserDataManager.instance.SelectedUserShip);
+                Assert.NotNull(Player.Program.Find(list + "Cell_1/Select"));
+
+                // Its rental over, the rare ship is offered for purchase.
+                rare.expire_date = 1;
+                GameSession.ToLobby();
+                GameSession.Do("open", "DlgShip");
+                GameSession.Do("click", list + "Cell_1");
+                Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgInstantShop(Clone)/Dialog/Panel/Item8701"));
+            }
+            finally
+            {
+                rare.expire_date = 4100000000;
+                UserDataManager.instance.SelectedUserShip = ShipLobbyType.DEFAULT;
+                Dialog.Clear();
+            }
+        }
+
         private const string Ship = "UIRoot/Container/DialogBase/DlgShip(Clone)/Dialog/";
         private const string Module = "UIRoot/Container/DialogBase/DlgShipEngineModule(Clone)/Dialog/";
 

@@ -148,6 +148,8 @@ namespace TelnezoRpg
             mShopMetas.Clear(); mShopItemBundles.Clear(); mSummonMonsters.Clear(); mMetas.Clear();
             mFriends.Clear(); mFriendRequests.Clear(); mRecommendedFriends.Clear(); mMonsterSlots.Clear(); mRecommendParties.Clear();
             mBoosters.Clear(); mColossusMonsterSlots.Clear(); mClanMembers.Clear(); mSingles.Clear();
+            // The login names no ship in use: the user's lobby ship is the default one until a change is made.
+            SelectedUserShip = ShipLobbyType.DEFAULT;
         }
 
         /// <summary>Stores one value of an answer's member by its type (and, where types repeat, its name).</summary>
