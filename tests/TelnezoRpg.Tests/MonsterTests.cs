@@ -582,7 +582,7 @@ namespace TelnezoRpg.Tests
             bool weekend = GameTime.GetDayOfWeekAsOpenDay() == MsgGeneralDungeonStageInfo.OpenDay.OPEN_DAY_SAT || GameTime.GetDayOfWeekAsOpenDay() == MsgGeneralDungeonStageInfo.OpenDay.OPEN_DAY_SUN;
             GameSession.Do("click", dlg + "List/ScrollView/Cell_3");
             Assert.Null(Player.Program.Find(dlg + "List/ScrollView/Cell_2/Selected"));
-            Assert.Equal(weekend ? "Go to the Water Dungeon for the stones?" : "The Water Dungeon (Water Star Stones) opens on weekends.", GameSession.Label(dlg + "Label"));
+            Assert.Equal(weekend ? "Go to the Water Dungeon for the stones?" : "The Water Dungeon (Water Star Stones) is not open today.", GameSession.Label(dlg + "Label"));
             Assert.Equal(weekend, Player.Program.Find(dlg + "BtnShortCut").GetComponent<UIButton>().isEnabled);
 
             // The magic dungeon, open every day, opens to those who cleared its hard meadow (of stage 2001, cleared in the account).
