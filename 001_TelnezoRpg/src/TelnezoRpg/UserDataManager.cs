@@ -230,13 +230,7 @@ namespace TelnezoRpg
                 return;
             }
             if (value is MsgClan) { if (name == "clan") mSingles["clan"] = value; return; }
-            if (value is MsgClanEmblem)
-            {
-                List<MsgClanEmblem> emblems = Single<List<MsgClanEmblem>>(name);
-                if (emblems == null || first) { emblems = new List<MsgClanEmblem>(); mSingles[name] = emblems; }
-                emblems.Add((MsgClanEmblem)value);
-                return;
-            }
+            if (value is MsgClanEmblem) { AddToNamedList(name, (MsgClanEmblem)value, first); return; }
             if (value is MsgClanSeasonHistory) { mSingles["clan_season_history"] = value; return; }
             if (value is MsgCVCPhaseHistory || value is MsgCVCMemberSlotInfo) { mSingles[name] = value; return; }
             if (value is MsgUserCVCMember)
@@ -267,13 +261,7 @@ namespace TelnezoRpg
                 else if (name == "clan_member_list" || name == "clan_members") { if (first) mClanMembers.Clear(); mClanMembers.Add((MsgUserClanMember)value); }
                 return;
             }
-            if (value is MsgScenarioBattleClearHistory)
-            {
-                List<MsgScenarioBattleClearHistory> history = Single<List<MsgScenarioBattleClearHistory>>(name);
-                if (history == null || first) { history = new List<MsgScenarioBattleClearHistory>(); mSingles[name] = history; }
-                history.Add((MsgScenarioBattleClearHistory)value);
-                return;
-            }
+            if (value is MsgScenarioBattleClearHistory) { AddToNamedList(name, (MsgScenarioBattleClearHistory)value, first); return; }
             if (value is MsgUserExplorationData)
             {
                 foreach (MsgUserExploration exploration in ((MsgUserExplorationData)value).datas_exploration)
@@ -282,13 +270,7 @@ namespace TelnezoRpg
                 }
                 return;
             }
-            if (value is MsgFriendDungeonFindHistory && name == "special_guardian_dungeons")
-            {
-                List<MsgFriendDungeonFindHistory> dungeons = Single<List<MsgFriendDungeonFindHistory>>(name);
-                if (dungeons == null || first) { dungeons = new List<MsgFriendDungeonFindHistory>(); mSingles[name] = dungeons; }
-                dungeons.Add((MsgFriendDungeonFindHistory)value);
-                return;
-            }
+            if (value is MsgFriendDungeonFindHistory && name == "special_guardian_dungeons") { AddToNamedList(name, (MsgFriendDungeonFindHistory)value, first); return; }
             if (value is MsgContract || value is MsgReviveMonsterData || value is MsgCaptureFestival || value is MsgSpecialGuardianDungeonDate || value is MsgGachaShopEvent)
             {
                 mSingles[name] = value;
@@ -380,6 +362,14 @@ namespace TelnezoRpg
                 friend.state = state;
                 to.Add(friend);
             }
+        }
+
+        /// <summary>Adds the value to the list kept under the answer's member name, begun anew by that member's first value.</summary>
+        private void AddToNamedList<T>(string name, T value, bool first)
+        {
+            List<T> list = Single<List<T>>(name);
+            if (list == null || first) { list = new List<T>(); mSingles[name] = list; }
+            list.Add(value);
         }
 
         private static void Upsert<T>(List<T> list, T value, Func<T, ulong> key)
