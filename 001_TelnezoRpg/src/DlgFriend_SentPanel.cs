@@ -10,7 +10,6 @@ using UnityEngine;
 public class DlgFriend_SentPanel : DlgFriend_BasePanel {
 	private List<MsgFriend> prevFriendWaitings;
 	private System.Collections.Generic.HashSet<ulong> mCancelList = new System.Collections.Generic.HashSet<ulong>();
-	System.Comparison<MsgFriend> mComparer = new System.Comparison<MsgFriend>(Utils.CompareFriendByLastLogin);
 
 	// constructor
 	public DlgFriend_SentPanel() {}
@@ -64,41 +63,10 @@ public class DlgFriend_SentPanel : DlgFriend_BasePanel {
 
 	private void ReloadItems(bool force = false)
     {
-        Transform scrollTrans = transform.Find("List/ScrollView");
-        int friendsNum = this.prevFriendWaitings.Count;
-        if (friendsNum > 0) {
-            // Sorted on each reload so row indexes match last-login order; an empty list needs no
-            // sort.
-            this.prevFriendWaitings.Sort(this.mComparer);
-        }
-        var inftview = scrollTrans.GetComponent<UIInfiniteTableView>();
-        inftview.InitOrRefresh(friendsNum, (UIInfiniteTableCellItem item, int index) => {
-            friendsNum = this.prevFriendWaitings.Count;
-            GameObject itemObj = item.Target;
-            var itemScr = itemObj.GetComponent<DlgFriend_FriendsItem>();
-            // The row is filled only when the index is within the current list.
-            if (index < this.prevFriendWaitings.Count) {
-                MsgFriend friend = this.prevFriendWaitings[index];
-                itemScr.SetData(DlgFriend_FriendsItem.ItemType.SentRequest, friend);
-                // A cancelled request stays in its row, but its cancel button is hidden.
-                itemScr.SetBtnRequestCancel(!this.mCancelList.Contains(friend.user_id));
-                itemScr.SetOnBtnIcon = (DlgFriend_FriendsItem selectedItem, MsgFriend friend_) => {
-                    this.mParentDlg.ShowFriendUserMonster(friend_);
-                    return true;
-                };
-            }
-        }, null);
-
-        // Only a forced refresh scrolls back to the start; plain reloads after a cancel keep the
-        // scroll position.
-        if (force)
-        {
-            inftview.ResetPosition();
-        }
-
-        // The empty-list message shows only when no requests were loaded.
-        bool showMsg = (friendsNum == 0);
-        NGUITools.SetActive(transform.Find("TxtMsg").gameObject, showMsg);
+        // A cancelled request stays in its row, but its cancel button is hidden.
+        ReloadList(this.prevFriendWaitings, DlgFriend_FriendsItem.ItemType.SentRequest, force, (DlgFriend_FriendsItem itemScr, MsgFriend friend) => {
+            itemScr.SetBtnRequestCancel(!this.mCancelList.Contains(friend.user_id));
+        });
 	}
 
     public void OnPacketRspCancelMakeFriend(HttpResponseCode httpCode, Result resCode, RspCancelMakeFriend rsp)
