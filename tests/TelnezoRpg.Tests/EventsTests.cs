@@ -265,6 +265,20 @@ namespace TelnezoRpg.Tests
                 Assert.Equal("League bonus x1.2", GameSession.Label(MonthlyScene + "Bottom/BottomRight/ArenaBuffInfo/Txt"));
                 Assert.Equal("1/2", GameSession.Label(MonthlyScene + "Bottom/BottomRight/Mission/Count"));
                 Assert.NotNull(Player.Program.Find("FullSceneMonthlyMonster/MonsterRoot/monster_1003"));
+                Assert.Equal("A fin that rides the tide pools, gone with the first wave.", GameSession.Label(MonthlyScene + "Top/TopRight/Story/ScrollView/StoryItem1"));
+                // A drag on the scene turns the camera about Aquafin; lifted, the camera orbits again by itself. No touch throws.
+                string errors = GameSession.Errors(() =>
+                {
+                    GameSession.Do("wait", "2");
+                    Transform camera = Player.Program.Find("FullSceneMonthlyMonster/Sequences/mTrCamera").transform;
+                    Vector3 orbiting = camera.position;
+                    GameSession.Do("drag", "FullSceneMonthlyMonster/MonsterRoot/monster_1003 -200 0");
+                    Vector3 dragged = camera.position;
+                    Assert.NotEqual(orbiting, dragged);
+                    GameSession.Do("wait", "3");
+                    Assert.NotEqual(dragged, camera.position);
+                });
+                Assert.DoesNotContain("Exception", errors);
                 // The story opens the Starmon's page of the dictionary.
                 GameSession.Do("click", MonthlyScene + "Top/TopRight/Story");
                 Assert.NotNull(Player.Program.Find("UIRoot/Container/DialogBase/DlgMonsterDictionary_SpawnStage_Monster(Clone)"));

@@ -1,5 +1,6 @@
 // Stand-in only: Object.Instantiate's copy of a GameObject tree. Components are copied as Unity
-// serializes them (public and [SerializeField] fields); references inside the tree point to the copy.
+// serializes them (public and [SerializeField] fields, serializable structs and classes field by field);
+// references inside the tree point to the copy.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -112,7 +113,9 @@ namespace UnityEngine
         static bool Copy(object value, Dictionary<Object, Object> map, int depth, out object result)
         {
             result = value;
-            if (value == null || value is string || value.GetType().IsValueType)
+            if (value == null || value is string || value.GetType().IsPrimitive || value.GetType().IsEnum)
+                return true;
+            if (value.GetType().IsValueType && !value.GetType().IsDefined(typeof(SerializableAttribute), false))
                 return true;
             Object o = value as Object;
             if (!ReferenceEquals(o, null))

@@ -34,7 +34,8 @@ public class EasyTouch : MonoBehaviour
 
     /// <summary>
     /// Stand-in only: one finger on the object, at its place (the screen is the world's plane here), moved by
-    /// delta screen pixels (a drag when it moves: it starts at the first tenth of the way) and lifted.
+    /// delta screen pixels (a drag when it moves: it starts at the first tenth of the way; the finger, still down,
+    /// is then at the end of it) and lifted.
     /// </summary>
     public static void Touch(GameObject pickObject, Vector2 delta)
     {
@@ -45,6 +46,7 @@ public class EasyTouch : MonoBehaviour
         if (delta.x != 0f || delta.y != 0f)
         {
             On_DragStart?.Invoke(new Gesture { pickObject = pickObject, position = at + delta * 0.1f, startPosition = at, touchCount = 1 });
+            On_TouchDown?.Invoke(new Gesture { pickObject = pickObject, position = at + delta, startPosition = at, touchCount = 1 });
             On_DragEnd?.Invoke(new Gesture { pickObject = pickObject, position = at + delta, startPosition = at, touchCount = 1 });
         }
         On_TouchUp?.Invoke(new Gesture { pickObject = pickObject, position = at + delta, startPosition = at, touchCount = 1 });
