@@ -113,9 +113,9 @@ namespace UnityEngine
         static bool Copy(object value, Dictionary<Object, Object> map, int depth, out object result)
         {
             result = value;
-            if (value == null || value is string || value.GetType().IsPrimitive || value.GetType().IsEnum)
-                return true;
-            if (value.GetType().IsValueType && !value.GetType().IsDefined(typeof(SerializableAttribute), false))
+            Type type = value?.GetType();
+            if (value == null || value is string || type.IsPrimitive || type.IsEnum
+                || type.IsValueType && !type.IsDefined(typeof(SerializableAttribute), false))
                 return true;
             Object o = value as Object;
             if (!ReferenceEquals(o, null))
@@ -140,7 +140,6 @@ namespace UnityEngine
                 result = copy;
                 return true;
             }
-            Type type = value.GetType();
             if (value is IList && type.IsGenericType)
             {
                 IList list = (IList)Activator.CreateInstance(type);
