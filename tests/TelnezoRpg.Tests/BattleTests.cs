@@ -355,8 +355,10 @@ namespace TelnezoRpg.Tests
         {
             ReadyToBattle(GameDataManager.instance.GetGoldDungeonSubStage().uid);
             GameSession.Do("click", ReadyPath + "BtnBattle");
-            Assert.True(GameSession.Until(() => BattleOfTheScene() != null && !BattleOfTheScene().IsWaiting, 20f));
+            Assert.True(GameSession.Until(() => BattleOfTheScene() != null && !BattleOfTheScene().IsWaiting && BattleOfTheScene().AllOurTeam.Count > 0, 20f));
             BattleManager bm = BattleOfTheScene();
+            // The battle starts when the scene's login answers, in any frame; the portraits take their turn at their next update.
+            Player.Program.RunSeconds(0.1f);
             var first = bm.AllEnemyTeam[0].battleActor;
 
             // A touch acts in the monster's turn, a second one in the same round does nothing; the round goes on
