@@ -498,7 +498,7 @@ public class BattleMemberController : MonoBehaviour
     {
         mDead = b;
 
-        GetComponent<UIWidget>().alpha = 0.15f;
+        GetComponent<UIWidget>().alpha = (b == true ? 0.15f : (mTouchEnabled == true ? 1f : 0.65f));
     }
 
     public void RefreshSilence(bool curr)
