@@ -266,7 +266,8 @@ namespace Clover
                 yield return wwwFile;
 				// Stored under fd.name, which equals the lookup key because mNameToFileData is
 				// keyed by the same name.
-				mNameToAssetBundle[fd.name] = wwwFile.assetBundle;
+				if (string.IsNullOrEmpty(wwwFile.error) && wwwFile.assetBundle != null)
+					mNameToAssetBundle[fd.name] = wwwFile.assetBundle;
 				wwwFile.Dispose ();
             } else {
                 CloverLog.Log (name + " is not exists.");
