@@ -55,8 +55,8 @@ public class CtrlSlider : MonoBehaviour
         if (mLbCounter != null)
         {
             uint newCount = 0;
-            // When MaxCount is 0 or 1, a slider drag always resolves to 0.
-            if (MaxCount <= 1)
+            // When MaxCount is 0, a slider drag always resolves to 0.
+            if (MaxCount == 0)
             {
                 newCount = 0;
             }
