@@ -39,6 +39,10 @@ public class DailyQuestStatusBoard : MonoBehaviour {
     void Refresh() {
         GetQuestInfo();
 
+        if( mQuests == null || mUserQuests == null ) {
+            return;
+        }
+
         // Exact equality only, so a count above goal_count still shows the panel.
         if( mUserQuests.count == mQuests.goal_count ) {
             return;
