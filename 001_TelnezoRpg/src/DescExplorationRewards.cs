@@ -36,6 +36,7 @@ public class DescExplorationRewards : MonoBehaviour
         if (user_data != null && 
             (user_data.IsStillExploring() || user_data.IsAbleToRecieve()))
         {
+            lucky_prob = 0;
             var lucky_uitem = GameDataManager.instance.GetItem(user_data.item);
             
             if (lucky_uitem != null && lucky_uitem.mapsearch_lucky_item_data != null)
