@@ -103,6 +103,8 @@ public class DlgCaptureFestival_BaseBox : MonoBehaviour
 			tc		= GameDataManager.instance.GetNextCaptureFestivalTicketCondition(type, Protocol.MsgCaptureFestivalTicketCondition.TicketConditionActor.GLOBAL_STAT, 0);
 		}
 
+		if(tc == null) return;
+
 		Transform		trTitle		= transform.Find("Contents/GiftInfo/TxtTitle");
 		if(trTitle == null) return;
 		Transform		trCount		= transform.Find("Contents/GiftInfo/Gift/TxtCount");

@@ -131,6 +131,11 @@ public class DlgSuperEvolutionFestival_BaseBox : MonoBehaviour
         {
             nextReward = GameDataManager.instance.GetSEFNextRewardData(type, MsgSuperEvolutionFestivalReward.Actor.OTHER, 0);
         }
+
+        if (nextReward == null)
+        {
+            return;
+        }
         
         Transform nextRewardCountTr = transform.Find("Contents/GiftInfo/TxtTitle");
         if (nextRewardCountTr == null)
@@ -149,7 +154,6 @@ public class DlgSuperEvolutionFestival_BaseBox : MonoBehaviour
 
         if (nextRewardCountLabel != null && nextRewardLabel != null)
         {
-            // nextReward is not null-checked; when no next reward exists this line throws.
             nextRewardCountLabel.text = string.Format(StringTable.Get("ustr.festival.capture.aim.count"), Utils.ToCurrency(nextReward.count));
             nextRewardLabel.text = nextReward.reward.amount.ToString();
         }
