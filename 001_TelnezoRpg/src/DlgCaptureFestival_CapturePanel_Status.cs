@@ -70,6 +70,7 @@ public class DlgCaptureFestival_CapturePanel_Status : MonoBehaviour
         {
             captureFestivalTicketCondition = GameDataManager.instance.GetNextCaptureFestivalTicketCondition(type, MsgCaptureFestivalTicketCondition.TicketConditionActor.Global, 0);
         }
+        if (captureFestivalTicketCondition == null) return;
 
         var trTitle = transform.Find("GiftInfo/TxtTitle");
         if (trTitle == null) return;
