@@ -42,14 +42,11 @@ public class DlgCaptureFestival_Chat : MonoBehaviour
         mCaptureFestivalEventMessages = UserDataManager.instance.CaptureFestivalEventMessages;
     }
 
-    private void Start()
-    {
-        StartCoroutine(Show());
-    }
-
     protected virtual void OnEnable()
     {
         Client.instance.RegisterPacketHandler(this, 10);
+        mIsSendRequest = false;
+        StartCoroutine(Show());
     }
 
     protected virtual void OnDisable()

@@ -36,14 +36,11 @@ public class DlgSuperEvolutionFestival_Chat : MonoBehaviour
         this.mFestivalEventMessages = SEFManager.instance.SuperEvolutionFestivalWishMessages;
     }
 
-    private void Start()
-    {
-        this.StartCoroutine(this.Show());
-    }
-
     protected virtual void OnEnable()
     {
         TelnezoRpg.Client.instance.RegisterPacketHandler(this, 10);
+        this.mIsSendRequest = false;
+        this.StartCoroutine(this.Show());
     }
 
     protected virtual void OnDisable()
