@@ -227,7 +227,7 @@ public class DlgChat_PublicPanel : MonoBehaviour
                 else
                 {
                     DlgChat_Item chatItem = cell.Target.gameObject.GetComponent<DlgChat_Item>();
-                    SetDlgChatItem(chatItem, item, SetHeight: false);
+                    SetDlgChatItem(chatItem, item, SetHeight: true);
 
                     mListPublicChat.ScrollToEnd(true);
                 }
