@@ -139,7 +139,7 @@ public class DlgClanManageLobby_Members_Item : MonoBehaviour
 					// can be kicked. Example: a 7-day setting gives 604800 seconds, so a login 8
 					// days ago enables the button.
 					bool canKick = GameTime.ServerUtcNow - (long)((ulong)memberData.last_login) > (long)protectionSeconds;
-					this.mBtnKickMembers.isEnabled = canKick;
+					this.mBtnKickMembers.isEnabled = this.mBtnKickMembers.isEnabled && canKick;
 				}
 				else
 				{
