@@ -271,6 +271,10 @@ public class DlgClanVersus_BattleField_AirShip : MonoBehaviour
         {
             mTexAirShip.color = NGUIMath.HexToColor(0x3B3B3BFF);
         }
+        else
+        {
+            mTexAirShip.color = Color.white;
+        }
     }
 
     private void RefreshBattleCount()
@@ -317,7 +321,14 @@ public class DlgClanVersus_BattleField_AirShip : MonoBehaviour
 
         // The effect is only rebuilt when it changes, so refreshing repeatedly does not respawn
         // the same effect every time.
-        if(string.IsNullOrEmpty(effectName) || mPrevStatusEffectName.Equals(effectName))
+        if(string.IsNullOrEmpty(effectName))
+        {
+            mPrevStatusEffectName = string.Empty;
+            NGUITools.DestroyChildren(mTrBattleStatus);
+            return;
+        }
+
+        if(mPrevStatusEffectName.Equals(effectName))
         {
             return;
         }
