@@ -193,8 +193,8 @@ public class DlgDarkContract_BonusPanel : MonoBehaviour
 
         // currPoint is the count of bonus items already reached, taken as the index of the first
         // item past day_cnt. If every item is reached, the loop never breaks and currPoint stays
-        // 0.
-        var currPoint = 0;
+        // at the full item count.
+        var currPoint = mDailyBonus.bonus_items.Count;
 
         for (var i = 0; i < mDailyBonus.bonus_items.Count; i++)
         {
@@ -216,18 +216,15 @@ public class DlgDarkContract_BonusPanel : MonoBehaviour
     {
         var nextItem = NextItem;
 
-        // Once everything is claimed, NextItem is null and the reward slots keep their last state.
-        if (nextItem == null)
-        {
-            return;
-        }
+        // Once everything is claimed, NextItem is null and no slot gets the next tag.
+        var hasNext = nextItem != null;
 
         for (int i = 0; i < REWARDS_COUNT; i++)
         {
             // Slot index is 1-based: i + 1 decides quest versus level labeling in the RewardItem.
             // A slot counts as completed once its day is at or below day_cnt. Only the slot
             // matching NextItem's day gets the next tag.
-            mRewardItems[i].SetData(i + 1, mDailyBonus.bonus_items[i], (mDailyBonus.bonus_items[i].day <= mContract.day_cnt), mDailyBonus.bonus_items[i].day == nextItem.day);
+            mRewardItems[i].SetData(i + 1, mDailyBonus.bonus_items[i], (mDailyBonus.bonus_items[i].day <= mContract.day_cnt), hasNext && mDailyBonus.bonus_items[i].day == nextItem.day);
         }
     }
 

@@ -156,9 +156,9 @@ public class DlgLightContract_BonusPanel : MonoBehaviour
 	{
 		MsgMonster monster = TelnezoRpg.GameDataManager.instance.GetMonster(mContract.monster_uid);
 		MsgContractorSeason contractorSeasonByUid = TelnezoRpg.GameDataManager.instance.GetContractorSeasonByUid(mContract.contractor_uid);
-		int num = 0;
-		// num is the index of the next unclaimed reward, i.e. how many were claimed; it stays 0
-		// when every reward is claimed.
+		int num = mDailyBonus.bonus_items.Count;
+		// num is the index of the next unclaimed reward, i.e. how many were claimed; it stays at
+		// the full item count when every reward is claimed.
 		for (int i = 0; i < mDailyBonus.bonus_items.Count; i++)
 		{
 			if (mDailyBonus.bonus_items[i].day > mContract.day_cnt)
@@ -175,16 +175,13 @@ public class DlgLightContract_BonusPanel : MonoBehaviour
 
 	private void UpdateRewards()
 	{
-		// When every reward is claimed, NextItem is null and the slots keep their previous state.
+		// When every reward is claimed, NextItem is null and no slot gets the next tag.
 		MsgDailyBonus.MsgDailyBonusItem nextItem = NextItem;
-		if (nextItem != null)
+		for (int i = 0; i < 10; i++)
 		{
-			for (int i = 0; i < 10; i++)
-			{
-				// Assumes bonus_items holds at least ten entries; index i+1 is passed but the slot
-				// label shows the item's day.
-				mRewardItems[i].SetData(i + 1, mDailyBonus.bonus_items[i], mDailyBonus.bonus_items[i].day <= mContract.day_cnt, mDailyBonus.bonus_items[i].day == nextItem.day);
-			}
+			// Assumes bonus_items holds at least ten entries; index i+1 is passed but the slot
+			// label shows the item's day.
+			mRewardItems[i].SetData(i + 1, mDailyBonus.bonus_items[i], mDailyBonus.bonus_items[i].day <= mContract.day_cnt, nextItem != null && mDailyBonus.bonus_items[i].day == nextItem.day);
 		}
 	}
 
