@@ -119,13 +119,13 @@ public class DlgDungeon_Item_SpecialGuardian : DlgDungeon_Item_Base
 
             System.DateTime expireDate = GameTime.GetDateTimeFromUnixTime(mExpireDate);
             System.DateTime currDate = GameTime.DTUserNow;
-            // leftTime.Hours only holds 0 to 23, so a dungeon 1 day 2 hours away shows as 2 hours;
-            // the whole-day part is not shown.
+            // Whole days are folded into the hour count, so a dungeon 1 day 2 hours away shows as
+            // 26 hours.
             System.TimeSpan leftTime = expireDate - currDate;
 
             if (leftTime.TotalSeconds > 0)
             {
-                strLeftTime = string.Format(StringTable.Get("ustr.dlg.dungeon.substage.select.guardian.close.time"), leftTime.Hours, leftTime.Minutes, leftTime.Seconds);
+                strLeftTime = string.Format(StringTable.Get("ustr.dlg.dungeon.substage.select.guardian.close.time"), (int)leftTime.TotalHours, leftTime.Minutes, leftTime.Seconds);
             }
             else
             {

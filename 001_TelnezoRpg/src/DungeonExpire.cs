@@ -51,9 +51,8 @@ public class DungeonExpire : MonoBehaviour
 			TimeSpan gap = eTime - cTime;
 			if (gap.TotalSeconds > 0)
 			{
-				// Only Hours, Minutes and Seconds are shown; whole days are dropped, so 26 h left
-				// shows as 2 h.
-				timeString = String.Format(StringTable.Get("ustr.time.left"), gap.Hours, gap.Minutes, gap.Seconds);
+				// Whole days are folded into the hour count, so 26 h left shows as 26 h.
+				timeString = String.Format(StringTable.Get("ustr.time.left"), (int)gap.TotalHours, gap.Minutes, gap.Seconds);
 			}
 			else
 			{

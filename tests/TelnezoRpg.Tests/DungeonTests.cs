@@ -332,6 +332,9 @@ namespace TelnezoRpg.Tests
             Assert.Equal("Aquafin's Lair", GameSession.Label(list + "Cell_0/Title"));
             Assert.Equal("1/3", GameSession.Label(list + "Cell_0/BtnBattle/Count/Count"));
             Assert.Null(Player.Program.Find(list + "Cell_1"));
+            // The hours left count whole days too: the dungeon closes in 2100.
+            Player.Program.RunSeconds(1.1f);
+            Assert.Matches(@"^Closes in \d{5,}:\d\d:\d\d$", GameSession.Label(list + "Cell_0/Timer/TxtRemind"));
 
             GameSession.Do("click", list + "Cell_0/BtnBattle");
             GameSession.Do("click", Ready + "/BtnBattle");
