@@ -29,8 +29,8 @@ class DlgDungeon_Panel_Lupin : DlgDungeon_Panel_Base
         mLblBtnClue = trPanel.Find("BtnBattle/Table/Ticket1/TxtNum").GetComponent<UILabel>();
         mLbDungeonTitle = trPanel.Find("Info/Title/Txt").GetComponent<UILabel>();
 
-        // The season is read once here. mLupinDungeonSeason is later used without a null check by
-        // the timer and reward code, while the battle button looks the season up again.
+        // The season is read once here; the timer and the reward code skip a missing season, while
+        // the battle button looks the season up again.
         mLupinDungeonSeason = GameDataManager.instance.GetCurrLupinDungeonSeason();
 
         var trReward = trPanel.Find("Info/Reward/List");
@@ -62,7 +62,7 @@ class DlgDungeon_Panel_Lupin : DlgDungeon_Panel_Base
     {
         string strLeftTime = string.Empty;
 
-        if (mLblExpire != null)
+        if (mLblExpire != null && mLupinDungeonSeason != null)
         {
             System.DateTime expireDate = GameTime.GetDateTimeFromUnixTime(mLupinDungeonSeason.close_date);
             System.DateTime currDate = GameTime.DTUserNow;
@@ -103,6 +103,9 @@ class DlgDungeon_Panel_Lupin : DlgDungeon_Panel_Base
             mLblBtnClue.text = lupinDungeonSeason.clue_ticket_count.ToString();
 
         // 보상 몬스터들
+        if (mLupinDungeonSeason == null)
+            return;
+
         int term = 100;
         // Centres the reward icons on x = 0 with 100 units between them. With 3 rewards, posX is
         // -100, giving positions -100, 0 and 100.
@@ -162,7 +165,7 @@ class DlgDungeon_Panel_Lupin : DlgDungeon_Panel_Base
         }
 
         MsgUserLupinDungeon userLupinDungeon = UserDataManager.instance.UserLupinDungeon;
-        if (userLupinDungeon.clue_ticket_count < lupinDungeonSeason.clue_ticket_count)
+        if (userLupinDungeon == null || userLupinDungeon.clue_ticket_count < lupinDungeonSeason.clue_ticket_count)
         {
             DlgMessageBox.Create(StringTable.Get(StringTable.ID.uid_event_lupin_more_clue), DlgMessageBox.MsgBoxType.Confirm);
             return;
