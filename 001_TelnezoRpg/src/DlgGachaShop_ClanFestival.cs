@@ -66,6 +66,7 @@ public class DlgGachaShop_ClanFestival : Dialog
 
     // OpenGift.
     private ulong mOpenedGift = 0;
+    private MsgClanFestivalGift mOpenedGiftData = null;
     private MsgUserGift mRewardGift = null;
     private MsgUserGift mHeroEssenceGift = null;
     private uint mReceivedHeroEssenceAmount = 0;
@@ -205,7 +206,7 @@ public class DlgGachaShop_ClanFestival : Dialog
 
             if (mLblMasterMessage != null)
             {
-                if (mMaster.user_id == UserDataManager.instance.User.UserId)
+                if (mMaster != null && mMaster.user_id == UserDataManager.instance.User.UserId)
                 {
                     if (mInputBoxCollider != null)
                         mInputBoxCollider.enabled = true;
@@ -243,7 +244,7 @@ public class DlgGachaShop_ClanFestival : Dialog
             }
 
             if (mTrMasterMessageButton != null)
-                NGUITools.SetActive(mTrMasterMessageButton.gameObject, mMaster.user_id == UserDataManager.instance.User.UserId);
+                NGUITools.SetActive(mTrMasterMessageButton.gameObject, mMaster != null && mMaster.user_id == UserDataManager.instance.User.UserId);
         }
         else
         {
@@ -535,6 +536,7 @@ public class DlgGachaShop_ClanFestival : Dialog
             // mOpenedGift is the id last reported by a gift row or by the random reward dialog. If
             // that id is not in the list, nothing is removed and the list is left as it is.
             MsgClanFestivalGift findItem = mGiftList.Find(x => x.id == mOpenedGift);
+            mOpenedGiftData = findItem;
             if( findItem != null)
             {
                 mGiftList.Remove(findItem);
@@ -746,9 +748,9 @@ public class DlgGachaShop_ClanFestival : Dialog
     IEnumerator OpenEffect()
     {
         string path = string.Empty;
-        // Uses the gift list as it stands when the effect runs. If the opened id is no longer
-        // there, no effect plays and mTrDark stays as it was.
-        MsgClanFestivalGift delete = mGiftList.Find(x => x.id == mOpenedGift);
+        // Uses the gift found in the list when the open reply arrived. If none was found, no
+        // effect plays and mTrDark stays as it was.
+        MsgClanFestivalGift delete = mOpenedGiftData;
         if (delete == null)
             yield break;
 
