@@ -157,11 +157,14 @@ public class DlgGameResultPanel_Panel3_GoldDungeon : DlgGameResult_PanelBase
     {
         //골드 총합만 보여준다.
         uint _goldSum = 0;
-        // Every kept reward is summed as gold whatever its type, so the gold label shows only this
+        // Only gold rewards are summed, so the gold label shows only this
         // total.
         foreach (Protocol.MsgBattleRewardInfo _reward in mRewards)
         {
-            _goldSum += _reward.reward_delta;
+            if (_reward.reward_type == (int)RewardType.Gold)
+            {
+                _goldSum += _reward.reward_delta;
+            }
         }
 
         SetScore(_goldSum, mGoldLabel);
