@@ -102,8 +102,8 @@ public class DlgLightContract : Dialog
 
 	private void UpdateBonusPanel()
 	{
-		// The check is on Contract while LightContract is what gets displayed.
-		if (TelnezoRpg.UserDataManager.instance.Contract != null)
+		// The check is on LightContract, which is what gets displayed.
+		if (TelnezoRpg.UserDataManager.instance.LightContract != null)
 		{
 			mBonusPanel.SetData(TelnezoRpg.UserDataManager.instance.LightContract);
 			mBonusPanel.Show(isShow: true);
