@@ -164,8 +164,7 @@ public class DlgLupinBattleResult : Dialog
         UILabel label = mScorePanel.Find("Label").GetComponent<UILabel>();
         label.text = StringTable.Get("ustr.clan.battle.result.total.score");
 
-        // A zero or negative score skips the tween, and then ShowTouchToNext is never started from
-        // here, so the tap prompt stays hidden.
+        // A zero or negative score skips the tween, and the tap prompt is then started directly.
         if (mLupinDungeonBattleResultData.score > 0)
         {
             LeanTween.value(
@@ -183,6 +182,7 @@ public class DlgLupinBattleResult : Dialog
         else
         {
             OnUpdateNumber(0, 1);
+            StartCoroutine(ShowTouchToNext());
         }
     }
 
