@@ -49,10 +49,10 @@ public class DlgLupinReadyToBattle : Dialog
 
 		MsgLupinDungeonSeason dungeon_season = GameDataManager.instance.GetCurrLupinDungeonSeason();
 		
-		CloverLog.Log(SettingDataManager.instance.LastestLupinDungeonSelectStage + " " + dungeon_season.uid.ToString() + " " + dungeon_season.seq_adventure);
-
 		if (dungeon_season != null) 
 		{
+			CloverLog.Log(SettingDataManager.instance.LastestLupinDungeonSelectStage + " " + dungeon_season.uid.ToString() + " " + dungeon_season.seq_adventure);
+
 			// The sequence plays once per season: the stored uid is replaced after playing, so a
 			// reopen in the same season skips it.
 			if (SettingDataManager.instance.LastestLupinDungeonSelectStage != dungeon_season.uid.ToString()) {
