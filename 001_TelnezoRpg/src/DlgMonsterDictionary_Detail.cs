@@ -111,5 +111,17 @@ public class DlgMonsterDictionary_Detail : Dialog {
         mTrMonster.localRotation = mOriginMonsterQuaternion;
         NGUITools.SetActive(mGoFootPanel, false);
         Destroy(mGoFootPanel);
+
+        if (mCamera != null) {
+            RenderTexture rt = mCamera.targetTexture;
+            mCamera.targetTexture = null;
+            mTexMonster.mainTexture = null;
+            if (rt != null) {
+                rt.Release();
+                Destroy(rt);
+            }
+            Destroy(mCamera.gameObject);
+            mCamera = null;
+        }
     }
 }

@@ -12,5 +12,9 @@ namespace UnityEngine
         public bool autoGenerateMips { get; set; }
 
         public int antiAliasing { get; set; }
+
+        public void Release()
+        {
+        }
     }
 }
