@@ -82,17 +82,18 @@ public class DlgMonsterFilter : Dialog
             filter_grade.Add(grade);
             // Selecting S also adds B, and deselecting S removes B. Both must change together, or
             // B stays in the list with no visible check.
-            if(grade == MonsterGrade.S)
+            if(grade == MonsterGrade.S && !filter_grade.Contains(MonsterGrade.B))
             {
                 filter_grade.Add(MonsterGrade.B);
+                ToggleGradeBtn(MonsterGrade.B);
             }
         }
         else
         {
             filter_grade.Remove(grade);
-            if (grade == MonsterGrade.S)
+            if (grade == MonsterGrade.S && filter_grade.Remove(MonsterGrade.B))
             {
-                filter_grade.Remove(MonsterGrade.B);
+                ToggleGradeBtn(MonsterGrade.B);
             }
         }
 
@@ -192,6 +193,17 @@ public class DlgMonsterFilter : Dialog
     {
         var trCheck = button.transform.Find("Check");
         NGUITools.SetActive(trCheck.gameObject, !trCheck.gameObject.activeInHierarchy);
+    }
+
+    private void ToggleGradeBtn(MonsterGrade grade)
+    {
+        foreach (UIButton gradeBtn in mTrGradeBtns.GetComponentsInChildren<UIButton>())
+        {
+            if (ToGrade(gradeBtn) == grade)
+            {
+                SetBtnOn(gradeBtn);
+            }
+        }
     }
 
     /// <summary>
