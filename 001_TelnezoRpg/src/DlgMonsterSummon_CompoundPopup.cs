@@ -331,10 +331,17 @@ public class DlgMonsterSummon_CompoundPopup : Dialog
         else if (resCode == Result.SUMMON_NOT_ENOUGH_GOLD)
         {            
             // Recalculates the shortfall with the client's current gold after the server refused.
-            // If the client still holds at least the price, this unsigned subtraction wraps
-            // around.
-            uint gold = mSummonableItem.Summon.price.price - UserDataManager.instance.User.Gold;
-            Utils.GoldInstantBuyOrShop(StringTable.Get("ustr.do.summon"), gold);
+            // If the client still holds at least the price, the gold shop is offered instead.
+            uint ownedGold = UserDataManager.instance.User.Gold;
+            if (ownedGold < mSummonableItem.Summon.price.price)
+            {
+                uint gold = mSummonableItem.Summon.price.price - ownedGold;
+                Utils.GoldInstantBuyOrShop(StringTable.Get("ustr.do.summon"), gold);
+            }
+            else
+            {
+                Utils.GoGoldShopWithConfirmDialog();
+            }
         }
 
         // 기간이 만료된 미니이벤트소환.

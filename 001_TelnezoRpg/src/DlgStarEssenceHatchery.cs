@@ -311,9 +311,16 @@ public class DlgStarEssenceHatchery : Dialog
         else if(resCode == Result.BILLING_NOT_ENOUGH_GOLD)
         {
             // The shortfall is recomputed from current gold, since gold may have changed since the
-            // request.
-            uint gold = StarEssence.use_price.price - UserDataManager.instance.User.Gold;
-            Utils.GoldInstantBuyOrShop(StringTable.Get("ustr.do.summon"), gold);
+            // request. If the client still holds at least the price, the gold shop is offered.
+            uint ownedGold = UserDataManager.instance.User.Gold;
+            if (ownedGold < StarEssence.use_price.price)
+            {
+                Utils.GoldInstantBuyOrShop(StringTable.Get("ustr.do.summon"), StarEssence.use_price.price - ownedGold);
+            }
+            else
+            {
+                Utils.GoGoldShopWithConfirmDialog();
+            }
         }
         else
         {
