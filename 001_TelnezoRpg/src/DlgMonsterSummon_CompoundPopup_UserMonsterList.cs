@@ -101,10 +101,12 @@ public class DlgMonsterSummon_CompoundPopup_UserMonsterList : Dialog
 
                         DlgMessageBox msq = DlgMessageBox.Create(message, DlgMessageBox.MsgBoxType.CancelableConfirm).setOkButtonTitle(StringTable.Get("ustr.ok"));
                         msq.SetOnDialogMsg = (dlgMsg) => {
-                            // Runs on any message from the box, confirm or cancel alike, because
-                            // dlgMsg is not checked.
-                            UpdateSelect(userMonster);
-                            UpdateBtnSelect();
+                            // Runs only when the box is confirmed; cancel leaves the selection as it was.
+                            if (DlgMessageBox.IsPositiveMsg(dlgMsg))
+                            {
+                                UpdateSelect(userMonster);
+                                UpdateBtnSelect();
+                            }
                         };
                     }
                     
