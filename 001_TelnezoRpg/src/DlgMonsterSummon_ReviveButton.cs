@@ -58,8 +58,8 @@ public class DlgMonsterSummon_ReviveButton : DlgMonsterSummon_MainButton
         }
         else
         {
-            // At zero the current event is looked up again; a new one with a different uid
-            // replaces the monster and end time and the timer keeps going.
+            // At zero the current event is looked up again; a new one with a different uid or end
+            // time replaces the monster and end time and the timer keeps going.
             MsgReviveMonster latestReviveData = TelnezoRpg.GameDataManager.instance.GetReviveMonster(GameTime.DTUserNow);
             var beforeShow = TelnezoRpg.SettingDataManager.instance.LastReviveMonsterUID;
             if (latestReviveData == null)
@@ -68,7 +68,7 @@ public class DlgMonsterSummon_ReviveButton : DlgMonsterSummon_MainButton
                 CancelInvoke();
                 return;
             }
-            else if (latestReviveData != null && latestReviveData.uid != beforeShow)
+            else if (latestReviveData != null && (latestReviveData.uid != beforeShow || latestReviveData.close_date != mEndTimeStamp))
             {
                 var revive_monsters_uid = latestReviveData.revive_monsters_uid;
                 var random = TelnezoRpg.GameDataManager.instance.GetRandom(revive_monsters_uid);
