@@ -267,7 +267,7 @@ public class DlgMonsterSummon_RevivePopup : Dialog {
 		{
 			mLbTitle.text = StringTable.Get("ustr.dlg.monster.summon.button.revive");
 			// The event is chosen by the user's current time, so it can be null when no event is
-			// running. The close_date read below assumes one exists.
+			// running. The close_date read below is skipped in that case.
 			mReviveMonster = GameDataManager.instance.GetReviveMonster( GameTime.DTUserNow);
 		}
 		else if( mReviveType == ReviveType.SpecialRevive)
@@ -285,11 +285,14 @@ public class DlgMonsterSummon_RevivePopup : Dialog {
 		
 		Refresh();
 
-		// Refresh has already started the timer when an event exists. This repeats it
-		// unconditionally, with CancelInvoke absent here.
-		mEndTimeStamp = mReviveMonster.close_date;
-		// Ticks once per second, starting immediately, to detect when the event window closes.
-		InvokeRepeating( "UpdateRevivePopup", 0, 1.0f);
+		// Refresh has already started the timer when an event exists, so it is started here
+		// only when an event exists and the timer is not already running.
+		if( mReviveMonster != null && !IsInvoking( "UpdateRevivePopup"))
+		{
+			mEndTimeStamp = mReviveMonster.close_date;
+			// Ticks once per second, starting immediately, to detect when the event window closes.
+			InvokeRepeating( "UpdateRevivePopup", 0, 1.0f);
+		}
 	}
 
 	/// <summary>
@@ -696,11 +699,12 @@ public class DlgMonsterSummon_RevivePopup : Dialog {
 			
 			if( mReviveType == ReviveType.Revive)
 			{
-				// The result is used without a null check on the next line, so this step assumes a
-				// new regular event is always running.
+				// The result is null when no new regular event is running; the uid is stored only
+				// when one exists.
 				mReviveMonster = GameDataManager.instance.GetReviveMonster( now);
 				// 부활 팝업 알림 동일한 이벤트의 경우 알림을 하지 않도록 체크
-				SettingDataManager.instance.LastReviveMonsterUID = mReviveMonster.uid;
+				if( mReviveMonster != null)
+					SettingDataManager.instance.LastReviveMonsterUID = mReviveMonster.uid;
 
 				var dlg = DlgMessageBox.Create( StringTable.Get( "ustr.dlg.monster.summon.revive.refreshed"), DlgMessageBox.MsgBoxType.Confirm);
 				dlg.setOkButtonTitle( StringTable.Get( "ustr.summon.revive.refreshed.btn\n"));

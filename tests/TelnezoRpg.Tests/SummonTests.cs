@@ -569,6 +569,25 @@ namespace TelnezoRpg.Tests
         }
 
         [Fact]
+        public void ReviveOpensWhenNoRevivalIsRunning()
+        {
+            MsgReviveMonster running = GameDataManager.instance.GetReviveMonster(GameTime.DTUserNow);
+            ulong kept = running.close_date;
+            running.close_date = running.open_date;
+            try
+            {
+                string popup = null;
+                string errors = GameSession.Errors(() => popup = OpenFromSummon("Revive", "DlgMonsterSummon_RevivePopup"));
+                Assert.DoesNotContain("Exception", errors);
+                Assert.NotNull(Player.Program.Find(popup + "Title/Label"));
+            }
+            finally
+            {
+                running.close_date = kept;
+            }
+        }
+
+        [Fact]
         public void ReviveInfoListsTheStarmonsItMayReviveAndItsSpecialReward()
         {
             string popup = OpenFromSummon("Revive", "DlgMonsterSummon_RevivePopup");
