@@ -697,9 +697,28 @@ public class DlgMonsterSuperEvolutionSE : DlgMonsterSuperEvolutionBasePanel
 
     private void HighlightElementBtn(MonsterElementType met)
     {
-        // Button names are expected to follow "BtnElement" plus the enum's suffix, such as ME_2 to
-        // "BtnElement2". The chosen button is drawn normal and all others disabled.
-        string btnName = string.Format("BtnElement{0}", met.ToString().Replace("ME_", string.Empty));
+        // Button names follow "BtnElement" plus the element word, matching OnBtnElement, such as
+        // ELEMENT_TYPE_FIRE to "BtnElementFire". The chosen button is drawn normal and all others
+        // disabled.
+        string btnName = string.Empty;
+        switch (met)
+        {
+            case MonsterElementType.ELEMENT_TYPE_FIRE:
+                btnName = "BtnElementFire";
+                break;
+            case MonsterElementType.ELEMENT_TYPE_WATER:
+                btnName = "BtnElementWater";
+                break;
+            case MonsterElementType.ELEMENT_TYPE_TREE:
+                btnName = "BtnElementTree";
+                break;
+            case MonsterElementType.ELEMENT_TYPE_LIGHT:
+                btnName = "BtnElementLight";
+                break;
+            case MonsterElementType.ELEMENT_TYPE_DARK:
+                btnName = "BtnElementDark";
+                break;
+        }
         foreach (string key in mDicElementBtn.Keys)
         {
             UIButton item = mDicElementBtn[key];
