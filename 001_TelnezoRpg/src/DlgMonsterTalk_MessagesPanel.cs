@@ -272,8 +272,9 @@ public class DlgMonsterTalk_MessagesPanel : DlgMonsterTalk_BasePanel
                     }
                     bGetBest = true;
                     // The recent posts are requested only after the best ones arrive, so the two
-                    // never race; mNextUrl is empty here unless the best response carried a next
-                    // link.
+                    // never race; mNextUrl is cleared so the recent request starts from its first
+                    // page.
+                    mNextUrl = string.Empty;
                     GetMessages(mParentDlg.SelectedMonster.uid);
                 }
                 else
