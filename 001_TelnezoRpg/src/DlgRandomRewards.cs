@@ -15,7 +15,7 @@ public class DlgRandomRewards : Dialog {
     /// </summary>
     private const int MAX_REWARD_COUNT = 15;
     /// <summary>
-    /// Shown again by ShowRewards once every reward slot is active; hidden at that point so the
+    /// Shown again by ShowRewards once every reward slot is active; hidden until then so the
     /// player cannot close the dialog early.
     /// </summary>
     GameObject			mTouch;
@@ -155,10 +155,10 @@ public class DlgRandomRewards : Dialog {
 				mRewardRoot [i].gameObject.SetActive (true);
 
 			}
-			// Reveals one slot every 0.2 s, so 5 rewards take 1 s before touch is disabled.
+			// Reveals one slot every 0.2 s, so 5 rewards take 1 s before touch is shown again.
 			yield return new WaitForSeconds (0.2f);
         }
-        NGUITools.SetActive(mTouch, false);
+        NGUITools.SetActive(mTouch, true);
 		yield break;
     }
 
