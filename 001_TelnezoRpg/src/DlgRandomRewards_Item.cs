@@ -236,9 +236,9 @@ public class DlgRandomRewards_Item : Dialog
         mItemIcon.MakePixelPerfect();
         mItemIcon.transform.localScale = vecTemp;
 
-        // The count is always read from the item field, whatever the reward type, and is set even
-        // while the label is hidden.
-        mItemCount.text = Utils.ToCurrency( rewardInfo.item.item_count);
+        // The count is read from the item field, or from the reward amount when the reward has no
+        // item, as the reward's info dialog does, and is set even while the label is hidden.
+        mItemCount.text = Utils.ToCurrency( rewardInfo.item != null ? rewardInfo.item.item_count : rewardInfo.reward_delta);
 
 
     }
