@@ -130,8 +130,8 @@ public class DlgReadyToExploration_ReadyMonsterTeam : MonoBehaviour
             }
             ++idx;
         }
-        // The list is still marked when no slot was free, and then idx equals the slot count.
-        if (applyToList && mUserMonsterSlot != null)
+        // The list is marked only when a slot was free.
+        if (isAdded && applyToList && mUserMonsterSlot != null)
         {
             // Each team takes four consecutive list positions, so team 2, slot 1 maps to 2 * 4 + 1
             // = 9.
