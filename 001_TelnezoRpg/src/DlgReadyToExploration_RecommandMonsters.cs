@@ -19,6 +19,8 @@ public class DlgReadyToExploration_RecommandMonsters : MonoBehaviour
 
         int icount = 0;
 
+        FillRecommendMonsters();
+
         uids.Clear();
 
         uids.Add(data.recomd_starmon1);
@@ -33,10 +35,16 @@ public class DlgReadyToExploration_RecommandMonsters : MonoBehaviour
             // without a null check.
             MsgMonster monster = GameDataManager.instance.GetMonster(item, true);
             MsgUserMonster userd = GameDataManager.instance.ConvertToDisplayMonster(monster, 0, monster.born_grade, MonsterStatWeightType.None);
-            // The five entries of mRecommendMonsters start as null and are not filled in the shown
-            // code, so they must be assigned before init runs.
+            // The entries of mRecommendMonsters are filled from the child monster items before use.
             mRecommendMonsters[icount].SetData(userd, false, true, false);
             icount++;
         }
+    }
+
+    private void FillRecommendMonsters()
+    {
+        DlgClanReadyToBattle_ReadyMonsterItem[] items = GetComponentsInChildren<DlgClanReadyToBattle_ReadyMonsterItem>(true);
+        for (int i = 0; i < items.Length && i < mRecommendMonsters.Length; i++)
+            mRecommendMonsters[i] = items[i];
     }
 }
