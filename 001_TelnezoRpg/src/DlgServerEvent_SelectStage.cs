@@ -119,7 +119,8 @@ public class DlgServerEvent_SelectStage : Dialog
 			for (int i = 0; i < mItems.Count; ++i)
 			{
 				// mItems may still hold null padding for cells not yet bound.
-				mItems[i].UpdateRemainTime();
+				if (mItems[i] != null)
+					mItems[i].UpdateRemainTime();
 			}
 		}
 	}
