@@ -109,7 +109,7 @@ public class DlgServerEvent_SelectStage_Item : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Only stores the event; the labels are filled in by Start or by UpdateRemainTime.
+	/// Stores the event and refreshes the labels; Start and UpdateRemainTime also fill them in.
 	/// </summary>
 	public void SetData(ClientUserBooster.UserBoostInfo evt)
 	{
@@ -121,6 +121,7 @@ public class DlgServerEvent_SelectStage_Item : MonoBehaviour
 		{
 			mEvent = null;
 		}
+		Refresh();
 	}
 
 	public void UpdateRemainTime()
