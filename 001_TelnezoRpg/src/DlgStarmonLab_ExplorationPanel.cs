@@ -54,6 +54,7 @@ public class DlgStarmonLab_ExplorationPanel : DlgStarmonLab_BasePanel
                 break;
             target_index++;
         }
+        var pendingEffect = expData;
         mITVList.Init(data_exploration_target.Count, (item, index) =>
         {
 
@@ -62,13 +63,14 @@ public class DlgStarmonLab_ExplorationPanel : DlgStarmonLab_BasePanel
             var cellExploration = go.GetComponent<Cell_Exploration>();
             cellExploration.SetCell(data_exploration_target[index]);
 
-            if(expData != null && expData == data_exploration_target[index])
+            if(pendingEffect != null && pendingEffect == data_exploration_target[index])
             {
                 // Plays only when this cell is bound, and marks the area as seen so the effect
                 // does not repeat.
                 cellExploration.StartCoroutine(StartEffect(cellExploration));
 
                 SettingDataManager.instance.SetLastLevelExploration(data_exploration_target[index]);
+                pendingEffect = null;
             }
             
         }, null);
