@@ -289,10 +289,9 @@ public class FullSceneCostumeShop : FullSceneBase
                         continue;
                     }
 
-                    // Index into mCostumeList for bundle item i, assuming the bundle's items sit
-                    // in mCostumeList in bundle order starting at mSelectedCostumeIdx - prevCount.
-                    // E.g. selected index 10 with prevCount 2 gives item i=3 the list index 11.
-                    mCostumeIdxListInBundle.Add(mSelectedCostumeIdx - prevCount + i);
+                    // Index into mCostumeList for bundle item i, looked up by uid so items
+                    // filtered out of mCostumeList do not shift later entries.
+                    mCostumeIdxListInBundle.Add(this.mCostumeList.FindIndex(x => x.uid == itemUid));
                 }
 
                 // Items before the selected one are appended after the rest, so the selected
@@ -306,7 +305,7 @@ public class FullSceneCostumeShop : FullSceneBase
                         continue;
                     }
 
-                    mCostumeIdxListInBundle.Add(mSelectedCostumeIdx - prevCount + i);
+                    mCostumeIdxListInBundle.Add(this.mCostumeList.FindIndex(x => x.uid == itemUid));
                 }
             }
 
@@ -689,8 +688,8 @@ public class FullSceneCostumeShop : FullSceneBase
         List<MsgUserMonster> userMonsters = UserDataManager.instance.GetUserMonsterList(true);
         List<MsgUserMonster> costumeMonsters = userMonsters.FindAll(x => {
 
-            // Monsters are matched against the selected bundle uid, not the costume uid.
-            return x.costume_uid == this.mSelectedUserMonsterCostumeBundleUid; 
+            // Monsters are matched against the selected costume uid.
+            return x.costume_uid == this.mSelectedMonsterCostumeUid; 
         });
 
         this.mTbWear.SetData( costumeMonsters.Count > 0, string.Format(StringTable.Get("ustr.costume.wearing"), costumeMonsters.Count) );
