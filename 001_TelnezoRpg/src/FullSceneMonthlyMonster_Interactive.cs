@@ -332,9 +332,8 @@ public class FullSceneMonthlyMonster_Interactive : MonoBehaviour
                     {
                         Vector3 dir = pos - center;
                         dir.Normalize();
-                        // The scaled direction is used as the position itself, not added to
-                        // center.
-                        pos = dir * mCamRadius;
+                        // The scaled direction is added to center.
+                        pos = center + dir * mCamRadius;
                     }
                     pos.y = centerY;
 
@@ -358,7 +357,7 @@ public class FullSceneMonthlyMonster_Interactive : MonoBehaviour
                     {
                         Vector3 dir = pos - center;
                         dir.Normalize();
-                        pos = dir * mCamRadius;
+                        pos = center + dir * mCamRadius;
                     }
                     pos.y = centerY;
 
@@ -551,18 +550,21 @@ public class FullSceneMonthlyMonster_Interactive : MonoBehaviour
                     mTweener[(int)TweenObject.Pitch] = null;
                 });
 
-        if (mMainCam != null && mTweener[(int)TweenObject.Zoom] != null)
+        if (mMainCam != null)
         {
-            LeanTween.cancel(mTweener[(int)TweenObject.Zoom].id);
-        }
+            if (mTweener[(int)TweenObject.Zoom] != null)
+            {
+                LeanTween.cancel(mTweener[(int)TweenObject.Zoom].id);
+            }
 
-        mTweener[(int)TweenObject.Zoom] = LeanTween.value(mMainCam.fieldOfView, INIT_CAMERA_FOV, PITCH_RECALL_DURATION).
-            setEaseLinear().
-            setOnUpdate((float val) => { mMainCam.fieldOfView = val; }).
-            setOnComplete((System.Object obj) =>
-                {
-                    mTweener[(int)TweenObject.Zoom] = null;
-                });
+            mTweener[(int)TweenObject.Zoom] = LeanTween.value(mMainCam.fieldOfView, INIT_CAMERA_FOV, PITCH_RECALL_DURATION).
+                setEaseLinear().
+                setOnUpdate((float val) => { mMainCam.fieldOfView = val; }).
+                setOnComplete((System.Object obj) =>
+                    {
+                        mTweener[(int)TweenObject.Zoom] = null;
+                    });
+        }
 
         mCurrSeqState = SeqState.ReqTurnSeq;
         mReqStartVal = mPrevPercentage;
