@@ -41,22 +41,30 @@ public class FullSceneSuperEvolution : FullSceneMonsterRelated
 	public static ulong SelectedMonsterId = 0;
 	public static uint TargetMonsterUid = 0;
 
+    private IEnumerator CoCountHold()
+    {
+        while (true)
+        {
+            if (mIsPressed)
+            {
+                // Unscaled time is used, so the hold still counts while the time scale is changed or
+                // paused.
+                mElapsedTime += UnityEngine.Time.unscaledDeltaTime;
+                // mIsKeepGoing ensures the request is sent only once per scene. OnBtnPush also ignores
+                // presses after that point.
+                if (!mIsKeepGoing && mElapsedTime > FullSceneSuperEvolution.BtnPushTime)
+                {
+                    mIsKeepGoing = true;
+                    mSkipState = SkipState.WaitClose;
+                    StartCoroutine(DoHandleRequest());
+                }
+            }
+            yield return null;
+        }
+    }
+
     protected override void FixedUpdate()
     {
-        if (mIsPressed)
-        {
-            // Unscaled time is used, so the hold still counts while the time scale is changed or
-            // paused.
-            mElapsedTime += UnityEngine.Time.unscaledDeltaTime;
-            // mIsKeepGoing ensures the request is sent only once per scene. OnBtnPush also ignores
-            // presses after that point.
-            if (!mIsKeepGoing && mElapsedTime > FullSceneSuperEvolution.BtnPushTime)
-            {
-                mIsKeepGoing = true;
-                mSkipState = SkipState.WaitClose;
-                StartCoroutine(DoHandleRequest());
-            }
-        }
         
         if (mSequencer != null)
         {
@@ -91,6 +99,7 @@ public class FullSceneSuperEvolution : FullSceneMonsterRelated
 	protected override void Start()
 	{
         base.Start();
+        StartCoroutine(CoCountHold());
         
         if (mTrUIRoot != null)
         {
