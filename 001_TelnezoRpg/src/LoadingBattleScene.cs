@@ -3,6 +3,7 @@ using TelnezoRpg;
 
 public class LoadingBattleScene : BaseScene
 {
+	private bool isLevelLoadRequested = false;
 
 	protected override void Awake()
 	{
@@ -53,10 +54,13 @@ public class LoadingBattleScene : BaseScene
 
 	protected override void Update()
 	{
-		// Checked every frame; once preloading reports done, LoadLevel is called again each frame
+		// Checked every frame; once preloading reports done, LoadLevel is called only once
 		// while this scene is still running.
+		if (isLevelLoadRequested)
+			return;
 		if (true == ResourceManager.instance.GetIsPreloadingCompleted())
 		{
+			isLevelLoadRequested = true;
 			CloverLog.Log(SceneManager.CurrScene);
 			ResourceManager.instance.LoadLevel(SceneManager.CurrScene);
 		}
