@@ -151,11 +151,10 @@ public class DlgCostumeShop_Collection_Item : MonoBehaviour
 				{
 					resultMarkType = MsgShopItem.MarkType.On_Sale;
 					// Ends only the inner loop: later bundles are still scanned, and a later Hot
-					// can replace On_Sale, since Hot is assigned without checking the current
-					// result.
+					// does not replace On_Sale.
 					break;
 				}
-				else if (MsgShopItem.MarkType.Hot == markType)
+				else if (MsgShopItem.MarkType.Hot == markType && MsgShopItem.MarkType.On_Sale != resultMarkType)
 				{
 					resultMarkType = MsgShopItem.MarkType.Hot;
 				}

@@ -54,7 +54,7 @@ public class LobbyCostumeShopTag : MonoBehaviour
                     tag = MsgShopItem.MarkType.TYPE_7;
                     break;
                 }
-                if (cosTag == MsgShopItem.MarkType.TYPE_4)
+                if (cosTag == MsgShopItem.MarkType.TYPE_4 && tag != MsgShopItem.MarkType.TYPE_7)
                 {
                     tag = MsgShopItem.MarkType.TYPE_4;
                 }
