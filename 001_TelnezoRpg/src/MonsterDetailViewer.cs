@@ -47,7 +47,9 @@ public class MonsterDetailViewer : MonoBehaviour
                 {
                     // SetData runs before Start, so the mode and monster are already set when
                     // SetCamera and SetMonster read them.
+                    obj.SetActive(false);
                     monsterDetailViewer.SetData(mode, um);
+                    obj.SetActive(true);
                     sMonsterDetailViewer = monsterDetailViewer;
                 }
             }
@@ -58,6 +60,7 @@ public class MonsterDetailViewer : MonoBehaviour
     {
         if (sMonsterDetailViewer != null)
         {
+            sMonsterDetailViewer.gameObject.SetActive(false);
             Destroy(sMonsterDetailViewer.gameObject);
             sMonsterDetailViewer = null;
         }
@@ -170,6 +173,10 @@ public class MonsterDetailViewer : MonoBehaviour
 				if(easyTouch != null)
 				{
 					mLobbyTouch = easyTouch.GetComponent<LobbyTouch>();
+					if(mLobbyTouch != null)
+					{
+						mLobbyTouch.EnableTouch(false);
+					}
 				}
 			}
 		}
@@ -181,9 +188,9 @@ public class MonsterDetailViewer : MonoBehaviour
     }
 
 	/// <summary>
-	/// OnEnable runs before SetData and Start when the prefab is instantiated active. mSceneMode
-	/// then still holds its LobbyDialog default, and mLobbyTouch is not yet found, so touch is not
-	/// turned off on this first enable.
+	/// OnEnable first runs before SetData and Start when the prefab is instantiated active; Show
+	/// then re-enables the object after SetData so mSceneMode is current. mLobbyTouch is not yet
+	/// found here, so SetCamera turns touch off once it finds it.
 	/// </summary>
 	void OnEnable()
 	{
