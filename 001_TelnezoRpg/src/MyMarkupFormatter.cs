@@ -14,9 +14,9 @@ public class MyMarkupFormatter : IMarkupFormatter
     {
         string outStr = inString.Replace("\n", string.Empty).Replace("\r", string.Empty);
 
-        // When a line break is followed by spaces or more breaks, the result starts at the first
-        // other character. Substring then also drops the last character, e.g. "a\n  b!" with the
-        // break at index 1 gives "b".
+        // When a line break is followed by spaces or more breaks, those are skipped and the text
+        // before and after is kept without line breaks, e.g. "a\n  b!" with the
+        // break at index 1 gives "ab!".
         int next = findIdx + 1;
         int nextIdx = -1;
         
@@ -35,7 +35,7 @@ public class MyMarkupFormatter : IMarkupFormatter
 
                 if (nextIdx > -1)
                 {
-                    outStr = inString.Substring(nextIdx, inString.Length - nextIdx - 1);
+                    outStr = (inString.Substring(0, findIdx) + inString.Substring(nextIdx)).Replace("\n", string.Empty).Replace("\r", string.Empty);
                 }
             }
         }
