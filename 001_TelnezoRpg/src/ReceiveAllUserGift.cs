@@ -62,7 +62,7 @@ public class ReceiveAllUserGift : MonoBehaviour
         {
             ++showItems;
             GameObject goItem = GameObject.Instantiate(prefabItem) as GameObject;
-            goItem.transform.SetParent(mTrItems);
+            goItem.transform.SetParent(mTrItems, false);
             ReceiveAllUserGift_Item receiveItem = goItem.GetComponent<ReceiveAllUserGift_Item>();
             receiveItem.SetData(SpecialUid.Gem, gemAmount);
         }
@@ -70,7 +70,7 @@ public class ReceiveAllUserGift : MonoBehaviour
         {
             ++showItems;
             GameObject goItem = GameObject.Instantiate(prefabItem) as GameObject;
-            goItem.transform.SetParent(mTrItems);
+            goItem.transform.SetParent(mTrItems, false);
             ReceiveAllUserGift_Item receiveItem = goItem.GetComponent<ReceiveAllUserGift_Item>();
             receiveItem.SetData(SpecialUid.Gold, goldAmount);
         }
@@ -78,7 +78,7 @@ public class ReceiveAllUserGift : MonoBehaviour
         {
             ++showItems;
             GameObject goItem = GameObject.Instantiate(prefabItem) as GameObject;
-            goItem.transform.SetParent(mTrItems);
+            goItem.transform.SetParent(mTrItems, false);
             ReceiveAllUserGift_Item receiveItem = goItem.GetComponent<ReceiveAllUserGift_Item>();
             receiveItem.SetData(SpecialUid.Energy, energyAmount);
         }
