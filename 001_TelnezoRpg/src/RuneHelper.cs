@@ -31,9 +31,9 @@ public class RuneHelper
             
             // 만들어진 가격에서 값을 구함.
             uint result = 0;
-            // Prices are cached per rune hash key and action for the whole session; nothing shown
-            // removes entries, so a changed event discount or setting is not seen for a key
-            // already cached.
+            // Prices are cached per rune hash key and action for the whole session, except upgrade
+            // and unequip prices, which depend on running events; nothing shown removes entries,
+            // so a changed setting is not seen for a key already cached.
             if (false == DicUserRunePriceByAction.TryGetValue(hashKey, out result))
             {
                 // A rune missing its rune, tier/rare setting or rare entry adds nothing to the
@@ -140,7 +140,8 @@ public class RuneHelper
                 }
                 // Add is safe here only because this branch runs when TryGetValue missed; a
                 // duplicate key in the same list hits the cache on its second visit instead.
-                DicUserRunePriceByAction.Add(hashKey, result);
+                if (action != Protocol.MonsterRuneUIAction.Upgrade && action != Protocol.MonsterRuneUIAction.UnEquip)
+                    DicUserRunePriceByAction.Add(hashKey, result);
             }
 
             // The total is summed in uint, so a very large list of expensive runes would wrap
