@@ -18,7 +18,7 @@ public class SelectStageLupin : MonoBehaviour
 
 	public DeleLupinBtn mDeleLupinBtn;
 
-	bool mIsPrevActive = true;
+	bool mIsPrevActive = false;
 	/// <summary>
 	/// Starts above 1 so the first FixedUpdate updates the position and label at once.
 	/// </summary>
@@ -48,9 +48,9 @@ public class SelectStageLupin : MonoBehaviour
 		// mElapsedTime is never reset, so once past 1 s this block runs on every FixedUpdate.
 		if (mElapsedTime > 1f && mLupinDungeonSeason != null)
 		{
-			// mGoServerEvent is found in Awake and so is never null here; this reduces to checking
-			// whether mIsPrevActive is false.
-			if (mIsPrevActive != (mGoServerEvent != null))
+			// mGoServerEvent is found in Awake and so is never null here; the position is updated
+			// whenever the banner's active state differs from the last one seen.
+			if (mIsPrevActive != mGoServerEvent.activeSelf)
 			{
 				if (mGoServerEvent.activeSelf)
 				{
