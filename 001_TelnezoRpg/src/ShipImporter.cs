@@ -643,7 +643,8 @@ public class ShipImporter : MonoBehaviour {
 		if (tr == null)
 		{
 			path = string.Format("Item/DragonSpiritCase/{0}", "DragonSpiritCase_Normal" );
-			go = ((GameObject)Resources.Load(path, typeof(GameObject))) as GameObject;
+			go = GameObject.Instantiate(Resources.Load(path, typeof(GameObject))) as GameObject;
+			go.name = DRAGON_SPRITE_CASE;
 			go.transform.parent = goLobby.transform;
 		}
 		
