@@ -204,6 +204,11 @@ public class UINumberRollingItem : MonoBehaviour
             // Forces the tween to its end when the object is disabled.
             mLtDescr.setPassed(1.0f);
         }
+        if (mIsRolling)
+        {
+            mIsRolling = false;
+            SetOnRolling(mIsRolling);
+        }
     }
 
     // Update is called once per frame
