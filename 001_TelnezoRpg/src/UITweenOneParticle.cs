@@ -84,8 +84,7 @@ public class UITweenOneParticle : UIWidgetContainer {
 				_tw = _temp;
 			}
 			
-			// A None entry keeps a null Tweener, and UpdateTweener then dereferences it for that
-			// entry.
+			// A None entry keeps a null Tweener, which UpdateTweener skips.
 			mAction[i].Tweener = null;
 			
 			if (_tw != null) {
@@ -104,6 +103,7 @@ public class UITweenOneParticle : UIWidgetContainer {
 	
 	void UpdateTweener() {
 		for (int i=0; i<mAction.Count; i++) {
+			if (mAction[i].Tweener == null) continue;
 			mAction[i].Tweener.enabled = true;
 			mAction[i].Tweener.ResetToBeginning();
 		}
