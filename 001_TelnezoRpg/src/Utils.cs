@@ -800,9 +800,10 @@ public class Utils
 		if (m1MonsterLev > m2MonsterLev) {
 			return -1;
 		}
-		else  {
+		else if (m1MonsterLev < m2MonsterLev) {
 			return 1;
 		}		
+		return 0;
 	}
 	
 	// Function Desc: 룬 목록 '등급순' 비교 함수
@@ -911,9 +912,10 @@ public class Utils
 		if (um1.lev < um2.lev) {
 			return -1;
 		}
-		else  {
+		else if (um1.lev > um2.lev) {
 			return 1;
 		}		
+		return 0;
 	}
 	
 	/// <summary>
@@ -941,9 +943,10 @@ public class Utils
 		if (um1.lev < um2.lev) {
 			return -1;
 		}
-		else  {
+		else if (um1.lev > um2.lev) {
 			return 1;
 		}		
+		return 0;
 	}
 
 	
