@@ -83,6 +83,7 @@ public class WebDownloadManager : TelnezoRpg.MonoBehaviourSingleton<WebDownloadM
             SetOnDownloadCompleted();
             yield break;
         }
+        mConsumerPool.Clear();
         for (int i = 0; i < WebDownloadConsumer.ConsumerSize; i++)
         {
             WebDownloadConsumer newConsumer = new WebDownloadConsumer();
