@@ -332,16 +332,7 @@ public class DlgMonsterSummon_CompoundPopup : Dialog
         {            
             // Recalculates the shortfall with the client's current gold after the server refused.
             // If the client still holds at least the price, the gold shop is offered instead.
-            uint ownedGold = UserDataManager.instance.User.Gold;
-            if (ownedGold < mSummonableItem.Summon.price.price)
-            {
-                uint gold = mSummonableItem.Summon.price.price - ownedGold;
-                Utils.GoldInstantBuyOrShop(StringTable.Get("ustr.do.summon"), gold);
-            }
-            else
-            {
-                Utils.GoGoldShopWithConfirmDialog();
-            }
+            Utils.GoldInstantBuyOrShopForPrice(StringTable.Get("ustr.do.summon"), mSummonableItem.Summon.price.price);
         }
 
         // 기간이 만료된 미니이벤트소환.

@@ -1114,17 +1114,7 @@ public class DlgMonsterSummon_RevivePopup : Dialog {
 			// The shortfall is computed the same way as in OnBtnSummon. The server found the gold
 			// insufficient even though the client allowed the request; if the client still holds
 			// at least the price, the gold shop is offered.
-			uint ownedGold = UserDataManager.instance.User.Gold;
-			if( ownedGold < mReviveMonster.price.price)
-			{
-				uint iapCount = mReviveMonster.price.price - ownedGold;
-				
-				Utils.GoldInstantBuyOrShop( string.Empty, iapCount, StringTable.Get( "ustr.dlg.monster.level.up.not.enough.gold"));
-			}
-			else
-			{
-				Utils.GoGoldShopWithConfirmDialog( StringTable.Get( "ustr.dlg.monster.level.up.not.enough.gold"));
-			}
+			Utils.GoldInstantBuyOrShopForPrice( string.Empty, mReviveMonster.price.price, StringTable.Get( "ustr.dlg.monster.level.up.not.enough.gold"));
 		}
 		else if( resCode == Result.FAIL_MON_REVIVE_EXPIRED)
 		{

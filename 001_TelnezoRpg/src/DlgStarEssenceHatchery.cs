@@ -312,15 +312,7 @@ public class DlgStarEssenceHatchery : Dialog
         {
             // The shortfall is recomputed from current gold, since gold may have changed since the
             // request. If the client still holds at least the price, the gold shop is offered.
-            uint ownedGold = UserDataManager.instance.User.Gold;
-            if (ownedGold < StarEssence.use_price.price)
-            {
-                Utils.GoldInstantBuyOrShop(StringTable.Get("ustr.do.summon"), StarEssence.use_price.price - ownedGold);
-            }
-            else
-            {
-                Utils.GoGoldShopWithConfirmDialog();
-            }
+            Utils.GoldInstantBuyOrShopForPrice(StringTable.Get("ustr.do.summon"), StarEssence.use_price.price);
         }
         else
         {

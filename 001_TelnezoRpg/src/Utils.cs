@@ -324,6 +324,23 @@ public class Utils
 			DlgInstantGoldPopup.Create (shopInfo, needToBuyGemCount, deficiency, title, msg);
 		}
 	}
+
+	/// <summary>
+	/// For a price the server refused for want of gold: the instant gold purchase for what the
+	/// user's gold lacks of it, or the gold shop when the client's gold still covers it.
+	/// </summary>
+	public static void GoldInstantBuyOrShopForPrice(string title, uint price, string msg = null)
+	{
+		uint ownedGold = UserDataManager.instance.User.Gold;
+		if (ownedGold < price)
+		{
+			GoldInstantBuyOrShop(title, price - ownedGold, msg);
+		}
+		else
+		{
+			GoGoldShopWithConfirmDialog(msg);
+		}
+	}
 	
 	#region Sort Functions
 	/// <summary>Clan versus clan candidates, the best last season's score first.</summary>
