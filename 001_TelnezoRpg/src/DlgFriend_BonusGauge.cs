@@ -75,8 +75,8 @@ public class DlgFriend_BonusGauge : MonoBehaviour
 		// mGauge is increased only while it is below 4, so Plus caps it at 4.
 		if( mGauge < 4 ) 
 		{
-			mGauge++;
 			Fill( mGauge );
+			mGauge++;
 		}
 	}
 	
@@ -87,10 +87,10 @@ public class DlgFriend_BonusGauge : MonoBehaviour
 	{
 		if( mGauge > 0 ) 
 		{
-			// Slot mGauge is erased before the count is decreased, and the count never drops below
-			// 0.
-			Erase( mGauge );
+			// The count is decreased first, so the last filled slot is erased, and the count never
+			// drops below 0.
 			mGauge--;
+			Erase( mGauge );
 		}
 	}
 	
