@@ -181,8 +181,8 @@ public class DlgSkillBookFusion : Dialog
         RefreshFusion();
         RefreshSkillBooks(grade);
 
-        // The first filter button is always disabled after a refresh, whatever grade is selected.
-        mBtnChecks[0].isEnabled = false;
+        // The first filter button stays enabled after a refresh, so grade 1 can be chosen again.
+        mBtnChecks[0].isEnabled = true;
     }
 
     void RefreshChecks()

@@ -119,6 +119,10 @@ namespace TelnezoRpg.Tests
         public void SkillBookFusionFusesTheTwoChosenBooksAndShowsTheNewOne()
         {
             DlgSkillBookFusion dlg = OpenFusion();
+            // Another grade, then grade 1 again.
+            GameSession.Do("click", PathIn(dlg, "Main/SkillBook/SkillBookList/BtnChecks/Check_1"));
+            GameSession.Do("click", PathIn(dlg, "Main/SkillBook/SkillBookList/BtnChecks/Check_0"));
+            Assert.NotNull(Player.Program.Find(PathIn(dlg, "Main/SkillBook/SkillBookList/BtnChecks/Check_0/Check")));
             string cells = PathIn(dlg, "Main/SkillBook/SkillBookList/ScrollView/");
             Assert.Equal("Flamepup", GameSession.Label(cells + "Cell_0/Name"));
             Assert.Equal("Leafling", GameSession.Label(cells + "Cell_2/Name"));
