@@ -305,7 +305,6 @@ public static class ExplorationExtension
             {
                 switch (what_type)
                 {
-                    case UIBasicSprite.Type.Simple:
                     case UIBasicSprite.Type.Filled:
                         sprite.fillAmount = maxCurrentValue.GetCurrentValue / maxCurrentValue.GetMaxValue;
                         break;

@@ -591,6 +591,11 @@ namespace TelnezoRpg.Tests
                 Protocol.MsgUserExploration run = new Protocol.MsgUserExploration { uid_target_region = 9501, end_date = (ulong)(GameTime.ServerUtcNow + 600) };
                 UserDataManager.instance.UpdateUserExploration(9501, run);
                 Assert.Equal(Protocol.ExplorationState.WALKING, forest.GetExplorationState());
+                // Half its minutes left: the lab's bar of the time left is half its width.
+                run.how_min = 20;
+                run.uids_used_monster.AddRange(new uint[] { 1, 2, 3, 2, 1 });
+                GameSession.Do("open", "DlgStarmonLab");
+                Assert.InRange(Player.Program.Find(Lab + "Cell_0/m_sprite_remainTime").GetComponent<UISprite>().width, 49, 50);
                 run.end_date = (ulong)(GameTime.ServerUtcNow - 1);
                 Assert.Equal(Protocol.ExplorationState.AVAIABLE_TO_RECEIVE, forest.GetExplorationState());
                 run.receive_reward = true;
