@@ -117,12 +117,12 @@ public class DamageCumulativeAnimation : MonoBehaviour {
 	}
 
 	void OnUpdateNumberPrev(float val, float ratio) {
-		// The cast to uint wraps totals above uint.MaxValue and negative values.
-		mLblPrevDamage.text = Utils.ToCurrency((uint)val);
+		// A long keeps totals above uint.MaxValue; ToCurrency prints nothing for a long zero.
+		mLblPrevDamage.text = (long)val != 0 ? Utils.ToCurrency((long)val) : "0";
 	}
 
 	void OnUpdateNumberCurr(float val, float ratio) {
-		mLblCurrDamage.text = Utils.ToCurrency((uint)val);
+		mLblCurrDamage.text = (long)val != 0 ? Utils.ToCurrency((long)val) : "0";
 	}
 
 	/// <summary>

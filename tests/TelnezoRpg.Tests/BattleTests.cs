@@ -404,6 +404,10 @@ namespace TelnezoRpg.Tests
             Assert.False(bm.IsAuto);
             // The gold boss's damage added up to its whole HP.
             Assert.Equal("600", GameSession.Label("UIRoot/Container/BattleUI/DamageCumulativeAnimation(Clone)/Container/Curr"));
+            // A clan boss's total past uint's range still shows whole.
+            Player.Program.Find("UIRoot/Container/BattleUI/DamageCumulativeAnimation(Clone)").GetComponent<DamageCumulativeAnimation>().AddDamage(6000000000 - 600);
+            Player.Program.RunSeconds(1.5f);
+            Assert.Equal("6,000,000,000", GameSession.Label("UIRoot/Container/BattleUI/DamageCumulativeAnimation(Clone)/Container/Curr"));
         }
 
         [Fact]
