@@ -37,8 +37,6 @@ public class DlgMonsterTalk_InputPanel : DlgMonsterTalk_BasePanel
         if (mIsModifyInput)
         {
             string msg = mInput.label.text;
-            // The text is read before the field is cleared, so clearing cannot lose the message.
-            mInput.value = string.Empty;
             SendMessage(TelnezoRpg.GameDataManager.instance.GetStrByUid(mParentDlg.SelectedMonster.uid), msg);
         }
         else
@@ -72,8 +70,9 @@ public class DlgMonsterTalk_InputPanel : DlgMonsterTalk_BasePanel
             evoluted_monster_name,
             msg);
 
-        // Reset only after a successful request call, so empty or too-long input leaves the flag
-        // set for a retry.
+        // Cleared and reset only after a successful request call, so empty or too-long input
+        // stays in the field with the flag set for a retry.
+        mInput.value = string.Empty;
         mIsModifyInput = false;
     }
 }

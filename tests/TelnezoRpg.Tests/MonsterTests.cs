@@ -359,6 +359,7 @@ namespace TelnezoRpg.Tests
             Player.Program.Find(list + "Cell_2/MsgItem/TxtMsg").GetComponent<UILabel>().text = "";
             GameSession.Do("type", Talk + "Input/Input/InputLabel " + new string('a', 91));
             Assert.Equal("A message is 90 characters at most.", GameSession.Label("UIRoot/Container/Toast(Clone)/Txt"));
+            Assert.Equal(new string('a', 91), Player.Program.Find(Talk + "Input/Input/InputLabel").GetComponent<UIInput>().value);
             // Nothing was posted: no answer reloaded the list.
             Player.Program.RunSeconds(1f);
             Assert.Equal("", GameSession.Label(list + "Cell_2/MsgItem/TxtMsg"));
